@@ -1,0 +1,10 @@
+namespace elmeTia.Controls.ModulesFormManager.AppInitializer.Modules
+{
+    /// <summary>
+    /// Start-up step that reports whether a database was chosen.
+    /// </summary>
+    public interface I_ChooseDatabaseModule
+    {
+        bool DatabaseSelected { get; }
+    }
+}

@@ -1,0 +1,116 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+
+namespace elmeTia.Controls.ModulesFormManager.DatabaseSelector.ServerSelector.Utilities.ConnectionStringCreator
+{
+  public class Cl_ConnectionStringCreator : I_ConnectionStringCreator
+  {
+    #region I_ConnectionStringCreator Members
+
+    /// <summary>
+    /// Values are appended as they are, without quoting, so a ';' or '=' in the server, user or
+    /// password changes how the string is read.
+    /// </summary>
+    public string CreateConnectionString(I_ServerInfo vrpServerInfo, I_ConnectionParameters vrpConnectionParameters)
+    {
+      var connectionString = new StringBuilder();
+      connectionString.Append("Data Source=");
+      connectionString.Append(vrpServerInfo.Server);
+
+      // Only the exact empty string skips Initial Catalog. A null Database still writes the key
+      // with an empty value.
+      if (vrpConnectionParameters.Database != string.Empty)
+      {
+        connectionString.Append(";Initial Catalog=" + vrpConnectionParameters.Database);
+      }
+
+      if (vrpServerInfo.WindowsAuthorization)
+      {
+        connectionString.Append(";Integrated Security=True");
+      }
+      else
+      {
+        connectionString.Append(";Persist Security Info=True;User ID=");
+        connectionString.Append(vrpServerInfo.User);
+        connectionString.Append(";Password=");
+        connectionString.Append(vrpServerInfo.Pass);
+      }
+
+      // bool.ToString gives "True" or "False", and GetServerConnection reads either back with
+      // Convert.ToBoolean.
+      connectionString.Append(";MultipleActiveResultSets=" + vrpConnectionParameters.IsMultipleActiveResultsSet.ToString());
+      connectionString.Append(";Connection Timeout=" + vrpConnectionParameters.Timeout.ToString());
+      return connectionString.ToString();
+    }
+
+    /// <summary>
+    /// Parses simple key=value pairs. A segment without '=' makes container[1] throw. A trailing
+    /// ';' gives an empty segment and also throws. A repeated key throws in Add. Values that
+    /// contain '=' are cut at the first '='.
+    /// </summary>
+    public Cl_ServerConnectionContainer GetServerConnection(string vrpConnectionString)
+    {
+      var dictionary = new Dictionary<string, string>();
+      foreach (string el in vrpConnectionString.Split(';'))
+      {
+        string[] container = el.Split('=');
+        // Keys are lower-cased so the lookups below ignore case; values keep their case.
+        dictionary.Add(container[0].ToLower(), container[1]);
+      }
+
+      var serverInfo = new Cl_ServerInfo();
+      var connectionParameters = new Cl_ConnectionParameters();
+
+      if (dictionary.ContainsKey("data source"))
+      {
+        serverInfo.Server = dictionary["data source"];
+      }
+      else if (dictionary.ContainsKey("server"))
+      {
+        serverInfo.Server = dictionary["server"];
+      }
+
+      if (dictionary.ContainsKey("initial catalog"))
+      {
+        connectionParameters.Database = dictionary["initial catalog"];
+      }
+      else if (dictionary.ContainsKey("database"))
+      {
+        connectionParameters.Database = dictionary["database"];
+      }
+
+      // Only the presence of the key counts, so "Integrated Security=False" also turns on Windows
+      // login.
+      if (dictionary.ContainsKey("integrated security"))
+      {
+        serverInfo.WindowsAuthorization = true;
+      }
+
+      if (dictionary.ContainsKey("user id"))
+      {
+        serverInfo.User = dictionary["user id"];
+      }
+
+      if (dictionary.ContainsKey("password"))
+      {
+        serverInfo.Pass = dictionary["password"];
+      }
+
+      if (dictionary.ContainsKey("multipleactiveresultsets"))
+      {
+        connectionParameters.IsMultipleActiveResultsSet = Convert.ToBoolean(dictionary["multipleactiveresultsets"]);
+      }
+
+      if (dictionary.ContainsKey("connection timeout"))
+      {
+        // Example: "Connection Timeout=10" gives Timeout 10. A value that is not a number throws
+        // FormatException.
+        connectionParameters.Timeout = Convert.ToInt32(dictionary["connection timeout"]);
+      }
+
+      return new Cl_ServerConnectionContainer(serverInfo, connectionParameters);
+    }
+    #endregion
+  }
+}

@@ -1,0 +1,7 @@
+namespace elmeTia.Controls.Touch.Utils
+{
+    public interface I_StyleSetter
+    {
+        void SetStyle();
+    }
+}

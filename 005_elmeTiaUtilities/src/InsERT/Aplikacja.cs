@@ -1,0 +1,265 @@
+#pragma warning disable 1591
+
+namespace InsERT
+{
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+    using System.Security;
+    using System.Reflection;
+    
+    #region AutentykacjaEnum
+
+    /// <summary>
+    /// The TypeIdentifier GUID and name must match the type library, because embedded interop types
+    /// are matched by them.
+    /// </summary>
+    [TypeIdentifierAttribute("F1E91071-83CC-4766-90BA-E038B005ACE5", "InsERT.AutentykacjaEnum")]
+    public  enum AutentykacjaEnum : int
+    {
+        /// <summary>
+        /// Tryb autentykacji MIX pozwalający zalogować się zarówno do bazy jak i serwera danych do
+        ///                             Symfonii z użyciem konta użytkownika Windows jak i konta SQL.
+        /// </summary>
+        gtaAutentykacjaMieszana=0,
+        /// <summary>
+        /// Tryb autentykacji WINDOWS pozwalający zalogować się do Symfonii z użyciem konta użytkownika Windows.
+        /// </summary>
+        gtaAutentykacjaWindows=1,
+    }
+
+    #endregion AutentykacjaEnum
+    
+    /// <summary>
+    /// Embedded COM interface. The Guid and DispIds must match the type library exactly, or
+    /// late-bound calls fail.
+    /// </summary>
+    [TypeIdentifierAttribute]
+    [ComImport()]
+    [GuidAttribute("F86219C4-E1C0-47A7-BC55-3C0D03761F3D")]
+    [DefaultMemberAttribute("Baza")]
+    public interface Aplikacja : _GTA
+    {
+        /// <summary>
+        /// Konieczne jest ustawienie właściwości ConnectionString lub zestaw właściwości do konfiguracji połączenia.
+        ///             Połączenie do bazy zostanie zestawione w momencie pierwszego odwołania do dowolnej właściwości.
+        /// </summary>
+        [DispId(0)]
+        InsERT.Baza Baza
+        {
+            // The connection is opened on first property access, so this getter can fail with
+            // connection errors.
+            [DispId(0)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+        }
+    }
+}
+#pragma warning restore 1591
+
+
+
+
+#pragma warning disable 1591
+
+namespace InsERT
+{
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+    using System.Security;
+    using System.Reflection;
+    
+    
+    
+    /// <summary>
+    /// Properties of the registered entity, including its license entries.
+    /// </summary>
+    [TypeIdentifierAttribute]
+    [ComImport()]
+    [GuidAttribute("BA01B97F-46CE-4927-B5C9-7F27D698132E")]
+    public interface DanePodmiotu : _Obiekt
+    {
+        /// <summary>
+        /// Returned as a VARIANT, so the runtime type depends on the COM server.
+        /// </summary>
+        [DispId(0)]
+        object Identyfikator
+        {
+            [DispId(0)]
+            [return: MarshalAs(UnmanagedType.Struct)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+        }
+        
+        /// <summary>
+        /// Gives the upper bound for indexing the Licencje collection.
+        /// </summary>
+        [DispId(1)]
+        int LiczbaLicencji
+        {
+            [DispId(1)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+        }
+        
+        /// <summary>
+        /// The indexer is exposed as "Licencje" to COM. Whether its index starts at 0 or 1 is
+        /// decided by the COM server.
+        /// </summary>
+        [IndexerNameAttribute("Licencje")]
+        [DispId(2)]
+        InsERT.LicenseInfo this[[In()] int lVal]
+        {
+            [DispId(2)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+        }
+    }
+}
+#pragma warning restore 1591
+
+
+
+
+
+#pragma warning disable 1591
+
+namespace InsERT
+{
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+    using System.Security;
+    using System.Reflection;
+    
+    #region LicenseInfo
+
+    /// <summary>
+    /// Właściwości modałów licencji (&amp; slimów) Handlu.
+    /// </summary>
+    [TypeIdentifierAttribute]
+    [ComImport()]
+    [GuidAttribute("A724C9CA-6F33-4B6A-87F6-70CE22573079")]
+    public interface LicenseInfo
+    {
+        /// <summary>
+        /// Nazwa produktu, dla którego dodano wpis o licencji.
+        /// </summary>
+        [DispId(1)]
+        string Produkt
+        {
+            [DispId(1)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+        }
+    }
+
+    #endregion LicenseInfo
+}
+#pragma warning restore 1591
+
+
+
+
+#pragma warning disable 1591
+
+namespace InsERT
+{
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+    using System.Security;
+    using System.Reflection;
+    
+    
+    
+    /// <summary>
+    /// Manager for inventory documents.
+    /// </summary>
+    [TypeIdentifierAttribute]
+    [ComImport()]
+    [GuidAttribute("9707325D-4FAE-4EF2-8C94-B37628E38695")]
+    public interface InwentaryzacjaManager : _GTA
+    {
+        /// <summary>
+        /// DispId 110 must match the server. vData is passed as a VARIANT and a new document is
+        /// returned.
+        /// </summary>
+        [DispId(110)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        InsERT.IWcDokument Dodaj([In()] [MarshalAs(UnmanagedType.Struct)] object vData);
+    }
+}
+#pragma warning restore 1591
+
+
+
+
+#pragma warning disable 1591
+
+namespace InsERT
+{
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+    using System.Security;
+    using System.Reflection;
+    
+    
+    
+    /// <summary>
+    /// Identyfikator is the default member, so late-bound access to the object yields its id.
+    /// </summary>
+    [TypeIdentifierAttribute]
+    [ComImport()]
+    [GuidAttribute("0A5AAC69-C5F3-412C-A924-FAC9F4F3923E")]
+    [DefaultMemberAttribute("Identyfikator")]
+    public interface IWcDokument : _Obiekt
+    {
+        [DispId(0)]
+        object Identyfikator
+        {
+            [DispId(0)]
+            [return: MarshalAs(UnmanagedType.Struct)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+        }
+    }
+}
+#pragma warning restore 1591
+
+
+
+
+#pragma warning disable 1591
+
+namespace InsERT
+{
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+    using System.Security;
+    using System.Reflection;
+    
+    
+    
+    /// <summary>
+    /// Declared with the same shape as IWcDokument, but under a different GUID, so the two are not
+    /// interchangeable.
+    /// </summary>
+    [TypeIdentifierAttribute]
+    [ComImport()]
+    [GuidAttribute("B87D03F2-9801-483C-AF9E-B00C2532226E")]
+    [DefaultMemberAttribute("Identyfikator")]
+    public interface SuDokument : _Obiekt
+    {
+        [DispId(0)]
+        object Identyfikator
+        {
+            [DispId(0)]
+            [return: MarshalAs(UnmanagedType.Struct)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+        }
+    }
+}
+#pragma warning restore 1591

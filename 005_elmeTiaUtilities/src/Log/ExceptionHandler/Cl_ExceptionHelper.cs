@@ -1,0 +1,38 @@
+using System;
+using System.Text;
+
+namespace elmeTia.Utilities.Log.ExceptionHandler
+{
+    /// <summary>
+    /// Builds message, colon and stack trace for the exception and each inner exception, outermost
+    /// first, separated by a blank line. For A wrapping B: "A:", A's stack, blank line, "B:", B's
+    /// stack.
+    /// </summary>
+    public class Cl_ExceptionHelper
+    {
+        private void GetInnerExceptionString(Exception vrpEx, StringBuilder vrpSb)
+        {
+            if (vrpEx.InnerException != null)
+            {
+                vrpSb.Append(Environment.NewLine).Append(Environment.NewLine);
+                GetException(vrpEx.InnerException, vrpSb);
+                GetInnerExceptionString(vrpEx.InnerException, vrpSb);
+            }
+        }
+
+        private void GetException(Exception vrpEx, StringBuilder vrpSb)
+        {
+            // StackTrace is null for an exception that was never thrown, and then nothing follows
+            // the colon.
+            vrpSb.Append(vrpEx.Message + ":" + Environment.NewLine + vrpEx.StackTrace);
+        }
+
+        public string GetStringFromException(Exception vrpException)
+        {
+            StringBuilder vlsStringBuilder = new StringBuilder();
+            GetException(vrpException, vlsStringBuilder);
+            GetInnerExceptionString(vrpException, vlsStringBuilder);
+            return vlsStringBuilder.ToString();
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using elmeTia.Utilities.NumberToTextConverter.TextRepresentation;
+using System;
+
+namespace elmeTia.Utilities.NumberToTextConverter.DigitConverter
+{
+    public class Cl_FractionDigitRepresentation : I_DigitConverter
+    {
+        public string ConvertDigit(decimal vrpNumber, I_TextRepresentationOfNumbers vrpRepresentationOfNumbers)
+        {
+            var vrlRightDigitLength = System.BitConverter.GetBytes(Decimal.GetBits(vrpNumber)[3])[2];
+
+            var vrlTen = (int)Math.Pow(10, vrlRightDigitLength);
+
+            if (vrlRightDigitLength > 0)
+            {
+                var vrlRightDigit = (int)(vrlTen * vrpNumber) % vrlTen;
+
+                string vrcResult = string.Format("{0}/{1}", vrlRightDigit, vrlTen);
+
+                return vrcResult;
+            }
+            else
+                return string.Empty;
+        }
+    }
+}

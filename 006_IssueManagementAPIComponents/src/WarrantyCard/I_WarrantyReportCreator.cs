@@ -1,0 +1,13 @@
+using DevExpress.XtraReports.UI;
+using inWarrantyCards.Report.DRADETIA;
+
+namespace IssueManagementAPI.Components.WarrantyCard
+{
+    public interface I_WarrantyReportCreator
+    {
+        /// <summary>
+        /// Builds the warranty report from the given report data.
+        /// </summary>
+        XtraReport CreateWarrantyReport(Cl_ReportData vrpReportData);
+    }
+}

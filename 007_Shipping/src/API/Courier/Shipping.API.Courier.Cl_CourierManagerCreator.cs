@@ -1,0 +1,79 @@
+using System;
+using System.Collections.Generic;
+using Shipping.Application.Shared.Courier.Enumeration;
+using Shipping.Context;
+using Shipping.Couriers;
+using Shipping.Interface;
+using Shipping.Properties;
+
+namespace Shipping.API.Courier
+{
+    /// <summary>
+    /// Chooses the courier integration class for a shipment.
+    /// </summary>
+    class Cl_CourierManagerCreator
+    {
+        /// <summary>
+        /// The switch reads the shipment's own CourierType; vrpCourier is not used in choosing the
+        /// class.
+        /// </summary>
+        public I_Courier CreateCourierManager(ECourierType vrpCourier, tb_cur_Shipment vrpShipment, bool vrpShowMessage, IEnumerable<tb_cur_Shipment> vrpSelectedShipments = null)
+        {
+            I_Courier vrlCourierManager;
+
+            switch (vrpShipment.CourierType)
+            {
+                case ECourierType.DHL:
+                    vrlCourierManager = new Cl_DHL24((tb_cur_Shipment)vrpShipment, vrpShowMessage);
+                    break;
+                case ECourierType.Poczta:
+                    vrlCourierManager = new Cl_PPL((tb_cur_Shipment)vrpShipment, vrpShowMessage);
+                    break;
+                case ECourierType.UPS:
+                    vrlCourierManager = new Cl_UPS((tb_cur_Shipment)vrpShipment, vrpShowMessage);
+                    break;
+                case ECourierType.GLS:
+                    vrlCourierManager = new Cl_GLS((tb_cur_Shipment)vrpShipment, vrpShowMessage);
+                    break;
+                case ECourierType.FEDEX:
+                    vrlCourierManager = new Cl_FedEx((tb_cur_Shipment)vrpShipment, vrpShowMessage);
+                    break;
+                case ECourierType.InPost:
+                    vrlCourierManager = new Cl_InPostShipX((tb_cur_Shipment)vrpShipment, vrpShowMessage);
+                    break;
+                // With a selection of shipments, DPD receives them all for a multi-shipment
+                // operation.
+                case ECourierType.Dpd:
+                    if (vrpSelectedShipments == null)
+                        vrlCourierManager = new Cl_DPD((tb_cur_Shipment)vrpShipment, vrpShowMessage);
+                    else
+                        vrlCourierManager = new Cl_DPD((tb_cur_Shipment)vrpShipment, vrpShowMessage, vrpSelectedShipments);
+                    break;
+                case ECourierType.PEKAES:
+                    vrlCourierManager = new Cl_PEKAES((tb_cur_Shipment)vrpShipment, vrpShowMessage);
+                    break;
+                // RUCH needs the shipment to be a tb_cur_ShipmentRuch; any other runtime type
+                // makes this cast throw InvalidCastException.
+                case ECourierType.RUCH:
+                    if (vrpSelectedShipments == null)
+                        vrlCourierManager = new Cl_Ruch((tb_cur_ShipmentRuch)vrpShipment, vrpShowMessage);
+                    else
+                        vrlCourierManager = new Cl_Ruch((tb_cur_ShipmentRuch)vrpShipment, vrpShowMessage, vrpSelectedShipments);
+                    break;
+                // These two integrations take only the shipment and get no show-message flag.
+                case ECourierType.CzechLogistik:
+                    vrlCourierManager = new Cl_CzechLogistik(vrpShipment);
+                    break;
+                case ECourierType.AllegroOne:
+                    vrlCourierManager = new Cl_AllegroOne(vrpShipment);
+                    break;
+                // Any other courier value, including None or Undefined, ends here with the
+                // no-courier-selected message.
+                default:
+                    throw new System.Exception(Resources.cnsNoCourierSelected);
+            }
+
+            return vrlCourierManager;
+        }
+    }
+}

@@ -1,0 +1,264 @@
+namespace Shipping.Cl_PPLWebService {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://e-nadawca.poczta-polska.pl")]
+    public partial class paczkaZagranicznaType : przesylkaRejestrowanaType {
+        
+        private zwrotType zwrotField;
+        
+        private deklaracjaCelnaType deklaracjaCelnaField;
+        
+        private deklaracjaCelna2Type deklaracjaCelna2Field;
+        
+        private string sposobNadaniaInterconnectField;
+        
+        private sposobDoreczeniaType sposobDoreczeniaField;
+        
+        private bool posteRestanteField;
+        
+        private bool posteRestanteFieldSpecified;
+        
+        private int masaField;
+        
+        private bool masaFieldSpecified;
+        
+        private int wartoscField;
+        
+        private bool wartoscFieldSpecified;
+        
+        private kategoriaType kategoriaField;
+        
+        private bool kategoriaFieldSpecified;
+        
+        private int iloscPotwierdzenOdbioruField;
+        
+        private bool iloscPotwierdzenOdbioruFieldSpecified;
+        
+        private bool utrudnionaManipulacjaField;
+        
+        private bool utrudnionaManipulacjaFieldSpecified;
+        
+        private bool ekspresField;
+        
+        private bool ekspresFieldSpecified;
+        
+        private string numerReferencyjnyCelnyField;
+        
+        private string numerPrzesylkiKlientaField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public zwrotType zwrot {
+            get {
+                return this.zwrotField;
+            }
+            set {
+                this.zwrotField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public deklaracjaCelnaType deklaracjaCelna {
+            get {
+                return this.deklaracjaCelnaField;
+            }
+            set {
+                this.deklaracjaCelnaField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public deklaracjaCelna2Type deklaracjaCelna2 {
+            get {
+                return this.deklaracjaCelna2Field;
+            }
+            set {
+                this.deklaracjaCelna2Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string sposobNadaniaInterconnect {
+            get {
+                return this.sposobNadaniaInterconnectField;
+            }
+            set {
+                this.sposobNadaniaInterconnectField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public sposobDoreczeniaType sposobDoreczenia {
+            get {
+                return this.sposobDoreczeniaField;
+            }
+            set {
+                this.sposobDoreczeniaField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public bool posteRestante {
+            get {
+                return this.posteRestanteField;
+            }
+            set {
+                this.posteRestanteField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool posteRestanteSpecified {
+            get {
+                return this.posteRestanteFieldSpecified;
+            }
+            set {
+                this.posteRestanteFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public int masa {
+            get {
+                return this.masaField;
+            }
+            set {
+                this.masaField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool masaSpecified {
+            get {
+                return this.masaFieldSpecified;
+            }
+            set {
+                this.masaFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public int wartosc {
+            get {
+                return this.wartoscField;
+            }
+            set {
+                this.wartoscField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool wartoscSpecified {
+            get {
+                return this.wartoscFieldSpecified;
+            }
+            set {
+                this.wartoscFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public kategoriaType kategoria {
+            get {
+                return this.kategoriaField;
+            }
+            set {
+                this.kategoriaField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool kategoriaSpecified {
+            get {
+                return this.kategoriaFieldSpecified;
+            }
+            set {
+                this.kategoriaFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public int iloscPotwierdzenOdbioru {
+            get {
+                return this.iloscPotwierdzenOdbioruField;
+            }
+            set {
+                this.iloscPotwierdzenOdbioruField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool iloscPotwierdzenOdbioruSpecified {
+            get {
+                return this.iloscPotwierdzenOdbioruFieldSpecified;
+            }
+            set {
+                this.iloscPotwierdzenOdbioruFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public bool utrudnionaManipulacja {
+            get {
+                return this.utrudnionaManipulacjaField;
+            }
+            set {
+                this.utrudnionaManipulacjaField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool utrudnionaManipulacjaSpecified {
+            get {
+                return this.utrudnionaManipulacjaFieldSpecified;
+            }
+            set {
+                this.utrudnionaManipulacjaFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public bool ekspres {
+            get {
+                return this.ekspresField;
+            }
+            set {
+                this.ekspresField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ekspresSpecified {
+            get {
+                return this.ekspresFieldSpecified;
+            }
+            set {
+                this.ekspresFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string numerReferencyjnyCelny {
+            get {
+                return this.numerReferencyjnyCelnyField;
+            }
+            set {
+                this.numerReferencyjnyCelnyField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string numerPrzesylkiKlienta {
+            get {
+                return this.numerPrzesylkiKlientaField;
+            }
+            set {
+                this.numerPrzesylkiKlientaField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,64 @@
+using elmeTia.Controls.BaseLookUp.Presenter;
+using elmeTia.Controls.BaseLookUp.View;
+using elmeTia.Utilities.Reflection;
+using ShippingCommon.Utilities;
+using System.Linq;
+
+namespace Shipping.Controls.View
+{
+    /// <summary>
+    /// Klasa obsługująca kontrolkę wyboru wartości z listy predefiniowanej Shipping.Utilities.DHL.PackageType
+    /// </summary>
+    public class Cl_DHLPackageTypeLookUpEdit : Cl_BaseLookUpEdit<Cl_DictionaryType>
+    {
+        /// <summary>
+        /// Metoda wytworcza prezentera
+        /// </summary>
+        /// <returns></returns>
+        protected override ClP_BaseLookUp<Cl_DictionaryType> CreatePresenter()
+        {
+            return new Presenter.ClP_DHLPackageTypeLookUpEdit(this);
+        }
+
+        /// <summary>
+        /// Ustawienie dostepnych typow paczek dla podanego parceela
+        /// </summary>
+        /// <param name="vrpParcel">Parcel package type</param>
+        public void SetAvailablePackageTypes(E_DHLParcel vrpParcel)
+        {
+            // Filters the list already held by the control rather than the full set, so repeated
+            // calls only ever remove entries; switching parcel needs a fresh load first.
+            if (vrpParcel == E_DHLParcel.RM2 || vrpParcel == E_DHLParcel.OVS)
+            {
+                base.DataSource = base.DataSource
+                    .Where(x => x.TypeValue != 2)
+                    .ToList();
+            }
+            else if (vrpParcel == E_DHLParcel.M0)
+            {
+                // M0 removes three types (2, 3 and 5), a superset of the RM2/OVS filter; any other
+                // parcel leaves the list untouched.
+                base.DataSource = base.DataSource
+                    .Where(x => x.TypeValue != 5
+                        && x.TypeValue != 2
+                        && x.TypeValue != 3)
+                    .ToList();
+            }
+        }
+
+        /// <summary>
+        /// Ustawienie wartosci
+        /// </summary>
+        /// <param name="vrpParcelType"></param>
+        public void SetValue(int? vrpParcelType)
+        {
+            // A value not present in the current, possibly filtered, list is cleared to null
+            // instead of being kept, so a type removed by SetAvailablePackageTypes is never shown
+            // as selected.
+            if (vrpParcelType != null && base.DataSource.Any(x => x.TypeValue == vrpParcelType))
+                this.EditValue = vrpParcelType.Value;
+            else
+                this.EditValue = null;
+        }
+    }
+}

@@ -1,0 +1,103 @@
+using System.Collections.Generic;
+using Shipping.Context;
+using Shipping.CourierOperation.CourierMethod.PEKAES;
+using Shipping.CourierOperation.Operation.GroupedShipment.Entity;
+using Shipping.CourierOperation.Operation.Interface;
+using Shipping.Print.DispatchConfirmation;
+using Shipping.Utilities.EventViewer;
+
+namespace Shipping.CourierOperation.Operation
+{
+    /// <summary>
+    /// Adapter for PEKAES. Per-shipment results are returned to the caller; events from checking
+    /// status and downloading labels collect in vrcEventManager until GetEventManager is called.
+    /// </summary>
+    public class Cl_PEKAESOperations : I_CourierOperations
+    {
+        private Cl_PEKAESMethods vrcPEKAESMethods;
+        private Utilities.EventViewer.Cl_EventManager vrcEventManager;
+
+        public Cl_PEKAESOperations()
+        {
+            vrcPEKAESMethods = new Cl_PEKAESMethods(new Cl_DispatchConfirmationPrinter());
+            vrcEventManager = new Cl_EventManager();
+        }
+
+        public Cl_EventManager OrderCourier(ClE_GroupedShipment vrpGroupedShipment)
+        {
+            // A fresh manager per call, so this result holds only this order's events.
+            Cl_EventManager returnEvent = new Cl_EventManager();
+            returnEvent.AddEvents(vrcPEKAESMethods.OrderCourierBulk(vrpGroupedShipment.ShipmentList).GetEventList());
+            // Printing runs only when the bulk order raised no errors and the PEKAES
+            // automatic-print setting is on.
+            if (returnEvent.HasErrors == false &&
+                ShippingCommon.Cl_Common.ShippingParameters.GetAutomaticPrintsParametersBooleanValue(
+                    Application.Shared.Courier.Enumeration.ECourierType.PEKAES,
+                    ShippingCommon.Utilities.E_AutomaticPrintsParameter.awt_boPrintDispatchConfirmationOnCourierOrder))
+            {
+                // This replaces the order events, so the caller then gets only the print events.
+                returnEvent = vrcPEKAESMethods.PrintDispatchConfirmation(vrpGroupedShipment.ShipmentList);
+            }
+
+            return returnEvent;
+        }
+
+        public Cl_EventManager PrintDispatchConfirmation(ClE_GroupedShipment vrpGroupedShipment)
+        {
+            return vrcPEKAESMethods.PrintDispatchConfirmation(vrpGroupedShipment.ShipmentList);
+        }
+
+        public List<(int shipmentId, bool success)> MultiNotification(ClE_GroupedShipment vrpGroupedShipment,
+            bool showMessages)
+        {
+            List<(int shipmentId, bool success)> notificationStatus = new List<(int shipmentId, bool success)>();
+            foreach (tb_cur_Shipment shipmentEntity in vrpGroupedShipment.ShipmentList)
+            {
+                // The `as` cast yields null for a shipment that is not a tb_cur_ShipmentPekaes.
+                // Results keep the order of ShipmentList.
+                notificationStatus.Add((shipmentEntity.sh_id,
+                    vrcPEKAESMethods.Notification(shipmentEntity as tb_cur_ShipmentPekaes)));
+            }
+
+            return notificationStatus;
+        }
+
+        public Cl_EventManager GetEventManager()
+        {
+            // The method events are appended on every call, so calling it twice adds them again.
+            vrcEventManager.AddEvents(
+                vrcPEKAESMethods.GetEventManager().GetEventList());
+            return vrcEventManager;
+        }
+
+        public List<(int shipmentId, bool success)> CheckShipmentStatus(ClE_GroupedShipment vrpGroupedShipment)
+        {
+            List<(int shipmentId, bool success)> checkStatus = new List<(int shipmentId, bool success)>();
+            foreach (tb_cur_Shipment shipmentEntity in vrpGroupedShipment.ShipmentList)
+            {
+                // A new courier object per shipment, so no state carries over between shipments.
+                var courier = new Couriers.Cl_PEKAES(shipmentEntity);
+                bool success = courier.CheckStatus();
+                vrcEventManager.AddEvents(courier.EventManager.GetEventList());
+                checkStatus.Add((shipmentEntity.sh_id, success));
+            }
+
+            return checkStatus;
+        }
+
+        public bool DownloadLabels(ClE_GroupedShipment vrpShipments, int vrpQuantity = 1, string vrpPrinterName = "",
+            bool initializedByAPI = false)
+        {
+            foreach (tb_cur_Shipment shipmentEntity in vrpShipments.ShipmentList)
+            {
+                var courier = new Couriers.Cl_PEKAES(shipmentEntity);
+                courier.DownloadLabels(vrpQuantity, vrpPrinterName, initializedByAPI);
+                vrcEventManager.AddEvents(courier.EventManager.GetEventList());
+            }
+
+            // True whatever each shipment's outcome; failures appear only among the collected
+            // events.
+            return true;
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Shipping.Couriers.DTO.AllegroOne.Shipment
+{
+    public class DeleteShipmentResultInput
+    {
+        public string parcelId { get; set; }
+    }
+}

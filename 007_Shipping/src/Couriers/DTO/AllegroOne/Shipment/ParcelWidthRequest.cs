@@ -1,0 +1,8 @@
+namespace Shipping.Couriers.DTO.AllegroOne.Shipment
+{
+    public class ParcelWidthRequest
+    {
+        public int value { get; set; }
+        public string unit => "CENTIMETER";
+    }
+}

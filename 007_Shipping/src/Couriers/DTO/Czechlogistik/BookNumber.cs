@@ -1,0 +1,7 @@
+namespace Shipping.Couriers.DTO.Czechlogistik
+{
+    public class BookNumber
+    {
+        public string nr { get; set; }
+    }
+}

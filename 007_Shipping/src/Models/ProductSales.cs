@@ -1,0 +1,11 @@
+namespace Shipping.Models
+{
+    /// <summary>
+    /// Holds only its key and the product it points to.
+    /// </summary>
+    public class ProductSales
+    {
+        public int ID { get; set; }
+        public int ProductID { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Shipping.Models.eBayListing
+{
+    /// <summary>
+    /// A single card or payment brand.
+    /// </summary>
+    public class PaymentMethodBrand
+    {
+        public string paymentMethodBrandType { get; set; }
+    }
+}

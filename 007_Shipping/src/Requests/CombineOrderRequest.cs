@@ -1,0 +1,10 @@
+namespace Shipping.Requests;
+
+/// <summary>
+/// Merges the listed orders of one company; nothing here is validated.
+/// </summary>
+public class CombineOrderRequest 
+{
+    public int companyID { get; set; }
+    public int[] ids { get; set; }
+}

@@ -1,0 +1,17 @@
+using System.Net.Http;
+
+namespace Shipping.Responses
+{
+    /// <summary>
+    /// Meant to carry a success part or a failure part; code reading it must check each for null.
+    /// </summary>
+    public class FedExFreightLTLResponse : BaseResponse
+    {
+        public FedExLTLRateQuoteAndTransitMinResponse SuccessResponse { get; set; }
+        public FedExFreightLTLFailureResponse FailureResponse { get; set; }
+        public FedExFreightLTLResponse()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace Shipping.Services
+{
+    /// <summary>
+    /// Holds only an empty constructor.
+    /// </summary>
+    public class testfedexcs
+    {
+        public testfedexcs()
+        {
+
+    }
+    }
+}

@@ -1,0 +1,36 @@
+using ShippingCommon.Utilities;
+using System.Collections.Generic;
+
+namespace Shipping.Utilities.GLS
+{
+    /// <summary>
+    /// Maps each label layout to the layout name the courier expects. An enum value without an
+    /// entry makes an indexer lookup throw KeyNotFoundException.
+    /// </summary>
+    class Cl_GLSLabelTypeDictionary
+    {
+        private Dictionary<E_GLSLabelType, string> vrlLabelDictionary;
+        public Cl_GLSLabelTypeDictionary()
+        {
+            vrlLabelDictionary = new Dictionary<E_GLSLabelType, string>();
+            // Names ending in "_pdf" produce PDF output. The datamax, zebra and zebra_epl roll
+            // names produce printer-language output for those printers.
+            vrlLabelDictionary.Add(E_GLSLabelType.FourLabelsOnA4BlankMiddle, "four_labels_on_a4_pdf");
+            vrlLabelDictionary.Add(E_GLSLabelType.FourLabelsOnA4BlankMiddleRight, "four_labels_on_a4_right_pdf");
+            vrlLabelDictionary.Add(E_GLSLabelType.OneLabelOnA4LeftBottom, "one_label_on_a4_lb_pdf");
+            vrlLabelDictionary.Add(E_GLSLabelType.OneLabelOnA4LeftTop, "one_label_on_a4_lt_pdf");
+            vrlLabelDictionary.Add(E_GLSLabelType.OneLabelOnA4Right, "one_label_on_a4_pdf");
+            vrlLabelDictionary.Add(E_GLSLabelType.OneLabelOnA4RightBottom, "one_label_on_a4_rb_pdf");
+            vrlLabelDictionary.Add(E_GLSLabelType.OneLabelOnA4RightTop, "one_label_on_a4_rt_pdf");
+            vrlLabelDictionary.Add(E_GLSLabelType.Roll160x100Datamax, "roll_160x100_datamax");
+            vrlLabelDictionary.Add(E_GLSLabelType.Roll160x100Pdf, "roll_160x100_pdf");
+            vrlLabelDictionary.Add(E_GLSLabelType.Roll160x100Zebra, "roll_160x100_zebra");
+            vrlLabelDictionary.Add(E_GLSLabelType.Roll160x100ZebraEpl, "roll_160x100_zebra_epl");
+        }
+
+        public Dictionary<E_GLSLabelType, string> LabelDictionary
+        {
+            get { return vrlLabelDictionary; }
+        }
+    }
+}

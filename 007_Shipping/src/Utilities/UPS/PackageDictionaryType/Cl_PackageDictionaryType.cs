@@ -1,0 +1,22 @@
+using ShippingCommon.Utilities;
+using ShippingCommon.Utilities.UPS;
+
+namespace Shipping.Utilities.UPS.PackageDictionaryType
+{
+    public class Cl_PackageDictionaryType
+    {
+        /// <summary>
+        /// Pallets use the standard package dictionary; every other parcel type uses the express
+        /// dictionary.
+        /// </summary>
+        public E_DictionaryUPS GetPackageDictionaryType(E_UPSParcelType vrpParcelType)
+        {
+            if (vrpParcelType == E_UPSParcelType.Palette)
+            {
+                return E_DictionaryUPS.StandardPackageType;
+            }
+
+            return E_DictionaryUPS.ExpressPackageType;
+        }
+    }
+}

@@ -1,0 +1,229 @@
+using DevExpress.XtraEditors.DXErrorProvider;
+using Shipping.Application.Shared;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Shipping.Enum;
+using Shipping.Interface;
+using Shipping.Utilities;
+using Shipping.View.InPost.Enum;
+using Shipping.View.InPost.Interface;
+using DevExpress.XtraEditors;
+using Shipping.API.InPostAPI.Cl_BusinessItems;
+using Shipping.API.InPostAPI.Cc_ClientData;
+using Shipping.Context;
+using Shipping.API.InPostAPI.Cl_AdditionalFunctions;
+using Shipping.API.InPostAPI.Interface;
+using Shipping.API.InPostAPI.Cl_ClientData;
+using System.Data;
+using Shipping.IModels.Enums;
+using Shipping.Controls.Dictionaries;
+
+namespace Shipping.View.InPost
+{
+internal partial class UC_ShipmentSecondDetailsInPost : UserControl, I_InPostServices, I_ParcelDetails, I_ParcelType
+{
+    Shipping.Context.tb_cur_ShipmentInPost vrcShipment;
+
+    /// <summary>
+    /// The shipment is kept by reference; UpdateShipment writes the choices straight back into it.
+    /// </summary>
+    public UC_ShipmentSecondDetailsInPost(Shipping.Context.tb_cur_ShipmentInPost vrpShipment)
+    {
+        InitializeComponent();
+        vrcShipment = vrpShipment;
+        // Enabling runs before LoadData, so the hour list is bound before the stored hour is set
+        // and the lookup can match it.
+        SetTabControlsEnabled();
+        LoadData();
+    }
+
+    /// <summary>
+    /// Called when the parcel type changes, so enabling and the hour list follow the current
+    /// sh_par_type.
+    /// </summary>
+    public void ParcelType_Changed()
+    {
+        SetTabControlsEnabled();
+    }
+
+    private void EveningDeliveryControlSetter()
+    {
+        // The radio group holds 0 for the domestic item; evening delivery is offered only for
+        // domestic orders of parcel type A, and is disabled otherwise.
+        if (Convert.ToInt32(frintOrderTypeInPost.EditValue) == 0)
+        {
+            this.frbitEveningDelivery.Enabled = vrcShipment.sh_par_type == (int)E_ParcelType.A;
+        }
+        else
+        {
+            this.frbitEveningDelivery.Enabled = false;
+        }
+    }
+
+    private void LoadData()
+    {
+        frbitSMSMessage.Checked = Convert.ToBoolean(vrcShipment.inp_SmsService);
+        frbitEmailMessage.Checked = Convert.ToBoolean(vrcShipment.inp_EmailService);
+        frbitEveningDelivery.Checked = Convert.ToBoolean(vrcShipment.inp_EveningDelivery);
+        frbitReturnDocuments.Checked = Convert.ToBoolean(vrcShipment.inp_ReturnOfDocuments);
+        frbitSaturdayDelivery.Checked = Convert.ToBoolean(vrcShipment.inp_SaturdayDelivery);
+        // A null stored hour converts to DateTime.MinValue, which ValidateForm treats as no hour
+        // chosen.
+        frtxtDeliveryTime.EditValue = Convert.ToDateTime(vrcShipment.inp_DeliveryHour);
+        frintOrderTypeInPost.EditValue = vrcShipment.inp_OrderType;
+    }
+
+    private void SetTabControlsEnabled()
+    {
+        this.frbitSMSMessage.Enabled = vrcShipment.sh_par_type == (int)E_ParcelType.A
+                                    || vrcShipment.sh_par_type == (int)E_ParcelType.PaczkaPlusS
+                                    || vrcShipment.sh_par_type == (int)E_ParcelType.PaczkaPlusM
+                                    || vrcShipment.sh_par_type == (int)E_ParcelType.PaczkaPlusL
+                                    || vrcShipment.sh_par_type == 8;
+        this.frbitEmailMessage.Enabled = vrcShipment.sh_par_type == (int)E_ParcelType.A
+                                      || vrcShipment.sh_par_type == (int)E_ParcelType.PaczkaPlusS
+                                      || vrcShipment.sh_par_type == (int)E_ParcelType.PaczkaPlusM
+                                      || vrcShipment.sh_par_type == (int)E_ParcelType.PaczkaPlusL
+                                      || vrcShipment.sh_par_type == 8;
+        this.frbitSaturdayDelivery.Enabled = vrcShipment.sh_par_type == (int)E_ParcelType.A
+                                             || vrcShipment.sh_par_type == (int)E_ParcelType.PaczkaPlusS
+                                             || vrcShipment.sh_par_type == (int)E_ParcelType.PaczkaPlusM
+                                             || vrcShipment.sh_par_type == (int)E_ParcelType.PaczkaPlusL;
+        // Evening delivery also depends on the order type, so it has its own setter, which is
+        // called again when the radio group changes.
+        this.EveningDeliveryControlSetter();
+        this.frtxtDeliveryTime.Enabled = vrcShipment.sh_par_type == (int)E_ParcelType.PaczkaPlusS
+                                      || vrcShipment.sh_par_type == (int)E_ParcelType.PaczkaPlusM
+                                      || vrcShipment.sh_par_type == (int)E_ParcelType.PaczkaPlusL;
+        this.frintOrderTypeInPost.Enabled = vrcShipment.sh_par_type == (int)E_ParcelType.A
+                                     || vrcShipment.sh_par_type == (int)E_ParcelType.PaczkaPlusS
+                                     || vrcShipment.sh_par_type == (int)E_ParcelType.PaczkaPlusM
+                                     || vrcShipment.sh_par_type == (int)E_ParcelType.PaczkaPlusL
+                                     || vrcShipment.sh_par_type == 8;
+        // The hour list is rebound only for the types that use it; for others the binding source
+        // keeps its earlier list.
+        if (this.frtxtDeliveryTime.Enabled)
+            SetComboBoxValues();
+    }
+
+    private void SetComboBoxValues()
+    {
+        // Each PaczkaPlus size gets its own hour ids: S gets 1 and 2, M gets 3 and 4, and L gets
+        // every id except 1 to 4.
+        if (vrcShipment.sh_par_type == (int)E_ParcelType.PaczkaPlusS)
+            this.bs_DeliveryHour.DataSource = Cl_DictionaryObject.ReturnListFromEnum<E_InpostDeliveryHours>().Where(x => x.Id == 1 || x.Id == 2);
+        else if (vrcShipment.sh_par_type == (int)E_ParcelType.PaczkaPlusM)
+            this.bs_DeliveryHour.DataSource = Cl_DictionaryObject.ReturnListFromEnum<E_InpostDeliveryHours>().Where(x => x.Id == 3 || x.Id == 4);
+        else if (vrcShipment.sh_par_type == (int)E_ParcelType.PaczkaPlusL)
+            this.bs_DeliveryHour.DataSource = Cl_DictionaryObject.ReturnListFromEnum<E_InpostDeliveryHours>().Where(x => x.Id != 1 && x.Id != 2 && x.Id != 3 && x.Id != 4);
+    }
+    
+    public bool ValidateForm()
+    {
+        epvError.ClearErrors();
+        bool vrlRes = true;
+
+        // Subscribers are notified before the hour check, and the int they return is ignored.
+        if (ShipmentStateChangeEvent != null)
+        {
+            ShipmentStateChangeEvent();
+        }
+
+        // An hour is required only for the PaczkaPlus types, the same types for which the hour
+        // lookup is enabled.
+        if (vrcShipment.sh_par_type == (int)E_ParcelType.PaczkaPlusS ||
+            vrcShipment.sh_par_type == (int)E_ParcelType.PaczkaPlusM ||
+            vrcShipment.sh_par_type == (int)E_ParcelType.PaczkaPlusL)
+        {
+            // An unselected hour leaves EditValue null, and Convert.ToDateTime(null) gives
+            // DateTime.MinValue, so this is the "no hour chosen" check.
+            if (Convert.ToDateTime(frtxtDeliveryTime.EditValue) == DateTime.MinValue)
+            {
+                epvError.SetError(frtxtDeliveryTime, "Wybierz godzinę.");
+                epvError.SetIconAlignment(frtxtDeliveryTime, ErrorIconAlignment.MiddleRight);
+                vrlRes = false;
+            }
+        }
+
+        return vrlRes;
+    }
+
+    public void UpdateShipment()
+    {
+        // A service is saved only if it is both ticked and enabled, so a box still ticked from
+        // LoadData but disabled for this parcel type is stored as false.
+        vrcShipment.inp_SmsService = frbitSMSMessage.Checked && frbitSMSMessage.Enabled;
+        vrcShipment.inp_EmailService = frbitEmailMessage.Checked && frbitEmailMessage.Enabled;
+        vrcShipment.inp_EveningDelivery = frbitEveningDelivery.Checked && frbitEveningDelivery.Enabled;
+        vrcShipment.inp_ReturnOfDocuments = frbitReturnDocuments.Checked && frbitReturnDocuments.Enabled;
+        vrcShipment.inp_SaturdayDelivery = frbitSaturdayDelivery.Checked && frbitSaturdayDelivery.Enabled;
+        // The hour is written only while the lookup is enabled, so for other parcel types the
+        // stored hour keeps its earlier value.
+        if (this.frtxtDeliveryTime.Enabled)
+            vrcShipment.inp_DeliveryHour = DateTime.Parse(Convert.ToString(frtxtDeliveryTime.EditValue));
+        // The order type is derived from the recipient country, not read from the radio group, so
+        // the user's choice there is not saved.
+        vrcShipment.inp_OrderType = vrcShipment.sh_rec_country == 1 ? 1 : 2;
+    }
+
+
+    public List<tb_dic_Dictionary> DictionaryDataSource { get; set; }
+
+    public string TabName { get { return Shipping.Properties.Resources.cnsTabDetailscd; } }
+
+    public bool SendMessagesViaSMS
+    {
+        get { return frbitSMSMessage.Checked; }
+        set { frbitSMSMessage.Checked = value; }
+    }
+
+    public bool SendMessagesViaEmail
+    {
+        get { return frbitEmailMessage.Checked; }
+        set { frbitEmailMessage.Checked = value; }
+    }
+
+    public bool DeliveryOnSaturday
+    {
+        get { return frbitSaturdayDelivery.Checked; }
+        set { frbitSaturdayDelivery.Checked = value; }
+    }
+
+    public bool DeliveryAt1720
+    {
+        get { return frbitEveningDelivery.Checked; }
+        set { frbitEveningDelivery.Checked = value; }
+    }
+
+    public bool ReturnDocuments
+    {
+        get { return frbitReturnDocuments.Checked; }
+        set { frbitReturnDocuments.Checked = value; }
+    }
+
+    public DateTime DeliveryOnHour
+    {
+        get { return Convert.ToDateTime(frtxtDeliveryTime.EditValue); }
+        set { frtxtDeliveryTime.EditValue = value; }
+    }
+
+    public int OrderType
+    {
+        get { return Convert.ToInt32(frintOrderTypeInPost.EditValue); }
+        set { frintOrderTypeInPost.EditValue = value; }
+    }
+
+
+    public event Func<int> ShipmentStateChangeEvent;
+
+
+    private void frintOrderTypeInPost_EditValueChanged(object sender, EventArgs e)
+    {
+        EveningDeliveryControlSetter();
+    }
+
+
+}
+}

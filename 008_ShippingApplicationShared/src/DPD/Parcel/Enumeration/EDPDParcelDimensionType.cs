@@ -1,0 +1,17 @@
+using Shipping.Application.Utilities.CustomAttribute;
+using Shipping.Application.Utilities.Extensions;
+
+namespace Shipping.Application.Shared.DPD.Parcel.Enumeration
+{
+    public enum EDPDParcelDimensionType
+    {
+        
+        [EnumName("Brak typu")]Lack = 0,
+        [EnumName("Standard")]Standard = 1,
+        [EnumName("Dox")]Dox = 2,
+        /// <summary>
+        /// The display name is spelled "Palett", not the member name.
+        /// </summary>
+        [EnumName("Palett")]Palette = 3,
+    }
+}

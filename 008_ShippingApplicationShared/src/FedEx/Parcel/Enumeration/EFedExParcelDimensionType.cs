@@ -1,0 +1,14 @@
+using Shipping.Application.Utilities.CustomAttribute;
+using Shipping.Application.Utilities.Extensions;
+
+namespace Shipping.Application.Shared.FedEx.Parcel.Enumeration
+{
+    public enum EFedExParcelDimensionType
+    {
+        [EnumName("Brak typu")]Lack = 0,
+        /// <summary>
+        /// Only one real type; 0 means no type.
+        /// </summary>
+        [EnumName("Standard")]Standard = 1,
+    }
+}
