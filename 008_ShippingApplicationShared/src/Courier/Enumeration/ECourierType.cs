@@ -1,5 +1,4 @@
 using Shipping.Application.Utilities.CustomAttribute;
-using Shipping.Application.Utilities.Extensions;
 using System.ComponentModel.DataAnnotations;
 
 namespace Shipping.Application.Shared.Courier.Enumeration

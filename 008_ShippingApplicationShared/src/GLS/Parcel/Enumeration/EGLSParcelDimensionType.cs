@@ -1,5 +1,4 @@
 using Shipping.Application.Utilities.CustomAttribute;
-using Shipping.Application.Utilities.Extensions;
 
 namespace Shipping.Application.Shared.GLS.Parcel.Enumeration
 {

@@ -1,4 +1,3 @@
-using Shipping.Application.Utilities.Helpers;
 
 namespace Shipping.Application.Shared.Parcel.Dimension.DTO
 {
