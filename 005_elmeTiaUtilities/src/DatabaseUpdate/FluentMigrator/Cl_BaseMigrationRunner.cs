@@ -4,8 +4,9 @@ using FluentMigrator;
 using FluentMigrator.Runner;
 using FluentMigrator.Runner.Announcers;
 using FluentMigrator.Runner.Initialization;
-using FluentMigrator.Runner.Processors;
-using FluentMigrator.Runner.Processors.SqlServer;
+using FluentMigrator.Runner.Logging;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Logging;
 using elmeTia.Utilities.Log;
 using elmeTia.Utilities.Scripts;
 
@@ -58,21 +59,35 @@ namespace elmeTia.Utilities.DatabaseUpdate.FluentMigrator
 				}
 			});
 
-			// MigrationOptions is passed as is, so a null set by a caller reaches the processor
-			// factory.
-			IMigrationProcessor lvrMigrationProcessor = new SqlServer2005ProcessorFactory().Create(vrpConnectionString, lvrAnnouncer, MigrationOptions);
-
+			// MigrationOptions is copied as is into the processor options, so a null set by a
+			// caller throws when the runner is created.
 			// NestedNamespaces also picks up migrations in child namespaces of RootNamespace.
-			var lvrMigrationContext = new RunnerContext(lvrAnnouncer)
-			{
-				Namespace = RootNamespace,
-				NestedNamespaces = true
-			};
-
-			var lvrMigrationRunner = new MigrationRunner(lvrAssembly, lvrMigrationContext, lvrMigrationProcessor);
+			var lvrServices = new ServiceCollection()
+				.AddFluentMigratorCore()
+				.ConfigureRunner(rb => rb
+					.AddSqlServer2005()
+					.WithGlobalConnectionString(vrpConnectionString)
+					.ConfigureGlobalProcessorOptions(o =>
+					{
+						o.PreviewOnly = MigrationOptions.PreviewOnly;
+						o.ProviderSwitches = MigrationOptions.ProviderSwitches;
+						o.Timeout = MigrationOptions.Timeout.HasValue ? TimeSpan.FromSeconds(MigrationOptions.Timeout.Value) : (TimeSpan?)null;
+					})
+					.ScanIn(lvrAssembly).For.Migrations().For.VersionTableMetaData())
+				.AddLogging(lb => lb.AddProvider(new Cl_AnnouncerLoggerProvider(lvrAnnouncer)))
+				.Configure<TypeFilterOptions>(o =>
+				{
+					o.Namespace = RootNamespace;
+					o.NestedNamespaces = true;
+				})
+				.BuildServiceProvider(false);
 
 			// Migration exceptions propagate, so AfterExecutedMigration is raised only on success.
-			lvrMigrationRunner.MigrateUp(true);
+			using (var lvrScope = lvrServices.CreateScope())
+			{
+				// MigrateUp() is MigrateUp(true): automatic transaction management.
+				lvrScope.ServiceProvider.GetRequiredService<IMigrationRunner>().MigrateUp();
+			}
 
 			if (AfterExecutedMigration != null)
 			{
@@ -83,6 +98,28 @@ namespace elmeTia.Utilities.DatabaseUpdate.FluentMigrator
 		public void MigrateToLatestVersion()
 		{
 			MigrateToLatestVersion(Cl_Connection.ConnectionString);
+		}
+
+		/// <summary>
+		/// Hands the runner's log to the announcer above.
+		/// </summary>
+		private class Cl_AnnouncerLoggerProvider : ILoggerProvider
+		{
+			private readonly IAnnouncer vrcAnnouncer;
+
+			public Cl_AnnouncerLoggerProvider(IAnnouncer vrpAnnouncer)
+			{
+				vrcAnnouncer = vrpAnnouncer;
+			}
+
+			public ILogger CreateLogger(string categoryName)
+			{
+				return new AnnouncerFluentMigratorLogger(vrcAnnouncer);
+			}
+
+			public void Dispose()
+			{
+			}
 		}
 
 		private class Cl_DefaultMigrationOptions : IMigrationProcessorOptions
@@ -105,7 +142,7 @@ namespace elmeTia.Utilities.DatabaseUpdate.FluentMigrator
 				get;
 				set;
 			}
-			public int Timeout
+			public int? Timeout
 			{
 				get;
 				set;

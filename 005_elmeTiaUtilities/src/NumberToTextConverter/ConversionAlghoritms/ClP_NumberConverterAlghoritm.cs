@@ -88,6 +88,8 @@ namespace elmeTia.Utilities.NumberToTextConverter.ConversionAlghoritms
                     else if (vrlSingles >= 2 && vrlSingles <= 4)
                     {
                         vrlStringBuilder.Insert(0, vrpRepresentationOfNumbers.OrderOfMagnitude[index, 1]);
+                        vrlStringBuilder.Insert(0, vrpRepresentationOfNumbers.Ones[vrlSingles]);
+                        vrlStringBuilder.Insert(0, vrpRepresentationOfNumbers.Tens[vrlTens / 10]);
                     }
                     else if (vrlIsNotNull)
                     {

@@ -1,4 +1,7 @@
-using FluentMigrator.VersionTableInfo;
+using FluentMigrator.Runner.Conventions;
+using FluentMigrator.Runner.Initialization;
+using FluentMigrator.Runner.VersionTableInfo;
+using Microsoft.Extensions.Options;
 
 namespace elmeTia.Utilities.DatabaseUpdate.FluentMigrator.Migrations
 {
@@ -9,6 +12,11 @@ namespace elmeTia.Utilities.DatabaseUpdate.FluentMigrator.Migrations
 	[VersionTableMetaData]
 	public class Cl_VersionTable : DefaultVersionTableMetaData
 	{
+		public Cl_VersionTable(IConventionSet vrpConventionSet, IOptions<RunnerOptions> vrpRunnerOptions)
+			: base(vrpConventionSet, vrpRunnerOptions)
+		{
+		}
+
 		public override string TableName
 		{
 			get { return "tb_ver_AppFrameVersionInfo"; }

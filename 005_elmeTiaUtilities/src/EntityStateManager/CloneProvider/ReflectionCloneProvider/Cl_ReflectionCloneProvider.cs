@@ -1,4 +1,3 @@
-using elmeTia.Utilities.EntityStateManager.ReflectionStateManagerMementos.ObjectMementos;
 using System;
 using System.Collections.Generic;
 using System.Linq;
