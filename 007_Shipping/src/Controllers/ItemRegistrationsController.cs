@@ -1,4 +1,3 @@
-using Core;
 using RestSharp;
 using System;
 using System.Linq;
@@ -14,11 +13,8 @@ using Microsoft.Extensions.Options;
 using Newtonsoft.Json;
 using Shipping.Interfaces;
 using Shipping.Models;
-using Shipping.Signal_R;
-using Shipping.StrongModels;
 using Stripe;
 using Stripe.Checkout;
-using Serilog;
 using Microsoft.AspNetCore.SignalR;
 
 namespace Shipping.Controllers

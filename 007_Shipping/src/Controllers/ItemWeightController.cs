@@ -1,6 +1,5 @@
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
-using Shipping.ApiResponse;
 using Shipping.Helpers;
 using Shipping.Interfaces;
 using Shipping.Models;

@@ -8,7 +8,7 @@ using ClosedXML.Excel;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using Shipping.Interfaces;
-using Shipping.Models.Reports;
+using Shipping.Models;
 using Shipping.Responses;
 
 namespace Shipping.Controllers

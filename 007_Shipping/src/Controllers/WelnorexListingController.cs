@@ -1,14 +1,10 @@
 using EasyPost;
-using Fingers10.ExcelExport.ActionResults;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.Rendering;
 using Microsoft.EntityFrameworkCore.Infrastructure;
-using Microsoft.OpenApi.Extensions;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
-using Serilog;
-using Shipping.DTOs;
 using Shipping.Helpers;
 using Shipping.Interfaces;
 using Shipping.Models;

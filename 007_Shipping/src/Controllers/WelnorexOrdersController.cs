@@ -12,7 +12,6 @@ using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.Logging;
 using Shipping.Interfaces;
-using Shipping.Repository;
 using Shipping.Models;
 using Shipping.Requests;
 using Shipping.Responses;

@@ -1,4 +1,3 @@
-using Shipping.CustomAttributes;
 using Shipping.Interfaces;
 using Shipping.Models;
 using Shipping.Requests;

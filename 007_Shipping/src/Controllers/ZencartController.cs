@@ -1,12 +1,10 @@
 using Shipping.Interfaces;
-using Shipping.IntegrateShipment;
 using Shipping.Requests;
 using Shipping.Responses;
 using Shipping.Models;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Configuration;
 using Newtonsoft.Json;
-using Shipping.RespHandler;
 
 namespace Shipping.Controllers
 {

@@ -1,6 +1,6 @@
 using Microsoft.AspNetCore.Mvc;
 using Shipping.Models.eBay;
-using Shipping.Models.eBayPriceUpdate;
+using Shipping.Models.eBayBulkInventory;
 using Shipping.Responses;
 using System.Collections.Generic;
 using System.Net.Http;

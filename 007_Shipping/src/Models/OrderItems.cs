@@ -27,5 +27,8 @@ namespace Shipping.Models
         public bool isDeleted { get; set; }
 
 
+        public string SKU { get; set; }
+        public string ManualNotes { get; set; }
+        public string QbItemCode { get; set; }
     }
 }

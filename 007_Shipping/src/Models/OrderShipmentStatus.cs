@@ -7,5 +7,9 @@ namespace Shipping.Models
         public int Id { get; set; }
         public string Title { get; set; }
         public bool Active { get; set; }
+
+        // The ShipmentStatusID values the services compare with.
+        public const int notshipped = 0;
+        public const int Shipped = 1;
     }
 }

@@ -16,6 +16,8 @@ namespace Shipping.Models
         public string Price { get; set; }
         public string Xref { get; set; } = string.Empty;
 
+        public string Title { get; set; }
+        public string QbCode { get; set; }
     }
 
     /// <summary>
@@ -42,6 +44,10 @@ namespace Shipping.Models
         public string TotalAmount { get; set; }
         public List<PackingListItems> items { get; set; }
 
+        public string ShippingId { get; set; }
+        public string Marketplace { get; set; }
+        public List<PackingListItems> packingListItems { get; set; }
+        public string ShippingType { get; set; }
     }
 
 }

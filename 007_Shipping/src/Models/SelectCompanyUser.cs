@@ -12,5 +12,9 @@ namespace Shipping.Models
         public string FirstName { get; set; }
         public string LastName { get; set; }
         public bool isAdminUser { get; set; }
+        public List<SelectedUSPS> getUSPSAccounts { get; set; }
+        public bool AdministratorAccount { get; set; }
+        public List<ShippingProfile> ShippingProfiles { get; set; }
+        public List<SelectCompanyUserTokens> RefreshTokens { get; set; }
     }
 }

@@ -13,5 +13,8 @@ namespace Shipping.Models
         public string UserType { get; set; }
         public string UserName { get; set; }
         public bool isAdminUser { get; set; }
+        public string FirstName { get; set; }
+        public string LastName { get; set; }
+        public DateTime CreatedDate { get; set; }
     }
 }

@@ -29,5 +29,6 @@ namespace Shipping.Models
         public DateTime ModifyDate { get; set; }
         public bool IsActive { get; set; } = true;
         public bool isDeleted { get; set; }
+        public string UpdatedBy { get; set; }
     }
 }

@@ -145,6 +145,8 @@ namespace Shipping.Models
         ///</summary>
         public virtual DbSet<PackingListImages> PackingListImages { get; set; }
         public virtual DbSet<WelnorexUSPS> WelnorexUSPS { get; set; }
+        public virtual DbSet<WelnorexCredentials> WelnorexCredentials { get; set; }
+        public virtual DbSet<CompanyAccess> CompanyAccess { get; set; }
         public virtual DbSet<StripePaymentHistory> StripePaymentHistory { get; set; }
         public virtual DbSet<WelnorexZencart> WelnorexZencart { get; set; }
         public virtual DbSet<WelnorexContactRequest> WelnorexContactRequest { get; set; }

@@ -12,7 +12,8 @@ namespace Shipping.Models
         {
             Any = 0,
             All = 1,
-            None = 2
+            None = 2,
+            Like = 3
         }
         /// <summary>
         /// Default is 0, so an unset operator reads as Default rather than Equal.
@@ -20,6 +21,7 @@ namespace Shipping.Models
         public enum Operators
         {
             Default = 0,
+            None = Default,
             Greater = 1,
             Less = 2,
             GreaterEqual = 3,

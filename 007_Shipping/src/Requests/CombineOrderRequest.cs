@@ -7,4 +7,6 @@ public class CombineOrderRequest
 {
     public int companyID { get; set; }
     public int[] ids { get; set; }
+    public string OrderId { get; set; }
+    public string UserName { get; set; }
 }

@@ -10,5 +10,7 @@ namespace Shipping.Requests
         [Required]
         [EmailAddress]
         public string email { get; set; }
+        public int UserID { get; set; }
+        public int CompanyID { get; set; }
     }
 }

@@ -1,4 +1,3 @@
-using Shipping.Data.Models;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel;
 

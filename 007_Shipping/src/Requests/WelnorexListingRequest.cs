@@ -62,5 +62,10 @@ namespace Shipping.Requests
         public DateTime InsertDate { get; set; } = DateTime.UtcNow;
         public string ModifiedBy { get; set; } = string.Empty;
         public DateTime ModifyDate { get; set; } = DateTime.UtcNow;
+        public string SearchBy { get; set; }
+        public string Search { get; set; }
+        public string Search2 { get; set; }
+        public int Page { get; set; }
+        public int PageSize { get; set; }
     }
 }

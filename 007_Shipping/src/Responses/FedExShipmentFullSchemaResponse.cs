@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Shipping.Models.FedExModel;
 
 namespace Shipping.Responses
 {

@@ -642,7 +642,7 @@ namespace Shipping.Services
                     {
                         Amount = Convert.ToInt64(_AddPostageRequest.PostageAmount * 100),
                         Currency = "usd",
-                        PaymentMethodTypes = new List<string> { "card" },
+                        AllowedPaymentMethodTypes = new List<string> { "card" },
                         PaymentMethod = _AddPostageRequest.PaymentMethodId,
                         Customer = customerid,
                         Description = $"Welnorex_{_usps.CompanyID}_{_usps.Company} USPS Postage added."

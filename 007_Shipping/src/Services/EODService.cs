@@ -1,7 +1,6 @@
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.Logging;
-using Shipping.Configurations;
 using Shipping.Interfaces;
 using Shipping.Models;
 using Shipping.Models.FedExModel;

@@ -1,10 +1,9 @@
+using RestSharp;
 using Microsoft.EntityFrameworkCore;
 using Newtonsoft.Json;
-using Shipping.Helper;
 using Shipping.Interfaces;
 using Shipping.Models;
 using Shipping.Models.FedExModel;
-using Shipping.Repositories;
 using Shipping.Requests;
 using Shipping.Responses;
 using System.Net.Http.Headers;

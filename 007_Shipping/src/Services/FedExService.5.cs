@@ -1,6 +1,7 @@
 using CsvHelper;
 using CsvHelper.Configuration;
-using iText.Kernel.Pdf;
+using PdfSharp.Pdf;
+using PdfSharp.Pdf.IO;
 using Microsoft.EntityFrameworkCore;
 using Newtonsoft.Json;
 using RestSharp;
@@ -556,26 +557,23 @@ namespace Shipping.Services
                         {
                             using (MemoryStream mergedPdfStream = new MemoryStream())
                             {
-                                using (PdfWriter writer = new PdfWriter(mergedPdfStream))
+                                // The merged document is saved into the stream before ToArray.
+                                using (PdfDocument mergedPdf = new PdfDocument())
                                 {
-                                    // The merged document must be disposed before ToArray, so that
-                                    // iText finishes writing the PDF into the stream.
-                                    using (PdfDocument mergedPdf = new PdfDocument(writer))
+                                    foreach (var pdfUrl in listofurl)
                                     {
-                                        foreach (var pdfUrl in listofurl)
+                                        using (PdfDocument sourcePdf = PdfReader.Open(pdfUrl, PdfDocumentOpenMode.Import))
                                         {
-                                            using (PdfDocument sourcePdf = new PdfDocument(new PdfReader(pdfUrl)))
+                                            // Page indexes start at 0, so the loop runs to the
+                                            // page count exclusive.
+                                            for (int i = 0; i < sourcePdf.PageCount; i++)
                                             {
-                                                // iText page numbers start at 1, so the loop runs
-                                                // from 1 through the page count inclusive.
-                                                for (int i = 1; i <= sourcePdf.GetNumberOfPages(); i++)
-                                                {
-                                                    PdfPage page = sourcePdf.GetPage(i);
-                                                    mergedPdf.AddPage(page.CopyTo(mergedPdf));
-                                                }
+                                                PdfPage page = sourcePdf.Pages[i];
+                                                mergedPdf.AddPage(page);
                                             }
                                         }
                                     }
+                                    mergedPdf.Save(mergedPdfStream, false);
                                 }
 
                                 byte[] fileName = mergedPdfStream.ToArray();
@@ -602,19 +600,17 @@ namespace Shipping.Services
                             // merged stream object
                             using (MemoryStream mergedPdfStream = new MemoryStream())
                             {
-                                using (PdfWriter writer = new PdfWriter(mergedPdfStream))
+                                using (PdfDocument mergedPdf = new PdfDocument())
                                 {
-                                    using (PdfDocument mergedPdf = new PdfDocument(writer))
+                                    using (PdfDocument sourcePdf = PdfReader.Open(_shipmenturl, PdfDocumentOpenMode.Import))
                                     {
-                                        using (PdfDocument sourcePdf = new PdfDocument(new PdfReader(_shipmenturl)))
+                                        for (int i = 0; i < sourcePdf.PageCount; i++)
                                         {
-                                            for (int i = 1; i <= sourcePdf.GetNumberOfPages(); i++)
-                                            {
-                                                PdfPage page = sourcePdf.GetPage(i);
-                                                mergedPdf.AddPage(page.CopyTo(mergedPdf));
-                                            }
+                                            PdfPage page = sourcePdf.Pages[i];
+                                            mergedPdf.AddPage(page);
                                         }
                                     }
+                                    mergedPdf.Save(mergedPdfStream, false);
                                 }
 
                                 byte[] mergedPdfBytes = mergedPdfStream.ToArray();

@@ -5,32 +5,11 @@ using Shipping.Responses;
 using Shipping.Utilities;
 using Shipping.Requests;
 using Shipping.Models;
-using Shipping.Models.FedExModel.Common;
 using Shipping.Models.FedExModel.RateQuote;
-using Shipping.Utilities.Files;
-using Shipping.Models.Files;
-using Shipping.Models.ScanForm;
 using Newtonsoft.Json;
 using RestSharp;
-using Shipping.Models.FedExModel.Address;
-using Shipping.Models.Odfl;
-using static Shipping.Models.CommonModel;
-using static Shipping.Models.FedExModel.Common.ReturnDetailFE;
-using static Shipping.Models.FedExModel.Common.ShipperFE;
-using static Shipping.Models.FedExModel.Common.RecipientFE;
-using static Shipping.Models.FedExModel.Common.ShipmentSpecialServicesRequested;
-using static Shipping.Models.FedExModel.Common.HoldAtLocationDetail;
-using static Shipping.Models.FedExModel.Common.PackageLineItemFE;
-using static Shipping.Models.FedExModel.Common.PackageSpecialServicesRequested;
-using static Shipping.Models.FedExModel.Common.DimensionsFE;
-using static Shipping.Models.FedExModel.Common.WeightFE;
-using static Shipping.Models.FedExModel.Common.PackageLineItemFE;
 using Shipping.Models.FedExModel;
-using Shipping.Models.FedExModel.Common;
-using static Shipping.Models.FedExModel.RateQuote.CommodityInformation;
 
-using static Shipping.Models.FedExModel.RateQuote.InternationalInformation;
-using static Shipping.Models.FedExModel.Rating.Rating;
 
 namespace Shipping.Services
 {

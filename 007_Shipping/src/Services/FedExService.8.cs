@@ -1,12 +1,12 @@
 using Microsoft.AspNetCore.Mvc.ViewFeatures;
 using Microsoft.EntityFrameworkCore;
-using OpenQA.Selenium;
 using Shipping.Interfaces;
 using Shipping.Models;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.Json;
+using FedExModel = Shipping.Models.FedExModel;
 
 namespace Shipping.Services
 {

@@ -1,9 +1,7 @@
 using Shipping.Interfaces;
 using Shipping.Models;
-using Shipping.Models.APIShipGateOrderModels;
 using Shipping.Models.FedExModel;
 using Shipping.Models.FedExModel.RateQuote;
-using Shipping.Models.Log;
 using System.Text.Json;
 
 namespace Shipping.Services

@@ -799,7 +799,7 @@ namespace Shipping.Services
                                 harmonizedTariffCode = sheet.GetRow(row).GetCell(23).StringCellValue,
                                 salesRep = sheet.GetRow(row).GetCell(24).StringCellValue,
                                 commissionRate = sheet.GetRow(row).GetCell(25).NumericCellValue,
-                                AsOfDate = sheet.GetRow(row).GetCell(26).DateCellValue,
+                                AsOfDate = (DateTime)sheet.GetRow(row).GetCell(26).DateCellValue,
                                 DGTypeCode = sheet.GetRow(row).GetCell(27).StringCellValue,
                                 countryOfOrigin = sheet.GetRow(row).GetCell(28).StringCellValue,
                                 brand = sheet.GetRow(row).GetCell(29).StringCellValue,
@@ -1252,7 +1252,7 @@ namespace Shipping.Services
                     .GroupJoin(
                         _context.WarehouseType,
                         warehouse => warehouse.WarehouseTypeId,
-                        warehouseType => warehouseType.ID,
+                        warehouseType => warehouseType.Id,
                         (warehouse, warehouseType) => new { warehouse, warehouseType }
                     )
                     .SelectMany(
@@ -1262,7 +1262,7 @@ namespace Shipping.Services
                     .GroupJoin(
                         _context.QuantityAlgorithm,
                         warehouse => warehouse.warehouse.QuantityAlgorithmId,
-                        quantityAlgorithm => quantityAlgorithm.ID,
+                        quantityAlgorithm => quantityAlgorithm.Id,
                         (warehouse, quantityAlgorithm) => new { warehouse, quantityAlgorithm }
                     )
                     .SelectMany(
@@ -1281,7 +1281,7 @@ namespace Shipping.Services
                             IsDefault = x.warehouse.warehouse.IsDefault,
                             IsDeleted = x.warehouse.warehouse.IsDeleted,
                             CompanyId = x.warehouse.warehouse.CompanyId,
-                            WarehouseID = x.warehouse.warehouse.WarehouseID
+                            warehouseID = x.warehouse.warehouse.WarehouseID
                         }
                     )
                     .OrderBy(x => x.Id)

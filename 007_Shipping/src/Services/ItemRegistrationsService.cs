@@ -1,13 +1,12 @@
 using MySqlConnector;
 using Shipping.Interfaces;
 using Shipping.Models;
-using Shipping.OtherUtility;
 using Shipping.Requests;
 using Shipping.Responses;
 
 namespace Shipping.Services;
 
-public class ItemRegistrationsService
+public class ItemRegistrationsService : IItemRegistrationsService
 {
     public ItemRegistrationsService()
     {

@@ -9,7 +9,6 @@ using System.Data;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.IdentityModel.Tokens;
 using static Shipping.Utilities.AppConstants;
-using Shipping.Models.ShipmentsModel;
 
 namespace Shipping.Services
 {

@@ -5,7 +5,6 @@ using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.Logging;
 using MySqlConnector;
 using Newtonsoft.Json;
-using Shipping.Integrations.Common;
 using Shipping.Interfaces;
 using Shipping.Models;
 using Shipping.Requests;

@@ -16,7 +16,6 @@ using MimeKit;
 using MailKit.Security;
 using Microsoft.IdentityModel.Tokens;
 using MailKit.Net.Smtp;
-using static Shipping.Models.SelectCustomer;
 
 namespace Shipping.Services
 {
@@ -827,13 +826,13 @@ namespace Shipping.Services
                                           AdministratorAccount = usr.AdministratorAccount,
                                           getUSPSAccounts = objgetUSPSAccounts,
                                       }).ToListAsync();
-                var Tokens = await shipmentContext.RefreshTokens.Where(f => f.UserId == req.UserID && f.DateCreatedUTC <= DateTime.UtcNow.AddMinutes(-5)).Select(f => new SelectCompanyUserTokens
+                var Tokens = await shipmentContext.RefreshTokens.Where(f => f.UserId == req.UserID && f.CreatedDate <= DateTime.UtcNow.AddMinutes(-5)).Select(f => new SelectCompanyUserTokens
                 {
-                    SelectedToken = f.Token,
-                    Expires = f.Expires,
-                    Created = f.Created,
-                    DateExpiryUTC = f.DateExpiryUTC,
-                    DateCreatedUTC = f.DateCreatedUTC,
+                    SelectedToken = f.TokenHash,
+                    Expires = f.ExpiryDate,
+                    Created = f.CreatedDate,
+                    DateExpiryUTC = f.ExpiryDate,
+                    DateCreatedUTC = f.CreatedDate,
                 }).ToListAsync();
                 if (Tokens.Count > 0 && response.Count > 0)
                 {
@@ -841,7 +840,7 @@ namespace Shipping.Services
                 }
 
 
-                List<ShippingProfile> getShippingProfiles = await shipmentContext.ShippingProfile.Where(f => f.CompanyId == req.CompanyID && f.IsDeleted == false).ToListAsync();
+                List<ShippingProfile> getShippingProfiles = await shipmentContext.ShippingProfile.Where(f => f.CompanyID == req.CompanyID && f.IsDeleted == false).ToListAsync();
                 if (getShippingProfiles != null)
                 {
                     if (response.Count > 0)

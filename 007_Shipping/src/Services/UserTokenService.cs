@@ -3,7 +3,6 @@ using Microsoft.EntityFrameworkCore;
 using Newtonsoft.Json;
 using Shipping.Helpers;
 using Shipping.Interfaces;
-using Shipping.Logger;
 using Shipping.Models;
 using Shipping.Requests;
 using Shipping.Responses;

@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 using Shipping.Models;
 using Shipping.Extensions;
 using Shipping.Interfaces;
-using Shipping.ViewModels.Admin;
 using Shipping.Responses;
 using Microsoft.EntityFrameworkCore;
 using System.Collections;

@@ -394,7 +394,7 @@ namespace Shipping.Services
         public async Task<WelnorexListingResponse> WelnorexSearch(WelnorexListingRequest _WelnorexListingRequest)
         {
             WelnorexListingResponse welnorexResponse = new WelnorexListingResponse();
-            welnorexResponse.welnorexListings = ListingView(_WelnorexListingRequest.SearchBy, _WelnorexListingRequest.Search,_WelnorexListingRequest.Search2, _WelnorexListingRequest.Page, _WelnorexListingRequest.PageSize,_WelnorexListingRequest.CompanyID);
+            welnorexResponse.welnorexListings = ListingView(_WelnorexListingRequest.SearchBy, _WelnorexListingRequest.Search,_WelnorexListingRequest.Search2, _WelnorexListingRequest.Page, _WelnorexListingRequest.PageSize,_WelnorexListingRequest.CompanyId);
             welnorexResponse.pageSize = _WelnorexListingRequest.PageSize;
             welnorexResponse.Totalcount = Convert.ToInt32(welnorexResponse.welnorexListings.TotalItem);
             return welnorexResponse;

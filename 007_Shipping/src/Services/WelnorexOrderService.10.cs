@@ -15,8 +15,6 @@ using Newtonsoft.Json.Linq;
 
 using RestSharp;
 
-using Shipping.Classes.Requests;
-using Shipping.Classes.Requests.EP;
 using Shipping.Interfaces;
 using Shipping.Models;
 using Shipping.Responses;

@@ -3,7 +3,6 @@ using Microsoft.EntityFrameworkCore;
 using Shipping.Models;
 using Shipping.Requests;
 using Shipping.Responses;
-using Serilog;
 using Microsoft.IdentityModel.Tokens;
 using Newtonsoft.Json;
 using EasyPost;
@@ -11,22 +10,11 @@ using System.Security.Policy;
 using System.Net.NetworkInformation;
 using System.Runtime.Serialization.DataContracts;
 using System;
-using static Shipping.APIProviders.ShipStation.Models.Response.ShipStationGetOrdersResponse;
 using EasyPost.Models.API;
-using EasyPost._base;
 using System.Security.Cryptography;
 using System.Linq;
 using System.Reflection.Metadata;
-using Fingers10.ExcelExport;
 using System.Diagnostics.Metrics;
-using static Shipping.Models.Common;
-using static Shipping.Models.RolePolicies;
-using Shipping.Models.Common;
-using Shipping.Utility;
-using Shipping.APIProviders.ShipStation.Models.Request;
-using Shipping.APIProviders.ShipStation.Manager;
-using Shipping.APIProviders.ShipStation.Models.Response;
-using static Shipping.APIProviders.ShipStation.Models.Response.ShipStationUpdateShipmentResponse;
 using Microsoft.Extensions.Primitives;
 
 namespace Shipping.Services
@@ -485,7 +473,7 @@ namespace Shipping.Services
         {
             try
             {
-                var order = await _context.WelnoRexOrders.Where(w => req.Ids.Contains(w.ID) && w.CompanyId == req.CompanyID && w.CombineOrdID != 0).FirstOrDefaultAsync();
+                var order = await _context.WelnoRexOrders.Where(w => req.ids.Contains(w.ID) && w.CompanyId == req.companyID && w.CombineOrdID != 0).FirstOrDefaultAsync();
 
                 if (order != null)
                 {
@@ -501,6 +489,9 @@ namespace Shipping.Services
                 return new BaseResponse { Success = false, ErrorMessage = ex.Message, ErrorCode = "EXCEPTION_CHECK_COMB_ORD", Message = "" };
             }
         }
+#if COMBINE_ORDERS_FIRST_COPY
+        // An earlier copy of CombineOrders; it stays out of the build: the copy in WelnorexOrderService.8.cs
+        // is the one that matches CombineOrderRequest (ids, companyID).
         public async Task<CombineOrderResponse> CombineOrders(CombineOrderRequest req)
         {
             using (var transaction = _context.Database.BeginTransaction())
@@ -553,6 +544,7 @@ namespace Shipping.Services
                 }
             }
         }
+#endif
         public async Task<WelnoRexOrdersResponse> AddCombineOrder(AddCombineOrderRequest Order)
         {
             using (var transaction = _context.Database.BeginTransaction())
@@ -560,7 +552,7 @@ namespace Shipping.Services
 
                 try
                 {
-                    var order = await _context.WelnoRexOrders.FirstOrDefaultAsync(f => f.ID == Order.OrderId);
+                    var order = await _context.WelnoRexOrders.FirstOrDefaultAsync(f => f.ID == Convert.ToInt32(Order.OrderId));
 
                     if (order == null)
                     {

@@ -1,9 +1,9 @@
 using Microsoft.EntityFrameworkCore;
 using MySqlConnector;
 using Shipping.Helpers;
+using Shipping.Utilities;
 using Shipping.Interfaces;
 using Shipping.Models;
-using Shipping.Models.Masters;
 using Shipping.Requests;
 using Shipping.Responses;
 using System;

@@ -1,5 +1,6 @@
 using System.Data;
 using Shipping.Helpers;
+using Shipping.Utilities;
 using Shipping.Interfaces;
 using Shipping.Models;
 using Shipping.Requests;
@@ -9,11 +10,9 @@ using Microsoft.EntityFrameworkCore;
 using CsvHelper.Configuration;
 using CsvHelper;
 using System.Net.Mail;
-using static Shipping.Models.Constants;
 using NPOI.HPSF;
 using Newtonsoft.Json;
 using EasyPost;
-using AftershipAPI;
 using System;
 namespace Shipping.Services
 {

@@ -4,7 +4,6 @@ using Newtonsoft.Json.Linq;
 using Shipping.Helpers;
 using Shipping.Interfaces;
 using Shipping.Models;
-using Shipping.Repositories;
 using Shipping.Requests;
 using Shipping.Responses;
 using System.Data;
@@ -209,7 +208,7 @@ namespace Shipping.Services
             {
                 // The combined order is found by its OrderId within the company, not by its
                 // numeric ID.
-                WelnoRexOrders combinedOrder = await _context.WelnoRexOrders.FirstOrDefaultAsync(f => f.OrderId == req.OrderId && f.CompanyId == req.CompanyId);
+                WelnoRexOrders combinedOrder = await _context.WelnoRexOrders.FirstOrDefaultAsync(f => f.OrderId == req.OrderId && f.CompanyId == req.companyID);
 
                 if (combinedOrder == null)
                 {
@@ -236,7 +235,7 @@ namespace Shipping.Services
 
                 // The children are the orders whose CombineOrdID points at this combined order's
                 // ID.
-                var ccOrders = await _context.WelnoRexOrders.Where(o => o.CombineOrdID == combinedOrder.ID && o.CompanyId == req.CompanyId).ToListAsync();
+                var ccOrders = await _context.WelnoRexOrders.Where(o => o.CombineOrdID == combinedOrder.ID && o.CompanyId == req.companyID).ToListAsync();
 
                 int totalOrders = ccOrders.Count;
                 // Integer division drops the remainder. For example, 100 split across 3 orders
@@ -266,9 +265,9 @@ namespace Shipping.Services
                     // It must match the format delLabDataWelnoRex expects for the stored label
                     // data.
                     string checkIds = ids.ToString().Replace(" ", "");
-                    string ckKey = req.CompanyId + "-" + req.UserName + "-" + req.OrderId + "-" + checkIds;
+                    string ckKey = req.companyID + "-" + req.UserName + "-" + req.OrderId + "-" + checkIds;
 
-                    delLabDataWelnoRex(req.OrderId, req.CompanyId, req.UserName, ckKey);
+                    delLabDataWelnoRex(req.OrderId, req.companyID, req.UserName, ckKey);
                 }
 
                 //delete CC order

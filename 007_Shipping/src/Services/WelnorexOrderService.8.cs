@@ -5,17 +5,13 @@ using System.Xml.Serialization;
 using Microsoft.AspNetCore.Http;
 using Microsoft.EntityFrameworkCore;
 using Newtonsoft.Json;
-using Shipping.Authorization;
 using Shipping.Interfaces;
 using Shipping.Models;
 using Shipping.Requests;
 using Microsoft.Extensions.Logging;
 using Shipping.Responses;
-using Utilities = Shipping.Infrastructure.Utilities;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.Options;
-using Signature = Shipping.Requests.Signature;
-using Microsoft.OpenApi.Writers;
 
 namespace Shipping.Services;
 

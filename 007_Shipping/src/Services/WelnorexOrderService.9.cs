@@ -223,10 +223,10 @@ namespace Shipping.Services
                 .Where(w => w.CompanyId == CompanyID)
                 .Select(s => new SelectWelnorexOrders
                 {
-                    StatusDesc = s.Status,
+                    StatusDesc = s.ShipmentStatus,
                     ID = s.ID,
-                    Created_at = s.Created_at,
-                    Updated_at = s.Updated_at
+                    Created_at = s.insertDate,
+                    Updated_at = s.updateDate
                 });
 
             return await osWithFilter.ToListAsync();

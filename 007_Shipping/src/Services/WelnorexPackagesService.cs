@@ -7,7 +7,6 @@ using Shipping.Interfaces;
 using Shipping.Models;
 using Shipping.Requests;
 using Shipping.Responses;
-using Shipping.StripePayment;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.Design;

@@ -14,16 +14,12 @@ using NPOI.SS.Formula;
 
 using RestSharp;
 
-using Serilog;
 
 using Shipping.Helpers;
 using Shipping.Interfaces;
 using Shipping.Models;
 using Shipping.Requests;
 using Shipping.Responses;
-using Shipping.Responses.ShipGate;
-using Shipping.Responses.Shopify;
-using Shipping.Responses.ThreeTwenty;
 
 
 using Stripe.Checkout;

@@ -673,14 +673,14 @@ namespace Shipping.Services
                     if (_zen == null)
                     {
                         retErrorMessage.Add("Zencart account not found!");
-                        ZencartResponse ErrorResponse = new ZencartResponse()
+                        ZencartResponse ZencErrResponse = new ZencartResponse()
                         {
                             Success = false,
                             ErrorCode = "ACCOUNT_NOT_FOUND",
                             ErrorMessage = retErrorMessage,
                             Message = retMessage
                         };
-                        return ErrorResponse;
+                        return ZencErrResponse;
                     }
                     List<SelectZencartShippedOrders> _OrdList = await _context.WelnoRexOrders.Where(w => w.CompanyId == req.CompanyID
                                                                 && w.isDeleted == false

@@ -1,4 +1,5 @@
 using System;
+using Shipping.Responses;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Shipping.Models.eBay;
 
 namespace Shipping.Models.eBayListing
 {
@@ -29,8 +30,7 @@ namespace Shipping.Models.eBayListing
         public ShipToLocations shipToLocations { get; set; }
         public ReturnTerms returnTerms { get; set; }
         /// <summary>
-        /// Uses Taxis, which resolves through the parent namespace to Shipping.Models.eBay.Taxis,
-        /// since this namespace declares none.
+        /// Uses Taxis from Shipping.Models.eBay, since this namespace declares none.
         /// </summary>
         public List<Taxis> taxes { get; set; }
         public List<LocalizedAspect> localizedAspects { get; set; }

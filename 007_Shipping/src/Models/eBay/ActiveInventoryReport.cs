@@ -1,0 +1,9 @@
+namespace Shipping.Models.eBay
+{
+    /// <summary>
+    /// eBay's active inventory report.
+    /// </summary>
+    public class ActiveInventoryReport
+    {
+    }
+}

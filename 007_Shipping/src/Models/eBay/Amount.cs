@@ -1,0 +1,9 @@
+namespace Shipping.Models.eBay
+{
+    /// <summary>
+    /// A money amount.
+    /// </summary>
+    public class Amount
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Shipping.Models.eBayListing
+{
+    /// <summary>
+    /// The seller of a listing.
+    /// </summary>
+    public class Seller
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Shipping.Models
+{
+    /// <summary>
+    /// The receiver address of a shipment.
+    /// </summary>
+    public class to_address
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using Shipping.Models;
+
+namespace Shipping.Responses
+{
+    /// <summary>
+    /// One package preset.
+    /// </summary>
+    public class GetPackageResponse : BaseResponse
+    {
+        public WelnorexPackages package { get; set; }
+    }
+}

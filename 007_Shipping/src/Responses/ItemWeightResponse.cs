@@ -1,0 +1,9 @@
+namespace Shipping.Responses
+{
+    /// <summary>
+    /// An item weight.
+    /// </summary>
+    public class ItemWeightResponse : BaseResponse
+    {
+    }
+}

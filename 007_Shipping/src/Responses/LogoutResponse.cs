@@ -1,0 +1,9 @@
+namespace Shipping.Responses
+{
+    /// <summary>
+    /// The outcome of a logout.
+    /// </summary>
+    public class LogoutResponse : BaseResponse
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Shipping.Responses
+{
+    /// <summary>
+    /// An order shipment.
+    /// </summary>
+    public class OrderShipmentResponse : BaseResponse
+    {
+    }
+}

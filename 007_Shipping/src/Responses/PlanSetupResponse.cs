@@ -1,0 +1,9 @@
+namespace Shipping.Responses
+{
+    /// <summary>
+    /// A plan.
+    /// </summary>
+    public class PlanSetupResponse : BaseResponse
+    {
+    }
+}

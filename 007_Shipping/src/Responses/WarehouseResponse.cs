@@ -1,0 +1,9 @@
+namespace Shipping.Responses
+{
+    /// <summary>
+    /// The outcome of a warehouse change.
+    /// </summary>
+    public class WarehouseResponse : BaseResponse
+    {
+    }
+}

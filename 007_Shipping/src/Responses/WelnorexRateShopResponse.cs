@@ -1,0 +1,9 @@
+namespace Shipping.Responses
+{
+    /// <summary>
+    /// The outcome of a rate-shop change.
+    /// </summary>
+    public class WelnorexRateShopResponse : BaseResponse
+    {
+    }
+}
