@@ -16,7 +16,7 @@ namespace Http.Gateway
     {
         public HttpRequestManager() { }
 
-        public async Task<T> ExecutePostRequestAsync<T>(string vrpRequest, string vrpRequestParameters, EContentType vrpContentType, bool vrpSaveResponseToLog)
+        public async Task<T> ExecutePostRequestAsync<T>(string vrpRequest, string vrpRequestParameters, EContentType vrpContentType = EContentType.UrlEncoded, bool vrpSaveResponseToLog = false)
         {
             return await GetResponseFromPostRequestAsync<T>(vrpRequest, vrpRequestParameters, vrpContentType, vrpSaveResponseToLog).ConfigureAwait(false);
         }

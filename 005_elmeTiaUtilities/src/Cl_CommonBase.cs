@@ -7,8 +7,8 @@ using System.Drawing;
 namespace elmeTia.Utilities
 {
     /// <summary>
-    /// Base class for program modules. License, license info and session can be set only through
-    /// I_Common, so callers must hold the object as that interface.
+    /// Base class for program modules. License info and session can be set only through I_Common,
+    /// so callers must hold the object as that interface.
     /// </summary>
     public abstract class Cl_CommonBase : I_Common, I_ProgramName, IDisposable
     {
@@ -39,7 +39,7 @@ namespace elmeTia.Utilities
             get { return vrcProgramIcon; }
         }
 
-        void I_Common.SetLicense(I_LicenseDetails vrpLicense)
+        public void SetLicense(I_LicenseDetails vrpLicense)
         {
             vrcLicenseDetails = vrpLicense;
         }

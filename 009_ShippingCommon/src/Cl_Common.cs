@@ -102,7 +102,7 @@ namespace ShippingCommon
 
 					// When verification fails, the field stays null and is rebuilt on every read,
 					// and the getter returns null.
-					if (navireoLicense.Verification() == E_LicenseVerification.Correct)
+					if (navireoLicense.Verification() == E_LicenseVerification.LicenseOK)
 						vrcPrivileges = new Cl_Privileges(navireoLicense);
 				}
 

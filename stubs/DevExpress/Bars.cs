@@ -63,7 +63,6 @@ namespace DevExpress.XtraBars
         public string Name { get; set; }
         public bool Enabled { get; set; } = true;
         public BarItemVisibility Visibility { get; set; }
-        public string Hint { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public object Tag { get; set; }
         public BarItemPaintStyle PaintStyle { get; set; }
@@ -75,8 +74,6 @@ namespace DevExpress.XtraBars
         public List<BarItemLink> Links { get; } = new List<BarItemLink>();
 
         public event ItemClickEventHandler ItemClick;
-
-        public void PerformClick() { OnClick(Links.FirstOrDefault()); }
 
         protected internal virtual void OnClick(BarItemLink vrpLink) { ItemClick?.Invoke(this, new ItemClickEventArgs(this, vrpLink)); }
 
@@ -90,7 +87,7 @@ namespace DevExpress.XtraBars
                 DisplayStyle = PaintStyle == BarItemPaintStyle.CaptionGlyph || vrlImage == null ? ToolStripItemDisplayStyle.ImageAndText : ToolStripItemDisplayStyle.Image
             };
             vrlItem.Enabled = Enabled;
-            vrlItem.ToolTipText = Hint ?? SuperTip?.Text;
+            vrlItem.ToolTipText = SuperTip?.Text;
             vrlItem.Click += (s, e) => OnClick(vrpLink);
             return vrlItem;
         }
@@ -220,8 +217,11 @@ namespace DevExpress.XtraBars
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
+    [Flags] public enum BarLinkUserDefines { None = 0, PaintStyle = 1, Caption = 2, Glyph = 4, Width = 8 }
+
     public class LinkPersistInfo
     {
+        public LinkPersistInfo(BarLinkUserDefines vrpUserDefines, BarItem vrpItem, BarItemPaintStyle vrpPaintStyle) : this(vrpItem) { }
         public LinkPersistInfo(BarItem vrpItem) { Item = vrpItem; }
         public LinkPersistInfo(BarItem vrpItem, bool vrpBeginGroup) : this(vrpItem) { BeginGroup = vrpBeginGroup; }
         public BarItem Item { get; }
@@ -242,7 +242,9 @@ namespace DevExpress.XtraBars
         public bool AllowQuickCustomization { get; set; } = true;
         public bool DrawDragBorder { get; set; } = true;
         public bool UseWholeRow { get; set; }
-        public bool MultiLine { get; set; }
+        public bool DisableCustomization { get; set; }
+        public bool DisableClose { get; set; }
+        public bool DrawBorder { get; set; } = true;
     }
 
     /// <summary>A toolbar: shown as a ToolStrip docked in its manager's form.</summary>
@@ -255,6 +257,7 @@ namespace DevExpress.XtraBars
         public string BarName { get; set; }
         public string Text { get; set; }
         public int DockCol { get; set; }
+        public Point FloatLocation { get; set; }
         public int DockRow { get; set; }
         public BarDockStyle DockStyle { get; set; } = BarDockStyle.Top;
         public BarCanDockStyle CanDockStyle { get; set; } = BarCanDockStyle.All;
@@ -296,6 +299,9 @@ namespace DevExpress.XtraBars
         public int MaxItemId { get; set; }
         public object Images { get; set; }
         public bool AllowCustomization { get; set; } = true;
+        public bool AllowShowToolbarsPopup { get; set; } = true;
+        public bool AllowQuickCustomization { get; set; } = true;
+        public bool AllowMoveBarOnToolbar { get; set; } = true;
         public Bar MainMenu { get; set; }
         public Bar StatusBar { get; set; }
 
@@ -303,13 +309,13 @@ namespace DevExpress.XtraBars
         void ISupportInitialize.EndInit() { ShowBars(); }
 
         /// <summary>Puts each bar, as a ToolStrip, into the dock control of its side (or on the form).</summary>
-        public void ShowBars()
+        private void ShowBars()
         {
             foreach (var b in Bars)
             {
                 if (b.ToolStrip != null) continue;
                 b.Manager = this;
-                b.ToolStrip = new ToolStrip { Dock = b.DockStyle == BarDockStyle.Bottom ? DockStyle.Bottom : DockStyle.Top, Visible = b.Visible, GripStyle = ToolStripGripStyle.Hidden, Text = b.Text };
+                b.ToolStrip = new DevExpress.XtraBars.Controls.DockedBarControl { Dock = b.DockStyle == BarDockStyle.Bottom ? DockStyle.Bottom : DockStyle.Top, Visible = b.Visible, GripStyle = ToolStripGripStyle.Hidden, Text = b.Text };
                 b.Refresh();
                 var vrlDock = DockControls.FirstOrDefault(d => d.Dock == (b.DockStyle == BarDockStyle.Bottom ? DockStyle.Bottom : DockStyle.Top));
                 (vrlDock ?? Form)?.Controls.Add(b.ToolStrip);
@@ -356,8 +362,6 @@ namespace DevExpress.XtraBars
         }
 
         public BarItemLink AddItem(BarItem vrpItem) { return ItemLinks.Add(vrpItem); }
-        public void AddItems(BarItem[] vrpItems) { foreach (var i in vrpItems) AddItem(i); }
-        public void ClearLinks() { ItemLinks.Clear(); }
 
         public void ShowPopup(Point vrpScreenPoint)
         {
@@ -373,7 +377,7 @@ namespace DevExpress.XtraBars
             Popup?.Invoke(this, EventArgs.Empty);
         }
 
-        public void HidePopup()
+        private void HidePopup()
         {
             if (vrcMenu == null) return;
             var m = vrcMenu;
@@ -383,6 +387,12 @@ namespace DevExpress.XtraBars
 
         protected override void Dispose(bool disposing) { if (disposing) { HidePopup(); } base.Dispose(disposing); }
     }
+}
+
+namespace DevExpress.XtraBars.Controls
+{
+    /// <summary>The tool strip that shows a docked bar.</summary>
+    public class DockedBarControl : ToolStrip { }
 }
 
 namespace DevExpress.XtraBars.Navigation
@@ -406,7 +416,6 @@ namespace DevExpress.XtraBars.Navigation
     public class TileItemAppearances
     {
         public AppearanceObject Normal { get; } = new AppearanceObject();
-        public AppearanceObject Hovered { get; } = new AppearanceObject();
         public AppearanceObject Selected { get; } = new AppearanceObject();
     }
 

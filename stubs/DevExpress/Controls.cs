@@ -91,7 +91,7 @@ namespace DevExpress.XtraEditors
         }
 
         public AppearanceObject Appearance { get; }
-        public bool AllowHtmlString { get; set; }
+        public Color LineColor { get; set; }
 
         public new LabelAutoSizeMode AutoSizeMode
         {
@@ -109,14 +109,6 @@ namespace DevExpress.XtraEditors
     public class HyperlinkLabelControl : LabelControl
     {
         public HyperlinkLabelControl() { ForeColor = Color.Blue; Cursor = Cursors.Hand; }
-        public event EventHandler<HyperlinkClickEventArgs> HyperlinkClick;
-        protected override void OnClick(EventArgs e) { base.OnClick(e); HyperlinkClick?.Invoke(this, new HyperlinkClickEventArgs { Text = Text }); }
-    }
-
-    public class HyperlinkClickEventArgs : EventArgs
-    {
-        public string Text { get; set; }
-        public string Link { get; set; }
     }
 
     public class SimpleButtonImageOptions
@@ -126,7 +118,6 @@ namespace DevExpress.XtraEditors
         private int vrcImageIndex = -1;
         internal SimpleButtonImageOptions(ButtonBase vrpOwner) { vrcOwner = vrpOwner; }
         public Image Image { get { return vrcOwner.Image; } set { vrcOwner.Image = value; } }
-        public ImageList ImageList { get { return vrcOwner.ImageList; } set { vrcOwner.ImageList = value; } }
         public int ImageIndex { get { return vrcImageIndex; } set { vrcImageIndex = value; if (vrcOwner.ImageList != null) vrcOwner.ImageIndex = value; } }
         public ImageLocation Location
         {
@@ -156,6 +147,7 @@ namespace DevExpress.XtraEditors
         public SimpleButtonImageOptions ImageOptions { get; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public object StyleController { get; set; }
+        public ToolTipController ToolTipController { get; set; }
         public bool AllowFocus { get { return GetStyle(ControlStyles.Selectable); } set { SetStyle(ControlStyles.Selectable, value); } }
         public ImageLocation ImageLocation { get { return ImageOptions.Location; } set { ImageOptions.Location = value; } }
         public string ToolTip { get { return vrcToolTip; } set { vrcToolTip = value; vrcToolTips.SetToolTip(this, value); } }
@@ -167,24 +159,18 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>A button that opens its DropDownControl (a ContextMenuStrip or popup menu) below itself.</summary>
+    /// <summary>A button with a drop-down arrow.</summary>
     public class DropDownButton : SimpleButton
     {
         public DropDownArrowStyle DropDownArrowStyle { get; set; }
-        public object DropDownControl { get; set; }
-
-        protected override void OnClick(EventArgs e)
-        {
-            base.OnClick(e);
-            if (DropDownControl is ContextMenuStrip m) m.Show(this, new Point(0, Height));
-            else if (DropDownControl is DevExpress.XtraBars.PopupMenu p) p.ShowPopup(PointToScreen(new Point(0, Height)));
-        }
     }
 
     /// <summary>A panel (WinForms Panel) with a DevExpress-style appearance.</summary>
     public class PanelControl : Panel, ISupportInitialize
     {
-        void ISupportInitialize.BeginInit() { } void ISupportInitialize.EndInit() { }
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
         public PanelControl() { Appearance = new AppearanceObject(this); }
         public AppearanceObject Appearance { get; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
@@ -198,13 +184,14 @@ namespace DevExpress.XtraEditors
     public class PopupContainerControl : PanelControl
     {
         public PopupContainerControl() { Visible = false; }
-        public PopupContainerEdit OwnerEdit { get; set; }
     }
 
     /// <summary>A captioned group (WinForms GroupBox); ShowCaption hides the caption.</summary>
     public class GroupControl : GroupBox, ISupportInitialize
     {
-        void ISupportInitialize.BeginInit() { } void ISupportInitialize.EndInit() { }
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
         private bool vrcShowCaption = true;
         private string vrcCaption = string.Empty;
 
@@ -237,7 +224,9 @@ namespace DevExpress.XtraEditors
     /// <summary>A list (WinForms ListBox) over a data source.</summary>
     public class ListBoxControl : ListBox, ISupportInitialize
     {
-        void ISupportInitialize.BeginInit() { } void ISupportInitialize.EndInit() { }
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
         public new object DataSource { get { return base.DataSource; } set { base.DataSource = value; } }
     }
 
@@ -266,7 +255,25 @@ namespace DevExpress.XtraEditors.Drawing
 {
     using DevExpress.XtraEditors.Controls;
 
-    public class ButtonEditPainter { }
+    public class BaseEditPainter { }
+    public class ButtonEditPainter : BaseEditPainter { }
+
+    /// <summary>Draws a check box for a CheckEditViewInfo.</summary>
+    public class CheckEditPainter : BaseEditPainter
+    {
+        public void Draw(DevExpress.Utils.Drawing.ControlGraphicsInfoArgs e)
+        {
+            var i = (DevExpress.XtraEditors.ViewInfo.CheckEditViewInfo)e.ViewInfo;
+            var r = new Rectangle(e.Bounds.X, e.Bounds.Y + (e.Bounds.Height - 13) / 2, 13, 13);
+            CheckBoxRenderer.DrawCheckBox(e.Cache.Graphics, r.Location, Equals(i.EditValue, true) ? System.Windows.Forms.VisualStyles.CheckBoxState.CheckedNormal : System.Windows.Forms.VisualStyles.CheckBoxState.UncheckedNormal);
+        }
+    }
+
+    public class BorderPainter
+    {
+        /// <summary>The bounds that a client rectangle needs with a one-pixel border round it.</summary>
+        public Rectangle CalcBoundsByClientRectangle(DevExpress.Utils.Drawing.ObjectInfoArgs e) { var r = e.Bounds; r.Inflate(1, 1); return r; }
+    }
 
     public class EditorButtonObjectInfoArgs
     {
@@ -309,6 +316,23 @@ namespace DevExpress.XtraEditors.ViewInfo
     public class MemoEditViewInfo : BaseEditViewInfo
     {
         public MemoEditViewInfo(MemoEdit vrpEdit) : base(vrpEdit) { }
+        public Rectangle MaskBoxRect { get { return OwnerEdit.ClientRectangle; } }
+        public DevExpress.XtraEditors.Drawing.BorderPainter BorderPainter { get; } = new DevExpress.XtraEditors.Drawing.BorderPainter();
+
+        /// <summary>The height the editor's text needs when wrapped to the width.</summary>
+        public int CalcHeight(DevExpress.Utils.Drawing.GraphicsCache vrpCache, int vrpWidth)
+        {
+            return TextRenderer.MeasureText(vrpCache.Graphics, OwnerEdit.Text + " ", OwnerEdit.Font, new Size(Math.Max(1, vrpWidth), int.MaxValue), TextFormatFlags.WordBreak | TextFormatFlags.TextBoxControl).Height;
+        }
+    }
+
+    public class CheckEditViewInfo : BaseEditViewInfo
+    {
+        public CheckEditViewInfo(DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit vrpItem) : base(null) { Item = vrpItem; }
+        public DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit Item { get; }
+        public object EditValue { get; set; }
+        public Rectangle Bounds { get; set; }
+        public void CalcViewInfo(Graphics vrpGraphics) { }
     }
 
     public class LookUpEditViewInfo : ButtonEditViewInfo
@@ -331,13 +355,10 @@ namespace DevExpress.XtraEditors.Registrator
     {
         public EditorClassInfo(string vrpName, Type vrpEditorType, Type vrpPropertiesType, Type vrpViewInfoType, ButtonEditPainter vrpPainter, bool vrpDesignTimeVisible)
         {
-            Name = vrpName; EditorType = vrpEditorType; PropertiesType = vrpPropertiesType; ViewInfoType = vrpViewInfoType; DesignTimeVisible = vrpDesignTimeVisible;
+            Name = vrpName; PropertiesType = vrpPropertiesType;
         }
         public string Name { get; }
-        public Type EditorType { get; }
-        public Type PropertiesType { get; }
-        public Type ViewInfoType { get; }
-        public bool DesignTimeVisible { get; }
+        internal Type PropertiesType { get; }
     }
 
     public class EditorRegistrationInfo
@@ -349,8 +370,7 @@ namespace DevExpress.XtraEditors.Registrator
     [AttributeUsage(AttributeTargets.Class)]
     public class UserRepositoryItemAttribute : Attribute
     {
-        public UserRepositoryItemAttribute(string vrpRegistrationMethodName) { RegistrationMethodName = vrpRegistrationMethodName; }
-        public string RegistrationMethodName { get; }
+        public UserRepositoryItemAttribute(string vrpRegistrationMethodName) { }
     }
 }
 
@@ -361,22 +381,25 @@ namespace DevExpress.XtraEditors.DXErrorProvider
     /// <summary>Error marks next to controls (WinForms ErrorProvider); it remembers which controls have an error.</summary>
     public class DXErrorProvider : ErrorProvider
     {
-        private readonly Dictionary<Control, string> vrcErrors = new Dictionary<Control, string>();
+        private readonly Dictionary<Control, ErrorType> vrcErrors = new Dictionary<Control, ErrorType>();
 
         public DXErrorProvider() { }
         public DXErrorProvider(IContainer vrpContainer) : base(vrpContainer) { }
         public DXErrorProvider(ContainerControl vrpParent) : base(vrpParent) { }
 
-        public void SetError(Control vrpControl, string vrpText, ErrorType vrpErrorType) { SetError(vrpControl, vrpText); }
+        public new void SetError(Control vrpControl, string vrpText) { SetError(vrpControl, vrpText, ErrorType.Default); }
 
-        public new void SetError(Control vrpControl, string vrpText)
+        public void SetError(Control vrpControl, string vrpText, ErrorType vrpErrorType)
         {
-            if (string.IsNullOrEmpty(vrpText)) vrcErrors.Remove(vrpControl); else vrcErrors[vrpControl] = vrpText;
-            base.SetError(vrpControl, vrpText);
+            if (string.IsNullOrEmpty(vrpText) || vrpErrorType == ErrorType.None) vrcErrors.Remove(vrpControl); else vrcErrors[vrpControl] = vrpErrorType;
+            base.SetError(vrpControl, vrcErrors.ContainsKey(vrpControl) ? vrpText : string.Empty);
         }
 
+        public void SetErrorType(Control vrpControl, ErrorType vrpErrorType) { if (vrcErrors.ContainsKey(vrpControl)) vrcErrors[vrpControl] = vrpErrorType; }
+        public void RefreshControls() { foreach (var c in vrcErrors.Keys) c.Invalidate(); }
+
         public Control[] GetControlsWithError() { return vrcErrors.Keys.ToArray(); }
-        public Control[] GetControlsWithError(ErrorType vrpErrorType) { return GetControlsWithError(); }
+        public Control[] GetControlsWithError(ErrorType vrpErrorType) { return vrcErrors.Where(e => e.Value == vrpErrorType).Select(e => e.Key).ToArray(); }
         public bool HasErrors { get { return vrcErrors.Count > 0; } }
 
         public void ClearErrors()

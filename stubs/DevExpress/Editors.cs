@@ -23,7 +23,9 @@ namespace DevExpress.XtraEditors
     /// </summary>
     public class BaseEdit : Control, ISupportInitialize
     {
-        void ISupportInitialize.BeginInit() { } void ISupportInitialize.EndInit() { }
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
         private static readonly ToolTip vrcToolTips = new ToolTip();
         private object vrcEditValue;
         private RepositoryItem vrcProperties;
@@ -130,6 +132,11 @@ namespace DevExpress.XtraEditors
         }
 
         public object StyleController { get; set; }
+        public ToolTipController ToolTipController { get; set; }
+        public SuperToolTip SuperTip { get { return vrcSuperTip; } set { vrcSuperTip = value; if (value != null) ToolTip = value.Text; } }
+        private SuperToolTip vrcSuperTip;
+
+        public bool ReadOnly { get { return Properties.ReadOnly; } set { Properties.ReadOnly = value; } }
 
         public override string Text
         {
@@ -144,10 +151,11 @@ namespace DevExpress.XtraEditors
 
     public class TextEdit : BaseEdit
     {
-        protected override Control CreateInner() { var t = new TextBox { BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle }; t.TextChanged += (s, e) => OnInnerTextChanged(); return t; }
+        protected override Control CreateInner() { var t = new MaskBox { BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle }; t.TextChanged += (s, e) => OnInnerTextChanged(); return t; }
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemTextEdit(); }
         public new RepositoryItemTextEdit Properties { get { return (RepositoryItemTextEdit)base.Properties; } }
         protected TextBox TextBox { get { return Inner as TextBox; } }
+        public MaskBox MaskBox { get { return Inner as MaskBox; } }
 
         protected virtual void OnInnerTextChanged() { SetEditValueFromInner(Inner.Text); OnTextChanged(EventArgs.Empty); }
         protected override void ShowValue(object vrpValue) { if (TextBox != null) TextBox.Text = FormatValue(vrpValue); }
@@ -173,7 +181,6 @@ namespace DevExpress.XtraEditors
 
         public int SelectionStart { get { return TextBox?.SelectionStart ?? 0; } set { if (TextBox != null) TextBox.SelectionStart = value; } }
         public int SelectionLength { get { return TextBox?.SelectionLength ?? 0; } set { if (TextBox != null) TextBox.SelectionLength = value; } }
-        public void SelectAll() { TextBox?.SelectAll(); }
     }
 
     public class MemoEdit : TextEdit
@@ -244,7 +251,7 @@ namespace DevExpress.XtraEditors
         }
 
         /// <summary>Presses the button as a click on it would.</summary>
-        public void PerformClick(EditorButton vrpButton)
+        internal void PerformClick(EditorButton vrpButton)
         {
             if (vrpButton == null || !vrpButton.Enabled) return;
             OnPressButton(new EditorButtonObjectInfoArgs(vrpButton));
@@ -283,7 +290,7 @@ namespace DevExpress.XtraEditors
 
         public virtual void ShowPopup()
         {
-            if (IsPopupOpen || (Properties.ReadOnly && !Properties.AllowDropDownWhenReadOnly)) return;
+            if (IsPopupOpen || (Properties.ReadOnly && Properties.AllowDropDownWhenReadOnly != DefaultBoolean.True)) return;
             var e = new CancelEventArgs();
             QueryPopUp?.Invoke(this, e);
             if (e.Cancel) return;
@@ -307,7 +314,6 @@ namespace DevExpress.XtraEditors
             Closed?.Invoke(this, EventArgs.Empty);
         }
 
-        public void CancelPopup() { ClosePopup(PopupCloseMode.Cancel); }
 
         protected virtual void OpenPopup() { }
         protected virtual void ClosePopupWindow() { }
@@ -438,18 +444,6 @@ namespace DevExpress.XtraEditors
             base.ApplyProperties();
         }
 
-        /// <summary>The data source row whose ValueMember equals the value.</summary>
-        public object GetDataSourceRowByKeyValue(object vrpKeyValue)
-        {
-            var c = ComboBox;
-            if (c == null || string.IsNullOrEmpty(c.ValueMember)) return null;
-            foreach (var vrlItem in c.Items)
-                if (Equals(c.GetType().GetMethod("FilterItemOnProperty", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new[] { typeof(object), typeof(string) }, null)?.Invoke(c, new[] { vrlItem, c.ValueMember }), vrpKeyValue))
-                    return vrlItem;
-            return null;
-        }
-
-        public object GetSelectedDataRow() { return ComboBox?.SelectedItem; }
     }
 
     /// <summary>A combo box of Properties.Items; EditValue is the chosen item or the typed text.</summary>
@@ -554,24 +548,14 @@ namespace DevExpress.XtraEditors
 
         protected override object GetPopupValue()
         {
-            return string.Join(Properties.SeparatorChar + " ", vrcList.CheckedItems.Cast<object>().Select(i => i is CheckedListBoxItem c ? Convert.ToString(c.Value) : Convert.ToString(i)));
+            return string.Join(", ", vrcList.CheckedItems.Cast<object>().Select(i => i is CheckedListBoxItem c ? Convert.ToString(c.Value) : Convert.ToString(i)));
         }
     }
 
-    public class CheckedListBoxItem : ComboBoxItem
+    /// <summary>The text box inside an editor.</summary>
+    public class MaskBox : TextBox
     {
-        public CheckedListBoxItem() : base(null) { }
-        public CheckedListBoxItem(object vrpValue, string vrpDescription, CheckState vrpCheckState) : base(vrpValue) { Description = vrpDescription; CheckState = vrpCheckState; }
-        public CheckedListBoxItem(object vrpValue, string vrpDescription) : this(vrpValue, vrpDescription, CheckState.Unchecked) { }
-        public CheckedListBoxItem(object vrpValue, bool vrpIsChecked) : this(vrpValue, null, vrpIsChecked ? CheckState.Checked : CheckState.Unchecked) { }
-        public string Description { get; set; }
-        public CheckState CheckState { get; set; }
-        public override string ToString() { return Description ?? base.ToString(); }
-    }
-
-    public class ListBoxItem : ComboBoxItem
-    {
-        public ListBoxItem(object vrpValue) : base(vrpValue) { }
+        public object EditValue { get { return Text; } set { Text = Convert.ToString(value); } }
     }
 
     /// <summary>A date picker (DateTimePicker); EditValue is a DateTime or null.</summary>
@@ -626,8 +610,9 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A number editor (NumericUpDown); EditValue and Value are decimals.</summary>
-    public class SpinEdit : BaseEdit
+    public class SpinEdit : ButtonEdit
     {
+        protected override bool InnerHasDropDown { get { return true; } }
         protected NumericUpDown Numeric { get { return Inner as NumericUpDown; } }
         protected override Control CreateInner()
         {
@@ -657,7 +642,7 @@ namespace DevExpress.XtraEditors
                 bool vrlBounded = p.MinValue != 0m || p.MaxValue != 0m;
                 n.Minimum = vrlBounded ? p.MinValue : decimal.MinValue;
                 n.Maximum = vrlBounded ? Math.Max(p.MinValue, p.MaxValue) : decimal.MaxValue;
-                n.DecimalPlaces = p.Precision >= 0 ? Math.Min(p.Precision, 10) : (p.IsFloatValue ? 2 : 0);
+                n.DecimalPlaces = p.Precision >= 0 ? Math.Min(p.Precision, 10) : 2;
                 n.ReadOnly = p.ReadOnly;
             }
             base.ApplyProperties();
@@ -683,17 +668,15 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemCheckEdit(); }
         public new RepositoryItemCheckEdit Properties { get { return (RepositoryItemCheckEdit)base.Properties; } }
 
-        public bool Checked { get { return EditValue is bool b ? b : Equals(EditValue, Properties.ValueChecked); } set { EditValue = value; } }
+        public bool Checked { get { return EditValue is bool b && b; } set { EditValue = value; } }
         public CheckState CheckState { get { return Checked ? CheckState.Checked : CheckState.Unchecked; } set { Checked = value == CheckState.Checked; } }
 
         public event EventHandler CheckedChanged;
-        public event EventHandler CheckStateChanged;
 
         protected override void OnEditValueChanged()
         {
             base.OnEditValueChanged();
             CheckedChanged?.Invoke(this, EventArgs.Empty);
-            CheckStateChanged?.Invoke(this, EventArgs.Empty);
         }
 
         protected override void ShowValue(object vrpValue) { if (CheckBox != null) CheckBox.Checked = Checked; }

@@ -43,8 +43,8 @@ namespace DevExpress.XtraEditors.Controls
         public EditorButton(ButtonPredefines vrpKind, string vrpCaption, int vrpWidth, bool vrpEnabled, bool vrpVisible, bool vrpIsLeft, EditorButtonImageOptions vrpImageOptions, KeyShortcut vrpShortcut,
             SerializableAppearanceObject vrpAppearance, string vrpToolTip, object vrpTag, SuperToolTip vrpSuperTip, bool vrpEnableImageTransparency)
         {
-            Kind = vrpKind; vrcCaption = vrpCaption ?? string.Empty; Width = vrpWidth; vrcEnabled = vrpEnabled; vrcVisible = vrpVisible; IsLeft = vrpIsLeft;
-            ImageOptions = vrpImageOptions ?? new EditorButtonImageOptions(); Shortcut = vrpShortcut; ToolTip = vrpToolTip; Tag = vrpTag;
+            Kind = vrpKind; vrcCaption = vrpCaption ?? string.Empty; Width = vrpWidth; vrcEnabled = vrpEnabled; vrcVisible = vrpVisible;
+            ImageOptions = vrpImageOptions ?? new EditorButtonImageOptions(); ToolTip = vrpToolTip; Tag = vrpTag;
         }
 
         public EditorButton(ButtonPredefines vrpKind, string vrpCaption, int vrpWidth, bool vrpEnabled, bool vrpVisible, bool vrpIsLeft, ImageLocation vrpImageLocation, Image vrpImage, KeyShortcut vrpShortcut,
@@ -53,10 +53,8 @@ namespace DevExpress.XtraEditors.Controls
 
         public ButtonPredefines Kind { get; set; }
         public int Width { get; set; } = -1;
-        public bool IsLeft { get; set; }
         public EditorButtonImageOptions ImageOptions { get; set; } = new EditorButtonImageOptions();
         public Image Image { get { return ImageOptions.Image; } set { ImageOptions.Image = value; Collection?.RaiseChanged(); } }
-        public KeyShortcut Shortcut { get; set; }
         public string ToolTip { get; set; }
         public object Tag { get; set; }
         public string Caption { get { return vrcCaption; } set { vrcCaption = value ?? string.Empty; Collection?.RaiseChanged(); } }
@@ -189,6 +187,28 @@ namespace DevExpress.XtraEditors.Controls
         public string Description { get; set; }
         public int ImageIndex { get; set; } = -1;
         public override string ToString() { return Description ?? base.ToString(); }
+    }
+
+    public class CheckedListBoxItem : ListBoxItem
+    {
+        public CheckedListBoxItem() : base(null) { }
+        public CheckedListBoxItem(object vrpValue, string vrpDescription, CheckState vrpCheckState) : base(vrpValue) { Description = vrpDescription; CheckState = vrpCheckState; }
+        public CheckedListBoxItem(object vrpValue, string vrpDescription) : this(vrpValue, vrpDescription, CheckState.Unchecked) { }
+        public CheckedListBoxItem(object vrpValue, bool vrpIsChecked) : this(vrpValue, null, vrpIsChecked ? CheckState.Checked : CheckState.Unchecked) { }
+        public string Description { get; set; }
+        public CheckState CheckState { get; set; }
+        public override string ToString() { return Description ?? base.ToString(); }
+    }
+
+    public class ListBoxItem : ComboBoxItem
+    {
+        public ListBoxItem(object vrpValue) : base(vrpValue) { }
+    }
+
+    public class CheckedListBoxItemCollection : ObservableItems<CheckedListBoxItem>
+    {
+        public CheckedListBoxItem Add(object vrpValue, bool vrpIsChecked) { var i = new CheckedListBoxItem(vrpValue, vrpIsChecked); Add(i); return i; }
+        public CheckedListBoxItem Add(object vrpValue, string vrpDescription) { var i = new CheckedListBoxItem(vrpValue, vrpDescription); Add(i); return i; }
     }
 
     public class ComboBoxItemCollection : ObservableItems<object>

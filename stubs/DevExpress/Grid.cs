@@ -34,9 +34,8 @@ namespace DevExpress.XtraGrid
 
     public class ViewFocusEventArgs : EventArgs
     {
-        public ViewFocusEventArgs(BaseView vrpView, BaseView vrpPreviousView) { View = vrpView; PreviousView = vrpPreviousView; }
+        public ViewFocusEventArgs(BaseView vrpView) { View = vrpView; }
         public BaseView View { get; }
-        public BaseView PreviousView { get; }
     }
     public delegate void ViewFocusEventHandler(object sender, ViewFocusEventArgs e);
 
@@ -79,7 +78,6 @@ namespace DevExpress.XtraGrid
         public List<BaseView> ViewCollection { get; } = new List<BaseView>();
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public GridLevelNode LevelTree { get; } = new GridLevelNode();
-        public bool UseEmbeddedNavigator { get; set; }
         public string DataMember { get; set; }
         public event ViewFocusEventHandler FocusedViewChanged;
 
@@ -99,8 +97,9 @@ namespace DevExpress.XtraGrid
             }
         }
 
-        public BaseView FocusedView { get { return vrcMainView; } }
-        public BaseView DefaultView { get { return vrcMainView; } }
+        public ColumnView FocusedView { get { return vrcMainView as ColumnView; } }
+        public BaseView GetViewAt(Point vrpPoint) { return vrcMainView; }
+        public DevExpress.Utils.ToolTipController ToolTipController { get; set; }
 
         public object DataSource
         {
@@ -148,7 +147,6 @@ namespace DevExpress.XtraGrid
         public void ExportToCsv(string vrpPath) { Write(vrpPath, ";"); }
         public void ExportToXlsx(Stream vrpStream) { Write(vrpStream, "\t"); }
         public void ExportToXlsx(string vrpPath) { Write(vrpPath, "\t"); }
-        public void ExportToXls(string vrpPath) { Write(vrpPath, "\t"); }
         public void ExportToRtf(Stream vrpStream) { Write(vrpStream, "\t"); }
         public void ExportToPdf(Stream vrpStream) { Write(vrpStream, "\t"); }
         public void ExportToPdf(string vrpPath) { Write(vrpPath, "\t"); }
@@ -189,9 +187,7 @@ namespace DevExpress.XtraGrid.Columns
         public bool ReadOnly { get; set; }
         public bool AllowEdit { get; set; } = true;
         public bool AllowFocus { get; set; } = true;
-        public bool AllowSort { get; set; } = true;
-        public bool AllowMove { get; set; } = true;
-        public bool AllowSize { get; set; } = true;
+        public DefaultBoolean AllowSort { get; set; }
         public bool AllowGroup { get; set; } = true;
         public bool FixedWidth { get; set; }
         public bool ShowInCustomizationForm { get; set; } = true;
@@ -231,11 +227,7 @@ namespace DevExpress.XtraGrid.Columns
         public ColumnFilterMode FilterMode { get; set; }
         public ColumnSortOrder SortOrder { get; set; }
         public UnboundColumnType UnboundType { get; set; }
-        public int GroupIndex { get; set; } = -1;
-        public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public ColumnView View { get; internal set; }
-        public int AbsoluteIndex { get { return View?.Columns.IndexOf(this) ?? -1; } }
         public Type ColumnType { get; internal set; } = typeof(object);
         public object Tag { get; set; }
 
@@ -248,10 +240,9 @@ namespace DevExpress.XtraGrid.Columns
         private readonly ColumnView vrcView;
         internal GridColumnCollection(ColumnView vrpView) { vrcView = vrpView; }
         public GridColumn this[string vrpFieldName] { get { return ColumnByFieldName(vrpFieldName); } }
-        public GridColumn ColumnByFieldName(string vrpFieldName) { return this.FirstOrDefault(c => c.FieldName == vrpFieldName); }
+        internal GridColumn ColumnByFieldName(string vrpFieldName) { return this.FirstOrDefault(c => c.FieldName == vrpFieldName); }
         public void AddRange(GridColumn[] vrpColumns) { foreach (var c in vrpColumns) { c.View = vrcView; base.InsertItem(Count, c); } vrcView.ColumnsChanged(); }
-        public GridColumn AddField(string vrpFieldName) { var c = new GridColumn { FieldName = vrpFieldName, Caption = vrpFieldName }; Add(c); return c; }
-        public GridColumn AddVisible(string vrpFieldName) { var c = AddField(vrpFieldName); c.Visible = true; vrcView.ColumnsChanged(); return c; }
+        public GridColumn AddVisible(string vrpFieldName) { var c = new GridColumn { FieldName = vrpFieldName, Caption = vrpFieldName, Visible = true }; Add(c); return c; }
         protected override void InsertItem(int index, GridColumn item) { item.View = vrcView; base.InsertItem(index, item); vrcView.ColumnsChanged(); }
         protected override void RemoveItem(int index) { base.RemoveItem(index); vrcView.ColumnsChanged(); }
         protected override void ClearItems() { base.ClearItems(); vrcView.ColumnsChanged(); }

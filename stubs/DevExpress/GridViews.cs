@@ -108,11 +108,9 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class CustomColumnDataEventArgs : EventArgs
     {
-        public CustomColumnDataEventArgs(GridColumn vrpColumn, int vrpListSourceRowIndex, object vrpValue, bool vrpIsGetData) { Column = vrpColumn; ListSourceRowIndex = vrpListSourceRowIndex; Value = vrpValue; IsGetData = vrpIsGetData; }
+        public CustomColumnDataEventArgs(GridColumn vrpColumn, int vrpListSourceRowIndex, object vrpValue) { Column = vrpColumn; ListSourceRowIndex = vrpListSourceRowIndex; Value = vrpValue; }
         public GridColumn Column { get; }
         public int ListSourceRowIndex { get; }
-        public bool IsGetData { get; }
-        public bool IsSetData { get { return !IsGetData; } }
         public object Value { get; set; }
         public object OldValue { get { return null; } }
         public object NewValue { get { return Value; } }
@@ -132,7 +130,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual GridControl GridControl
         {
             get { return vrcGridControl; }
-            set { if (vrcGridControl == value) return; vrcGridControl = value; OnGridControlChanged(); if (value != null && value.MainView != this && ParentView == null) value.MainView = this; }
+            set { if (vrcGridControl == value) return; vrcGridControl = value; OnGridControlChanged(); if (value != null && value.MainView == null && ParentView == null) value.MainView = this; }
         }
 
         protected virtual void OnGridControlChanged() { }
@@ -165,8 +163,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual void SaveLayoutToStream(Stream vrpStream, OptionsLayoutBase vrpOptions) { }
         public virtual void RestoreLayoutFromStream(Stream vrpStream) { RestoreLayoutFromStream(vrpStream, OptionsLayoutBase.FullLayout); }
         public virtual void RestoreLayoutFromStream(Stream vrpStream, OptionsLayoutBase vrpOptions) { }
-        public void SaveLayoutToXml(string vrpPath) { using (var s = File.Create(vrpPath)) SaveLayoutToStream(s); }
-        public void RestoreLayoutFromXml(string vrpPath) { using (var s = File.OpenRead(vrpPath)) RestoreLayoutFromStream(s); }
     }
 
     public class ColumnViewOptionsBehavior
@@ -176,42 +172,27 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool AutoExpandAllGroups { get; set; }
         public bool AllowIncrementalSearch { get; set; }
         public bool FocusLeaveOnTab { get; set; }
-        public bool AllowAddRows { get; set; }
-        public bool AllowDeleteRows { get; set; }
-        public bool AutoPopulateColumns { get; set; } = true;
-        public bool AutoSelectAllInEditor { get; set; } = true;
-        public EditorShowMode EditorShowMode { get; set; }
     }
 
-    public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused }
 
     public class ColumnViewOptionsSelection
     {
         public bool MultiSelect { get; set; }
         public bool EnableAppearanceFocusedCell { get; set; } = true;
-        public bool EnableAppearanceFocusedRow { get; set; } = true;
-        public bool EnableAppearanceHideSelection { get; set; } = true;
         public DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode MultiSelectMode { get; set; }
         public DefaultBoolean ShowCheckBoxSelectorInGroupRow { get; set; }
-        public bool ShowCheckBoxSelectorInColumnHeader { get; set; }
         public bool UseIndicatorForSelection { get; set; } = true;
-        public bool CheckBoxSelectorColumnWidth { get; set; }
     }
 
     public class ColumnViewOptionsFilter
     {
         public bool AllowFilterEditor { get; set; } = true;
-        public bool AllowColumnMRUFilterList { get; set; } = true;
-        public bool AllowMRUFilterList { get; set; } = true;
     }
 
     public class ColumnViewOptionsFind
     {
         public bool AllowFindPanel { get; set; } = true;
-        public bool AlwaysVisible { get; set; }
         public bool ShowFindButton { get; set; } = true;
-        public bool ShowCloseButton { get; set; } = true;
-        public bool ShowClearButton { get; set; } = true;
     }
 
     /// <summary>A view of columns over rows: row handles are the indexes of the shown rows.</summary>
@@ -231,20 +212,17 @@ namespace DevExpress.XtraGrid.Views.Base
         public ColumnViewOptionsFilter OptionsFilter { get; } = new ColumnViewOptionsFilter();
         public ColumnViewOptionsFind OptionsFind { get; } = new ColumnViewOptionsFind();
         public object DataSource { get { return vrcDataSource; } }
-        public string ActiveFilterString { get; set; }
 
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event FocusedRowObjectChangedEventHandler FocusedRowObjectChanged;
         public event EventHandler SelectionChanged;
         public event CustomColumnSortEventHandler CustomColumnSort;
         public event CellValueChangedEventHandler CellValueChanged;
-        public event CellValueChangedEventHandler CellValueChanging;
         public event ValidateRowEventHandler ValidateRow;
         public event InvalidRowExceptionEventHandler InvalidRowException;
         public event CustomColumnDataEventHandler CustomUnboundColumnData;
         public event CancelEventHandler ShowingEditor;
         public event EventHandler ShownEditor;
-        public event EventHandler HiddenEditor;
         public event EventHandler EndSorting;
         public event EventHandler ColumnPositionChanged;
         public event EventHandler ColumnWidthChanged;
@@ -266,8 +244,21 @@ namespace DevExpress.XtraGrid.Views.Base
             g.MouseLeave += (s, e) => { if (Attached) RaiseMouseLeave(e); };
             g.KeyDown += (s, e) => { if (Attached) RaiseKeyDown(e); };
             g.CellBeginEdit += (s, e) => { if (!Attached) return; var a = new CancelEventArgs(); ShowingEditor?.Invoke(this, a); e.Cancel = a.Cancel; if (!a.Cancel) ShownEditor?.Invoke(this, EventArgs.Empty); };
-            g.CellEndEdit += (s, e) => { if (Attached) HiddenEditor?.Invoke(this, EventArgs.Empty); };
-            g.CellValueChanged += (s, e) => { if (Attached && e.RowIndex >= 0 && !vrcBinding) CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, ColumnOf(g.Columns[e.ColumnIndex]), g.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)); };
+            g.CellValueChanged += (s, e) =>
+            {
+                if (!Attached || e.RowIndex < 0 || vrcBinding) return;
+                var c = ColumnOf(g.Columns[e.ColumnIndex]);
+                c?.ColumnEdit?.RaiseEditValueChanged(this);
+                CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, c, g.Rows[e.RowIndex].Cells[e.ColumnIndex].Value));
+            };
+            g.CellValidating += (s, e) =>
+            {
+                var c = Attached && e.RowIndex >= 0 && !vrcBinding && g.IsCurrentCellDirty ? ColumnOf(g.Columns[e.ColumnIndex]) : null;
+                if (c?.ColumnEdit == null) return;
+                var a = new DevExpress.XtraEditors.Controls.ChangingEventArgs(g.Rows[e.RowIndex].Cells[e.ColumnIndex].Value, e.FormattedValue);
+                c.ColumnEdit.RaiseEditValueChanging(this, a);
+                if (a.Cancel) { e.Cancel = true; g.CancelEdit(); }
+            };
             g.CurrentCellDirtyStateChanged += (s, e) => { if (Attached && g.IsCurrentCellDirty && g.CurrentCell is DataGridViewCheckBoxCell) g.CommitEdit(DataGridViewDataErrorContexts.Commit); };
             g.RowValidating += (s, e) =>
             {
@@ -308,7 +299,7 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 g.DataSource = null;
                 g.Columns.Clear();
-                if (Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns) PopulateColumns();
+                if (Columns.Count == 0) PopulateColumns();
                 foreach (var c in Columns.OrderBy(c => c.VisibleIndex < 0 ? int.MaxValue : c.VisibleIndex))
                 {
                     var t = FieldType(c.FieldName);
@@ -320,7 +311,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     d.Width = c.Width > 0 ? c.Width : 75;
                     d.Visible = c.Visible;
                     d.ReadOnly = c.OptionsColumn.ReadOnly || !c.OptionsColumn.AllowEdit;
-                    d.SortMode = c.OptionsColumn.AllowSort ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
+                    d.SortMode = c.OptionsColumn.AllowSort != DefaultBoolean.False ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
                     if (!string.IsNullOrEmpty(c.DisplayFormat.FormatString)) d.DefaultCellStyle.Format = c.DisplayFormat.FormatString;
                     d.Tag = c;
                     g.Columns.Add(d);
@@ -379,7 +370,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         private Type FieldType(string vrpField) { return ItemProperties()?.Find(vrpField ?? string.Empty, true)?.PropertyType; }
 
-        public void PopulateColumns()
+        private void PopulateColumns()
         {
             var p = ItemProperties();
             if (p == null) return;
@@ -391,13 +382,11 @@ namespace DevExpress.XtraGrid.Views.Base
         // ---- rows ----
         public int RowCount { get { return Attached ? Grid.Rows.Count : vrcList?.Count ?? 0; } }
         public int DataRowCount { get { return RowCount; } }
-        public bool IsValidRowHandle(int vrpRowHandle) { return vrpRowHandle >= 0 && vrpRowHandle < RowCount; }
+        internal bool IsValidRowHandle(int vrpRowHandle) { return vrpRowHandle >= 0 && vrpRowHandle < RowCount; }
         public bool IsDataRow(int vrpRowHandle) { return IsValidRowHandle(vrpRowHandle); }
         public bool IsGroupRow(int vrpRowHandle) { return false; }
-        public bool IsNewItemRow(int vrpRowHandle) { return false; }
         public int GetVisibleRowHandle(int vrpRowVisibleIndex) { return IsValidRowHandle(vrpRowVisibleIndex) ? vrpRowVisibleIndex : GridControl.InvalidRowHandle; }
-        public int GetVisibleIndex(int vrpRowHandle) { return vrpRowHandle; }
-        public int GetDataSourceRowIndex(int vrpRowHandle) { var r = GetRow(vrpRowHandle); return r != null && vrcList != null ? vrcList.IndexOf(r) : -1; }
+        private int GetDataSourceRowIndex(int vrpRowHandle) { var r = GetRow(vrpRowHandle); return r != null && vrcList != null ? vrcList.IndexOf(r) : -1; }
 
         public override object GetRow(int vrpRowHandle)
         {
@@ -406,7 +395,6 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         public object GetFocusedRow() { return GetRow(FocusedRowHandle); }
-        public object GetFocusedDataRow() { return GetFocusedRow(); }
 
         public object GetRowCellValue(int vrpRowHandle, GridColumn vrpColumn) { return GetRowCellValue(vrpRowHandle, vrpColumn?.FieldName); }
 
@@ -417,11 +405,8 @@ namespace DevExpress.XtraGrid.Views.Base
             return TypeDescriptor.GetProperties(r).Find(vrpFieldName, true)?.GetValue(r);
         }
 
-        public string GetRowCellDisplayText(int vrpRowHandle, GridColumn vrpColumn) { return Convert.ToString(GetRowCellValue(vrpRowHandle, vrpColumn)); }
 
-        public void SetRowCellValue(int vrpRowHandle, GridColumn vrpColumn, object vrpValue) { SetRowCellValue(vrpRowHandle, vrpColumn?.FieldName, vrpValue); }
-
-        public void SetRowCellValue(int vrpRowHandle, string vrpFieldName, object vrpValue)
+        private void SetRowCellValue(int vrpRowHandle, string vrpFieldName, object vrpValue)
         {
             var r = GetRow(vrpRowHandle);
             var p = r == null ? null : TypeDescriptor.GetProperties(r).Find(vrpFieldName ?? string.Empty, true);
@@ -431,8 +416,23 @@ namespace DevExpress.XtraGrid.Views.Base
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(vrpRowHandle, Columns.ColumnByFieldName(vrpFieldName), vrpValue));
         }
 
-        public object GetFocusedRowCellValue(string vrpFieldName) { return GetRowCellValue(FocusedRowHandle, vrpFieldName); }
-        public object GetFocusedRowCellValue(GridColumn vrpColumn) { return GetRowCellValue(FocusedRowHandle, vrpColumn); }
+        public void SetFocusedValue(object vrpValue) { SetRowCellValue(FocusedRowHandle, FocusedColumn?.FieldName, vrpValue); }
+
+        /// <summary>Shows an error on a cell of the focused row (on the whole row when no column is given).</summary>
+        public void SetColumnError(GridColumn vrpColumn, string vrpErrorText) { SetColumnError(vrpColumn, vrpErrorText, DevExpress.XtraEditors.DXErrorProvider.ErrorType.Default); }
+
+        public void SetColumnError(GridColumn vrpColumn, string vrpErrorText, DevExpress.XtraEditors.DXErrorProvider.ErrorType vrpErrorType)
+        {
+            int h = FocusedRowHandle;
+            if (!Attached || !IsValidRowHandle(h)) return;
+            var d = Grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(x => x.Tag == vrpColumn);
+            if (d == null) Grid.Rows[h].ErrorText = vrpErrorText ?? string.Empty; else Grid.Rows[h].Cells[d.Index].ErrorText = vrpErrorText ?? string.Empty;
+        }
+
+
+        /// <summary>The editor of the cell being edited: the stand-in edits cells with plain grid cells, so there is none.</summary>
+        public DevExpress.XtraEditors.BaseEdit ActiveEditor { get { return null; } }
+
 
         public int FocusedRowHandle
         {
@@ -483,31 +483,17 @@ namespace DevExpress.XtraGrid.Views.Base
             CheckFocusedRow();
         }
 
-        public void RefreshRow(int vrpRowHandle) { if (Attached && IsValidRowHandle(vrpRowHandle)) Grid.InvalidateRow(vrpRowHandle); }
-        public void LayoutChanged() { Grid?.Invalidate(); }
         public void BeginUpdate() { Grid?.SuspendLayout(); }
         public void EndUpdate() { Grid?.ResumeLayout(); }
-        public void BeginDataUpdate() { BeginUpdate(); }
-        public void EndDataUpdate() { EndUpdate(); RefreshData(); }
-        public void BeginSort() { }
-        public void EndSort() { ApplySort(); }
-        public void MoveFirst() { FocusedRowHandle = 0; }
-        public void MoveLast() { FocusedRowHandle = RowCount - 1; }
         public void MakeRowVisible(int vrpRowHandle) { if (Attached && IsValidRowHandle(vrpRowHandle)) Grid.FirstDisplayedScrollingRowIndex = vrpRowHandle; }
-        public void BestFitColumns() { Grid?.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells); }
 
         // ---- editing ----
         public bool PostEditor() { if (Attached && Grid.IsCurrentCellDirty) return Grid.CommitEdit(DataGridViewDataErrorContexts.Commit); return true; }
         public void CloseEditor() { if (Attached && Grid.IsCurrentCellInEditMode) Grid.EndEdit(); }
-        public void ShowEditor() { if (Attached) Grid.BeginEdit(true); }
-        public void HideEditor() { if (Attached) Grid.CancelEdit(); }
-        public bool UpdateCurrentRow() { CloseEditor(); return true; }
-        public void DeleteRow(int vrpRowHandle) { var r = GetRow(vrpRowHandle); if (r != null && vrcList != null && !vrcList.IsReadOnly) { vrcList.Remove(r); RefreshData(); } }
-        public void DeleteSelectedRows() { foreach (var r in GetSelectedRows().OrderByDescending(x => x)) DeleteRow(r); }
 
         internal object GetUnboundValue(GridColumn vrpColumn, int vrpRowHandle)
         {
-            var e = new CustomColumnDataEventArgs(vrpColumn, GetDataSourceRowIndex(vrpRowHandle), null, true) { Row = GetRow(vrpRowHandle) };
+            var e = new CustomColumnDataEventArgs(vrpColumn, GetDataSourceRowIndex(vrpRowHandle), null) { Row = GetRow(vrpRowHandle) };
             CustomUnboundColumnData?.Invoke(this, e);
             return e.Value;
         }
@@ -522,11 +508,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public int SelectedRowsCount { get { return GetSelectedRows().Length; } }
         public void SelectRow(int vrpRowHandle) { if (Attached && IsValidRowHandle(vrpRowHandle)) Grid.Rows[vrpRowHandle].Selected = true; }
-        public void UnselectRow(int vrpRowHandle) { if (Attached && IsValidRowHandle(vrpRowHandle)) Grid.Rows[vrpRowHandle].Selected = false; }
-        public void SelectRows(int vrpStart, int vrpEnd) { for (int i = Math.Min(vrpStart, vrpEnd); i <= Math.Max(vrpStart, vrpEnd); i++) SelectRow(i); }
-        public void SelectAll() { if (Attached) Grid.SelectAll(); }
         public void ClearSelection() { if (Attached) Grid.ClearSelection(); }
-        public bool IsRowSelected(int vrpRowHandle) { return Attached && IsValidRowHandle(vrpRowHandle) && Grid.Rows[vrpRowHandle].Selected; }
 
         // ---- layout ----
         /// <summary>Writes each column's field, visibility, place and width as a line of text.</summary>
@@ -573,9 +555,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public AppearanceObject FooterPanel { get; } = new AppearanceObject();
         public AppearanceObject Row { get; } = new AppearanceObject();
         public AppearanceObject EvenRow { get; } = new AppearanceObject();
-        public AppearanceObject OddRow { get; } = new AppearanceObject();
-        public AppearanceObject FocusedRow { get; } = new AppearanceObject();
-        public AppearanceObject SelectedRow { get; } = new AppearanceObject();
         public AppearanceObject Empty { get; } = new AppearanceObject();
     }
 
@@ -585,15 +564,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowAutoFilterRow { get; set; }
         public bool ColumnAutoWidth { get; set; } = true;
         public bool EnableAppearanceEvenRow { get; set; }
-        public bool EnableAppearanceOddRow { get; set; }
         public bool RowAutoHeight { get; set; }
         public bool ShowFooter { get; set; }
         public bool ShowGroupedColumns { get; set; }
         public DefaultBoolean ShowVerticalLines { get; set; }
-        public DefaultBoolean ShowHorizontalLines { get; set; }
-        public bool ShowIndicator { get; set; } = true;
-        public bool ShowColumnHeaders { get; set; } = true;
-        public bool ShowDetailButtons { get; set; } = true;
         public GridAnimationType AnimationType { get; set; }
     }
 
@@ -604,14 +578,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool EnableGroupPanelMenu { get; set; } = true;
         public bool ShowDateTimeGroupIntervalItems { get; set; } = true;
         public bool ShowGroupSortSummaryItems { get; set; } = true;
-        public bool ShowAutoFilterRowItem { get; set; } = true;
     }
 
     public class GridOptionsCustomization
     {
         public bool AllowGroup { get; set; } = true;
         public bool AllowColumnMoving { get; set; } = true;
-        public bool AllowColumnResizing { get; set; } = true;
         public bool AllowFilter { get; set; } = true;
         public bool AllowQuickHideColumns { get; set; } = true;
         public bool AllowSort { get; set; } = true;
@@ -621,8 +593,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public bool EnableMasterViewMode { get; set; } = true;
         public bool ShowDetailTabs { get; set; } = true;
-        public bool AllowExpandEmptyDetails { get; set; }
-        public bool SmartDetailExpand { get; set; } = true;
+        public bool AllowZoomDetail { get; set; } = true;
     }
 
     public class GridOptionsHint { public bool ShowCellHints { get; set; } = true; public bool ShowColumnHeaderHints { get; set; } = true; }
@@ -654,9 +625,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int RowHeight { get; set; } = -1;
         public int ColumnPanelRowHeight { get; set; } = -1;
         public int FooterPanelHeight { get; set; } = -1;
-        public int GroupCount { get { return 0; } }
         public string ChildGridLevelName { get; set; }
-        public string GroupPanelText { get; set; }
         public Rectangle ViewRect { get { return GridControl?.ClientRectangle ?? Rectangle.Empty; } }
 
         /// <summary>The horizontal scroll position in pixels.</summary>
@@ -695,17 +664,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event RowObjectCustomDrawEventHandler CustomDrawGroupRow;
         public event RowAllowEventHandler GroupRowExpanding;
         public event RowAllowEventHandler GroupRowCollapsing;
-        public event EventHandler<CustomDrawEventArgs> CustomDrawEmptyForeground;
 
         protected override void ApplyOptions(DataGridView g)
         {
             base.ApplyOptions(g);
             g.MultiSelect = OptionsSelection.MultiSelect || OptionsSelection.MultiSelectMode == GridMultiSelectMode.CheckBoxRowSelect;
             g.AllowUserToOrderColumns = OptionsCustomization.AllowColumnMoving;
-            g.AllowUserToResizeColumns = OptionsCustomization.AllowColumnResizing;
             g.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
-            g.RowHeadersVisible = OptionsView.ShowIndicator;
-            g.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
             if (RowHeight > 0) g.RowTemplate.Height = RowHeight;
             if (!Appearance.Row.Font.Equals(Control.DefaultFont)) g.DefaultCellStyle.Font = Appearance.Row.Font;
             if (Appearance.HeaderPanel.Options.UseFont) g.ColumnHeadersDefaultCellStyle.Font = Appearance.HeaderPanel.Font;
@@ -721,16 +686,16 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 var s = new RowStyleEventArgs(e.RowIndex);
                 RowStyle(this, s);
-                if (!s.Appearance.BackColor.IsEmpty) e.CellStyle.BackColor = s.Appearance.BackColor;
-                if (!s.Appearance.ForeColor.IsEmpty) e.CellStyle.ForeColor = s.Appearance.ForeColor;
+                if (s.Appearance.BackColor.A > 0) e.CellStyle.BackColor = Color.FromArgb(255, s.Appearance.BackColor);
+                if (s.Appearance.ForeColor.A > 0) e.CellStyle.ForeColor = Color.FromArgb(255, s.Appearance.ForeColor);
                 if (s.Appearance.Options.UseFont) e.CellStyle.Font = s.Appearance.Font;
             }
             if (CustomDrawCell == null) return;
             var a = new RowCellCustomDrawEventArgs(e.RowIndex, c, e.Value, Convert.ToString(e.Value), null, Rectangle.Empty);
             CustomDrawCell(this, a);
             if (a.DisplayText != Convert.ToString(e.Value)) { e.Value = a.DisplayText; e.FormattingApplied = true; }
-            if (!a.Appearance.BackColor.IsEmpty) e.CellStyle.BackColor = a.Appearance.BackColor;
-            if (!a.Appearance.ForeColor.IsEmpty) e.CellStyle.ForeColor = a.Appearance.ForeColor;
+            if (a.Appearance.BackColor.A > 0) e.CellStyle.BackColor = Color.FromArgb(255, a.Appearance.BackColor);
+            if (a.Appearance.ForeColor.A > 0) e.CellStyle.ForeColor = Color.FromArgb(255, a.Appearance.ForeColor);
             if (a.Appearance.Options.UseFont) e.CellStyle.Font = a.Appearance.Font;
         }
 
@@ -755,12 +720,15 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public GridHitInfo CalcHitInfo(int x, int y) { return CalcHitInfo(new Point(x, y)); }
 
+        /// <summary>The value a group row groups by; the stand-in does not group rows, so there is none.</summary>
+        public object GetGroupRowValue(int vrpRowHandle) { return null; }
+
         public void ExpandAllGroups() { }
         public void CollapseAllGroups() { }
         public void ColumnsCustomization() { ShowCustomization(); }
 
         /// <summary>Lets the user choose the visible columns.</summary>
-        public void ShowCustomization()
+        private void ShowCustomization()
         {
             using (var f = new Form { Text = "Kolumny", Width = 300, Height = 400, StartPosition = FormStartPosition.CenterParent, FormBorderStyle = FormBorderStyle.SizableToolWindow })
             {
@@ -778,7 +746,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool GetMasterRowExpanded(int vrpRowHandle) { bool v; return vrcExpanded.TryGetValue(vrpRowHandle, out v) && v; }
         public void ExpandMasterRow(int vrpRowHandle) { if (IsValidRowHandle(vrpRowHandle)) vrcExpanded[vrpRowHandle] = true; }
         public void CollapseMasterRow(int vrpRowHandle) { vrcExpanded.Remove(vrpRowHandle); }
-        public void CollapseAllDetails() { vrcExpanded.Clear(); }
 
         public BaseView GetDetailView(int vrpRowHandle, int vrpRelationIndex)
         {
@@ -797,16 +764,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         public RowStyleEventArgs(int vrpRowHandle) { RowHandle = vrpRowHandle; }
         public int RowHandle { get; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public bool HighPriority { get; set; }
     }
     public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
 
-    public class CustomDrawEventArgs : EventArgs
-    {
-        public Graphics Graphics { get; set; }
-        public Rectangle Bounds { get; set; }
-        public bool Handled { get; set; }
-    }
 }
 
 namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
@@ -821,15 +781,30 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public DevExpress.XtraGrid.Columns.GridColumn Column { get; set; }
         public bool InRow { get { return RowHandle >= 0 && (HitTest == GridHitTest.RowCell || HitTest == GridHitTest.RowIndicator || HitTest == GridHitTest.Row); } }
         public bool InRowCell { get { return InRow && HitTest == GridHitTest.RowCell; } }
-        public bool InColumn { get { return HitTest == GridHitTest.Column; } }
-        public bool InColumnPanel { get { return HitTest == GridHitTest.Column; } }
-        public bool InGroupRow { get { return false; } }
         public bool IsValid { get { return true; } }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
+{
+    /// <summary>A group row being drawn (the stand-in does not group rows, so none is drawn).</summary>
+    public class GridGroupRowInfo : DevExpress.Utils.Drawing.ObjectInfoArgs
+    {
+        public string GroupText { get; set; }
+        public Rectangle ButtonBounds { get; set; }
     }
 }
 
 namespace DevExpress.XtraGrid.Drawing
 {
+    using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+
+    public class GridGroupRowPainter
+    {
+        public void DrawGroupRowBackground(GridGroupRowInfo vrpInfo) { }
+        public void DrawObject(GridGroupRowInfo vrpInfo) { }
+    }
+
     public class GridFooterCellInfoArgs
     {
         public bool AllowDrawBackground { get; set; } = true;

@@ -47,7 +47,6 @@ namespace DevExpress.XtraLayout
         public bool TextVisible { get; set; } = true;
         public bool AllowHotTrack { get; set; } = true;
         public DevExpress.XtraLayout.Utils.Padding Padding { get; set; }
-        public DevExpress.XtraLayout.Utils.Padding Spacing { get; set; }
         public SizeConstraintsType SizeConstraintsType { get; set; }
         public LayoutVisibility Visibility { get { return vrcVisibility; } set { vrcVisibility = value; Owner?.PerformLayout(); } }
         public bool Visible { get { return vrcVisibility != LayoutVisibility.Never; } }
@@ -55,6 +54,7 @@ namespace DevExpress.XtraLayout
 
     public class LayoutControlItem : BaseLayoutItem
     {
+        public ContentAlignment ControlAlignment { get; set; }
         public Control Control { get; set; }
     }
 

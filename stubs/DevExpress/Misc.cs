@@ -106,7 +106,6 @@ namespace DevExpress.XtraPivotGrid
         public bool AllowDrag { get; set; } = true;
         public bool AllowSort { get; set; } = true;
         public bool AllowFilter { get; set; } = true;
-        public bool AllowExpand { get; set; } = true;
     }
 
     /// <summary>A pivot grid shown as the flat table of its data source (a DataGridView).</summary>
@@ -250,7 +249,7 @@ namespace DevExpress.XtraNavBar
             if (!a.Appearance.BackColor.IsEmpty) vrcPanel.BackColor = a.Appearance.BackColor;
         }
 
-        public void Rebuild()
+        private void Rebuild()
         {
             vrcPanel.SuspendLayout();
             foreach (Control c in vrcPanel.Controls.Cast<Control>().ToList()) c.Dispose();

@@ -19,13 +19,14 @@ namespace DevExpress.XtraEditors.Repository
     /// <summary>Settings of an editor; setting one that shows re-applies them to the editor that owns them.</summary>
     public class RepositoryItem : Component, ISupportInitialize
     {
-        void ISupportInitialize.BeginInit() { } void ISupportInitialize.EndInit() { }
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
         private bool vrcReadOnly;
         private string vrcNullText = string.Empty;
         internal BaseEdit OwnerEdit;
 
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo EditFormat { get; } = new FormatInfo();
         public BorderStyles BorderStyle { get; set; }
@@ -33,6 +34,13 @@ namespace DevExpress.XtraEditors.Repository
         public bool AllowFocused { get; set; } = true;
         public string Name { get; set; }
         public EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
+
+        // Raised by a grid when a cell that uses this item as its editor is edited.
+        public event EventHandler EditValueChanged;
+        public event ChangingEventHandler EditValueChanging;
+        public event MouseEventHandler MouseWheel;
+        internal virtual void RaiseEditValueChanged(object vrpSender) { EditValueChanged?.Invoke(vrpSender, EventArgs.Empty); }
+        internal void RaiseEditValueChanging(object vrpSender, ChangingEventArgs e) { EditValueChanging?.Invoke(vrpSender, e); }
         public bool ReadOnly { get { return vrcReadOnly; } set { vrcReadOnly = value; Changed(); } }
         public virtual string NullText { get { return vrcNullText; } set { vrcNullText = value ?? string.Empty; Changed(); } }
 
@@ -65,7 +73,7 @@ namespace DevExpress.XtraEditors.Repository
         public MaskProperties Mask { get; } = new MaskProperties();
         public MaskSettings MaskSettings { get; } = new MaskSettings();
         public bool BeepOnError { get; set; }
-        public bool AllowNullInput { get; set; } = true;
+        public DefaultBoolean AllowNullInput { get; set; }
         public int MaxLength { get { return vrcMaxLength; } set { vrcMaxLength = value; Changed(); } }
         public char PasswordChar { get { return vrcPasswordChar; } set { vrcPasswordChar = value; Changed(); } }
         public bool UseSystemPasswordChar { get { return vrcUseSystemPasswordChar; } set { vrcUseSystemPasswordChar = value; Changed(); } }
@@ -99,8 +107,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         public RepositoryItemPopupBase() { Buttons[0].Kind = ButtonPredefines.Combo; }
         public Size PopupFormMinSize { get; set; }
-        public Size PopupFormSize { get; set; }
-        public bool AllowDropDownWhenReadOnly { get; set; }
+        public DefaultBoolean AllowDropDownWhenReadOnly { get; set; }
         public bool SuppressMouseEventOnOuterMouseClick { get; set; }
         public bool FocusPopupControl { get; set; } = true;
     }
@@ -108,7 +115,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemPopupContainerEdit : RepositoryItemPopupBase
     {
         public PopupContainerControl PopupControl { get; set; }
-        public bool ShowPopupCloseButton { get; set; }
     }
 
     public class RepositoryItemLookUpEditBase : RepositoryItemPopupBase
@@ -127,7 +133,6 @@ namespace DevExpress.XtraEditors.Repository
 
         public LookUpColumnInfoCollection Columns { get { return vrcColumns ?? (vrcColumns = CreateColumns()); } }
         public SearchMode SearchMode { get; set; }
-        public bool ShowHeader { get; set; } = true;
         public bool ShowFooter { get; set; } = true;
         protected virtual LookUpColumnInfoCollection CreateColumns() { return new LookUpColumnInfoCollection(); }
         public void PopulateColumns() { }
@@ -145,11 +150,12 @@ namespace DevExpress.XtraEditors.Repository
         public ImageCollection SmallImages { get; set; }
     }
 
-    public class RepositoryItemCheckedComboBoxEdit : RepositoryItemComboBox
+    public class RepositoryItemCheckedComboBoxEdit : RepositoryItemPopupBase
     {
+        public RepositoryItemCheckedComboBoxEdit() { Items.Changed += (s, e) => Changed(); }
+        public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
         public bool SelectAllItemVisible { get; set; } = true;
-        public char SeparatorChar { get; set; } = ',';
-        public IEnumerable<object> GetItems() { return Items; }
+        public CheckedListBoxItemCollection GetItems() { return Items; }
     }
 
     public class RepositoryItemDateEdit : RepositoryItemPopupBase
@@ -162,12 +168,14 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
     {
+        public RepositoryItemSpinEdit() { Buttons.Clear(); }
+        public event EventHandler ValueChanged;
+        internal override void RaiseEditValueChanged(object vrpSender) { base.RaiseEditValueChanged(vrpSender); ValueChanged?.Invoke(vrpSender, EventArgs.Empty); }
         private int vrcPrecision = -1;
         private decimal vrcMinValue, vrcMaxValue;
         public int Precision { get { return vrcPrecision; } set { vrcPrecision = value; Changed(); } }
         public decimal MinValue { get { return vrcMinValue; } set { vrcMinValue = value; Changed(); } }
         public decimal MaxValue { get { return vrcMaxValue; } set { vrcMaxValue = value; Changed(); } }
-        public bool IsFloatValue { get; set; } = true;
     }
 
     public class RepositoryItemCalcEdit : RepositoryItemSpinEdit { }
@@ -183,8 +191,10 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemCheckEdit : BaseRepositoryItemCheckEdit
     {
-        public object ValueChecked { get; set; } = true;
-        public object ValueUnchecked { get; set; } = false;
+        public event EventHandler CheckedChanged;
+        internal override void RaiseEditValueChanged(object vrpSender) { base.RaiseEditValueChanged(vrpSender); CheckedChanged?.Invoke(vrpSender, EventArgs.Empty); }
+        public DevExpress.XtraEditors.ViewInfo.BaseEditViewInfo CreateViewInfo() { return new DevExpress.XtraEditors.ViewInfo.CheckEditViewInfo(this); }
+        public DevExpress.XtraEditors.Drawing.BaseEditPainter CreatePainter() { return new DevExpress.XtraEditors.Drawing.CheckEditPainter(); }
     }
 
     public class RepositoryItemRadioGroup : RepositoryItem

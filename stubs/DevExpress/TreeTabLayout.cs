@@ -40,7 +40,6 @@ namespace DevExpress.XtraTreeList
         public TreeListNode Node { get; }
         public TreeListColumn Column { get; set; }
         public AppearanceObject Appearance { get; }
-        public string CellText { get; set; }
         public bool Handled { get; set; }
     }
     public delegate void CustomDrawNodeCellEventHandler(object sender, CustomDrawNodeCellEventArgs e);
@@ -100,7 +99,6 @@ namespace DevExpress.XtraTreeList
             vrcTree.DragOver += (s, e) => OnDragOver(e);
             vrcTree.DragEnter += (s, e) => OnDragEnter(e);
             vrcTree.ItemDrag += (s, e) => { if (OptionsDragAndDrop.DragNodesMode != DragNodesMode.None && e.Item is TreeListNode n) vrcTree.DoDragDrop(n, DragDropEffects.Move | DragDropEffects.Copy); };
-            vrcTree.BeforeExpand += (s, e) => BeforeExpand?.Invoke(this, new BeforeExpandEventArgs(e.Node as TreeListNode));
         }
         private TreeListNode vrcFocused;
 
@@ -127,7 +125,6 @@ namespace DevExpress.XtraTreeList
 
         public event FocusedNodeChangedEventHandler FocusedNodeChanged;
         public event CustomDrawNodeCellEventHandler CustomDrawNodeCell;
-        public event EventHandler<BeforeExpandEventArgs> BeforeExpand;
 
         public override bool AllowDrop { get { return base.AllowDrop; } set { base.AllowDrop = value; vrcTree.AllowDrop = value; } }
 
@@ -203,7 +200,6 @@ namespace DevExpress.XtraTreeList
         public void BeginUnboundLoad() { if (vrcUnboundLoad++ == 0) vrcTree.BeginUpdate(); }
         public void EndUnboundLoad() { if (vrcUnboundLoad > 0 && --vrcUnboundLoad == 0) vrcTree.EndUpdate(); }
         public void ExpandAll() { vrcTree.ExpandAll(); }
-        public void CollapseAll() { vrcTree.CollapseAll(); }
         public void ForceInitialize() { }
         public void BeginUpdate() { vrcTree.BeginUpdate(); }
         public void EndUpdate() { vrcTree.EndUpdate(); }
@@ -215,13 +211,6 @@ namespace DevExpress.XtraTreeList
             i.HitInfoType = h.Node == null ? HitInfoType.Empty : h.Location == TreeViewHitTestLocations.PlusMinus ? HitInfoType.Button : h.Location == TreeViewHitTestLocations.Label ? HitInfoType.Cell : HitInfoType.Row;
             return i;
         }
-    }
-
-    public class BeforeExpandEventArgs : EventArgs
-    {
-        public BeforeExpandEventArgs(TreeListNode vrpNode) { Node = vrpNode; }
-        public TreeListNode Node { get; }
-        public bool CanExpand { get; set; } = true;
     }
 }
 
@@ -288,7 +277,7 @@ namespace DevExpress.XtraTreeList.Columns
         public int MinWidth { get; set; }
         public bool Visible { get; set; }
         public int VisibleIndex { get; set; } = -1;
-        public ColumnSortOrder SortOrder { get; set; }
+        public SortOrder SortOrder { get; set; }
         public TreeListOptionsColumn OptionsColumn { get; } = new TreeListOptionsColumn();
     }
 }
@@ -373,7 +362,6 @@ namespace DevExpress.XtraTab
         public new XtraTabPageCollection TabPages { get; }
         public AppearanceObject Appearance { get { return vrcAppearance ?? (vrcAppearance = new AppearanceObject(this)); } }
         private AppearanceObject vrcAppearance;
-        public DefaultBoolean ShowTabHeader { get; set; }
 
         public XtraTabPage SelectedTabPage
         {
@@ -381,7 +369,6 @@ namespace DevExpress.XtraTab
             set { if (value != null && base.TabPages.Contains(value)) SelectedTab = value; }
         }
 
-        public int SelectedTabPageIndex { get { return TabPages.IndexOf(SelectedTabPage); } set { if (value >= 0 && value < TabPages.Count) SelectedTabPage = TabPages[value]; } }
 
         public event TabPageChangedEventHandler SelectedPageChanged;
         public new event TabPageEventHandler Selected;

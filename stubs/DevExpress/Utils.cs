@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -30,7 +31,6 @@ namespace DevExpress.Utils
         public bool UseForeColor { get; set; }
         public bool UseTextOptions { get; set; }
         public bool UseBorderColor { get; set; }
-        public bool UseImage { get; set; }
     }
 
     /// <summary>Colours and font of a part of a control; when it belongs to a control, setting them restyles that control.</summary>
@@ -94,8 +94,9 @@ namespace DevExpress.Utils
 
     public class SuperToolTip
     {
-        public string Text { get; private set; }
-        public void Setup(SuperToolTipSetupArgs vrpArgs) { Text = vrpArgs.Contents.Text; }
+        public List<ToolTipItem> Items { get; } = new List<ToolTipItem>();
+        public string Text { get { return string.Join(Environment.NewLine, Items.Select(i => i.Text)); } }
+        public void Setup(SuperToolTipSetupArgs vrpArgs) { Items.Clear(); Items.Add(vrpArgs.Contents); }
     }
 
     /// <summary>Shows a hint at a screen point through a WinForms ToolTip.</summary>
@@ -111,6 +112,7 @@ namespace DevExpress.Utils
         public int AutoPopDelay { get { return vrcToolTip.AutoPopDelay; } set { vrcToolTip.AutoPopDelay = value; } }
         public int InitialDelay { get { return vrcToolTip.InitialDelay; } set { vrcToolTip.InitialDelay = value; } }
         public ToolTipType ToolTipType { get; set; }
+        public DefaultBoolean CloseOnClick { get; set; }
 
         public void ShowHint(string vrpText, Point vrpScreenPoint) { ShowHint(vrpText, null, vrpScreenPoint); }
 
@@ -258,10 +260,10 @@ namespace DevExpress.Skins
     public class SkinManager
     {
         public static SkinManager Default { get; } = new SkinManager();
-        public static bool FormSkinsEnabled { get; private set; }
+        private static bool vrcFormSkinsEnabled;
         public List<Assembly> Assemblies { get; } = new List<Assembly>();
         public void RegisterAssembly(Assembly vrpAssembly) { if (!Assemblies.Contains(vrpAssembly)) Assemblies.Add(vrpAssembly); }
-        public static void EnableFormSkins() { FormSkinsEnabled = true; }
+        public static void EnableFormSkins() { vrcFormSkinsEnabled = true; }
     }
 }
 
@@ -288,4 +290,34 @@ namespace DevExpress.Utils
     {
         public static OptionsLayoutBase FullLayout { get; } = new OptionsLayoutBase();
     }
+}
+
+namespace DevExpress.Utils.Drawing
+{
+    /// <summary>Graphics to draw with.</summary>
+    public class GraphicsCache : IDisposable
+    {
+        public GraphicsCache(Graphics vrpGraphics) { Graphics = vrpGraphics; }
+        public Graphics Graphics { get; }
+        public void Dispose() { }
+    }
+
+    /// <summary>What a painter draws and where.</summary>
+    public class ObjectInfoArgs
+    {
+        public Rectangle Bounds { get; set; }
+    }
+
+    public class ControlGraphicsInfoArgs : ObjectInfoArgs
+    {
+        public ControlGraphicsInfoArgs(object vrpViewInfo, GraphicsCache vrpCache, Rectangle vrpBounds) { ViewInfo = vrpViewInfo; Cache = vrpCache; Bounds = vrpBounds; }
+        public object ViewInfo { get; }
+        public GraphicsCache Cache { get; }
+    }
+}
+
+namespace DevExpress.Data.Mask
+{
+    /// <summary>Names the regular-expression mask in an editor's mask settings.</summary>
+    public class RegExpMaskManager { }
 }

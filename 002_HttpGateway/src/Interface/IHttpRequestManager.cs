@@ -9,6 +9,6 @@ namespace Http.Gateway.Interface
     /// </summary>
     public interface IHttpRequestManager
     {
-         Task<T> ExecutePostRequestAsync<T>(string vrpRequest, string vrpRequestParameters, EContentType vrpContentType, bool vrpSaveResponseToLog);
+         Task<T> ExecutePostRequestAsync<T>(string vrpRequest, string vrpRequestParameters, EContentType vrpContentType = EContentType.UrlEncoded, bool vrpSaveResponseToLog = false);
     }
 }

@@ -289,7 +289,7 @@ namespace ShippingCommon.Parameters
 
 		public const string cnsPPL_ReturnDocumentMethod = "pa_PPL_ReturnDocumentMethod";
 
-		public const string cnsPPL_ReturnDocumentDate = "pa_PPL_ReturnDocumentMethod";
+		public const string cnsPPL_ReturnDocumentDate = "pa_PPL_ReturnDocumentDate";
 
 		public const string cnsPPL_CoD = "pa_PPL_CoD";
 

@@ -76,23 +76,19 @@ namespace ShippingCommon.Parameters
                 this["pa_PPL_ReturnDocumentMethod"] = value;
             }
         }
-        /// <summary>
-        /// Reads, defaults and writes the key "pa_PPL_ReturnDocumentMethod". It therefore always
-        /// holds the same value as PPL_ReturnDocumentMethod, and setting one changes the other.
-        /// </summary>
         public byte? PPL_ReturnDocumentDate
         {
             get
             {
-                if (this["pa_PPL_ReturnDocumentMethod"] != null)
-                    return System.Convert.ToByte(this["pa_PPL_ReturnDocumentMethod"]);
+                if (this["pa_PPL_ReturnDocumentDate"] != null)
+                    return System.Convert.ToByte(this["pa_PPL_ReturnDocumentDate"]);
 
-                this["pa_PPL_ReturnDocumentMethod"] = 0;
+                this["pa_PPL_ReturnDocumentDate"] = 0;
                 return null;
             }
             set
             {
-                this["pa_PPL_ReturnDocumentMethod"] = value;
+                this["pa_PPL_ReturnDocumentDate"] = value;
             }
         }
         /// <summary>

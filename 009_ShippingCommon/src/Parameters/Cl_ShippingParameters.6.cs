@@ -316,15 +316,11 @@ namespace ShippingCommon.Parameters
             }
         }
 
-        /// <summary>
-        /// This getter reads the FS key rather than an MM key, so its value is always the same as
-        /// AllegroOneOrderIdOwnFieldNameFS.
-        /// </summary>
         public string AllegroOneOrderIdOwnFieldNameMM
         {
             get
             {
-                return Convert.ToString(this["pa_AllegroOneOrderIdOwnFieldNameFS"]);
+                return Convert.ToString(this["pa_AllegroOneOrderIdOwnFieldNameMM"]);
             }
         }
 

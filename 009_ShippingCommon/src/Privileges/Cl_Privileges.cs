@@ -46,9 +46,9 @@ namespace Privileges
 			// check then runs once more, and if it fails again an exception is thrown.
 			if (!CheckPrivileges(vrpLicense))
 			{
-				ShippingCommon.Cl_Common.Messages.Error("Brak uprawnień do korzystania z programu inDodatki - Przesyłki kurierskie", E_WhitespaceCharacterType.OnlyLeft);
+				ShippingCommon.Cl_Common.Messages.Error("Brak uprawnień do korzystania z programu inDodatki - Przesyłki kurierskie", E_WhitespaceCharacterType.None);
 
-				if (vrpLicense.SwitchLicenseFile(false, false, ShippingCommon.Cl_Common.vrcProgramName) == E_LicenseVerification.Correct)
+				if (vrpLicense.SwitchLicenseFile(false, false, ShippingCommon.Cl_Common.vrcProgramName) == E_LicenseVerification.LicenseOK)
 				{
 					// On the second pass the same list is appended to again, so a courier allowed
 					// on both passes is listed twice.

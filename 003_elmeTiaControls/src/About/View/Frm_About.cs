@@ -12,6 +12,8 @@ using elmeTia.Controls.ModulesFormManager.ModulesForm.Utilities;
 
 namespace elmeTia.Controls.About.View
 {
+    using Image = System.Drawing.Image;
+
     /// <summary>
     /// About window. The program, maker and licence details are filled in once, when the window is
     /// built, and the licence fields and texts are filled in later through the presenter.

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using elmeTia.Controls.BaseForms.Utilities.ControlEntityConnections;
-using elmeTia.Controls.BaseForms.Utilities.EditorNotifications;
 using elmeTia.Controls.Utilities;
 using elmeTia.Utilities.Parameter;
 

@@ -7,6 +7,8 @@ using System.Collections.Generic;
 
 
 namespace elmeTia.Controls.BaseForms.View;
+using Image = System.Drawing.Image;
+
 
 partial class UC_BaseList
 {

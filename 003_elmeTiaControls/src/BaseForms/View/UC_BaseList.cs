@@ -221,7 +221,7 @@ public partial class UC_BaseList : UC_Base, I_AllowChangeProperties
             }
             catch (Exception ex)
             {
-                Cl_Message.Messages.Warning(ex.Message, E_WhitespaceCharacterType.ForAll);
+                Cl_Message.Messages.Warning(ex.Message, E_WhitespaceCharacterType.None);
             }
         }
     }
@@ -275,7 +275,7 @@ public partial class UC_BaseList : UC_Base, I_AllowChangeProperties
                     }
                     catch (ArgumentException ex)
                     {
-                        Cl_Message.Messages.Warning(ex.Message, E_WhitespaceCharacterType.ForAll);
+                        Cl_Message.Messages.Warning(ex.Message, E_WhitespaceCharacterType.None);
                     }
                     if (result)
                     {
@@ -286,7 +286,7 @@ public partial class UC_BaseList : UC_Base, I_AllowChangeProperties
             }
             else
             {
-                Cl_Message.Messages.Warning(BaseFormsResources.ItemOnTheListIsNotChoosed, E_WhitespaceCharacterType.ForAll);
+                Cl_Message.Messages.Warning(BaseFormsResources.ItemOnTheListIsNotChoosed, E_WhitespaceCharacterType.None);
             }
         }
     }
@@ -307,7 +307,7 @@ public partial class UC_BaseList : UC_Base, I_AllowChangeProperties
                     }
                     catch (ArgumentException ex)
                     {
-                        Cl_Message.Messages.Warning(ex.Message, E_WhitespaceCharacterType.ForAll);
+                        Cl_Message.Messages.Warning(ex.Message, E_WhitespaceCharacterType.None);
                     }
                     if (result)
                     {
@@ -318,7 +318,7 @@ public partial class UC_BaseList : UC_Base, I_AllowChangeProperties
             }
             else
             {
-                Cl_Message.Messages.Warning(BaseFormsResources.ItemOnTheListIsNotChoosed, E_WhitespaceCharacterType.ForAll);
+                Cl_Message.Messages.Warning(BaseFormsResources.ItemOnTheListIsNotChoosed, E_WhitespaceCharacterType.None);
             }
         }
     }

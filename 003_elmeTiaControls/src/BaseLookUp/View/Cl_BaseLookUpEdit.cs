@@ -43,7 +43,7 @@ namespace elmeTia.Controls.BaseLookUp.View
             Properties.Buttons.Add(new EditorButton(ButtonPredefines.Combo));
             // A Delete button next to the combo button, used to clear the selection (see
             // OnPressButton).
-            Properties.Buttons.Add(new EditorButton(ButtonPredefines.Delete, "Usuń", -1, true, true, false, ImageLocation.MiddleCenter, null, new KeyShortcut(Keys.None), null,
+            Properties.Buttons.Add(new EditorButton(ButtonPredefines.Delete, "Usuń", -1, true, true, false, ImageLocation.MiddleCenter, null, new DevExpress.Utils.KeyShortcut(Keys.None), null,
                                                      "", null, null, true));
             Properties.DataSource = vrcBindingSource;
             try
@@ -201,6 +201,18 @@ namespace elmeTia.Controls.BaseLookUp.View
         public object GetCurrentObject()
         {
             return null;
+        }
+
+        /// <summary>
+        /// The presenter loads the lookup's data itself.
+        /// </summary>
+        bool I_BaseList<T>.LoadDataSource
+        {
+            get { return true; }
+        }
+
+        void I_BaseList<T>.SetCurrentObject<T0, TValue>(T0 vrpObject, Expression<Func<T0, TValue>> selector)
+        {
         }
 
         /// <summary>

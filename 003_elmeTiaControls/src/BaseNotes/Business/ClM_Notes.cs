@@ -1,5 +1,4 @@
 using elmeTia.Controls.BaseNotes.Entity;
-using elmeTia.Exceptions;
 using elmeTia.Utilities;
 using System;
 using System.Collections.Generic;

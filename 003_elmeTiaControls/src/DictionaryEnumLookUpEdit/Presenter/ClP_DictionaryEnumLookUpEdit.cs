@@ -1,6 +1,5 @@
 using elmeTia.Controls.BaseForms.Interface;
 using elmeTia.Controls.BaseLookUp.Presenter;
-using elmeTia.Utilities.ExtensionMethods;
 using System.Collections.Generic;
 using System.Reflection;
 

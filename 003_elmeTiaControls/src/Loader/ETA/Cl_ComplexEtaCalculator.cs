@@ -110,7 +110,7 @@ namespace elmeTia.Controls.Loader.ETA
 
             // Remaining fraction times ticks per unit of progress; e.g. baseline 0.2 and current
             // 0.6 over 4 s gives 0.4 × 4 / 0.4 = 4 s left.
-            return TimeSpan.FromSeconds((1 - current.Progress) * (current.CurrentTicks - oldest.CurrentTicks) / (current.Progress - oldest.Progress) / Stopwatch.Frequency).Round(namDecimalPlaces: 0);
+            return TimeSpan.FromSeconds((1 - current.Progress) * (current.CurrentTicks - oldest.CurrentTicks) / (current.Progress - oldest.Progress) / Stopwatch.Frequency).Round(vrpPrecission: 0);
         }
 
         #endregion Abstract Members

@@ -42,7 +42,7 @@ namespace elmeTia.Controls.Loader.ETA
                 miliseconds = vrcTimer.ElapsedMilliseconds / Progress * (vrcMaximum - Progress);
             }
 
-            return TimeSpan.FromMilliseconds(miliseconds).Round(namDecimalPlaces: 0);
+            return TimeSpan.FromMilliseconds(miliseconds).Round(vrpPrecission: 0);
         }
 
         #endregion Implementation of abstract members

@@ -99,11 +99,11 @@ namespace elmeTia.Controls.Login.Business
 		}
 		void CreateCommandDictionary()
 		{
-			// SA and SubiektNexo share the same query; adding a type here is all GetCommandText
+			// Subiekt and Navireo share the same query; adding a type here is all GetCommandText
 			// needs.
 			vrcCommandDictionary = new Dictionary<E_SystemType, string>();
-			vrcCommandDictionary.Add( E_SystemType.SA, cnsSubiektNavireoCommand);
-			vrcCommandDictionary.Add( E_SystemType.SubiektNexo, cnsSubiektNavireoCommand);
+			vrcCommandDictionary.Add( E_SystemType.Subiekt, cnsSubiektNavireoCommand);
+			vrcCommandDictionary.Add( E_SystemType.Navireo, cnsSubiektNavireoCommand);
 			vrcCommandDictionary.Add( E_SystemType.Nexo, cnsNexoCommand);
 		}
 	}

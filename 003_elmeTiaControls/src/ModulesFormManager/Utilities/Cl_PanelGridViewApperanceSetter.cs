@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils;
-using DevExpress.Utils.Drawing;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTreeList;
 using elmeTia.Controls.BaseForms.View;

@@ -49,8 +49,8 @@ namespace elmeTia.Controls.SelectDatabase.Presenter
             // view's existing connection string is split back into its fields.
             if (vrcView.Start)
             {
-                // The XML file is read only when a licence of system Ewr is present.
-                if (vrcView.Licenses.Any(l => l.System == E_SystemType.Ewr)) {
+                // The XML file is read only when a licence of system Subiekt is present.
+                if (vrcView.Licenses.Any(l => l.System == E_SystemType.Subiekt)) {
                     FileInfo vrlSubiektXMLFile = new FileInfo(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData)
                                                                + Cl_SelectDatabaseUtilities.vrsSubiektXMLFile);
                     if (vrlSubiektXMLFile.Exists) {

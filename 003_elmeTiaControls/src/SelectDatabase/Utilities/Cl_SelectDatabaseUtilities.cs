@@ -1,4 +1,3 @@
-using elmeTia.Controls.SelectDatabase.Utilities.ResourcesUtilities.Strings;
 
 namespace elmeTia.Controls.SelectDatabase.Utilities
 {

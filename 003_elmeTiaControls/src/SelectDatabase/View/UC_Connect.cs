@@ -81,7 +81,7 @@ namespace elmeTia.Controls.SelectDatabase.View
 
             // No restart is triggered here, unlike ChangeDatabase; only Result records a verified
             // licence.
-            if (vrlVerification == E_LicenseVerification.Verified)
+            if (vrlVerification == E_LicenseVerification.LicenseOK)
             {
                 this.Result = E_ConnectResult.LicenseSelected;
             }

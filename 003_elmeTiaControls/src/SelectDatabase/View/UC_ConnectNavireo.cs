@@ -127,7 +127,7 @@ namespace elmeTia.Controls.SelectDatabase.View
             var vrlLicense = new Cl_LicenseNavireo(CommonProperties, CommonProperties.CurrentLicense);
             var vrlVerification = vrlLicense.SwitchLicenseFile(false, true);
 
-            if (vrlVerification == E_LicenseVerification.Verified)
+            if (vrlVerification == E_LicenseVerification.LicenseOK)
             {
                 var vrlMessage = new Cl_ProgramMessages(CommonProperties);
             }
@@ -240,14 +240,14 @@ namespace elmeTia.Controls.SelectDatabase.View
         }
 
         /// <summary>
-        /// Only the InsERT system type is accepted; any other throws. Throws if any add-on script
+        /// Only the InsERT GT systems (Subiekt, Navireo) are accepted; any other throws. Throws if any add-on script
         /// equals a frame command. An empty list passes.
         /// </summary>
         private void CheckScripts(IEnumerable<string> vrpScriptList)
         {
             I_ScriptList vrlScriptList = null;
 
-            if (this.CommonProperties.CurrentLicense.System == elmeTia.Utilities.MultiSystem.Utilities.E_SystemType.InsERT)
+            if (this.CommonProperties.CurrentLicense.System is elmeTia.Utilities.MultiSystem.Utilities.E_SystemType.Subiekt or elmeTia.Utilities.MultiSystem.Utilities.E_SystemType.Navireo)
             {
                 vrlScriptList = new Cl_InsERTScriptList();
             }

@@ -6,6 +6,8 @@ using System.ComponentModel;
 
 namespace elmeTia.Controls.Touch.View
 {
+    using Image = System.Drawing.Image;
+
     /// <summary>
     /// Tile whose caption is a flat, borderless button filling the tile. It shows upper-case text
     /// with an optional icon before it.

@@ -64,11 +64,11 @@ namespace elmeTia.Controls.ViewControl.Presenter
 				// selected layout must be that last private layout, so deletion is refused.
 				if (View.GridContainer.Views.Where (v => v.TypeEnum == E_ViewType.Private).Count () == 1)
 				{
-					Cl_Message.Messages.Warning ("Nie można usunąć ostatniego prywatnego widoku.", E_WhitespaceCharacterType.NL);
+					Cl_Message.Messages.Warning ("Nie można usunąć ostatniego prywatnego widoku.", E_WhitespaceCharacterType.None);
 					return false;
 				}
 			}
-			if (Cl_Message.Messages.Question ("Czy na pewno chcesz usunąć wybrany widok?", E_WhitespaceCharacterType.NLButtons))
+			if (Cl_Message.Messages.Question ("Czy na pewno chcesz usunąć wybrany widok?", E_WhitespaceCharacterType.None))
 			{
 				ClM_View vwManager = new ClM_View (Cl_Connection.ConnectionString);
 				// The delete is written before the views are reloaded, so the refreshed list no

@@ -2,6 +2,8 @@ using System.Drawing;
 
 namespace elmeTia.Controls.BaseForms.Utilities.ColorChangers
 {
+    using Image = System.Drawing.Image;
+
     public class Cl_IconColorChanger : I_IconColorChanger
     {
         #region ** interface implementation **

@@ -1,4 +1,3 @@
-using elmeTia.Controls.BaseForms.Utilities.ControlEntityConnections.Interface;
 using System;
 using System.Collections.Generic;
 using System.Linq.Expressions;

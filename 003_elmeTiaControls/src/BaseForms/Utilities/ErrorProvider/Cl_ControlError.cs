@@ -42,7 +42,7 @@ namespace elmeTia.Controls.BaseForms.Utilities.ErrorProvider
                         // Adds a trailing period when missing, for example "Brak daty" becomes
                         // "Brak daty.". An empty message throws here, because Last has no element.
                         String vrlErrorMessage =  ErrorMessage.Last() == '.' ? ErrorMessage : ErrorMessage + ".";
-                        Cl_Message.Messages.Error(vrlErrorMessage, E_WhitespaceCharacterType.Enter);
+                        Cl_Message.Messages.Error(vrlErrorMessage, E_WhitespaceCharacterType.None);
                         return true;
                     }
                 }
@@ -52,13 +52,13 @@ namespace elmeTia.Controls.BaseForms.Utilities.ErrorProvider
                     // Skips the check when this control already has an icon of the same type, for
                     // example from a second check on the same control. The first message wins and
                     // this call returns false.
-                    if (!vrpErrorProvider.GetControlsWithError(ErrorType).Any(c=> c == Control)) //Warunek jest po to żeby uniknąć zduplikowanego warningu
+                    if (!vrpErrorProvider.GetControlsWithError((ErrorType)ErrorType).Any(c=> c == Control)) //Warunek jest po to żeby uniknąć zduplikowanego warningu
                     {
                         if (DynamicErrorMessage != null)
                         {
                             ErrorMessage = DynamicErrorMessage();
                         }
-                        vrpErrorProvider.SetError(Control, ErrorMessage, ErrorType);
+                        vrpErrorProvider.SetError(Control, ErrorMessage, (ErrorType)ErrorType);
                         vrpErrorProvider.SetIconAlignment(Control, ErrorIconAlignment.MiddleRight);
                         return true;
                     }

@@ -70,7 +70,7 @@ namespace elmeTia.Controls.Login.Utilities.LoginManager
         {
             get
             {
-                yield return E_SystemType.Nexo2011;
+                yield return E_SystemType.Nexo;
             }
         }
     }
@@ -118,7 +118,7 @@ namespace elmeTia.Controls.Login.Utilities.LoginManager
         {
             get
             {
-                yield return E_SystemType.SubiektGT;
+                yield return E_SystemType.Subiekt;
                 yield return E_SystemType.Navireo;
             }
         }

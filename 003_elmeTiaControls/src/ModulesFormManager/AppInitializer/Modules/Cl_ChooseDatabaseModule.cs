@@ -66,7 +66,7 @@ public class Cl_ChooseDatabaseModule : Cl_BaseModule, I_ChooseDatabaseModule
             // The connection string is set before the system type and before submodules run, since
             // they may rely on it.
             UC_DatabaseSelector ucDatabaseSelector = (UC_DatabaseSelector)sender;
-            this.vrcInitializer.InitializeConnectionString(ucDatabaseSelector.ConnectionString, E_ConnectionType.SelectedConnection);
+            this.vrcInitializer.InitializeConnectionString(ucDatabaseSelector.ConnectionString, E_ConnectionType.ConnectionString);
             this.vrcInitializer.InitializeSystemType(ucDatabaseSelector.CompanySelector.SelectedCompany.SystemType);
 
             this.vrcView.RemoveUserControl(ucDatabaseSelector);

@@ -31,7 +31,7 @@ public class Cl_ConfigLoaderModule : Cl_BaseModule
         // unusable.
         if (deserializedFile.SystemType != null && deserializedFile.ConnectionString != null)
         {
-            this.vrcInitializer.InitializeConnectionString(deserializedFile.ConnectionString, E_ConnectionType.SelectedConnection);
+            this.vrcInitializer.InitializeConnectionString(deserializedFile.ConnectionString, E_ConnectionType.ConnectionString);
             this.vrcInitializer.InitializeSystemType((E_SystemType) deserializedFile.SystemType);
 
             if (deserializedFile.ProgramConnectionString != null)

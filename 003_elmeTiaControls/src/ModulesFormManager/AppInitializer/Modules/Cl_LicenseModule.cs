@@ -60,7 +60,7 @@ public class Cl_LicenseModule : Cl_BaseModule
 
         // Any error, such as a missing or invalid saved licence, shows the selector; completion
         // then waits for the user.
-        if (licenseInfo.ErrorCode != E_LicenseError.NoError)
+        if (licenseInfo.ErrorCode != E_LicenseError.NoErrors)
         {
             this.vruLicenseSelector = new UC_LicenseSelector();
             this.vruLicenseSelector.LicenseSelected += this.vruLicenseSelector_LicenseSelected;
@@ -72,10 +72,10 @@ public class Cl_LicenseModule : Cl_BaseModule
         }
         else
         {
-            if (licenseInfo.WarningCode != E_LicenseWarnings.NoWarning)
+            if (licenseInfo.WarningCode != E_LicenseWarnings.NoWarnings)
             {
                 // Warnings do not stop start-up; they are shown and the licence is used.
-                new Cl_ProgramMessages(this.vrcCommon).Warning(this.vrcLicenseChecker.GetWarningMessage(licenseInfo.WarningCode), E_WhitespaceCharacterType.Nbsp);
+                new Cl_ProgramMessages(this.vrcCommon).Warning(this.vrcLicenseChecker.GetWarningMessage(licenseInfo.WarningCode), E_WhitespaceCharacterType.None);
             }
 
             this.IncrementProgress();
@@ -102,11 +102,11 @@ public class Cl_LicenseModule : Cl_BaseModule
 
             // An invalid file leaves the selector open with the error shown, so another file can
             // be chosen.
-            if (licenseInfo.ErrorCode == E_LicenseError.NoError)
+            if (licenseInfo.ErrorCode == E_LicenseError.NoErrors)
             {
-                if (licenseInfo.WarningCode != E_LicenseWarnings.NoWarning)
+                if (licenseInfo.WarningCode != E_LicenseWarnings.NoWarnings)
                 {
-                    new Cl_ProgramMessages(this.vrcCommon).Warning(this.vrcLicenseChecker.GetWarningMessage(licenseInfo.WarningCode), E_WhitespaceCharacterType.Nbsp);
+                    new Cl_ProgramMessages(this.vrcCommon).Warning(this.vrcLicenseChecker.GetWarningMessage(licenseInfo.WarningCode), E_WhitespaceCharacterType.None);
                 }
 
                 this.IncrementProgress();

@@ -1,9 +1,7 @@
-using elmeTia.Controls.ModulesFormManager.Splash.Presenter.Repositorys;
 using elmeTia.Controls.ModulesFormManager.Splash.Presenter;
 using elmeTia.Utilities;
 using elmeTia.Utilities.MultiSystem.Utilities;
 using elmeTia.Controls.ModulesFormManager.ModulesForm.Presenter;
-using elmeTia.Utilities.ProjectFile;
 using elmeTia.Controls.ModulesFormManager.Splash.Interface;
 
 namespace elmeTia.Controls.ModulesFormManager.AppInitializer.Modules

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Threading;
 using elmeTia.Controls.ModulesFormManager.AppInitializer.Modules;
 using elmeTia.Controls.ModulesFormManager.Splash.Interface;
-using elmeTia.Utilities.Exceptions;
 using elmeTia.Utilities.Initializer;
 using elmeTia.Utilities.Log.AppFrameLogger;
 

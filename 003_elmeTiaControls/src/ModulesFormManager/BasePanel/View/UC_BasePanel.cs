@@ -48,7 +48,7 @@ namespace elmeTia.Controls.ModulesFormManager.BasePanel.View
 
         public void LoadDataSource()
         {
-            Control vrlSender = ParentForm ?? this;
+            Control vrlSender = (Control)ParentForm ?? this;
             // Set before loading starts so RefreshDataSource ignores refresh requests until
             // ActionExecuted clears it.
             IsRefreshing = true; // flaga zabezpieczająca przed odświeżeniem formatek nie załadowanych

@@ -85,7 +85,7 @@ namespace elmeTia.Controls.ModulesFormManager.DatabaseSelector.View
             // The list is materialised and sorted by Name before binding. The grid view also sorts
             // by its System column, so rows are grouped by system name.
             vruCompanySelector.DataSource = ConvertToViewModel(vruServerSelector.Databases).OrderBy(l => l.Name).ToList();
-            this.AnimateFromRight(vruServerSelector, vruCompanySelector);
+            this.Animate(vruServerSelector, vruCompanySelector);
         }
 
         /// <summary>
@@ -105,7 +105,7 @@ namespace elmeTia.Controls.ModulesFormManager.DatabaseSelector.View
 
         private void vruCompanySelector_ButtonBackClick(object sender, EventArgs e)
         {
-            this.AnimateFromLeft(vruCompanySelector, vruServerSelector);
+            this.Animate(vruCompanySelector, vruServerSelector);
         }
 
         /// <summary>

@@ -94,7 +94,7 @@ namespace elmeTia.Controls.ModulesFormManager.LicenseSelector.Presenter
 
         protected void ExecuteScripts(string vrpConnectionString, E_SystemType vrpSystemType)
         {
-            new Cl_Initializer().InitializeConnectionString(vrpConnectionString, E_ConnectionType.Runtime);
+            new Cl_Initializer().InitializeConnectionString(vrpConnectionString, E_ConnectionType.ConnectionString);
 
             // Holding exactly Shift+Ctrl skips all scripts. Any other combination of modifier keys
             // still runs them.

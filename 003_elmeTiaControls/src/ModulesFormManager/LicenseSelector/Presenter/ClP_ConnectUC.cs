@@ -49,7 +49,7 @@ namespace elmeTia.Controls.ModulesFormManager.LicenseSelector.Presenter
                             vrcMainPrograms.Single().Module.GetCommonObject(), vrcMainPrograms.Single().Module.GetLicenses());
 
                         Cl_LicenseInfo vrlLicenseInfo = vrlLicenseChecker.GetFileLicenseInfo(vrlLicensePath);
-                        if (vrlLicenseInfo.ErrorCode == E_LicenseError.Correct)
+                        if (vrlLicenseInfo.ErrorCode == E_LicenseError.NoErrors)
                         {
                             vrlLicenseChecker.SaveProgramRegistrationAndLicense(vrlLicenseInfo);
                             Cl_Message.Messages.Message("Licencja została poprawnie zapisana.");

@@ -24,6 +24,8 @@ using elmeTia.Utilities.Initializer;
 
 namespace elmeTia.Controls.ModulesFormManager.Splash.View
 {
+    using Image = System.Drawing.Image;
+
     public partial class Frm_ModulesSplash : XtraForm, I_Opacity, I_ModulesSplashView, I_ErrorShower, I_Progress
     {
         private readonly Pen vrcBorderPen = new Pen(Color.FromArgb(159, 214, 1), 2);

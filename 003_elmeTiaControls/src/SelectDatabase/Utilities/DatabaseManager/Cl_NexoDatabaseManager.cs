@@ -6,7 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
-using elmeTia.Controls.Utilities.Cl_Log;
+using static elmeTia.Controls.Utilities.Cl_Log;
 using System.Text;
 
 namespace elmeTia.Controls.SelectDatabase.Utilities.DatabaseManager

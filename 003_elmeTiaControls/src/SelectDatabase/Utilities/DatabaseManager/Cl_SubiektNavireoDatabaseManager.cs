@@ -1,8 +1,6 @@
-using elmeTia.AppConfig;
 using elmeTia.Controls.SelectDatabase.Entity;
 using elmeTia.Controls.SelectDatabase.Utilities.DatabaseManager.Interface;
-using elmeTia.Controls.Utilities.Cl_Log;
-using elmeTia.FastConfig;
+using static elmeTia.Controls.Utilities.Cl_Log;
 using elmeTia.Utilities;
 using elmeTia.Utilities.MultiSystem.Utilities;
 using elmeTia.Utilities.Security;

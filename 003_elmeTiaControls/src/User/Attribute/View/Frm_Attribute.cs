@@ -10,7 +10,6 @@ using elmeTia.Controls.User.Feature.View;
 using elmeTia.Controls.Utilities;
 using elmeTia.Controls.ViewForm.Interface;
 using elmeTia.Utilities;
-using elmeTia.Utilities.DynamicQueryCreator.QueryCreator;
 using elmeTia.Utilities.User.Entity;
 
 namespace elmeTia.Controls.User.Attribute.View

@@ -17,7 +17,7 @@ using elmeTia.Utilities.User.Utilities;
 
 namespace elmeTia.Controls.ModulesFormManager.Configuration.MainMenuManager.Presenter
 {
-    public class ClP_ModuleMenuManagerForm : ClP_BaseForm<I_ModuleMenuManagerForm>, I_Blockable
+    public class ClP_ModuleMenuManagerForm : ClP_BaseForm, I_Blockable
     {
         private readonly I_Common vrcCommon;
         private readonly IEnumerable<I_ProgramMenu> vrcProgramsMenus;
@@ -261,7 +261,7 @@ namespace elmeTia.Controls.ModulesFormManager.Configuration.MainMenuManager.Pres
             LoadUsersMenus();
         }
         
-        private new I_ModuleMenuManagerForm View
+        private I_ModuleMenuManagerForm View
         {
             get { return vrcView as I_ModuleMenuManagerForm; }
         }

@@ -57,7 +57,7 @@ namespace elmeTia.Controls.ModulesFormManager.Configuration.MainMenuManager.Pres
                 // switch reloads silently.
                 if( View.DataSource.Any( d => d.IsChanged || d.IsNameChanged ) )
                 {
-                    if( Cl_Message.Messages.Question( "Zmieniono menu bieżącego użytkownika.\r\nCzy chcesz zapisać wykonane zmiany?", elmeTia.Utilities.E_WhitespaceCharacterType.NONE_ESCAPE ) )
+                    if( Cl_Message.Messages.Question( "Zmieniono menu bieżącego użytkownika.\r\nCzy chcesz zapisać wykonane zmiany?", elmeTia.Utilities.E_WhitespaceCharacterType.None ) )
                     {
                         SaveMenu();
                     }
@@ -74,7 +74,7 @@ namespace elmeTia.Controls.ModulesFormManager.Configuration.MainMenuManager.Pres
             // Short-circuit: the question is shown only when something changed, and true lets the
             // form close.
             return !View.DataSource.Any( d => d.IsChanged || d.IsNameChanged ) ||
-                Cl_Message.Messages.Question( "Zmieniono menu bieżącego użytkownika. Czy chcesz wyjść bez zapisu?", elmeTia.Utilities.E_WhitespaceCharacterType.NONE_ESCAPE );
+                Cl_Message.Messages.Question( "Zmieniono menu bieżącego użytkownika. Czy chcesz wyjść bez zapisu?", elmeTia.Utilities.E_WhitespaceCharacterType.None );
         }
 
         private int? GetSelectedUserId()
@@ -94,7 +94,7 @@ namespace elmeTia.Controls.ModulesFormManager.Configuration.MainMenuManager.Pres
         {
             if( SaveMenu() )
             {
-                Cl_Message.Messages.Message( "Zapisano menu główne. Zmiany będą widoczne po ponownym uruchomieniu programu.", elmeTia.Utilities.E_WhitespaceCharacterType.NEW_LINE_ESCAPE );
+                Cl_Message.Messages.Message( "Zapisano menu główne. Zmiany będą widoczne po ponownym uruchomieniu programu.", elmeTia.Utilities.E_WhitespaceCharacterType.None );
             }
         }
 

@@ -1,6 +1,5 @@
 using elmeTia.Utilities.MultiSystem.Utilities;
 using elmeTia.Utilities.Initializer;
-using elmeTia.Utilities.Exceptions;
 
 namespace elmeTia.Controls.ModulesFormManager.DatabaseSelector.CompanySelector.Utilities
 {

@@ -6,7 +6,6 @@ using System.Drawing.Text;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using DevExpress.Utils.Drawing;
 using elmeTia.Controls.BaseForms.Utilities;
 using elmeTia.Controls.BaseForms.Utilities.ErrorProvider;
 using elmeTia.Controls.ModulesFormManager.DatabaseSelector.ServerSelector.Interface;

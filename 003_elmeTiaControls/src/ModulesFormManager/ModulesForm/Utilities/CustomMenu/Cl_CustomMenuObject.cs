@@ -6,6 +6,8 @@ using elmeTia.API.MainMenu;
 
 namespace elmeTia.Controls.ModulesFormManager.ModulesForm.Utilities.CustomMenu
 {
+    using Image = System.Drawing.Image;
+
     /// <summary>
     /// Copy of a menu item that keeps the original's component and fills in optional properties
     /// with defaults.

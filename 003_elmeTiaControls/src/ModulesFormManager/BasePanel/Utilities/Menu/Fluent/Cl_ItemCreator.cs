@@ -3,6 +3,8 @@ using System.Drawing;
 
 namespace elmeTia.Controls.ModulesFormManager.BasePanel.Utilities.Menu.Fluent
 {
+    using Image = System.Drawing.Image;
+
     /// <summary>
     /// Fluent builder for one menu item. The setters return this so calls can be chained, and the
     /// item joins its group on EndCreateItem.

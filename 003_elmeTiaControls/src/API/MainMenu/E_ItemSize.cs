@@ -1,0 +1,9 @@
+namespace elmeTia.API.MainMenu
+{
+    public enum E_ItemSize
+    {
+        Normal,
+
+        Double
+    }
+}

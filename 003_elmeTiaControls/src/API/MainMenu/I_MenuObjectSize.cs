@@ -1,0 +1,7 @@
+namespace elmeTia.API.MainMenu
+{
+    public interface I_MenuObjectSize
+    {
+        E_ItemSize ItemSize { get; }
+    }
+}

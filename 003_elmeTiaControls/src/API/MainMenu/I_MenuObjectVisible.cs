@@ -1,0 +1,7 @@
+namespace elmeTia.API.MainMenu
+{
+    public interface I_MenuObjectVisible
+    {
+        bool IsVisible { get; }
+    }
+}
