@@ -1,4 +1,4 @@
-namespace Shipping.Cl_RuchWebServiceTest {
+namespace Shipping.Cl_RuchWebService {
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.4084.0")]
