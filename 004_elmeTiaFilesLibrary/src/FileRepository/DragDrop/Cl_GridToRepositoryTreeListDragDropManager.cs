@@ -101,7 +101,7 @@ namespace elmeTia.FilesLibrary.FileRepository.DragDrop
             // one. Answering no cancels every move, including those with no clash.
             if (vrpRepoFiles.Any(vrlFile => vrcMoveFileToAnotherRepositoryHelper.IsFileInRepository(vrpDestinationRepository, vrlFile.Name, vrlFile.Extension)))
             {
-                vrlContinue = Cl_Message.Messages.Question("Przeniesienie niektórych plików spowoduje zastąpienie istniejących wersji nowymi. Czy chcesz kontynuować?", E_WhitespaceCharacterType.NewLine);
+                vrlContinue = Cl_Message.Messages.Question("Przeniesienie niektórych plików spowoduje zastąpienie istniejących wersji nowymi. Czy chcesz kontynuować?", E_WhitespaceCharacterType.None);
             }
 
             if (vrlContinue)

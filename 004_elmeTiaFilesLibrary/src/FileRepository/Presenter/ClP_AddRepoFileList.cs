@@ -51,6 +51,14 @@ namespace elmeTia.FilesLibrary.FileRepository.Presenter
             return false;
         }
 
+        /// <summary>
+        /// Ładuje źródło danych
+        /// </summary>
+        protected override void LoadDataSource()
+        {
+            // The list is filled by its form (ClP_AddRepoFileListForm), so there is nothing to load.
+        }
+
         #endregion
     }
 }

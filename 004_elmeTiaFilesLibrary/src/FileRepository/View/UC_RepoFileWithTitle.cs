@@ -37,7 +37,7 @@ namespace elmeTia.FilesLibrary.FileRepository.View {
         protected override void OnLoad(System.EventArgs e) {
             if (!Cl_Utilities.IsInDesignMode()) {
                 Presenter = CreatePresenter();
-                vruRepoFile.SetMultiselection();
+                vruRepoFile.SetMultiselection(true);
             }
             base.OnLoad(e);
         }

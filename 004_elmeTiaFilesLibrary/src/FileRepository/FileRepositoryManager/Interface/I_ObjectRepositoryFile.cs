@@ -1,5 +1,4 @@
 using elmeTia.Controls.BaseForms.Interface;
-using elmeTia.Controls.Interface;
 using elmeTia.FilesLibrary.FileRepository.FileRepositoryManager.Utilities;
 using elmeTia.FilesLibrary.FileRepository.Utilities;
 using elmeTia.Utilities;

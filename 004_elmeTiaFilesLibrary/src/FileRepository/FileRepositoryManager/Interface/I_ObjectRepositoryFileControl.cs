@@ -1,4 +1,3 @@
-using elmeTia.Controls.Interface;
 using elmeTia.Utilities;
 using elmeTia.Utilities.DataAccess.Interface;
 using elmeTia.FilesLibrary.FileRepository.FileRepositoryManager.Utilities;

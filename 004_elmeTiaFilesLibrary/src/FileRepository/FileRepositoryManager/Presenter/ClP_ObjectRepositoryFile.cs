@@ -10,7 +10,7 @@ using elmeTia.FilesLibrary.FileRepository.Interface;
 using elmeTia.FilesLibrary.FileRepository.Utilities;
 using elmeTia.Controls.BaseForms.Presenter;
 using elmeTia.Utilities;
-using elmeTia.Dictionary.Enum;
+using I_FileSelector = elmeTia.FilesLibrary.FileRepository.FileSelector.I_FileSelector;
 
 namespace elmeTia.FilesLibrary.FileRepository.FileRepositoryManager.Presenter
 {

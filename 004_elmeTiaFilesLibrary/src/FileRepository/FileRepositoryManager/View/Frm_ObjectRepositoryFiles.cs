@@ -45,7 +45,7 @@ namespace elmeTia.FilesLibrary.FileRepository.FileRepositoryManager.View
 
         protected override ClP_BaseForm CreatePresenter()
         {
-            return new ClP_ObjectRepositoryFilesForm(this, vrcCommon);
+            return new ClP_ObjectRepositoryFilesForm(this, ns);
         }
 
         protected I_ObjectRepositoryFileControl ViewList => vruList as I_ObjectRepositoryFileControl;

@@ -15,10 +15,7 @@ using elmeTia.Utilities;
 using elmeTia.Utilities.DataAccess.Interface;
 using DevExpress.XtraBars;
 using elmeTia.Controls.BaseForms.View;
-using elmeTia.Controls.Interfaces.Managers;
 using elmeTia.Controls;
-using elmeTia.Controls.Forms;
-using elmeTia.Controls.UserControls;
 
 namespace elmeTia.FilesLibrary.FileRepository.FileRepositoryManager.View {
   /// <summary>
