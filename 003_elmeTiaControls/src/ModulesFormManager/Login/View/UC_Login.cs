@@ -15,7 +15,8 @@ namespace elmeTia.Controls.ModulesFormManager.Login.View
 {
     /// <summary>
     /// Login panel shown on the splash: the user is picked from the list and the password is
-    /// checked by the login manager. After three wrong passwords the panel stops accepting logins.
+    /// checked by the login manager. The third wrong password raises MaxLoginAttemptsExceeded
+    /// instead of WrongLogin.
     /// </summary>
     public class UC_Login : XtraUserControl, I_Login
     {
@@ -79,7 +80,6 @@ namespace elmeTia.Controls.ModulesFormManager.Login.View
                 }
                 else if (++vrcLoginAttempts >= vrsMaxLoginAttempts)
                 {
-                    btnLogin.Enabled = false;
                     MaxLoginAttemptsExceeded?.Invoke(this, EventArgs.Empty);
                 }
                 else

@@ -1,0 +1,110 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using elmeTia.Controls.BaseForms.Interface;
+using elmeTia.Controls.BaseForms.Presenter;
+using elmeTia.Controls.BaseForms.Presenter.Functionalities;
+using elmeTia.Controls.BaseForms.Utilities.ErrorProvider;
+using elmeTia.Controls.BaseForms.View;
+using elmeTia.Utilities;
+using elmeTia.Utilities.Session;
+using elmeTia.Utilities.Session.Interface;
+using Xunit;
+
+namespace elmeTiaControls.Tests
+{
+    public class BaseFormTests
+    {
+        private class ClP_Test : ClP_BaseForm
+        {
+            public ClP_Test(I_BaseForm vrpView) : base(vrpView) { }
+
+            protected override I_Common GetCommon() => null;
+        }
+
+        /// <summary>Presenter of a record that another user has locked.</summary>
+        private class ClP_Locked : ClP_Test, I_Blockable, I_ObjectBlocker
+        {
+            public ClP_Locked(I_BaseForm vrpView) : base(vrpView) { }
+
+            public int ObjectId => 7;
+            public int ObjectType => 101;
+            public I_ObjectBlocker GetSession() => this;
+            public void BlockObject(int vrpObjectId, int vrpObjectType) => throw new Cl_ObjectBlockedException("Jan", "PC1", DateTime.Now);
+            public void UnblockObject(int vrpObjectId, int vrpObjectType) { }
+        }
+
+        private class Frm_Test : Frm_BaseForm
+        {
+            public readonly TextEdit frtxtName = new TextEdit();
+            public readonly SpinEdit frintWeight = new SpinEdit();
+            private readonly bool vrcLocked;
+
+            public Frm_Test(bool vrpLocked = false)
+            {
+                vrcLocked = vrpLocked;
+                Controls.Add(frtxtName);
+                Controls.Add(frintWeight);
+            }
+
+            protected override ClP_BaseForm CreatePresenter() => vrcLocked ? new ClP_Locked(this) : new ClP_Test(this);
+
+            protected override I_BaseErrorProvider<Control> CreateValidation() =>
+                new Cl_FluentErrorProvider()
+                    .AddTextEmptyValidation(frtxtName).EndValidation()
+                    .AddEditValueValidation(frintWeight).Between().FirstValue(1m).Include().SecondValue(10m).Include().SetErrorMessage("Waga od 1 do 10 kg").EndValidation();
+
+            public void ClickSave() => btnSave.PerformClick();
+
+            public bool SaveVisible => btnSave.Visible;
+        }
+
+        [Fact]
+        public void Save_refuses_an_empty_required_field_and_accepts_a_filled_one()
+        {
+            using (var vrlForm = new Frm_Test())
+            {
+                vrlForm.frintWeight.Value = 5;
+                vrlForm.Show();
+
+                vrlForm.ClickSave();
+                Assert.NotEqual(DialogResult.OK, vrlForm.DialogResult);
+
+                vrlForm.frtxtName.Text = "Kurier";
+                vrlForm.ClickSave();
+                Assert.Equal(DialogResult.OK, vrlForm.DialogResult);
+                Assert.Equal(E_DialogResult.OK, vrlForm.FormDialogResult);
+            }
+        }
+
+        [Fact]
+        public void A_value_outside_the_range_is_refused_and_the_upper_bound_accepted()
+        {
+            using (var vrlForm = new Frm_Test())
+            {
+                vrlForm.frtxtName.Text = "Kurier";
+                vrlForm.frintWeight.Value = 11;
+                vrlForm.Show();
+
+                vrlForm.ClickSave();
+                Assert.NotEqual(DialogResult.OK, vrlForm.DialogResult);
+
+                vrlForm.frintWeight.Value = 10;
+                vrlForm.ClickSave();
+                Assert.Equal(DialogResult.OK, vrlForm.DialogResult);
+            }
+        }
+
+        [Fact]
+        public void A_record_locked_by_another_user_opens_read_only_with_only_close()
+        {
+            using (var vrlForm = new Frm_Test(true))
+            {
+                vrlForm.Show();
+
+                Assert.False(vrlForm.SaveVisible);
+                Assert.True(vrlForm.frtxtName.Properties.ReadOnly);
+            }
+        }
+    }
+}
