@@ -476,8 +476,6 @@ namespace DevExpress.XtraBars.Navigation
 
     public class TileNavItem : TileNavElement { }
 
-    public class TileNavSubItem : TileNavElement { }
-
     /// <summary>A category: a drop-down of its items.</summary>
     public class TileNavCategory : TileNavElement
     {
@@ -485,9 +483,13 @@ namespace DevExpress.XtraBars.Navigation
 
         internal override ToolStripItem CreateToolStripItem(bool vrpInDropDown)
         {
-            if (Items.Count == 0) return base.CreateToolStripItem(vrpInDropDown);
-            var d = new ToolStripDropDownButton(Caption, Glyph) { Alignment = Alignment == NavButtonAlignment.Right ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left };
-            foreach (var i in Items) { i.TileNavPane = TileNavPane; d.DropDownItems.Add(i.CreateToolStripItem(true)); }
+            var d = new ToolStripDropDownButton(Caption, Glyph) { Alignment = Alignment == NavButtonAlignment.Right ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left, ShowDropDownArrow = true };
+            d.DropDownItems.Add(new ToolStripSeparator());
+            d.DropDownOpening += (s, e) =>
+            {
+                d.DropDownItems.Clear();
+                foreach (var i in Items) { i.TileNavPane = TileNavPane; d.DropDownItems.Add(i.CreateToolStripItem(true)); }
+            };
             return d;
         }
     }

@@ -93,7 +93,7 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; }
         public Color LineColor { get; set; }
 
-        public new LabelAutoSizeMode AutoSizeMode
+        public LabelAutoSizeMode AutoSizeMode
         {
             get { return AutoSize ? LabelAutoSizeMode.Horizontal : LabelAutoSizeMode.None; }
             set { AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; }
@@ -206,7 +206,7 @@ namespace DevExpress.XtraEditors
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public bool AllowHtmlText { get; set; }
         public bool UseDisabledStatePainter { get; set; } = true;
-        public new BorderStyles BorderStyle { get; set; }
+        public BorderStyles BorderStyle { get; set; }
 
         public override string Text
         {

@@ -112,7 +112,6 @@ namespace DevExpress.XtraEditors
         protected internal virtual void ApplyProperties()
         {
             if (vrcProperties == null) return;
-            if (Inner != null) Inner.Enabled = true;
             ShowEditValue();
         }
 
@@ -499,12 +498,6 @@ namespace DevExpress.XtraEditors
             else if (c.DropDownStyle == ComboBoxStyle.DropDown) { c.SelectedIndex = -1; c.Text = vrpValue == null ? string.Empty : Convert.ToString(vrpValue); }
             else c.SelectedIndex = -1;
         }
-    }
-
-    public class ImageComboBoxEdit : ComboBoxEdit
-    {
-        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemImageComboBox(); }
-        public new RepositoryItemImageComboBox Properties { get { return (RepositoryItemImageComboBox)base.Properties; } }
     }
 
     /// <summary>A list of check boxes (CheckedListBox) in a drop-down; EditValue is the checked items' values joined by the separator.</summary>

@@ -211,6 +211,15 @@ namespace DevExpress.XtraEditors.Controls
         public CheckedListBoxItem Add(object vrpValue, string vrpDescription) { var i = new CheckedListBoxItem(vrpValue, vrpDescription); Add(i); return i; }
     }
 
+    public class ImageComboBoxItemCollection : ComboBoxItemCollection
+    {
+        /// <summary>Adds an item for each value of the enum type (its name as the description).</summary>
+        public void Add(Type vrpEnumType)
+        {
+            foreach (var v in Enum.GetValues(vrpEnumType)) Add(new ImageComboBoxItem(Enum.GetName(vrpEnumType, v), v, -1));
+        }
+    }
+
     public class ComboBoxItemCollection : ObservableItems<object>
     {
         public int GetItemIndexByValue(object vrpValue) { for (int i = 0; i < Count; i++) if (Equals(this[i], vrpValue) || (this[i] is ComboBoxItem c && Equals(c.Value, vrpValue))) return i; return -1; }

@@ -28,8 +28,7 @@ namespace DevExpress.XtraGrid
     {
         public BaseView LevelTemplate { get; set; }
         public string RelationName { get; set; }
-        public List<GridLevelNode> Nodes { get; } = new GridLevelNode.NodeList();
-        private class NodeList : List<GridLevelNode> { }
+        public List<GridLevelNode> Nodes { get; } = new List<GridLevelNode>();
     }
 
     public class ViewFocusEventArgs : EventArgs
@@ -74,7 +73,7 @@ namespace DevExpress.XtraGrid
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { if (vrcMainView == null) MainView = new GridView(); }
 
-        public const int InvalidRowHandle = int.MinValue + 1;
+        internal const int InvalidRowHandle = int.MinValue + 1;
         public List<BaseView> ViewCollection { get; } = new List<BaseView>();
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public GridLevelNode LevelTree { get; } = new GridLevelNode();

@@ -140,12 +140,15 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemComboBox : RepositoryItemPopupBase
     {
-        public RepositoryItemComboBox() { Items.Changed += (s, e) => Changed(); }
-        public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
+        public RepositoryItemComboBox() { Items = CreateItems(); Items.Changed += (s, e) => Changed(); }
+        public ComboBoxItemCollection Items { get; }
+        protected virtual ComboBoxItemCollection CreateItems() { return new ComboBoxItemCollection(); }
     }
 
     public class RepositoryItemImageComboBox : RepositoryItemComboBox
     {
+        public new ImageComboBoxItemCollection Items { get { return (ImageComboBoxItemCollection)base.Items; } }
+        protected override ComboBoxItemCollection CreateItems() { return new ImageComboBoxItemCollection(); }
         public ImageCollection LargeImages { get; set; }
         public ImageCollection SmallImages { get; set; }
     }

@@ -51,7 +51,13 @@ namespace DevExpress.Utils
         public Color BackColor
         {
             get { return vrcBackColor; }
-            set { vrcBackColor = value; Options.UseBackColor = true; if (vrcOwner != null && !value.IsEmpty) vrcOwner.BackColor = value; }
+            set
+            {
+                vrcBackColor = value;
+                Options.UseBackColor = true;
+                // A control that cannot show a see-through background keeps its own.
+                if (vrcOwner != null && !value.IsEmpty) try { vrcOwner.BackColor = value; } catch (ArgumentException) { }
+            }
         }
 
         public Color ForeColor
