@@ -483,12 +483,13 @@ namespace DevExpress.XtraBars.Navigation
 
         internal override ToolStripItem CreateToolStripItem(bool vrpInDropDown)
         {
+            foreach (var i in Items) i.TileNavPane = TileNavPane;
             var d = new ToolStripDropDownButton(Caption, Glyph) { Alignment = Alignment == NavButtonAlignment.Right ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left, ShowDropDownArrow = true };
             d.DropDownItems.Add(new ToolStripSeparator());
             d.DropDownOpening += (s, e) =>
             {
                 d.DropDownItems.Clear();
-                foreach (var i in Items) { i.TileNavPane = TileNavPane; d.DropDownItems.Add(i.CreateToolStripItem(true)); }
+                foreach (var i in Items) d.DropDownItems.Add(i.CreateToolStripItem(true));
             };
             return d;
         }
