@@ -13,7 +13,6 @@ namespace ADODB
     /// can generate more than one error, and all of those errors can be
     /// returned and dealt with by the client application.
     /// </summary>
-    [TypeIdentifierAttribute]
     [ComImport()]
     [GuidAttribute("00000500-0000-0010-8000-00AA006D2EA4")]
     [DefaultMemberAttribute("Description")]

@@ -30,10 +30,9 @@ namespace InsERT
     #endregion AutentykacjaEnum
     
     /// <summary>
-    /// Embedded COM interface. The Guid and DispIds must match the type library exactly, or
+    /// COM interface. The Guid and DispIds must match the type library exactly, or
     /// late-bound calls fail.
     /// </summary>
-    [TypeIdentifierAttribute]
     [ComImport()]
     [GuidAttribute("F86219C4-E1C0-47A7-BC55-3C0D03761F3D")]
     [DefaultMemberAttribute("Baza")]
@@ -74,7 +73,6 @@ namespace InsERT
     /// <summary>
     /// Properties of the registered entity, including its license entries.
     /// </summary>
-    [TypeIdentifierAttribute]
     [ComImport()]
     [GuidAttribute("BA01B97F-46CE-4927-B5C9-7F27D698132E")]
     public interface DanePodmiotu : _Obiekt
@@ -137,7 +135,6 @@ namespace InsERT
     /// <summary>
     /// Właściwości modałów licencji (&amp; slimów) Handlu.
     /// </summary>
-    [TypeIdentifierAttribute]
     [ComImport()]
     [GuidAttribute("A724C9CA-6F33-4B6A-87F6-70CE22573079")]
     public interface LicenseInfo
@@ -176,7 +173,6 @@ namespace InsERT
     /// <summary>
     /// Manager for inventory documents.
     /// </summary>
-    [TypeIdentifierAttribute]
     [ComImport()]
     [GuidAttribute("9707325D-4FAE-4EF2-8C94-B37628E38695")]
     public interface InwentaryzacjaManager : _GTA
@@ -210,7 +206,6 @@ namespace InsERT
     /// <summary>
     /// Identyfikator is the default member, so late-bound access to the object yields its id.
     /// </summary>
-    [TypeIdentifierAttribute]
     [ComImport()]
     [GuidAttribute("0A5AAC69-C5F3-412C-A924-FAC9F4F3923E")]
     [DefaultMemberAttribute("Identyfikator")]
@@ -243,15 +238,16 @@ namespace InsERT
     
     
     /// <summary>
-    /// Declared with the same shape as IWcDokument, but under a different GUID, so the two are not
-    /// interchangeable.
+    /// Sales document from the ERP; the DispId values bind each member to the COM dispatch table,
+    /// so none may be changed. Not interchangeable with IWcDokument (other GUID).
     /// </summary>
-    [TypeIdentifierAttribute]
     [ComImport()]
     [GuidAttribute("B87D03F2-9801-483C-AF9E-B00C2532226E")]
-    [DefaultMemberAttribute("Identyfikator")]
     public interface SuDokument : _Obiekt
     {
+        [DispId(65531)]
+        int ObiektId { [MethodImpl(MethodImplOptions.InternalCall), DispId(65531)] get; }
+
         [DispId(0)]
         object Identyfikator
         {
@@ -260,6 +256,33 @@ namespace InsERT
             [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
             get;
         }
+
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(61437)]
+        void Drukuj([In] bool czyUI = false);
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(61435)]
+        void Zamknij();
+
+        [DispId(117)]
+        object KontrahentId { [MethodImpl(MethodImplOptions.InternalCall), DispId(117)][return: MarshalAs(UnmanagedType.Struct)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(117)][param: In, MarshalAs(UnmanagedType.Struct)] set; }
+
+        [DispId(169)]
+        int Typ { [MethodImpl(MethodImplOptions.InternalCall), DispId(169)] get; }
+
+        /// <summary>
+        /// Custom field accessor keyed by field name, as a BSTR; reads and writes are passed as
+        /// VARIANT values.
+        /// </summary>
+        [DispId(173), IndexerName("PoleWlasne")]
+        object this[[In, MarshalAs(UnmanagedType.BStr)] string bstrNazwa] { [MethodImpl(MethodImplOptions.InternalCall), DispId(173)][return: MarshalAs(UnmanagedType.Struct)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(173)][param: In, MarshalAs(UnmanagedType.Struct)] set; }
+
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0xba)]
+        void DrukujWgUstawien([In, MarshalAs(UnmanagedType.Interface)] UstawieniaWydruku pVal);
+
+        /// <summary>
+        /// Ids of the documents this one was created from.
+        /// </summary>
+        [DispId(199)]
+        int[] DokumentyZrodlowe { [MethodImpl(MethodImplOptions.InternalCall), DispId(199)] get; }
     }
 }
 #pragma warning restore 1591

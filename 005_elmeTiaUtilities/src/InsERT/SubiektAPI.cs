@@ -10,7 +10,7 @@ namespace InsERT
     /// COM type-equivalence stub for the ERP's document manager; the GUID and each DispId must
     /// match the ERP's type library exactly, or calls bind to the wrong member.
     /// </summary>
-    [Guid("D0253C29-C18B-466C-91FC-B0D29BF38ADB"), ComImport, TypeIdentifier]
+    [Guid("D0253C29-C18B-466C-91FC-B0D29BF38ADB"), ComImport]
     public interface SuDokumentyManager : _GTA
     {
         /// <summary>
@@ -65,12 +65,18 @@ namespace InsERT
         [return: MarshalAs(UnmanagedType.Interface)]
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x9e)]
         SuDokument DodajZM();
+        /// <summary>
+        /// Loads a document by its identifier, passed as a VARIANT.
+        /// </summary>
+        [DispId(0x67), MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        SuDokument WczytajDokument([In, MarshalAs(UnmanagedType.Struct)] object Id);
     }
 
     /// <summary>
     /// DefaultMember makes Baza the default property, matching DispId 0 below.
     /// </summary>
-    [Guid("1AC1D192-883C-4B55-9EF3-19DE0DE3FC68"), ComImport, DefaultMember("Baza"), TypeIdentifier]
+    [Guid("1AC1D192-883C-4B55-9EF3-19DE0DE3FC68"), ComImport, DefaultMember("Baza")]
     public interface Subiekt : Aplikacja
     {
         [DispId(0)]
@@ -102,7 +108,7 @@ namespace InsERT
     /// <summary>
     /// Launcher interface: set connection and login properties before calling Uruchom.
     /// </summary>
-    [ComImport, Guid("A60CB276-B0FB-498E-8885-33B01B4525E9"), TypeIdentifier]
+    [ComImport, Guid("A60CB276-B0FB-498E-8885-33B01B4525E9")]
     public interface _GT
     {
         [DispId(4)]
@@ -131,7 +137,7 @@ namespace InsERT
     /// <summary>
     /// Base for ERP objects; Identyfikator is the default member and is marshalled as a VARIANT.
     /// </summary>
-    [DefaultMember("Identyfikator"), ComImport, Guid("BA076A35-78AF-4343-8511-14AEEAB126F9"), TypeIdentifier]
+    [DefaultMember("Identyfikator"), ComImport, Guid("BA076A35-78AF-4343-8511-14AEEAB126F9")]
     public interface _Obiekt : _GTA
     {
         [DispId(0)]

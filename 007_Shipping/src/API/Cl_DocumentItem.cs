@@ -2,7 +2,6 @@ using System.Linq.Expressions;
 using elmeTia.Document.Model;
 using Shipping.API.Exception;
 using ShippingCommon;
-using Utilities;
 
 namespace Shipping.API
 {

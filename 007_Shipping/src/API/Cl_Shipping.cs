@@ -28,7 +28,6 @@ using Shipping.API.DTO;
 using Shipping.API.Documents.DocumentShipmentConnection;
 using Shipping.API.Exception;
 using Shipping.API.Parcel.Dimension.Package;
-using Shipping.API.Parcel.Dimension.Ruch;
 using Shipping.API.Parcel.Dimension.Set;
 using Shipping.API.Parcel.Dimension.Weight;
 using Shipping.API.Parcel.Type;
@@ -139,7 +138,7 @@ namespace Shipping.API
         /// </summary>
         public Cl_Shipping(Cl_ProgramMessages vrpMessages, E_SystemType vrpSystemType)
         {
-            if (vrpSystemType == E_SystemType.cns_Navireo)
+            if (vrpSystemType == E_SystemType.Navireo)
             {
                 Cl_Common.Common.SetLicense(new ShippingCommon.Cl_LicenseNavireo());
             }
@@ -246,7 +245,7 @@ namespace Shipping.API
                 vrlShipment.sh_rec_mail = MatchParcelEmail(vrlShipment.sh_rec_mail);
                 // Status New keeps CheckIfShipmentWasNotified false until a courier notification
                 // changes it.
-                vrlShipment.sh_status = (int)E_ShipmentStatus.New;
+                vrlShipment.sh_status = (int)E_ShipmentStatus.InPreparation;
                 vrlShipment = AddDocumentLink(vrlShipment, vrlDocuments, vrlSecondaryDocuments);
                 vrlShipment = SetShipmentContent(vrlShipment, vrlDocuments);
                 vrlShipment = SetShipmentOrderType(vrlShipment);
@@ -1077,7 +1076,7 @@ namespace Shipping.API
             ClE_Event vrlEvent = new ClE_Event()
             {
                 Courier = courierNameGetter.GetCourierName((int)vrpShipment.CourierType),
-                EventType = vrpValidationResult.IsError ? E_EventType.Error : E_EventType.Ok,
+                EventType = vrpValidationResult.IsError ? E_EventType.Error : E_EventType.Message,
                 Message = vrpValidationResult.MessageError + Environment.NewLine + "Przesyłka nie została utworzona.",
                 Operation = "Walidacja",
                 ShipmentStatus = 0,
@@ -1100,13 +1099,13 @@ namespace Shipping.API
                 return false;
             }
 
-            if (vrlShipment.sh_status == (int)E_ShipmentStatus.New
-                || vrlShipment.sh_status == (int)E_ShipmentStatus.Canceled)
+            if (vrlShipment.sh_status == (int)E_ShipmentStatus.InPreparation
+                || vrlShipment.sh_status == (int)E_ShipmentStatus.Deleted)
             {
                 return false;
             }
 
-            if (vrlShipment.sh_status == (int)E_ShipmentStatus.Notified
+            if (vrlShipment.sh_status == (int)E_ShipmentStatus.Notification
                 || vrlShipment.sh_status == (int)E_ShipmentStatus.InPreparation)
             {
                 return true;
@@ -1637,11 +1636,11 @@ namespace Shipping.API
 
         private void SetShippingLicense(E_SystemType vrpSystemType)
         {
-            if (vrpSystemType == E_SystemType.cns_Navireo)
+            if (vrpSystemType == E_SystemType.Navireo)
             {
                 Cl_Common.Common.SetLicense(new ShippingCommon.Cl_LicenseNavireo());
             }
-            else if (vrpSystemType == E_SystemType.cns_Subiekt)
+            else if (vrpSystemType == E_SystemType.Subiekt)
             {
                 Cl_Common.Common.SetLicense(new ShippingCommon.Cl_LicenseSubiekt());
             }
@@ -1664,8 +1663,8 @@ namespace Shipping.API
             else if (CheckIfParcelLockers(vrpShipmentType))
             {
 
-                vrlResult = Cl_DictionaryObject.ReturnListFromEnum<EInPostParcelDimensionType>().Where(x => x.Id == (int)EInPostParcelDimensionType.A || x.Id == (int)EInPostParcelDimensionType.B ||
-                    x.Id == (int)EInPostParcelDimensionType.C);
+                vrlResult = Cl_DictionaryObject.ReturnListFromEnum<EInPostParcelDimensionType>().Where(x => x.Id == (int)EInPostParcelDimensionType.small || x.Id == (int)EInPostParcelDimensionType.medium ||
+                    x.Id == (int)EInPostParcelDimensionType.large);
             }
             else if (vrpShipmentType == EInPostParcelType.allegro_smart)
             {
@@ -1705,7 +1704,7 @@ namespace Shipping.API
             }
             else
             {
-                vrlResult = Cl_DictionaryObject.ReturnListFromEnum<EDHLParcelDimensionType>().Where(x => x.Id != (int)EDHLParcelDimensionType.Other && x.Id != (int)EDHLParcelDimensionType.Palette);
+                vrlResult = Cl_DictionaryObject.ReturnListFromEnum<EDHLParcelDimensionType>().Where(x => x.Id != (int)EDHLParcelDimensionType.Other && x.Id != (int)EDHLParcelDimensionType.Pallet);
             }
             return vrlResult;
         }
@@ -1753,11 +1752,11 @@ namespace Shipping.API
 
             if (vrpShipmentType == E_PEKAESShipmentType.pcl_pickup)
             {
-                vrlResult = Cl_DictionaryObject.ReturnListFromEnum<E_PEKAESPackageType>().Where(x => x.Id == (int)E_PEKAESPackageType.Paleta);
+                vrlResult = Cl_DictionaryObject.ReturnListFromEnum<E_PEKAESPackageType>().Where(x => x.Id == (int)E_PEKAESPackageType.PALETA);
             }
             else
             {
-                vrlResult = Cl_DictionaryObject.ReturnListFromEnum<E_PEKAESPackageType>().Where(x => x.Id != (int)E_PEKAESPackageType.Paleta && x.Id != (int)E_PEKAESPackageType.Other);
+                vrlResult = Cl_DictionaryObject.ReturnListFromEnum<E_PEKAESPackageType>().Where(x => x.Id != (int)E_PEKAESPackageType.PALETA && x.Id != (int)E_PEKAESPackageType.Other);
             }
 
             return vrlResult;
@@ -1766,7 +1765,7 @@ namespace Shipping.API
         private IEnumerable<Cl_DictionaryObject> GetUPSParcelType(E_UPSParcelType vrpShipmentType)
         {
             IEnumerable<Cl_DictionaryObject> vrlResult = new List<Cl_DictionaryObject>();
-            if (vrpShipmentType == E_UPSParcelType.Standard)
+            if (vrpShipmentType == E_UPSParcelType.UPS_Standard)
             {
                 vrlResult = Cl_DictionaryObject.ReturnListFromEnum<E_UPSStandardPackageType>();
             }
@@ -1784,11 +1783,11 @@ namespace Shipping.API
 
             // Ruch entries are filtered by the description text, not by id.
             return Cl_DictionaryObject.ReturnListFromEnum<Shipping.Application.Shared.Ruch.Parcel.Enumeration.ERuchParcelDimensionType>()
-                .Where(x=> x.Description == ERuchParcelDimensionType.B.ToString() 
-                || x.Description == ERuchParcelDimensionType.C.ToString() 
+                .Where(x=> x.Description == ERuchParcelDimensionType.M.ToString() 
+                || x.Description == ERuchParcelDimensionType.L.ToString() 
                 || x.Description == ERuchParcelDimensionType.Paczkomat.ToString()
                 || x.Description == ERuchParcelDimensionType.Paczkomat_BOX.ToString() 
-                || x.Description == ERuchParcelDimensionType.A.ToString());
+                || x.Description == ERuchParcelDimensionType.S.ToString());
         }
 
         private IEnumerable<Cl_DictionaryObject> GetAllegroOneParcelType()
@@ -2157,7 +2156,7 @@ namespace Shipping.API
             foreach (DocumentItem vrlPos in vrpPosList)
             {
                 Model.Cl_Model.Instance.tb_cur_ParcelContent
-                    .Where(vrlShCont => vrlShCont.pc_ob_id == vrlPos.ob_Id && vrlShCont.tb_cur_Parcel.tb_cur_Shipment.sh_status != (int)E_ShipmentStatus.Canceled)
+                    .Where(vrlShCont => vrlShCont.pc_ob_id == vrlPos.ob_Id && vrlShCont.tb_cur_Parcel.tb_cur_Shipment.sh_status != (int)E_ShipmentStatus.Deleted)
                     .Select(vrlShCont => vrlShCont.pc_quantity).ToList().ForEach(x => vrlPos.AvaliableQuantity = vrlPos.AvaliableQuantity - x);
             }
 
@@ -2415,7 +2414,7 @@ namespace Shipping.API
             vrlShipment.sh_par_type = vrlParcelType;
             vrlShipment.sh_couriertype = (int)vrlCourierType;
             vrlShipment.sh_rec_country = 1;
-            vrlShipment.sh_status = (int)E_ShipmentStatus.New;
+            vrlShipment.sh_status = (int)E_ShipmentStatus.InPreparation;
 
             return vrlShipment;
         }

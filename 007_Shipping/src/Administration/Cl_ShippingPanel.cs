@@ -32,7 +32,7 @@ namespace Shipping.Administration {
 		protected override void OnHandleCreated(EventArgs e) {
 			base.OnHandleCreated(e);
 			if (!Cl_Utilities.IsInDesignMode() && IsBlockingRequired()) {
-				vrcBlocker.BlockControl(this, true);
+				vrcBlocker.BlockControls(Controls);
 			}
 		}
 		/// <summary>

@@ -850,7 +850,7 @@ namespace Shipping.Administration
                 (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) |
                 System.Windows.Forms.AnchorStyles.Right;
             this.vruAutomaticPrintsRuch.AutoSize = true;
-            this.vruAutomaticPrintsRuch.CourierType = ECourierType.InPostWebApi;
+            this.vruAutomaticPrintsRuch.CourierType = ECourierType.Ruch;
             this.vruAutomaticPrintsRuch.IsFoxitReaderNeeded = false;
             this.vruAutomaticPrintsRuch.Location = new System.Drawing.Point(4, 128);
             this.vruAutomaticPrintsRuch.Margin = new System.Windows.Forms.Padding(0, 3, 0, 3);

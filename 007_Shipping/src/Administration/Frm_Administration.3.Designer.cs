@@ -7,7 +7,6 @@ namespace Shipping.Administration
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using Controls.XtraEditorsControls;
     using DevExpress.XtraBars;
     using Shipping.Context;
     using ShippingCommon.Utilities;
@@ -371,7 +370,7 @@ namespace Shipping.Administration
             // 
             // uC_CourierAccountListsDPD
             // 
-            this.uC_CourierAccountListsDPD._courierType = default(Shipping.Application.Shared.Courier.Enumeration.ECourierType);
+            this.uC_CourierAccountListsDPD._courierType = Shipping.Application.Shared.Courier.Enumeration.ECourierType.DPD;
             this.uC_CourierAccountListsDPD.DataSource = null;
             this.uC_CourierAccountListsDPD.Location = new System.Drawing.Point(2, 23);
             this.uC_CourierAccountListsDPD.Name = "uC_CourierAccountListsDPD";
@@ -470,8 +469,8 @@ namespace Shipping.Administration
             this.vruPaymentSettingsDPD.Location = new System.Drawing.Point(4, 359);
             this.vruPaymentSettingsDPD.Margin = new System.Windows.Forms.Padding(0, 3, 0, 3);
             this.vruPaymentSettingsDPD.Name = "vruPaymentSettingsDPD";
-            this.vruPaymentSettingsDPD.PaymentCard = Shipping.Application.Shared.Courier.Enumeration.EPaymentForwarding.Sender;
-            this.vruPaymentSettingsDPD.PaymentCredit = Shipping.Application.Shared.Courier.Enumeration.E_PaymentFrancoShippingCost.Franco;
+            this.vruPaymentSettingsDPD.PaymentCard = 0;
+            this.vruPaymentSettingsDPD.PaymentCredit = 0;
             this.vruPaymentSettingsDPD.Size = new System.Drawing.Size(502, 90);
             this.vruPaymentSettingsDPD.TabIndex = 4;
             // 

@@ -1,60 +1,13 @@
 using System;
 using System.Linq;
-using Shipping.Administration.Controls.DHL.Enumeration;
-using Shipping.Administration.Controls.DHL.Mapper;
-using Shipping.Administration.Controls.DHL.Model;
-using Shipping.Administration.Controls.InPost.Mapper;
-using Shipping.Administration.Controls.InPost.Model;
 using Shipping.Administration.Interface;
-using Shipping.Administration.Model;
-using Shipping.Administration.Model.Context;
-using Shipping.Administration.OwnField;
-using Shipping.Administration.PPL.Enumeration;
-using Shipping.Administration.PPL.Mapper;
-using Shipping.Administration.PPL.Model;
-using Shipping.Administration.Printer.Enumeration;
-using Shipping.Administration.Printer.Mapper;
-using Shipping.Administration.Printer.Model;
-using Shipping.Administration.Validator.Controls;
 using Shipping.Application.Shared;
-using Shipping.Application.Shared.Printers.Interface;
 using Shipping.Context;
 using Shipping.Controls;
-using Shipping.Document.View;
 using Shipping.OwnField;
 using Shipping.Properties;
-using Shipping.Report.View;
 using ShippingCommon;
 
-using ShippingCommon.GLS.OwnField;
-using Shipping.Administration.GLS.Mapper;
-using Shipping.Administration.UPS.Enumeration;
-using Shipping.Administration.UPS.Mapper;
-using Shipping.Administration.UPS.Model;
-using Shipping.Administration.FedEx.Enumeration;
-using Shipping.Administration.FedEx.Mapper;
-using Shipping.Administration.FedEx.Model;
-using Shipping.Administration.GLS.Enumeration;
-using Shipping.Administration.GLS.Model;
-using Shipping.Administration.Inpost.Enumeration;
-using Shipping.Administration.DPD.Enumeration;
-using Shipping.Administration.DPD.Mapper;
-using Shipping.Administration.DPD.Model;
-using Shipping.Administration.PEKAES.Enumeration;
-using Shipping.Administration.PEKAES.Mapper;
-using Shipping.Administration.PEKAES.Model;
-using Shipping.Administration.Ruch.Enumeration;
-using Shipping.Administration.Ruch.Mapper;
-using Shipping.Administration.Ruch.Model;
-using Shipping.Administration.CZL.Enumeration;
-using Shipping.Administration.CZL.Mapper;
-using Shipping.Administration.CZL.Model;
-using Shipping.Administration.AllegroOne.Enumeration;
-using Shipping.Administration.AllegroOne.Mapper;
-using Shipping.Administration.AllegroOne.Model;
-using Shipping.Controls.DialogForms;
-using Shipping.Controls.Helpers;
-using static Shipping.Administration.Tests.Consts;
 
 namespace Shipping.Administration
 {
@@ -196,7 +149,7 @@ namespace Shipping.Administration
                     .AddValidation(frintProtocolPageFormatDpd, () => frintProtocolPageFormatDpd.EditValue == null, Shipping.Properties.Resources.DPDNoProtocolPageFormat)
                     .AddValidation(frtxtDPDLabelCatalogPath, () => String.IsNullOrEmpty(frtxtDPDLabelCatalogPath.Text), Shipping.Properties.Resources.DPDNoLabelCatalogPath)
                     .AddValidation(frtxtDPDProofOfDespatchCatalogPath, () => String.IsNullOrEmpty(frtxtDPDProofOfDespatchCatalogPath.Text), Shipping.Properties.Resources.DPDNoDocumentCatalogPath)
-                    .AddValidation(frintDPDDefaultParcelType, () => frintDPDDefaultParcelType.EditValue == null || Convert.ToInt32(frintDPDDefaultParcelType.EditValue) == (Int64)DPDParcelType.TypeParcelNotSelected, Shipping.Properties.Resources.cnsErrorParcelTypeNotSelected)
+                    .AddValidation(frintDPDDefaultParcelType, () => frintDPDDefaultParcelType.EditValue == null || Convert.ToInt32(frintDPDDefaultParcelType.EditValue) == (Int64)Shipping.Utilities.DPD.Enumeration.E_DPDParcelType.Lack, Shipping.Properties.Resources.cnsErrorParcelTypeNotSelected)
                     .AddValidation(frintDPDDefaultPackageType, () => frintDPDDefaultPackageType.EditValue == null, Shipping.Properties.Resources.cnsErrorPackageTypeNotSelected);
 
                 vruPaymentSettingsDPD.CreateValidation(vrcErrorProvider);
@@ -207,8 +160,8 @@ namespace Shipping.Administration
             {
                 vrcErrorProvider.AddValidation(frtxtPEKAESLabelCatalogPath, () => String.IsNullOrEmpty(frtxtPEKAESLabelCatalogPath.Text), Shipping.Properties.Resources.PEKAESPathEmptyError)
                    .AddValidation(frtxtPEKAESProofOfDespatchCatalogPath, () => String.IsNullOrEmpty(frtxtPEKAESProofOfDespatchCatalogPath.Text), Shipping.Properties.Resources.PEKAESPathEmptyError)
-                   .AddValidation(frintDefaultParcelTypePEKAES, () => frintDefaultParcelTypePEKAES.EditValue == null || Convert.ToInt32(frintDefaultParcelTypePEKAES.EditValue) == (Int64)PEKAESParcelType.Parcel, Shipping.Properties.Resources.cnsErrorParcelTypeNotSelected)
-                   .AddValidation(frintPackageTypePEKAES, () => frintPackageTypePEKAES.EditValue == null || Convert.ToInt32(frintPackageTypePEKAES.EditValue) == (Int64)PEKAESPackageType.Box, Shipping.Properties.Resources.cnsErrorPackageTypeNotSelected);
+                   .AddValidation(frintDefaultParcelTypePEKAES, () => frintDefaultParcelTypePEKAES.EditValue == null || Convert.ToInt32(frintDefaultParcelTypePEKAES.EditValue) == (Int64)ShippingCommon.Utilities.E_PEKAESShipmentType.Lack, Shipping.Properties.Resources.cnsErrorParcelTypeNotSelected)
+                   .AddValidation(frintPackageTypePEKAES, () => frintPackageTypePEKAES.EditValue == null || Convert.ToInt32(frintPackageTypePEKAES.EditValue) == (Int64)Shipping.Utilities.PEKAES.Enumeration.E_PEKAESPackageType.Lack, Shipping.Properties.Resources.cnsErrorPackageTypeNotSelected);
 
                 vruPaymentSettingsPEKAES.CreateValidation(vrcErrorProvider);
                 vruAutomaticPrintsPEKAES.CreateValidation(vrcErrorProvider);
@@ -359,7 +312,7 @@ namespace Shipping.Administration
             // if the dictionary list has no PackageType entry, so that dictionary must exist
             // whenever PPL is licensed. The Where result is deferred, and it is evaluated when the
             // binding source enumerates it.
-            bsCoD.DataSource = DictionaryDataSource.First(y => y.xd_type == (Int32)EDictionaryType.PackageType).tb_dic_Value.Where(x => x.xv_int1 == (Int32)EPPLPackage.COD);
+            bsCoD.DataSource = DictionaryDataSource.First(y => y.xd_type == (Int32)Shipping.Utilities.E_DictionaryType.PPLDictionary).tb_dic_Value.Where(x => x.xv_int1 == (Int32)Shipping.Utilities.PPL.Enumeration.E_DictionaryPPL.CoD);
         }
         #endregion PPL
 

@@ -7,7 +7,6 @@ using elmeTia.Controls.InfoIcon.View;
 using elmeTia.Utilities;
 using Shipping.Administration.AddressSettings.Utilities;
 using Shipping.Administration.Interface;
-using Shipping.Administration.Partial;
 using Shipping.Application.Shared.Courier.Enumeration;
 using Shipping.Business;
 using Shipping.Context;
@@ -24,6 +23,7 @@ using System.Windows.Forms;
 
 namespace Shipping.Administration
 {
+    using Resources = Shipping.Properties.Resources;
     public partial class Frm_Administration : Frm_BaseAdministration, I_Administration
     {
         #region Methods        
@@ -198,7 +198,7 @@ namespace Shipping.Administration
                 // Skips the None and NONE members and AllegroOne, plus any courier with no active
                 // licence; AllegroOne accounts are checked separately in OnSaving through the
                 // account list.
-                if ((int)ECourierType.None == (int)courierType || ECourierType.NONE == courierType || (int)ECourierType.AllegroOne == (int)courierType || false == Cl_Utilities.CheckCourierActiveLicence(courierType))
+                if ((int)ECourierType.None == (int)courierType || ECourierType.None == courierType || (int)ECourierType.AllegroOne == (int)courierType || false == Cl_Utilities.CheckCourierActiveLicence(courierType))
                     continue;
 
                 // Takes the Id of the first account flagged IsDefault; a missing default account,

@@ -7,8 +7,6 @@ using DevExpress.XtraEditors.Registrator;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraLayout;
 using elmeTia.Warehouse;
-using Shipping.BusinessLayer.Printout;
-using Shipping.DataLayer;
 using System;
 using System.Collections.Generic;
 using System.Data.Entity;

@@ -1,13 +1,7 @@
 namespace Shipping.Administration
 {
-    using Shipping.Administration.Enums;
     using Shipping.Administration.Interface;
-    using Shipping.Administration.LanguageFile.E_E_Documents;
     using Shipping.Administration.Presenter;
-    using Shipping.ApplicationShared;
-    using Shipping.Common.Administration;
-    using Shipping.Dictionary;
-    using Shipping.Document.Enums;
     using Shipping.Properties;
     using System;
 

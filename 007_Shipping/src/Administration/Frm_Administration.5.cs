@@ -14,10 +14,6 @@ using elmeTia.Utilities.Parameter;
 using elmeTia.Utilities.Reflection;
 using Newtonsoft.Json;
 using Shipping.Administration.Interface;
-using Shipping.Application.Carrier.Process;
-using Shipping.Application.Carrier.Process.Enumeration;
-using Shipping.Application.Invoice.Model;
-using Shipping.Application.Payment.ViewModels;
 using Shipping.Application.Shared.AllegroOne.Label.Enumeration;
 using Shipping.Application.Shared.Courier.Enumeration;
 using Shipping.Application.Shared.InPost.Parcel.Enumeration;
@@ -31,7 +27,6 @@ using Shipping.Utilities.PEKAES.Enumeration;
 using Shipping.Utilities.UPS;
 using ShippingCommon;
 using ShippingCommon.Utilities;
-using ShippingServices;
 using System;
 using System.Data;
 using System.Linq;
@@ -267,7 +262,7 @@ namespace Shipping.Administration
 
         FillGeneralDictionaries();
 
-				bsDefaultCourier.DataSource = dictionary.GetCourierTypes(includeNullValue:true);
+				bsDefaultCourier.DataSource = dictionary.GetCourierTypes(true);
 
 				// Each courier's dictionaries and printer lists are loaded only when the license
 				// privileges allow that courier. Tabs for couriers the license does not cover keep

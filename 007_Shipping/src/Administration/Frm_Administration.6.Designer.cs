@@ -224,7 +224,7 @@ namespace Shipping.Administration
             this.cl_FormButton3.TabIndex = 6;
             this.cl_FormButton3.ToolTip = "Ustaw jako domyślny";
             this.cl_FormButton3.Click += new System.EventHandler(this.btnDefaultAccount_Click);
-            this.uC_CourierAccountListsGLS._courierType = Shipping.Application.Shared.Courier.Enumeration.ECourierType.SwiatPrzesylek;
+            this.uC_CourierAccountListsGLS._courierType = Shipping.Application.Shared.Courier.Enumeration.ECourierType.GLS;
             this.uC_CourierAccountListsGLS.DataSource = null;
             this.uC_CourierAccountListsGLS.Location = new System.Drawing.Point(2, 23);
             this.uC_CourierAccountListsGLS.Name = "uC_CourierAccountListsGLS";
@@ -237,8 +237,8 @@ namespace Shipping.Administration
             this.vruGLSPaymentSettings.Location = new System.Drawing.Point(4, 389);
             this.vruGLSPaymentSettings.Margin = new System.Windows.Forms.Padding(0, 3, 0, 3);
             this.vruGLSPaymentSettings.Name = "vruGLSPaymentSettings";
-            this.vruGLSPaymentSettings.PaymentCard = DevExpress.XtraEditors.CheckState.Unchecked;
-            this.vruGLSPaymentSettings.PaymentCredit = DevExpress.XtraEditors.CheckState.Unchecked;
+            this.vruGLSPaymentSettings.PaymentCard = 0;
+            this.vruGLSPaymentSettings.PaymentCredit = 0;
             this.vruGLSPaymentSettings.Size = new System.Drawing.Size(502, 90);
             this.vruGLSPaymentSettings.TabIndex = 3;
             this.gpcDefaultParcelsSettingsGLS.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)

@@ -345,7 +345,7 @@ namespace Shipping.Administration
 			// 
 			// vruCourierAccountListsPPL
 			// 
-			this.vruCourierAccountListsPPL._courierType = Shipping.Application.Shared.Courier.Enumeration.ECourierType.None;
+			this.vruCourierAccountListsPPL._courierType = Shipping.Application.Shared.Courier.Enumeration.ECourierType.PPL;
 			this.vruCourierAccountListsPPL.DataSource = null;
 			this.vruCourierAccountListsPPL.Location = new System.Drawing.Point(2, 23);
 			this.vruCourierAccountListsPPL.Name = "vruCourierAccountListsPPL";

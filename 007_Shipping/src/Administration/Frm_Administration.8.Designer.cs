@@ -453,7 +453,7 @@ namespace Shipping.Administration
 			// 
 			// vruCourierAccountListsDHL
 			// 
-			this.vruCourierAccountListsDHL._courierType = Shipping.Application.Shared.Courier.Enumeration.ECourierType.UPS;
+			this.vruCourierAccountListsDHL._courierType = Shipping.Application.Shared.Courier.Enumeration.ECourierType.DHL;
 			this.vruCourierAccountListsDHL.DataSource = null;
 			this.vruCourierAccountListsDHL.Location = new System.Drawing.Point(2, 23);
 			this.vruCourierAccountListsDHL.Name = "vruCourierAccountListsDHL";

@@ -3,22 +3,13 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using elmeTia.Controls.Administration.View;
-using elmeTia.Controls.BaseForms.Implementation;
 using elmeTia.Controls.BaseForms.Interface;
-using elmeTia.Controls.Dialogs;
-using elmeTia.Controls.Exceptions;
 using elmeTia.Document;
 using elmeTia.Utilities;
-using elmeTia.Utilities.Paths;
 using Shipping.Administration.Interface;
 using Shipping.Application.Shared.Courier.Enumeration;
-using Shipping.Application.Shared.Courier.Interface;
-using Shipping.Messages;
-using Shipping.Common;
 using elmeTia.SystemInterfaces.Common;
-using Shipping.Exceptions;
 using elmeTia.Warehouse.Enumerations;
-using elmeTia.Utilities.Printing;
 using System.Drawing;
 
 namespace Shipping.Administration
@@ -545,7 +536,7 @@ namespace Shipping.Administration
       //
       // uC_CourierAccountListsPekaes
       //
-      this.uC_CourierAccountListsPekaes._courierType = ECourierType.Pekaes;
+      this.uC_CourierAccountListsPekaes._courierType = ECourierType.PEKAES;
       this.uC_CourierAccountListsPekaes.DataSource = null;
       this.uC_CourierAccountListsPekaes.Location = new System.Drawing.Point(2, 23);
       this.uC_CourierAccountListsPekaes.Name = "uC_CourierAccountListsPekaes";

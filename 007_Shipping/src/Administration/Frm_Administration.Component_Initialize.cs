@@ -6,8 +6,6 @@ using DevExpress.Utils;
 using DevExpress.Data;
 using elmeTia.Document.Base.Utilities;
 using elmeTia.Controls;
-using elmeTia.Controls.Editors.CommonBase;
-using elmeTia.Controls.Editors.MD_DataDictionaryEditor.Repositories;
 using elmeTia.Dictionary.ExtendedOwnField.Utilities;
 using Shipping.OwnField.Enum;
 using DevExpress.Utils.Text;
@@ -22,8 +20,6 @@ using DevExpress.XtraPrinting;
 using System;
 using DevExpress.XtraEditors.Filtering;
 using DevExpress.XtraEditors.Popup;
-using elmeTia.Controls.Utilities.UndoRedo;
-using elmeTia.Controls.Editors.RTF_LookUp;
 using DevExpress.Utils.Controls;
 
 namespace Shipping.Administration

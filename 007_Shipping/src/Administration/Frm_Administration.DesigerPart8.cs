@@ -5,7 +5,6 @@ using Shipping.Administration.View;
 using Shipping.Administration.Presenter;
 using elmeTia.Controls.Administration.Presenter;
 using Shipping.Administration.Interface;
-using Shipping.Administration.Validator;
 
 namespace Shipping.Administration {
     public partial class Frm_Administration {
@@ -377,7 +376,7 @@ namespace Shipping.Administration {
             // 
             // uC_CourierAccountListsInPost
             // 
-            this.uC_CourierAccountListsInPost._courierType = Shipping.Application.Shared.Courier.Enumeration.ECourierType.None;
+            this.uC_CourierAccountListsInPost._courierType = Shipping.Application.Shared.Courier.Enumeration.ECourierType.InPost;
             this.uC_CourierAccountListsInPost.DataSource = null;
             this.uC_CourierAccountListsInPost.Location = new System.Drawing.Point(2, 23);
             this.uC_CourierAccountListsInPost.Name = "uC_CourierAccountListsInPost";

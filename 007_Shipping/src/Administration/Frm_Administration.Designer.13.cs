@@ -322,7 +322,7 @@ namespace Shipping.Administration
             this.cl_FormButton2.TabIndex = 6;
             this.cl_FormButton2.ToolTip = "Ustaw jako domyślny";
             this.cl_FormButton2.Click += new EventHandler(this.btnDefaultAccount_Click);
-            this.uC_CourierAccountListsUPS._courierType = ECourierType.Unknown;
+            this.uC_CourierAccountListsUPS._courierType = ECourierType.UPS;
             this.uC_CourierAccountListsUPS.DataSource = null;
             this.uC_CourierAccountListsUPS.Location = new System.Drawing.Point(2, 23);
             this.uC_CourierAccountListsUPS.Name = "uC_CourierAccountListsUPS";

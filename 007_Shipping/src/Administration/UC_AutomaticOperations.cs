@@ -39,15 +39,15 @@ namespace Shipping.Administration {
 		/// </summary>
 		private I_Bindable<Control> CreateBinder() {
 			Cl_ParameterBinder lvrBinder = new Cl_ParameterBinder(Cl_Common.ShippingParameters);
-			lvrBinder.Bind(frbitAutomaticNotificationAfterDeliverySave, Cl_Common.ShippingParameters.GetAutoParametersName(CourierType, E_AutomaticOperation.NotificationAfterDevlierySave))
-					 .Bind(frbitAutomaticOrderCourierAfterNotification, Cl_Common.ShippingParameters.GetAutoParametersName(CourierType, E_AutomaticOperation.OrderCourierAfterNotification))
-					 .Bind(frbitAutomaticGetLabelsAfterNotification, Cl_Common.ShippingParameters.GetAutoParametersName(CourierType, E_AutomaticOperation.LabelGet));
+			lvrBinder.Bind(frbitAutomaticNotificationAfterDeliverySave, Cl_Common.ShippingParameters.GetAutoParametersName(CourierType, E_AutomaticOperation.AutoNotification))
+					 .Bind(frbitAutomaticOrderCourierAfterNotification, Cl_Common.ShippingParameters.GetAutoParametersName(CourierType, E_AutomaticOperation.AutoCourierOrder))
+					 .Bind(frbitAutomaticGetLabelsAfterNotification, Cl_Common.ShippingParameters.GetAutoParametersName(CourierType, E_AutomaticOperation.AutoGetLabels));
 			return lvrBinder;
 		}
 		private void BlockControls() {
 			// These couriers cannot order a pickup automatically after notification, so that
 			// option is disabled for them.
-			if(CourierType == ECourierType.UPS || CourierType == ECourierType.DHLPolska 
+			if(CourierType == ECourierType.UPS || CourierType == ECourierType.DHL 
 				|| CourierType == ECourierType.DPD || CourierType == ECourierType.GLS
 				|| CourierType == ECourierType.FedEx || CourierType == ECourierType.UPSNA) {
 				frbitAutomaticOrderCourierAfterNotification.Enabled = false;

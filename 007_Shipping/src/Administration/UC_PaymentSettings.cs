@@ -43,13 +43,13 @@ namespace Shipping.Administration
                 // lookup.
                 vrpErrorProvider.AddValidation(frintCard,
                                    () => { return IsPaymentCard && PaymentCard == 0; },
-                                   Shipping.Properties.Resources.cnsErrorPaymentType, E_ErrorType.eError);
+                                   Shipping.Properties.Resources.cnsErrorPaymentType, E_ErrorType.Critical);
             }
             if (frbitCredit.Enabled)
             {
                 vrpErrorProvider.AddValidation(frintCredit,
                                    () => { return IsPaymentCredit && PaymentCredit == 0; },
-                                   Shipping.Properties.Resources.cnsErrorPaymentType, E_ErrorType.eError);
+                                   Shipping.Properties.Resources.cnsErrorPaymentType, E_ErrorType.Critical);
             }
 		}
 

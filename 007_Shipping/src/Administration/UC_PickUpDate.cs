@@ -11,6 +11,7 @@ using Shipping.Properties;
 
 namespace Shipping.Administration
 {
+    using Resources = Shipping.Properties.Resources;
     public partial class UC_PickUpDate : UC_Base, I_Error
     {
         #region Atrybuty

@@ -327,15 +327,15 @@ namespace Shipping.BackgroundShipment
         {
             switch ((EInPostParcelDimensionType)Cl_Common.ShippingParameters.InPostDimensionParcelType)
             {
-                case EInPostParcelDimensionType.A_SMALL_GABAR:
+                case EInPostParcelDimensionType.small:
                     {
                         return new decimal(5);
                     }
-                case EInPostParcelDimensionType.B_MEDIUM_GABAR:
+                case EInPostParcelDimensionType.medium:
                     {
                         return new decimal(10);
                     }
-                case EInPostParcelDimensionType.C_LARGE_GABAR:
+                case EInPostParcelDimensionType.large:
                     {
                         return new decimal(20);
                     }

@@ -87,7 +87,7 @@ namespace Shipping.Business
         {
             // Shipment and document statuses share one Status dictionary and are told apart by
             // xv_int1.
-            return GetDisctionary(E_DictionaryType.Status).tb_dic_Value.Where(y => y.xv_int1 == (int)E_StatusType.StatusType_Shipment).ToList();
+            return GetDisctionary(E_DictionaryType.Status).tb_dic_Value.Where(y => y.xv_int1 == (int)E_StatusType.Shipment).ToList();
         }
 
         /// <summary>
@@ -95,7 +95,7 @@ namespace Shipping.Business
         /// </summary>
         public List<tb_dic_Value> GetDocumentStatusList()
         {
-            return GetDisctionary(E_DictionaryType.Status).tb_dic_Value.Where(y => y.xv_int1 == (int)E_StatusType.StatusType_Document).ToList();
+            return GetDisctionary(E_DictionaryType.Status).tb_dic_Value.Where(y => y.xv_int1 == (int)E_StatusType.Document).ToList();
         }
 
         /// <summary>
@@ -161,7 +161,7 @@ namespace Shipping.Business
         {
             // With no courier selected, every parcel type is returned. Otherwise xv_int1 must
             // equal the courier's enum value.
-            if (vrpCourier == ECourierType.BrakWybranego)
+            if (vrpCourier == ECourierType.None)
             {
                 return GetDisctionary(E_DictionaryType.Parcels).tb_dic_Value.ToList();
             }
@@ -222,7 +222,7 @@ namespace Shipping.Business
         /// </summary>
         public List<tb_dic_Value> GetDocumentShipmentInformationDictionary()
         {
-            return GetDisctionary(E_DictionaryType.Administration).tb_dic_Value.Where(v => v.xv_int1 == (int)E_AdministrationDictionaryType.DocumentInformationType).ToList();
+            return GetDisctionary(E_DictionaryType.Administration).tb_dic_Value.Where(v => v.xv_int1 == (int)E_AdministrationDictionaryType.DocumentShipmentInformation).ToList();
         }
 
         /// <summary>

@@ -1,8 +1,8 @@
+    using elmeTia.Product.Entity;
 namespace Shipping.Business
 {
     using Context;
     using elmeTia.Product.Business;
-    using elmeTia.Product.Entity;
     using elmeTia.Utilities;
     using Interface;
     using Model;

@@ -15,7 +15,7 @@ namespace Shipping.Business {
     class ClM_Shipments {
 
         public List<tb_cur_Shipment> GetShipmentTemplates(ECourierType vrpCourier, Boolean vrpDispose) {
-            if (vrpCourier == ECourierType.all)
+            if (vrpCourier == ECourierType.Any)
             {
                 // The all-couriers branch filters on sh_istemplate == 1, while every per-courier
                 // branch filters on 2, so the two paths return different row sets.
@@ -55,7 +55,7 @@ namespace Shipping.Business {
                     return GetShipmentTemplatesBase(vrpDispose).Where(x => x.sh_couriertype == (int)vrpCourier && x.sh_istemplate == 2)
                                                                .OfType<tb_cur_ShipmentDPD>().ToList()
                                                                .OfType<tb_cur_Shipment>().ToList();
-                case ECourierType.Pekaes:
+                case ECourierType.PEKAES:
                     return GetShipmentTemplatesBase(vrpDispose).Where(x => x.sh_couriertype == (int)vrpCourier && x.sh_istemplate == 2)
                                                                .OfType<tb_cur_ShipmentPekaes>().ToList()
                                                                .OfType<tb_cur_Shipment>().ToList();

@@ -610,14 +610,14 @@ namespace Shipping.Business
                 {
                     // This setting does not depend on the document, but it is read again for each
                     // one.
-                    if (ShippingCommon.Cl_Common.ShippingParameters.GetAutoParametersValue(vrcShipment.CourierType, ShippingCommon.Utilities.E_AutomaticOperation.Print))
+                    if (ShippingCommon.Cl_Common.ShippingParameters.GetAutoParametersValue(vrcShipment.CourierType, ShippingCommon.Utilities.E_AutomaticOperation.AutoPrintSourceDocument))
                     {
                         Documents.Cl_DocumentPrinter printer = new Documents.Cl_DocumentPrinter();
 
-                        if (document.Document.dok_Typ == 2 && ShippingCommon.Cl_Common.ShippingParameters.GetAutoPrintDocumentTypeValue(vrcShipment.CourierType, ShippingCommon.Utilities.E_PrintDocumentType.Invoice))
+                        if (document.Document.dok_Typ == 2 && ShippingCommon.Cl_Common.ShippingParameters.GetAutoPrintDocumentTypeValue(vrcShipment.CourierType, ShippingCommon.Utilities.E_PrintDocumentType.FS))
                         {
                             //Drukowanie wydruku typu faktura - VAT-owska 
-                            printer.Print(new List<int> { document.shd_doc_id }, vrcShipment.CourierType, ShippingCommon.Utilities.E_PrintPatternType.Complicated, ShippingCommon.Utilities.E_PrintDocumentType.Invoice);
+                            printer.Print(new List<int> { document.shd_doc_id }, vrcShipment.CourierType, ShippingCommon.Utilities.E_PrintPatternType.Complicated, ShippingCommon.Utilities.E_PrintDocumentType.FS);
                         }
                         else
                             if (document.Document.dok_Typ == 21 && ShippingCommon.Cl_Common.ShippingParameters.GetAutoPrintDocumentTypeValue(vrcShipment.CourierType, ShippingCommon.Utilities.E_PrintDocumentType.RedInvoice))
@@ -626,10 +626,10 @@ namespace Shipping.Business
                             printer.Print(new List<int> { document.shd_doc_id }, vrcShipment.CourierType, ShippingCommon.Utilities.E_PrintPatternType.Shipment, ShippingCommon.Utilities.E_PrintDocumentType.RedInvoice);
                         }
                         else
-                                if (document.Document.dok_Typ == 11 && ShippingCommon.Cl_Common.ShippingParameters.GetAutoPrintDocumentTypeValue(vrcShipment.CourierType, ShippingCommon.Utilities.E_PrintDocumentType.Receipt))
+                                if (document.Document.dok_Typ == 11 && ShippingCommon.Cl_Common.ShippingParameters.GetAutoPrintDocumentTypeValue(vrcShipment.CourierType, ShippingCommon.Utilities.E_PrintDocumentType.PA))
                         {
                             //Drukowanie wydruku typu paragon
-                            printer.Print(new List<int> { document.shd_doc_id }, vrcShipment.CourierType, ShippingCommon.Utilities.E_PrintPatternType.PrintReceipt, ShippingCommon.Utilities.E_PrintDocumentType.Receipt);
+                            printer.Print(new List<int> { document.shd_doc_id }, vrcShipment.CourierType, ShippingCommon.Utilities.E_PrintPatternType.PrintReceipt, ShippingCommon.Utilities.E_PrintDocumentType.PA);
                         }
                         else
                                     if (document.Document.dok_Typ == 16 && ShippingCommon.Cl_Common.ShippingParameters.GetAutoPrintDocumentTypeValue(vrcShipment.CourierType, ShippingCommon.Utilities.E_PrintDocumentType.Simplified))

@@ -4,6 +4,7 @@ using System;
 
 namespace Shipping.Connection
 {
+    using Resources = Shipping.Properties.Resources;
     /// <summary>
     /// Tests Czech Logistik with the key and token held in UserName and Password.
     /// </summary>

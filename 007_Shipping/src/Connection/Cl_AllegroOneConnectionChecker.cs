@@ -4,6 +4,7 @@ using System;
 
 namespace Shipping.Connection
 {
+    using Resources = Shipping.Properties.Resources;
     /// <summary>
     /// Tests AllegroOne through the courier class with its current account; the given parameters
     /// are not used.

@@ -20,11 +20,11 @@ namespace Shipping.Connection
             this.checkersDictionary.Add(ECourierType.FedEx, new Cl_FedExConnectionChecker());
             this.checkersDictionary.Add(ECourierType.GLS, new Cl_GLSConnectionChecker());
             this.checkersDictionary.Add(ECourierType.InPost, new Cl_InPostConnectionChecker());
-            this.checkersDictionary.Add(ECourierType.Pekaes, new Cl_PEKAESConnectionChecker());
+            this.checkersDictionary.Add(ECourierType.PEKAES, new Cl_PEKAESConnectionChecker());
             this.checkersDictionary.Add(ECourierType.PPL, new Cl_PPLConnectionChecker());
             this.checkersDictionary.Add(ECourierType.Ruch, new Cl_RuchConnectionChecker());
             this.checkersDictionary.Add(ECourierType.UPS, new Cl_UPSConnectionChecker());
-            this.checkersDictionary.Add(ECourierType.CzLogistik, new CL_CZLConnectionChecker());
+            this.checkersDictionary.Add(ECourierType.CZL, new CL_CZLConnectionChecker());
             this.checkersDictionary.Add(ECourierType.AllegroOne, new Cl_AllegroOneConnectionChecker());
             
         }

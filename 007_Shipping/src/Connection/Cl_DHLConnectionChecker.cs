@@ -6,6 +6,7 @@ using elmeTia.Utilities.Security;
 
 namespace Shipping.Connection
 {
+    using Resources = Shipping.Properties.Resources;
     /// <summary>
     /// Tests DHL login data against the service-point API for parcel-service accounts, or against
     /// the shipment API for all other accounts.

@@ -7,6 +7,7 @@ using DPD = Shipping.Cl_DPDWebService;
 
 namespace Shipping.Connection
 {
+    using Resources = Shipping.Properties.Resources;
     /// <summary>
     /// Tests DPD login data by looking up a fixed postal code with the given credentials.
     /// </summary>

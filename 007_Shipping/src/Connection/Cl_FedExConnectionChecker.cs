@@ -4,6 +4,7 @@ using System;
 
 namespace Shipping.Connection
 {
+    using Resources = Shipping.Properties.Resources;
     /// <summary>
     /// FedEx is tested with the access key alone by asking for the services available at a fixed
     /// postal code.

@@ -6,6 +6,7 @@ using elmeTia.Utilities.Security;
 
 namespace Shipping.Connection
 {
+    using Resources = Shipping.Properties.Resources;
     /// <summary>
     /// Tests GLS login data by opening a session and closing it again.
     /// </summary>

@@ -5,6 +5,7 @@ using Shipping.Couriers;
 
 namespace Shipping.Connection
 {
+    using Resources = Shipping.Properties.Resources;
     /// <summary>
     /// InPost needs an access key and a non-zero numeric organisation id in UserName before the
     /// service is asked.

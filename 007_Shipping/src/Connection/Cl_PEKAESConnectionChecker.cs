@@ -10,6 +10,7 @@ using PEKAES = Shipping.Cl_PEKAESWebService;
 
 namespace Shipping.Connection
 {
+    using Resources = Shipping.Properties.Resources;
     /// <summary>
     /// Tests PEKAES by sending a test shipment with a numeric user id and password. Unlike the
     /// other checkers, it does not catch exceptions, so service errors reach the caller.

@@ -5,6 +5,7 @@ using System;
 
 namespace Shipping.Connection
 {
+    using Resources = Shipping.Properties.Resources;
     /// <summary>
     /// Tests PPL by calling hello on a service built with the given credentials for the current
     /// environment.

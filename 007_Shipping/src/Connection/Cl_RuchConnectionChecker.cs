@@ -4,6 +4,7 @@ using ShippingCommon.Utilities;
 
 namespace Shipping.Connection
 {
+    using Resources = Shipping.Properties.Resources;
     internal class Cl_RuchConnectionChecker : I_ConnectionChecker
     {
         public ClE_Result TestConnection(ClE_ConnectionParameter vrpConnectionParameters)

@@ -3,6 +3,7 @@ using Shipping.Properties;
 
 namespace Shipping.Connection
 {
+    using Resources = Shipping.Properties.Resources;
     internal class Cl_UPSConnectionChecker : I_ConnectionChecker
     {
         public ClE_Result TestConnection(ClE_ConnectionParameter vrpConnectionParameters)

@@ -70,12 +70,12 @@ namespace Shipping.Context
         {
             get
             {
-                // A null parcel type maps to Unknown rather than throwing, so shipments saved
+                // A null parcel type maps to Lack rather than throwing, so shipments saved
                 // without a type still read cleanly.
                 if (this.sh_par_type.HasValue)
                     return (ShippingCommon.Utilities.E_UPSParcelType)this.sh_par_type.Value;
 
-                return ShippingCommon.Utilities.E_UPSParcelType.Unknown;
+                return ShippingCommon.Utilities.E_UPSParcelType.Lack;
             }
         }
     }

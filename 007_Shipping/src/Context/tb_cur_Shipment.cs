@@ -1,27 +1,18 @@
 using DevExpress.XtraReports.Parameters;
-using Shipping.Application.Shared.Courier.Agency;
 using Shipping.Application.Shared.Courier.Enumeration;
 using Shipping.Context.Interface;
-using Shipping.Context.Ware;
 using Shipping.DAL;
 using Shipping.DAL.Dtos.Entity;
 using Shipping.DAL.Dtos.Output;
-using Shipping.DAL.Dtos.Query;
 using Shipping.Model;
 using Shipping.Utilities;
 using Shipping.Utilities.DHL;
 using Shipping.Utilities.FedEx;
 using Shipping.Utilities.GLS;
-using Shipping.Utilities.PostCode;
-using elmeTia.Warehouse.Module;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using elmeTia.Dictionary.Module;
 using elmeTia.Utilities;
-using elmeTia.Utilities.Tools;
-using elmeTia.Warehouse.Dto.Entity;
-using Shipping.DAL.Dtos.Enumeration;
 
 namespace Shipping.Context
 {

@@ -127,7 +127,7 @@ namespace Shipping.CourierOperation
                             // Assumes at least one parcel; FirstOrDefault on an empty parcel
                             // collection yields null and the property access throws, which sends
                             // the whole group to the catch block.
-                            if ((vrlShipment.CourierType == ECourierType.InPost || vrlShipment.CourierType == ECourierType.Allegro) && !string.IsNullOrEmpty(vrlShipment.tb_cur_Parcel.FirstOrDefault().par_waybillnumber))
+                            if ((vrlShipment.CourierType == ECourierType.InPost || vrlShipment.CourierType == ECourierType.AllegroOne) && !string.IsNullOrEmpty(vrlShipment.tb_cur_Parcel.FirstOrDefault().par_waybillnumber))
                             {
                                 SaveTrackingInformation(vrlShipment);
                             }
@@ -138,7 +138,7 @@ namespace Shipping.CourierOperation
 
                             SetFlagOnDocument(vrlShipment);
 
-                            if (Cl_Common.ShippingParameters.GetAutoParametersValue(vrlShipment.CourierType, E_AutomaticOperation.OrderCourierOnNotification))
+                            if (Cl_Common.ShippingParameters.GetAutoParametersValue(vrlShipment.CourierType, E_AutomaticOperation.AutoCourierOrder))
                             {
                                 // Orders a courier for this single shipment; tracking for GLS is
                                 // written only if that order returned no errors.
@@ -161,7 +161,7 @@ namespace Shipping.CourierOperation
                             ShipmentList = vrlShipments.Item1.ShipmentList.Where(x => vrlNotifiedShipments.Any(y => y.Item1 == x.sh_id)).ToList()
                         };
 
-                        if (Cl_Common.ShippingParameters.GetAutoParametersValue(vrlShipments.Item2, E_AutomaticOperation.DownloadLabel) && vrlCourierOperations.DownloadLabels(vrlGroupedShipment))
+                        if (Cl_Common.ShippingParameters.GetAutoParametersValue(vrlShipments.Item2, E_AutomaticOperation.AutoGetLabels) && vrlCourierOperations.DownloadLabels(vrlGroupedShipment))
                         {
                             Cl_Model.Instance.SaveChanges();
                         }

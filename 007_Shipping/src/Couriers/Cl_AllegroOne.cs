@@ -6,7 +6,8 @@ using System.Net.Http;
 using System.Threading;
 using elmeTia.Utilities;
 using elmeTia.Utilities.Security;
-using ShippingCommon.Cl_Common;
+using ShippingCommon;
+using static ShippingCommon.Cl_Common;
 using ShippingCommon.Utilities;
 using Shipping.Context;
 using Shipping.Model;
@@ -21,13 +22,12 @@ using Shipping.Interface;
 
 
 
-using Shipping.Application.Shared.Courier.DTO.AllegroOne.Account;
 using Shipping.Properties;
 using Newtonsoft.Json;
 using Shipping.Utilities.Http.Interface;
-using Shipping.Utilities.Http.Dictionary;
 using Shipping.Utilities.Http;
 using Shipping.Utilities.Async;
+using Shipping.Utilities.Async.Enumeration;
 using Shipping.Couriers.DTO.AllegroOne.Services;
 using Shipping.Couriers.DTO.AllegroOne.Parcel;
 
@@ -35,7 +35,6 @@ using Shipping.Couriers.DTO.AllegroOne.Order;
 using Shipping.Utilities.Http.Enumeration;
 using Shipping.Couriers.Enum;
 using Shipping.Couriers.DTO.AllegroOne.Account;
-using Shipping.Interface.Document;
 
 using Polly;
 using Polly.Retry;
@@ -216,7 +215,7 @@ namespace Shipping.Couriers
 
                 using (var client = new HttpClient())
                 {
-                    client.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue(Enumeration.ERequestAuthorizationType.Bearer.GetAttributeDescription(), Cl_DataEncryption.DecryptText(_account.saa_AccessToken));
+                    client.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue(ERequestAuthorizationType.Bearer.GetAttributeDescription(), Cl_DataEncryption.DecryptText(_account.saa_AccessToken));
                     byte[] result = AsyncHelper.RunSync(() => requestManager.ExecuteGetByteFromStreamRequestAsync(client, request));
 
                     string railPswPath = ShippingParameters.AllegroOneLabelCatalogPath + $@"/{allegroParcelId}.pdf";
@@ -229,7 +228,7 @@ namespace Shipping.Couriers
 
                     // A call started through the API always prints, whatever the automatic-print
                     // setting for this courier type.
-                    if (ShippingParameters.GetAutomaticPrintsParametersBooleanValue(_shipment.CourierType, E_AutomaticPrintsParameter.Label) || initializedByAPI) shouldBePrintedAutomatically = true;
+                    if (ShippingParameters.GetAutomaticPrintsParametersBooleanValue(_shipment.CourierType, E_AutomaticPrintsParameter.AutomaticPrintLabel) || initializedByAPI) shouldBePrintedAutomatically = true;
 
 
                     if (shouldBePrintedAutomatically)
@@ -238,7 +237,7 @@ namespace Shipping.Couriers
                         try
                         {
                             Cl_PrintManager printManager = new Cl_PrintManager();
-                            string t = printManager.PrintLabel(railPswPath, vrpQuantity, ECourierType.AllegroOne, vrpPrinterName);
+                            printManager.PrintLabel(railPswPath, vrpQuantity, ECourierType.AllegroOne, vrpPrinterName);
                             shouldBePrintedAutomatically = false;
                         }
                         catch (Exception ex)
@@ -338,7 +337,7 @@ namespace Shipping.Couriers
 
             using (var client = new HttpClient())
             {
-                client.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue(Enumeration.ERequestAuthorizationType.Bearer.GetAttributeDescription(), Cl_DataEncryption.DecryptText(_account.saa_AccessToken));
+                client.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue(ERequestAuthorizationType.Bearer.GetAttributeDescription(), Cl_DataEncryption.DecryptText(_account.saa_AccessToken));
                 client.DefaultRequestHeaders.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/vnd.allegro.public.v1+json"));
                 // No token-expiry handling wraps this call; any failure propagates and the
                 // shipment status is left unchanged because the save below is not reached.
@@ -402,7 +401,7 @@ namespace Shipping.Couriers
 
                 using (var client = new HttpClient())
                 {
-                    client.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue(Enumeration.ERequestAuthorizationType.Bearer.GetAttributeDescription(), Cl_DataEncryption.DecryptText(_account.saa_AccessToken));
+                    client.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue(ERequestAuthorizationType.Bearer.GetAttributeDescription(), Cl_DataEncryption.DecryptText(_account.saa_AccessToken));
                     client.DefaultRequestHeaders.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/vnd.allegro.public.v1+json"));
                     string jsonBody = JsonConvert.SerializeObject(requestData);
                     var result = AsyncHelper.RunSync(() => requestManager.ExecutePutRequestAsync<DeleteShipmentResult>(client, EHttpRequestMediaType.AllegroJson, request, jsonBody));
@@ -418,7 +417,7 @@ namespace Shipping.Couriers
                 {
                     using (var client = new HttpClient())
                     {
-                        client.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue(Enumeration.ERequestAuthorizationType.Bearer.GetAttributeDescription(), Cl_DataEncryption.DecryptText(_account.saa_AccessToken));
+                        client.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue(ERequestAuthorizationType.Bearer.GetAttributeDescription(), Cl_DataEncryption.DecryptText(_account.saa_AccessToken));
                         client.DefaultRequestHeaders.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/vnd.allegro.public.v1+json"));
                         deleteShipmentResult = AsyncHelper.RunSync(() => requestManager.ExecuteGetRequestAsync<DeleteShipmentStatusResult>(client, request));
 
@@ -575,7 +574,7 @@ namespace Shipping.Couriers
 
                 using (var client = new HttpClient())
                 {
-                    client.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue(Enumeration.ERequestAuthorizationType.Bearer.GetAttributeDescription(), Cl_DataEncryption.DecryptText(account.saa_AccessToken));
+                    client.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue(ERequestAuthorizationType.Bearer.GetAttributeDescription(), Cl_DataEncryption.DecryptText(account.saa_AccessToken));
                     client.DefaultRequestHeaders.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/vnd.allegro.public.v1+json"));
                     return AsyncHelper.RunSync(() => requestManager.ExecuteGetRequestAsync<OrderDetailsResponse>(client, request));
 
@@ -616,7 +615,7 @@ namespace Shipping.Couriers
 
                 using (var client = new HttpClient())
                 {
-                    client.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue(Enumeration.ERequestAuthorizationType.Bearer.GetAttributeDescription(), Cl_DataEncryption.DecryptText(_account.saa_AccessToken));
+                    client.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue(ERequestAuthorizationType.Bearer.GetAttributeDescription(), Cl_DataEncryption.DecryptText(_account.saa_AccessToken));
                     client.DefaultRequestHeaders.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/vnd.allegro.public.v1+json"));
 
                     return AsyncHelper.RunSync(() => requestManager.ExecuteGetRequestAsync<GetParcelDetailsResponse>(client, request));
@@ -660,7 +659,7 @@ namespace Shipping.Couriers
 
                 using (var client = new HttpClient())
                 {
-                    client.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue(Enumeration.ERequestAuthorizationType.Basic.GetAttributeDescription(), input.BasicAuthorization);
+                    client.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue(ERequestAuthorizationType.Basic.GetAttributeDescription(), input.BasicAuthorization);
                     client.DefaultRequestHeaders.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("*/*"));
                     // The client id is placed into the form body as is, without URL encoding.
                     var httpBody = $@"client_id={input.ClientId}";
@@ -748,7 +747,7 @@ namespace Shipping.Couriers
 
                 using (var client = new HttpClient())
                 {
-                    client.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue(Enumeration.ERequestAuthorizationType.Bearer.GetAttributeDescription(), token);
+                    client.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue(ERequestAuthorizationType.Bearer.GetAttributeDescription(), token);
 
                     client.DefaultRequestHeaders.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/vnd.allegro.public.v1+json"));
                     var result = AsyncHelper.RunSync(() => requestManager.ExecuteGetRequestAsync<DeliveryServicesResult>(client, request));
@@ -901,7 +900,7 @@ namespace Shipping.Couriers
 
                 using (var client = new HttpClient())
                 {
-                    client.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue(Enumeration.ERequestAuthorizationType.Bearer.GetAttributeDescription(), Cl_DataEncryption.DecryptText(_account.saa_AccessToken));
+                    client.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue(ERequestAuthorizationType.Bearer.GetAttributeDescription(), Cl_DataEncryption.DecryptText(_account.saa_AccessToken));
                     client.DefaultRequestHeaders.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/vnd.allegro.public.v1+json"));
 
                     var result = AsyncHelper.RunSync(() => requestManager.ExecuteGetRequestAsync<ParcelCreationStatus>(client, request));
@@ -974,7 +973,7 @@ namespace Shipping.Couriers
                 string request = $@"{GetAllegroApiAddress()}/parcel-management/parcel-create-commands/{_shipment.aon_AllegroShipmentId}";
                 using (var client = new HttpClient())
                 {
-                    client.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue(Enumeration.ERequestAuthorizationType.Bearer.GetAttributeDescription(), Cl_DataEncryption.DecryptText(_account.saa_AccessToken));
+                    client.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue(ERequestAuthorizationType.Bearer.GetAttributeDescription(), Cl_DataEncryption.DecryptText(_account.saa_AccessToken));
                     client.DefaultRequestHeaders.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/vnd.allegro.public.v1+json"));
 
                     var result = AsyncHelper.RunSync(() => requestManager.ExecuteGetRequestAsync<ParcelCreationStatus>(client, request));
@@ -1065,7 +1064,7 @@ namespace Shipping.Couriers
 
                 using (var client = new HttpClient())
                 {
-                    client.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue(Enumeration.ERequestAuthorizationType.Bearer.GetAttributeDescription(), Cl_DataEncryption.DecryptText(_account.saa_AccessToken));
+                    client.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue(ERequestAuthorizationType.Bearer.GetAttributeDescription(), Cl_DataEncryption.DecryptText(_account.saa_AccessToken));
                     client.DefaultRequestHeaders.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/vnd.allegro.public.v1+json"));
 
                     shipmentListResult = AsyncHelper.RunSync(() => requestManager.ExecuteGetRequestAsync<ShipmentListResult>(client, request));

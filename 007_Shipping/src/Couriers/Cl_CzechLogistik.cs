@@ -26,6 +26,7 @@ using System.Xml;
 
 namespace Shipping.Couriers
 {
+    using Resources = Shipping.Properties.Resources;
     class Cl_CzechLogistik : Cl_BaseCourier, I_Courier
     {
         tb_cur_ShipmentCZL vrcShipment;
@@ -118,7 +119,7 @@ namespace Shipping.Couriers
                    
                     // Printing starts when automatic label printing is configured for this courier
                     // type, or always when the download was started through the API.
-                    if (Cl_Common.ShippingParameters.GetAutomaticPrintsParametersBooleanValue(vrcShipment.CourierType, E_AutomaticPrintsParameter.LabelPrint) || initializedByAPI)
+                    if (Cl_Common.ShippingParameters.GetAutomaticPrintsParametersBooleanValue(vrcShipment.CourierType, E_AutomaticPrintsParameter.AutomaticPrintLabel) || initializedByAPI)
                         isAutomaticPringint = true;
 
                     if (isAutomaticPringint)
@@ -126,7 +127,7 @@ namespace Shipping.Couriers
                         try
                         {
                             var printManager = new Cl_PrintManager();
-                            printManager.PrintLabel(labelPath, vrpQuantity, Application.Shared.Courier.Enumeration.ECourierType.CzechLogistik, vrpPrinterName);
+                            printManager.PrintLabel(labelPath, vrpQuantity, Application.Shared.Courier.Enumeration.ECourierType.CZL, vrpPrinterName);
                             isAutomaticPringint = false;
                         }
                         catch (Exception exc)
@@ -249,6 +250,7 @@ namespace Shipping.Couriers
 
                 if (vrlResult)
                 {
+                    registryBook.czb_IsOpen = false;
                     registryBook.czb_CloseDate = DateTime.Now;
                     registryBook.czb_UserClosed = Cl_ProgramProperties.User.FullName;
                     registryBook.czb_timestamp = DateTime.Now;

@@ -1,8 +1,6 @@
 using Shipping.API.Validation.DHL;
-using Shipping.API.Validation.Models;
 using Shipping.Context;
 using Shipping.Interface;
-using Shipping.ParcelHistory;
 using Shipping.Utilities;
 using Shipping.Utilities.DHL;
 using Shipping.Utilities.EventViewer;
@@ -10,9 +8,7 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using ShippingCommon;
-using elmeTia.DataBase;
 using Shipping.Print;
-using Shipping.Download;
 using ShippingCommon.Utilities;
 using System.Data.Entity;
 using System.IO;
@@ -69,7 +65,7 @@ namespace Shipping.Couriers
 
             try
             {
-                if (vrcShipment.sh_status == (int)E_ShipmentStatus.Send)
+                if (vrcShipment.sh_status == (int)E_ShipmentStatus.Sent)
                 {
                     vrlResult = CheckShipmentStatus();
                 }
@@ -178,13 +174,10 @@ namespace Shipping.Couriers
                         shipmentId = vrcShipment.dhl_shipmentid
                     };
 
-                    // The package type picks the endpoint. ENVELOPE, PACKAGE, PALLET and OTHER go
-                    // to the DHL24 service; MY_PICKUP and BUSINESS_PLACE go to the service-point
-                    // service. Any other type gets no label.
-                    if (vrcShipment.sh_par_type == (int)Cl_DHLWebServiceHelper.E_ShipmentPackageType.ENVELOPE
-                        || vrcShipment.sh_par_type == (int)Cl_DHLWebServiceHelper.E_ShipmentPackageType.PACKAGE
-                        || vrcShipment.sh_par_type == (int)Cl_DHLWebServiceHelper.E_ShipmentPackageType.PALLET
-                        || vrcShipment.sh_par_type == (int)Cl_DHLWebServiceHelper.E_ShipmentPackageType.OTHER)
+                    // The parcel type picks the endpoint. The service-point product (SP) goes to
+                    // the service-point service, every other DHL product to the DHL24 service. No
+                    // type (None) gets no label.
+                    if (vrcShipment.sh_par_type != (int)E_DHLParcel.None && vrcShipment.sh_par_type != (int)E_DHLParcel.SP)
                     {
                         using (var vrlClient = new Cl_DHLWebService.DHL24WebapiService())
                         {
@@ -225,7 +218,7 @@ namespace Shipping.Couriers
                                 // Printing happens only after the file is written. It runs when
                                 // automatic label printing is on for this courier type, or always
                                 // when the call came through the API.
-                                if (ShippingCommon.Cl_Common.ShippingParameters.GetAutomaticPrintsParametersBooleanValue(vrcShipment.CourierType, ShippingCommon.Utilities.E_AutomaticPrintsParameter.labels) || initializedByAPI)
+                                if (ShippingCommon.Cl_Common.ShippingParameters.GetAutomaticPrintsParametersBooleanValue(vrcShipment.CourierType, ShippingCommon.Utilities.E_AutomaticPrintsParameter.AutomaticPrintLabel) || initializedByAPI)
                                 {
                                     Cl_PrintManager vrlPrintManager = new Cl_PrintManager();
                                     vrlPrintManager.PrintLabel(vrlLabelFile, vrpQuantity, Application.Shared.Courier.Enumeration.ECourierType.DHL, vrpPrinterName);
@@ -233,8 +226,7 @@ namespace Shipping.Couriers
                             }
                         }
                     }
-                    else if (vrcShipment.sh_par_type == (int)Cl_DHLWebServiceHelper.E_ShipmentPackageType.MY_PICKUP
-                            || vrcShipment.sh_par_type == (int)Cl_DHLWebServiceHelper.E_ShipmentPackageType.BUSINESS_PLACE)
+                    else if (vrcShipment.sh_par_type == (int)E_DHLParcel.SP)
                     {
                         // Same flow as above, but this service returns a single label structure
                         // whose content field is `labelContent`.
@@ -267,7 +259,7 @@ namespace Shipping.Couriers
                                 AddEvent(Properties.Resources.cnsLabelDownloaded, Properties.Resources.cnsOperationDownloadLabel, E_EventType.Message);
                                 vrlResult = true;
 
-                                if (ShippingCommon.Cl_Common.ShippingParameters.GetAutomaticPrintsParametersBooleanValue(vrcShipment.CourierType, ShippingCommon.Utilities.E_AutomaticPrintsParameter.labels) || initializedByAPI)
+                                if (ShippingCommon.Cl_Common.ShippingParameters.GetAutomaticPrintsParametersBooleanValue(vrcShipment.CourierType, ShippingCommon.Utilities.E_AutomaticPrintsParameter.AutomaticPrintLabel) || initializedByAPI)
                                 {
                                     Cl_PrintManager vrlPrintManager = new Cl_PrintManager();
                                     vrlPrintManager.PrintLabel(vrlLabelFile, vrpQuantity, Application.Shared.Courier.Enumeration.ECourierType.DHL, vrpPrinterName);
@@ -432,7 +424,7 @@ namespace Shipping.Couriers
                 // the user answers no, the method returns false and logs no event.
                 if (!vrcShowMessages || ShippingCommon.Cl_Common.Messages.Question($"{vrcShipment.sh_fullnumber}: {Properties.Resources.cnsQuestionPackageIsSent}"))
                 {
-                    vrcShipment.sh_status = (int)E_ShipmentStatus.Send;
+                    vrcShipment.sh_status = (int)E_ShipmentStatus.Sent;
 
                     vrcEventManager.AddEvent(
                         new ClE_Event
@@ -504,10 +496,7 @@ namespace Shipping.Couriers
                         vrlDhlOrderId = vrcShipment.dhl_orderid;
                     }
 
-                    if (vrcShipment.sh_par_type == (int)Cl_DHLWebServiceHelper.E_ShipmentPackageType.ENVELOPE
-                        || vrcShipment.sh_par_type == (int)Cl_DHLWebServiceHelper.E_ShipmentPackageType.PACKAGE
-                        || vrcShipment.sh_par_type == (int)Cl_DHLWebServiceHelper.E_ShipmentPackageType.PALLET
-                        || vrcShipment.sh_par_type == (int)Cl_DHLWebServiceHelper.E_ShipmentPackageType.OTHER)
+                    if (vrcShipment.sh_par_type != (int)E_DHLParcel.None && vrcShipment.sh_par_type != (int)E_DHLParcel.SP)
                     {
                         Cl_DHLWebService.DeleteShipmentRequest vrlRequest = new Cl_DHLWebService.DeleteShipmentRequest()
                         {
@@ -539,8 +528,7 @@ namespace Shipping.Couriers
                             }
                         }
                     }
-                    else if (vrcShipment.sh_par_type == (int)Cl_DHLWebServiceHelper.E_ShipmentPackageType.MY_PICKUP
-                        || vrcShipment.sh_par_type == (int)Cl_DHLWebServiceHelper.E_ShipmentPackageType.BUSINESS_PLACE)
+                    else if (vrcShipment.sh_par_type == (int)E_DHLParcel.SP)
                     {
                         using (var vrlClient = new Cl_DHLPointWebService.ServicePointMethodsService())
                         {

@@ -26,6 +26,7 @@ using System.Web.Services.Protocols;
 
 namespace Shipping.Couriers
 {
+    using Resources = Shipping.Properties.Resources;
 	class Cl_DPD : Cl_BaseCourier, I_Courier
 	{
 		private tb_cur_ShipmentDPD vrcShipment;
@@ -108,7 +109,7 @@ namespace Shipping.Couriers
 
 						// A call through the API prints even when label generation failed, in
 						// which case the path is still empty.
-						if ((vrlResult && Cl_Common.ShippingParameters.GetAutomaticPrintsParametersBooleanValue(vrcShipment.CourierType, E_AutomaticPrintsParameter.PrintLabelAfterImport)) || initializedByAPI == true)
+						if ((vrlResult && Cl_Common.ShippingParameters.GetAutomaticPrintsParametersBooleanValue(vrcShipment.CourierType, E_AutomaticPrintsParameter.AutomaticPrintLabel)) || initializedByAPI == true)
 						{
 							this.vrcPrintManager.PrintLabel(vrlLabelPath, vrpQuantity, Shipping.Application.Shared.Courier.Enumeration.ECourierType.DPD, vrpPrinterName);
 						}
@@ -142,7 +143,7 @@ namespace Shipping.Couriers
 				Cl_DPDOrderCourier vrlOrderCourier = new Cl_DPDOrderCourier(vrcEventManager);
 				vrlOrderCourier.OrderCourier(this.vrcShipment);
 
-				if (Cl_Common.ShippingParameters.GetAutomaticPrintsParametersBooleanValue(vrcShipment.CourierType, E_AutomaticPrintsParameter.PrintProofOfDespatch))
+				if (Cl_Common.ShippingParameters.GetAutomaticPrintsParametersBooleanValue(vrcShipment.CourierType, E_AutomaticPrintsParameter.AutomaticPrintDispatchConfirmation))
 				{
 					PrintDispatchConfirmation();
 				}

@@ -18,6 +18,7 @@ using ShippingCommon.Utilities;
 
 namespace Shipping.Couriers
 {
+    using Resources = Shipping.Properties.Resources;
     /// <summary>
     /// Courier for one shipment kind; every action logs an event tagged with the shipment number
     /// and its current status, and returns true only when the action was carried out.
@@ -73,7 +74,7 @@ namespace Shipping.Couriers
             try
             {
                 // Check available statuses
-                if (vrcShipment.sh_status == (int)E_ShipmentStatus.InProgress || vrcShipment.sh_status == (int)E_ShipmentStatus.DispatchOrderSent)
+                if (vrcShipment.sh_status == (int)E_ShipmentStatus.InProgress || vrcShipment.sh_status == (int)E_ShipmentStatus.CourierOrdered)
                 {
                     // Initializer
                     bool vrlPrint = false;
@@ -81,7 +82,7 @@ namespace Shipping.Couriers
                     Cl_PrinterOperations vrcPrinterOperations = new Cl_PrinterOperations();
 
                     // Verify if label is to be printed
-                    if (Cl_Common.ShippingParameters.GetAutomaticPrintsParametersBooleanValue(vrcShipment.CourierType, E_AutomaticPrintsParameter.FedEx_StickLabelAutomatically) || initializedByAPI)
+                    if (Cl_Common.ShippingParameters.GetAutomaticPrintsParametersBooleanValue(vrcShipment.CourierType, E_AutomaticPrintsParameter.AutomaticPrintLabel) || initializedByAPI)
                         vrlPrint = true;
 
                     // Check if directory is set
@@ -179,7 +180,7 @@ namespace Shipping.Couriers
                             // Status changes only after the web call returns without throwing, so
                             // a failed order leaves the shipment InProgress and it can be ordered
                             // again.
-                            vrcShipment.sh_status = (int)E_ShipmentStatus.DispatchOrderSent;
+                            vrcShipment.sh_status = (int)E_ShipmentStatus.CourierOrdered;
 
                             // Set message
                             AddEvent(Resources.cnsOperationSucceded, Resources.cnsOperationOrderCourier, E_EventType.Message);
@@ -202,7 +203,7 @@ namespace Shipping.Couriers
                 AddEvent(Resources.cnsActionNotAvaliable, Resources.cnsOperationOrderCourier, E_EventType.Error);
             }
             // Print when dispatch out confirmation is automatic
-            if (vrlResult && Cl_Common.ShippingParameters.GetAutomaticPrintsParametersBooleanValue(vrcShipment.CourierType, E_AutomaticPrintsParameter.FedEx_PrintDispatchOrderConfirmation))
+            if (vrlResult && Cl_Common.ShippingParameters.GetAutomaticPrintsParametersBooleanValue(vrcShipment.CourierType, E_AutomaticPrintsParameter.AutomaticPrintDispatchConfirmation))
                 PrintDispatchConfirmation();
             // Return final resault
             return vrlResult;
@@ -249,7 +250,7 @@ namespace Shipping.Couriers
 
             // Only a shipment with a dispatched pickup order can be marked as sent; if the user
             // declines the question, the method returns false and logs nothing.
-            if (vrcShipment.sh_status == (int)E_ShipmentStatus.DispatchOrderSent)
+            if (vrcShipment.sh_status == (int)E_ShipmentStatus.CourierOrdered)
             {
                 // When messages are hidden the shipment is marked as sent without asking.
                 if (vrcShowMessages == false || Cl_Common.Messages.Question(string.Format("{0}: {1}", vrcShipment.sh_fullnumber, "Czy przesyłka została wysłana?")) == true)

@@ -21,6 +21,7 @@ using ShippingCommon;
 using ShippingCommon.Utilities;
 namespace Shipping.Couriers
 {
+    using Resources = Shipping.Properties.Resources;
     internal class Cl_GLS : Cl_BaseCourier, I_Courier
     {
         private tb_cur_ShipmentGLS vrcShipment;
@@ -201,7 +202,7 @@ namespace Shipping.Couriers
 
             // The automatic dispatch confirmation is printed only after a successful order,
             // outside the API session block.
-            if (vrlCourierOrdered && ShippingCommon.Cl_Common.ShippingParameters.GetAutomaticPrintsParametersBooleanValue(vrcShipment.CourierType, E_AutomaticPrintsParameter.DispatchConfirmation))
+            if (vrlCourierOrdered && ShippingCommon.Cl_Common.ShippingParameters.GetAutomaticPrintsParametersBooleanValue(vrcShipment.CourierType, E_AutomaticPrintsParameter.AutomaticPrintDispatchConfirmation))
             {
                 PrintDispatchConfirmation();
             }

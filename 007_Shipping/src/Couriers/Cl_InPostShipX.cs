@@ -215,7 +215,7 @@ namespace Shipping.Couriers
             // The automatic print runs only after a successful order, and only if the
             // automatic-print parameter for InPost dispatch confirmation is on for this courier
             // type.
-            if(vrlResult && ShippingCommon.Cl_Common.ShippingParameters.GetAutomaticPrintsParametersBooleanValue(vrcShipment.CourierType, ShippingCommon.Utilities.E_AutomaticPrintsParameter.InPostDispatchConfirmation))
+            if(vrlResult && ShippingCommon.Cl_Common.ShippingParameters.GetAutomaticPrintsParametersBooleanValue(vrcShipment.CourierType, ShippingCommon.Utilities.E_AutomaticPrintsParameter.AutomaticPrintDispatchConfirmation))
             {
                 PrintDispatchConfirmation();
             }
@@ -564,14 +564,14 @@ namespace Shipping.Couriers
             // check, whatever local status was there before.
             if (vrlStatus == Shipping.Utilities.InPost.Enumeration.E_ShipmentStatusInPost.created || vrlStatus == Shipping.Utilities.InPost.Enumeration.E_ShipmentStatusInPost.offer_selected)
             {
-                vrcShipment.sh_status = (int)(Shipping.Utilities.E_ShipmentStatus.NotificationSuccessful);
+                vrcShipment.sh_status = (int)(Shipping.Utilities.E_ShipmentStatus.Notification);
             }
             else if(vrlStatus == Shipping.Utilities.InPost.Enumeration.E_ShipmentStatusInPost.confirmed && vrcShipment.sh_status != (int)Shipping.Utilities.E_ShipmentStatus.CourierOrdered)
             {
                 // Document information and tracking addresses are saved only on the first move
                 // from NotificationSuccessful to confirmed. A shipment already at 3 skips this
                 // step on later checks.
-                if(vrcShipment.sh_status == (int)Shipping.Utilities.E_ShipmentStatus.NotificationSuccessful)
+                if(vrcShipment.sh_status == (int)Shipping.Utilities.E_ShipmentStatus.Notification)
                 {
                     Shipping.Utilities.Cl_DocumentShipmentInformation vrlDocumentShipmentInformation = new Utilities.Cl_DocumentShipmentInformation(vrcShipment);
                     vrlDocumentShipmentInformation.SaveDocumentShipmentInformation();
@@ -593,7 +593,7 @@ namespace Shipping.Couriers
             }
             else if(vrlStatus >= Shipping.Utilities.InPost.Enumeration.E_ShipmentStatusInPost.executing && vrlStatus <= Shipping.Utilities.InPost.Enumeration.E_ShipmentStatusInPost.canceled)
             {
-                vrcShipment.sh_status = ((int)Shipping.Utilities.E_ShipmentStatus.InTransit);
+                vrcShipment.sh_status = ((int)Shipping.Utilities.E_ShipmentStatus.Sent);
             }
             else if(vrlStatus == Shipping.Utilities.InPost.Enumeration.E_ShipmentStatusInPost.delivered)
             {

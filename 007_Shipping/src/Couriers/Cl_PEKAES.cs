@@ -26,6 +26,7 @@ using Shipping.Properties;
 
 namespace Shipping.Couriers
 {
+    using Resources = Shipping.Properties.Resources;
     /// <summary>
     /// Klasa odpowiedzialna za obsługę kuriera PEK-AES
     /// </summary>
@@ -446,7 +447,7 @@ namespace Shipping.Couriers
         /// <param name="initializedByAPI">Czy wykonano przez API?</param>
         private void PrintLabels(List<string> vrlLabelsFiles, int vrpQuantity, string vrpPrinterName = "", bool initializedByAPI = false)
         {
-            if (ShippingCommon.Cl_Common.ShippingParameters.GetAutomaticPrintsParametersBooleanValue(this.vrcShipment.CourierType, ShippingCommon.Utilities.E_AutomaticPrintsParameter.PrintLabel) || initializedByAPI)
+            if (ShippingCommon.Cl_Common.ShippingParameters.GetAutomaticPrintsParametersBooleanValue(this.vrcShipment.CourierType, ShippingCommon.Utilities.E_AutomaticPrintsParameter.AutomaticPrintLabel) || initializedByAPI)
             {
                 foreach (string _label in vrlLabelsFiles)
                 {

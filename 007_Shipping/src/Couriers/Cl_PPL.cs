@@ -13,11 +13,10 @@ using Shipping.Print;
 using Shipping.Print.Cod;
 using Shipping.Utilities;
 using Shipping.Utilities.EventViewer;
-using Shipping.Utilities.Polly;
 using Shipping.Utilities.PPL;
+using Shipping.Utilities.PPL.Enumeration;
 using pack = Shipping.Cl_PPLWebService.packageType;
 using pcc = Shipping.Cl_PPLWebService.packageCollectionType;
-using Cl_CaseConverter = Shipping.Utilities.Cl_CaseConverter;
 
 namespace Shipping.Couriers
 {
@@ -69,8 +68,8 @@ namespace Shipping.Couriers
             bool vlpSucceded = false;
             try
             {
-                // Shipments with status IsSended are refused before any web service call.
-                if (vrcShipment.sh_status == (Int16)inShipment.E_ShipmentStatus.IsSended)
+                // Shipments with status Sent are refused before any web service call.
+                if (vrcShipment.sh_status == (Int16)E_ShipmentStatus.Sent)
                     SetEvent(E_EventType.Error, Properties.Resources.cnsActionNotAvaliable, Properties.Resources.cnsOperationCheckStatus);
                 else
                     vlpSucceded = vrcMethods.CheckPackageStatus(vrcShipment, vrcEventManager, null);
@@ -95,7 +94,7 @@ namespace Shipping.Couriers
 
             try
             {
-                if (vrcShipment.sh_status == (Int16)inShipment.E_ShipmentStatus.IsSended)
+                if (vrcShipment.sh_status == (Int16)E_ShipmentStatus.Sent)
                     SetEvent(E_EventType.Error, Properties.Resources.cnsActionNotAvaliable, Properties.Resources.cnsOperationDownloadLabel);
                 else if (ShippingCommon.Cl_Common.ShippingParameters.PPLAddressLabelDirectory == String.Empty)
                     SetEvent(E_EventType.Error, Properties.Resources.cnsNoImportPath, Properties.Resources.cnsOperationDownloadLabel);
@@ -188,7 +187,7 @@ namespace Shipping.Couriers
 
                 // Prints when automatic label printing is on for this courier, or when the API
                 // started the call and something was downloaded.
-                if (ShippingCommon.Cl_Common.ShippingParameters.GetAutomaticPrintsParametersBooleanValue(vrcShipment.CourierType, ShippingCommon.Utilities.E_AutomaticPrintsParameter.Label) || (initializedByAPI && labelPaths.Count > 0))
+                if (ShippingCommon.Cl_Common.ShippingParameters.GetAutomaticPrintsParametersBooleanValue(vrcShipment.CourierType, ShippingCommon.Utilities.E_AutomaticPrintsParameter.AutomaticPrintLabel) || (initializedByAPI && labelPaths.Count > 0))
                 {
                     foreach (string path in labelPaths)
                     {
@@ -226,12 +225,12 @@ namespace Shipping.Couriers
                                  SetEvent(E_EventType.Message, Properties.Resources.cnsActionNotAvaliable, Properties.Resources.cnsOperationPrintCod);
                             else
                             {
-                                if(vrcShipment.sh_couriertype != (int)E_CourierType.PPL)
+                                if(vrcShipment.sh_couriertype != (int)ECourierType.PPL)
                                     SetEvent(E_EventType.Message, Properties.Resources.cnsOperationNotAvaliable, Properties.Resources.cnsOperationPrintCod);
                                 else
                                 {
-                                    if (vrcShipment.sh_par_type != (Int16)E_PackageType.Package &&
-                                        vrcShipment.sh_par_type != (Int16)E_PackageType.Envelope)
+                                    if (vrcShipment.sh_par_type != (Int16)E_PPLPackageType.Package &&
+                                        vrcShipment.sh_par_type != (Int16)E_PPLPackageType.Envelope)
                                     {
                                         SetEvent(E_EventType.Message, Properties.Resources.cnsNotAvibleForParcelType, Properties.Resources.cnsOperationPrintCod);
                                         // Parcel types other than package and envelope end here
@@ -241,9 +240,9 @@ namespace Shipping.Couriers
 
                                     // Package COD needs cash as the COD method; envelope COD needs
                                     // only a COD value.
-                                    if (((vrcShipment.sh_par_type == (Int16) E_PackageType.Package)
-                                        && (vrcShipment.po_codmethod == (byte) E_CodMethod.Cash))
-                                            || ((vrcShipment.sh_par_type == (Int16) E_PackageType.Envelope) &&
+                                    if (((vrcShipment.sh_par_type == (Int16) E_PPLPackageType.Package)
+                                        && (vrcShipment.po_codmethod == (byte) E_PPLCoD.Transfer))
+                                            || ((vrcShipment.sh_par_type == (Int16) E_PPLPackageType.Envelope) &&
                                                 vrcShipment.po_codvalue.HasValue))
                                     {
                                         string lclWaybill = Cl_Utilities.GetPPLWaybillNr(vrcShipment);

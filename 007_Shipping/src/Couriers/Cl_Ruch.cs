@@ -15,13 +15,14 @@ using elmeTia.Utilities;
 using ShippingCommon;
 using Shipping.Print;
 using Shipping.Print.DispatchConfirmation;
-using ShippingCommon.Cl_Common;
+using static ShippingCommon.Cl_Common;
 using Shipping.Utilities.Ruch.Enum;
 using ShippingCommon.Utilities;
 using Shipping.Application.Shared.Courier.Enumeration;
 
 namespace Shipping.Couriers
 {
+    using Resources = Shipping.Properties.Resources;
     /// <summary>
     /// Courier adapter for Ruch: every operation talks to WebServicePwR with the account login and
     /// password held here, and reports its outcome through AddEvent rather than by throwing.
@@ -41,7 +42,7 @@ namespace Shipping.Couriers
             // before this class is built.
             I_ShippingDAO shippingDAO = new Cl_ShippingDAO(elmeTia.Utilities.Cl_Connection.ConnectionString);
 
-            var courierBase = shippingDAO.Query.CourierAccountQueryService.CourierAccountListLoad((int)ECourierType.CourierCompanyRuch)
+            var courierBase = shippingDAO.Query.CourierAccountQueryService.CourierAccountListLoad((int)ECourierType.Ruch)
                 .First(x => x.IsDefault);
 
             var account = shippingDAO.Query.CourierAccountQueryService.CourierAccountGet(courierBase.Id);
@@ -105,9 +106,9 @@ namespace Shipping.Couriers
 
                     // Printing happens only when automatic label printing is enabled for this
                     // courier type or the call came through the API.
-                    if (Cl_Common.ShippingParameters.GetAutomaticPrintsParametersBooleanValue(vrcShipment.CourierType, E_AutomaticPrintsParameter.Label) || initializedByAPI)
+                    if (Cl_Common.ShippingParameters.GetAutomaticPrintsParametersBooleanValue(vrcShipment.CourierType, E_AutomaticPrintsParameter.AutomaticPrintLabel) || initializedByAPI)
                     {
-                        vrcPrintManager.PrintLabel(path, vrpQuantity, ECourierType.CourierCompanyRuch, vrpPrinterName);
+                        vrcPrintManager.PrintLabel(path, vrpQuantity, ECourierType.Ruch, vrpPrinterName);
                     }
                 }
                 else

@@ -1,9 +1,10 @@
-using elmeTia.Dictionary;
 using Shipping.Context;
 using Shipping.Properties;
 using Shipping.Utilities;
 using Shipping.Utilities.EventViewer;
 using Shipping.Utilities.UPS;
+using ShippingCommon.Utilities;
+using elmeTia.Utilities;
 using System;
 using System.Data.Entity.Core.Objects;
 using System.IO;
@@ -11,7 +12,8 @@ using Shipping.Cl_UPSWebService_Void;
 using Shipping.Cl_UPSWebReference_LBR;
 using System.Web.Services.Protocols;
 using System.Linq;
-using ShippingCommon.Cl_Common;
+using ShippingCommon;
+using static ShippingCommon.Cl_Common;
 using Shipping.Print.PrinterOperation;
 using Shipping.Print;
 using System.Windows.Forms;
@@ -19,6 +21,7 @@ using Shipping.Application.Shared.Courier.Enumeration;
 
 namespace Shipping.Couriers
 {
+    using Resources = Shipping.Properties.Resources;
     /// <summary>
     /// Courier adapter for UPS: labels come from the label recovery service and cancellation from
     /// the void service, using the shipment's account credentials.
@@ -70,7 +73,7 @@ namespace Shipping.Couriers
                 Boolean isPrintingLabelAllowed = false;
                 Cl_PrinterOperations vrlPrinterOperarions = new Cl_PrinterOperations();
 
-                if (Cl_Common.ShippingParameters.GetAutomaticPrintsParametersBooleanValue(vrcShipment.CourierType, E_AutomaticPrintsParameter.Label) || initializedByAPI)
+                if (Cl_Common.ShippingParameters.GetAutomaticPrintsParametersBooleanValue(vrcShipment.CourierType, E_AutomaticPrintsParameter.AutomaticPrintLabel) || initializedByAPI)
                 {
                     isPrintingLabelAllowed = true;
                 }
@@ -93,7 +96,7 @@ namespace Shipping.Couriers
                         if (isPrintingLabelAllowed)
                         {
                             Cl_PrintManager printManager = new Cl_PrintManager();
-                            printManager.PrintLabel(labelFilePath, vrpQuantity, ECourierType.CourierCompanyUPS, vrpPrinterName);
+                            printManager.PrintLabel(labelFilePath, vrpQuantity, ECourierType.UPS, vrpPrinterName);
                         }
                     }
                     else

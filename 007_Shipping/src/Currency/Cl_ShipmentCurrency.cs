@@ -31,7 +31,7 @@ namespace Shipping.Currency
             {
                 switch (vrpShipment.CourierType)
                 {
-                    case ECourierType.NOTSET:
+                    case ECourierType.None:
                         throw new InvalidOperationException("Brak wybranego kuriera.");
                     case ECourierType.DPD:
                         // Each courier case casts the shipment to its own subclass; a shipment
@@ -52,16 +52,16 @@ namespace Shipping.Currency
                             return CheckIfCourierAcceptChoosedCurrency(vrpShipment.sh_currency, ECourierType.FedEx);
                         }
                         return true;
-                    case ECourierType.geoPost:
+                    case ECourierType.PPL:
                         // For this courier the COD amount counts only when po_cod is also set;
                         // insurance alone with a positive value is enough on its own.
                         if ((((tb_cur_ShipmentPPL)vrpShipment).po_cod != null && (((tb_cur_ShipmentPPL)vrpShipment).po_codvalue != null && ((tb_cur_ShipmentPPL)vrpShipment).po_codvalue.Value > 0))
                         || ((tb_cur_ShipmentPPL)vrpShipment).po_InsuranceValue != null && ((tb_cur_ShipmentPPL)vrpShipment).po_InsuranceValue.Value > 0)
                         {
-                            return CheckIfCourierAcceptChoosedCurrency(vrpShipment.sh_currency, ECourierType.geoPost);
+                            return CheckIfCourierAcceptChoosedCurrency(vrpShipment.sh_currency, ECourierType.PPL);
                         }
                         return true;
-                    case ECourierType.inPost:
+                    case ECourierType.InPost:
                         if (((tb_cur_ShipmentInPost)vrpShipment).inp_Cod != null)
                         {
                             if (((tb_cur_ShipmentInPost)vrpShipment).inp_Cod.Value > 0)
@@ -102,16 +102,16 @@ namespace Shipping.Currency
                             return CheckIfCourierAcceptChoosedCurrency(vrpShipment.sh_currency, ECourierType.UPS);
                         }
                         return true;
-                    case ECourierType.gls:
+                    case ECourierType.GLS:
                         if (((tb_cur_ShipmentGLS)vrpShipment).gls_Cod != null)
                         {
                             if (((tb_cur_ShipmentGLS)vrpShipment).gls_Cod.Value > 0)
                             {
-                                return CheckIfCourierAcceptChoosedCurrency(vrpShipment.sh_currency, ECourierType.gls);
+                                return CheckIfCourierAcceptChoosedCurrency(vrpShipment.sh_currency, ECourierType.GLS);
                             }
                         }
                         return true;
-                    case ECourierType.Pekaes:
+                    case ECourierType.PEKAES:
                         // Pekaes amounts count only when the matching service flag is non-null and
                         // true and its value is positive; a value without its flag enabled is
                         // ignored.
@@ -124,14 +124,14 @@ namespace Shipping.Currency
                         && ((tb_cur_ShipmentPekaes)vrpShipment).pks_DeclaredValueServiceValue != null 
                         && ((tb_cur_ShipmentPekaes)vrpShipment).pks_DeclaredValueServiceValue.Value > 0)
                         {
-                            return CheckIfCourierAcceptChoosedCurrency(vrpShipment.sh_currency, ECourierType.Pekaes);
+                            return CheckIfCourierAcceptChoosedCurrency(vrpShipment.sh_currency, ECourierType.PEKAES);
                         }
                         return true;
-                    case ECourierType.Czelnik:
+                    case ECourierType.CZL:
                         if ((((tb_cur_ShipmentCZL)vrpShipment).czl_CodValue != null && ((tb_cur_ShipmentCZL)vrpShipment).czl_CodValue.Value > 0)
                         || ((tb_cur_ShipmentCZL)vrpShipment).czl_Insurance != null && ((tb_cur_ShipmentCZL)vrpShipment).czl_Insurance.Value > 0)
                         {
-                            return CheckIfCourierAcceptChoosedCurrency(vrpShipment.sh_currency, ECourierType.Czelnik, vrpShipment.CountryIsoCode);
+                            return CheckIfCourierAcceptChoosedCurrency(vrpShipment.sh_currency, ECourierType.CZL, vrpShipment.CountryIsoCode);
                         }
                         return true;
                     case ECourierType.DPDAllegro:
@@ -170,7 +170,7 @@ namespace Shipping.Currency
         { 
             switch (vrpCourierType)
             {
-                case ECourierType.NOTSET:
+                case ECourierType.None:
                     throw new InvalidOperationException("Brak wybranego kuriera.");
                 case ECourierType.DPD:
                     // DPD accepts any currency whose name appears in the web service's currency
@@ -186,7 +186,7 @@ namespace Shipping.Currency
                         return true;
                     }
                     return false;
-                case ECourierType.geoPost:
+                case ECourierType.PPL:
                     if (vrpCurrency == E_CurrencyCode.PLN.ToString())
                     {
                         return true;
@@ -194,7 +194,7 @@ namespace Shipping.Currency
                     return false;
                 // InPost and UPS accept any currency here; InPost's PLN rule is enforced in
                 // CheckIfShipmentCanBeCreatedWithChoosenCurrency.
-                case ECourierType.inPost:
+                case ECourierType.InPost:
                     return true;
                 case ECourierType.DHL:
                     // PLN is accepted without a lookup only for a domestic (PL) DHL shipment. Any
@@ -221,19 +221,19 @@ namespace Shipping.Currency
                     return false;
                 case ECourierType.UPS:
                     return true;
-                case ECourierType.gls:
+                case ECourierType.GLS:
                     if (vrpCurrency == E_CurrencyCode.PLN.ToString())
                     {
                         return true;
                     }
                     return false;
-                case ECourierType.Pekaes:
+                case ECourierType.PEKAES:
                     if (vrpCurrency == E_CurrencyCode.PLN.ToString())
                     {
                         return true;
                     }
                     return false;
-                case ECourierType.Czelnik:
+                case ECourierType.CZL:
                     // Czelnik accepts only the local currency of each listed destination, for
                     // example EUR to SK, SI or HR but not EUR to CZ; the default "PL" destination
                     // never matches.

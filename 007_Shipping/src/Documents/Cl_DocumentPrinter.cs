@@ -128,13 +128,13 @@ namespace Shipping.Documents
 			try
 			{
 				E_InsertSystem vrslSystemInsERT;
-				if (Cl_Common.Common.CurrentLicense.System == E_SystemType.InsertInspekt)
+				if (Cl_Common.Common.CurrentLicense.System == E_SystemType.Navireo)
 				{
-					vrslSystemInsERT = E_InsertSystem.InsertInspekt;
+					vrslSystemInsERT = E_InsertSystem.Navireo;
 				}
 				else
 				{
-					vrslSystemInsERT = E_InsertSystem.InsertGT;
+					vrslSystemInsERT = E_InsertSystem.Subiekt;
 				}
 
 				// Inspekt licences open Sphere as Inspekt; every other licence is treated as GT.

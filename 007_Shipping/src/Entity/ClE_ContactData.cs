@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 using elmeTia;
-using elmeTia.Dictionary;
 using elmeTia.Utilities;
 using Shipping.Utilities;
 namespace Shipping.Entity

@@ -4,7 +4,7 @@ namespace Shipping.Interface
     using System.Collections.Generic;
     using Context;
     using Application.Shared.Courier.Enumeration;
-    using View.UC_Parcels;
+    using static View.UC_Parcels;
 
     internal interface I_Parcels : I_Content {
         /// <summary>

@@ -2,7 +2,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using elmeTia.Controls.BaseForms.Interface;
-using elmeTia.Controls.BaseLookUp.Interface;
 using elmeTia.Controls.BaseLookUp.Presenter;
 using Shipping.Application.Shared.Courier.Enumeration;
 using Shipping.Entity;
@@ -18,6 +17,7 @@ using System.Reflection;
 
 namespace Shipping.Presenter
 {
+    using Resources = Shipping.Properties.Resources;
     /// <summary>
     /// Lookup of dispatch offices; the list stays empty until LoadOfficesOfOrigin has fetched it
     /// from the courier service.

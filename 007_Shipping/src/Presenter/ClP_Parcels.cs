@@ -6,6 +6,7 @@ using Shipping.Business;
 using Shipping.Context;
 using Shipping.Interface;
 using Shipping.Model;
+using Shipping.Utilities;
 
 namespace Shipping.Presenter
 {
@@ -124,7 +125,7 @@ namespace Shipping.Presenter
                     // the line are subtracted. Quantities are summed in memory after ToList, which
                     // runs one query per line.
                     Shipping.Model.Cl_Model.Instance.tb_cur_ParcelContent
-                                    .Where(vrlShCont => vrlShCont.pc_ob_id == vrlPos.ob_Id && vrlShCont.tb_cur_Parcel.tb_cur_Shipment.sh_status != (int)E_ShipmentStatus.Canceled &&
+                                    .Where(vrlShCont => vrlShCont.pc_ob_id == vrlPos.ob_Id && vrlShCont.tb_cur_Parcel.tb_cur_Shipment.sh_status != (int)E_ShipmentStatus.Deleted &&
                                                         vrlShCont.tb_cur_Parcel.tb_cur_Shipment.tb_cur_ShipmentDocument.Any(d => d.shd_doc_id == vrlPos.ob_DokHanId || d.shd_doc_id == vrlPos.ob_DokMagId))
                                     .Select(vrlShCont => vrlShCont.pc_quantity)
                                     .ToList()

@@ -3,7 +3,6 @@ using Shipping.Couriers;
 using Shipping.Couriers.DTO.Czechlogistik;
 using Shipping.Interface;
 using Shipping.Utilities;
-using Shipping.Utilities.InPost.View;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -2,7 +2,6 @@ using elmeTia.Controls.BaseForms.Presenter;
 using Shipping.Couriers;
 using Shipping.Interface;
 using Shipping.Utilities;
-using Shipping.Utilities.InPost.View;
 using System;
 using System.Collections.Generic;
 

@@ -1,5 +1,6 @@
 namespace Shipping.Presenter
 {
+    using Resources = Shipping.Properties.Resources;
     using System;
     using System.Collections.Generic;
     using System.Data.Entity;
@@ -12,7 +13,6 @@ namespace Shipping.Presenter
     using Shipping.API;
     using Shipping.API.Documents;
     using Shipping.API.Exception;
-    using Shipping.API.NotificationInvoice;
     using Shipping.API.Parcel.Value.COD.Title;
     using Shipping.Application.Shared.Courier.Enumeration;
     using Shipping.Business;
@@ -34,7 +34,7 @@ namespace Shipping.Presenter
     using elmeTia.Customer.Utilities;
     using elmeTia.Utilities;
     using ShippingCommon;
-    using ShippingCommon.Cl_Common;
+    using static ShippingCommon.Cl_Common;
     using ShippingCommon.Utilities;
 
     /// <summary>
@@ -176,8 +176,7 @@ namespace Shipping.Presenter
                 this.vrcView.ParcelTypeDataSource = vrlParcelType.GetInPostParcelTypes(
                     vrlParcelTypeList,
                     this.vrcView.Shipment.Account.DecryptedAdditionalParam1,
-                    this.vrcView.Shipment.Account.Login,
-                    allowToPostErnie: true);
+                    this.vrcView.Shipment.Account.Login);
             }
             else if (vrpCourierType == ECourierType.AllegroOne)
             {
@@ -614,7 +613,7 @@ namespace Shipping.Presenter
                     // parameter is on.
                     if (vrcView.Shipment.StatusEnum == E_ShipmentStatus.NotificationError || vrcView.Shipment.StatusEnum == E_ShipmentStatus.InPreparation)
                     {
-                        if (ShippingParameters.GetAutoParametersValue(vrcView.Shipment.CourierType, E_AutomaticOperation.Nofification))
+                        if (ShippingParameters.GetAutoParametersValue(vrcView.Shipment.CourierType, E_AutomaticOperation.AutoNotification))
                         {
                             var bulkOperationsManager = new Cl_CourierBulkOperationsManager(new Cl_GroupedShipmentCreator());
                             bulkOperationsManager.Notification(new List<tb_cur_Shipment> { this.vrcView.Shipment }, vrpReferenceNumber, false);
@@ -937,7 +936,7 @@ namespace Shipping.Presenter
             {
                 // Templates of all couriers are searched by id. A missing id leaves vrlTemplate
                 // null, the dereference below throws, and the catch returns false.
-                var vrlTemplate = this.vrcShipments.GetShipmentTemplates(ECourierType.All, false).SingleOrDefault(x => x.sh_id == vrpTemplateId);
+                var vrlTemplate = this.vrcShipments.GetShipmentTemplates(ECourierType.Any, false).SingleOrDefault(x => x.sh_id == vrpTemplateId);
 
                 var vrlObjectContext = ((IObjectContextAdapter)Cl_Model.Instance).ObjectContext;
 

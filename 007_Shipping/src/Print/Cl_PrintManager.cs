@@ -46,7 +46,7 @@ namespace Shipping.Print
                 case ECourierType.GLS:
                     GLSLabel(vrpLabelFilePath, vrpQuantity, vrpCourier, printerName);
                     break;
-                case ECourierType.INPOST:
+                case ECourierType.InPost:
                     InPostLabel(vrpLabelFilePath, vrpQuantity, vrpCourier, printerName);
                     break;
                 case ECourierType.DHL:
@@ -58,16 +58,16 @@ namespace Shipping.Print
                 case ECourierType.PEKAES:
                     PEKAESLabel(vrpLabelFilePath, vrpQuantity, vrpCourier, printerName);
                     break;
-                case ECourierType.RUCH:
+                case ECourierType.Ruch:
                     RuchLabel(vrpLabelFilePath, vrpQuantity, vrpCourier, printerName);
                     break;
                 case ECourierType.PPL:
                     PPLLabel(vrpLabelFilePath, vrpQuantity, vrpCourier, printerName);
                     break;
-                case ECourierType.Czelnica:
+                case ECourierType.CZL:
                     CZLLabel(vrpLabelFilePath, vrpQuantity, vrpCourier, printerName);
                     break;
-                case ECourierType.Allegro:
+                case ECourierType.AllegroOne:
                     AllegroLabel(vrpLabelFilePath, vrpQuantity, vrpCourier, printerName);
                     break;
                 default:
@@ -98,7 +98,7 @@ namespace Shipping.Print
         {
             E_UPSLabelType typ = (E_UPSLabelType)Cl_Common.ShippingParameters.UPS_LabelType;
 
-            if (typ == E_UPSLabelType.ZPLII)
+            if (typ == E_UPSLabelType.ZPL)
             {
                 PrintZpl(vrpLabelFilePath, vrpPrinterName, vrpQuantity);
             }
@@ -126,7 +126,7 @@ namespace Shipping.Print
             {
                 PrintPdfLabel(vrpLabelFilePath, vrpPrinterName, vrpCourier, vrpQuantity);
             }
-            else if (Cl_Common.ShippingParameters.FedExLabelType == E_FedExLabelType.EPLII)
+            else if (Cl_Common.ShippingParameters.FedExLabelType == E_FedExLabelType.EPL)
             {
                 throw new ArgumentException(Properties.Resources.NoSupportedLabelType);
             }
@@ -301,11 +301,11 @@ namespace Shipping.Print
 
             // When automatic label printing is on, only an exact name match against the installed
             // printers is accepted. The PrinterType setting is not checked on this path.
-            if (Cl_Common.ShippingParameters.GetAutomaticPrintsParametersBooleanValue(vrpCourier, E_AutomaticPrintsParameter.PrintLabel))
+            if (Cl_Common.ShippingParameters.GetAutomaticPrintsParametersBooleanValue(vrpCourier, E_AutomaticPrintsParameter.AutomaticPrintLabel))
             {
                 foreach (string printer in PrinterSettings.InstalledPrinters)
                 {
-                    if (printer == Cl_Common.ShippingParameters.GetAutomaticPrintsName(vrpCourier, E_AutomaticPrintsParameter.PrinterLabelName))
+                    if (printer == Cl_Common.ShippingParameters.GetAutomaticPrintsName(vrpCourier, E_AutomaticPrintsParameter.LabelPrinter))
                     {
                         printerName = printer;
                     }
@@ -319,7 +319,7 @@ namespace Shipping.Print
             }
             else if (Cl_Common.ShippingParameters.GetAutomaticPrintsParametersIntValue(vrpCourier, E_AutomaticPrintsParameter.PrinterType) == 1)
             {
-                if (Cl_Common.ShippingParameters.GetAutomaticPrintsName(vrpCourier, E_AutomaticPrintsParameter.Printer)
+                if (Cl_Common.ShippingParameters.GetAutomaticPrintsName(vrpCourier, E_AutomaticPrintsParameter.LabelPrinter)
                     == Shipping.Utilities.E_Printer.DefaultPrinter.GetAttributeValue<string, Cl_EnumDesc>(x => x.Desc))
                 {
                     Cl_PrinterLoader loader = new Cl_PrinterLoader();
@@ -330,7 +330,7 @@ namespace Shipping.Print
                 {
                     foreach (string printer in PrinterSettings.InstalledPrinters)
                     {
-                        if (printer == Cl_Common.ShippingParameters.GetAutomaticPrintsName(vrpCourier, E_AutomaticPrintsParameter.Printer))
+                        if (printer == Cl_Common.ShippingParameters.GetAutomaticPrintsName(vrpCourier, E_AutomaticPrintsParameter.LabelPrinter))
                         {
                             printerName = printer;
                         }
@@ -459,7 +459,7 @@ namespace Shipping.Print
 
         private void UPSGifLabelPrint(string vrpLabelFilePath, string vrpPrinterName)
         {
-            using (Frm_Label label = new Frm_Label())
+            using (fenviZa.Hardware.PrintDev.Rpt_LabelForm label = new fenviZa.Hardware.PrintDev.Rpt_LabelForm())
             {
                 // The GIF is rotated 90 degrees and then copied into a fixed 800x1200 pixel
                 // canvas. Any part of the rotated image beyond that size is cropped. The quantity
@@ -470,9 +470,9 @@ namespace Shipping.Print
                 Graphics g = Graphics.FromImage(outImage);
                 g.DrawImage(img, 0, 0, new Rectangle(0, 0, 800, 1200), GraphicsUnit.Pixel);
 
-                label.Picture = outImage;
-                label.SetDefaultPrinterMargins(vrpPrinterName);
-                label.Print(vrpPrinterName);
+                label.SetDefaultPrinterPageSettings(vrpPrinterName);
+                label.SetImage(outImage);
+                label.PrintReport(vrpPrinterName);
                 img.Dispose();
             }
         }

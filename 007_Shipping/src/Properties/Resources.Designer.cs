@@ -77,6 +77,12 @@ namespace Shipping.Properties {
             }
         }
         
+        internal static string OfficesOfOrigin {
+            get {
+                return ResourceManager.GetString("OfficesOfOrigin", resourceCulture);
+            }
+        }
+        
         /// <summary>
         ///   Looks up a localized string.
         /// </summary>

@@ -19,6 +19,7 @@ using ShippingCommon;
 
 namespace Shipping.Tracking
 {
+    using Resources = Shipping.Business.inKontrahent.Resources;
     /// <summary>
     /// Class for manipulating with track web address (save it to ownfield), get
     /// track web address depends on courier type or waybill number
@@ -255,7 +256,7 @@ namespace Shipping.Tracking
                 // The as-cast gives null if the shipment is not an AllegroOne shipment, and the
                 // lookup below then throws on the null.
                 var shipment = Cl_Model.Instance.Shipments.FirstOrDefault(x => x.sh_id == vrpShipmentBasicData.Id) as tb_cur_ShipmentAllegroOne;
-                var courierTypes = dictionaryManager.GetDictionaryList(false).Where(x => x.xd_type == (int)E_DictionaryType.CourierType).SelectMany(x => x.tb_dic_Value.Where(y => y.xv_int1 != 0 && y.xv_obid == (int)ECourierType.AllegroOne));
+                var courierTypes = dictionaryManager.GetDictionaryList(false).Where(x => x.xd_type == (int)E_DictionaryType.Couriers).SelectMany(x => x.tb_dic_Value.Where(y => y.xv_int1 != 0 && y.xv_obid == (int)ECourierType.AllegroOne));
                 // The courier comes from the carrier of the delivery method chosen on the account.
                 // If no delivery method matches, FirstOrDefault gives null and the property read
                 // throws.
@@ -374,13 +375,13 @@ namespace Shipping.Tracking
 
             tb_dic_Value courierType = null;
                  
-            if (vrpShipmentBasicData.CourierType == (int)ECourierType.Czechlogistic)
+            if (vrpShipmentBasicData.CourierType == (int)ECourierType.CZL)
             {
                 // For Czechlogistic the URL template depends on the parcel type: its enum name
                 // must match the text of a dictionary entry, otherwise First throws.
                 var parcelType = Cl_Model.Instance.Shipments.FirstOrDefault(x => x.sh_id == vrpShipmentBasicData.Id).sh_par_type;
-                courierType = dictionaryManager.GetDictionaryList(false).Where(x => x.xd_type == (int)E_DictionaryType.CourierType)
-                    .SelectMany(x => x.tb_dic_Value.Where(y => y.xv_int1 != 0 && y.xv_obid == (int)ECourierType.Czechlogistic)).First(x => x.xv_txt2 == ((E_CZLParcelType)parcelType.Value).ToString());
+                courierType = dictionaryManager.GetDictionaryList(false).Where(x => x.xd_type == (int)E_DictionaryType.Couriers)
+                    .SelectMany(x => x.tb_dic_Value.Where(y => y.xv_int1 != 0 && y.xv_obid == (int)ECourierType.CZL)).First(x => x.xv_txt2 == ((E_CZLParcelType)parcelType.Value).ToString());
             }
             else
             {

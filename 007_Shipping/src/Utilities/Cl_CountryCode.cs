@@ -22,7 +22,7 @@ namespace Shipping.Utilities
             {
                 case ECourierType.DHL: return DHLCountryCode(vrpCountryId);
                 case ECourierType.GLS: return GLSCountryCode(vrpCountryId);
-                case ECourierType.FEDEX: return FedExCountryCode(vrpCountryId);
+                case ECourierType.FedEx: return FedExCountryCode(vrpCountryId);
                 case ECourierType.DPD: return DPDCountryCode(vrpCountryId);
                 case ECourierType.PEKAES: return PEKAESCountryCode(vrpCountryId);
                 default : return string.Empty;

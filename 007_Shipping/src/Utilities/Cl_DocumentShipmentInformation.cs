@@ -1,6 +1,5 @@
 using elmeTia.Dictionary.ExtendedOwnField.Entity;
 using elmeTia.Dictionary.ExtendedOwnField.Manager;
-using elmeTia.Product.Utilities;
 using ShippingCommon;
 using Shipping.Application.Shared.Courier.Enumeration;
 using Shipping.Business;
@@ -176,13 +175,13 @@ namespace Shipping.Utilities
                             // Overwrite mode ignores the old value entirely, even if the new info
                             // is empty, which blanks the field.
                             vrlUpdateValue = TrimString(this.GetShippingInfoDelegate(), E_FieldLength.OwnField);
-                            Cl_Model.Instance.ShipmentInformationOnDocumentSet(vrlUpdateValue, vrpDocumentData.Id, (int)Cl_Common.E_DocumentShippingInformationOn.OwnField, vrlOwnFieldName, vrlObjectId);
+                            Cl_Model.Instance.ShipmentInformationOnDocumentSet(vrlUpdateValue, vrpDocumentData.Id, (int)E_DocumentShipmentInformation.OwnField, vrlOwnFieldName, vrlObjectId);
                         }
                         else
                         {
                             string vrlNewValue = vrlOldValue.ToString();
                             vrlUpdateValue = TrimString(this.GetUpdatedFieldValue(vrlNewValue), E_FieldLength.OwnField);
-                            Cl_Model.Instance.ShipmentInformationOnDocumentSet(vrlUpdateValue, Convert.ToInt32(vrpDocumentData.Id), (int)Cl_Common.E_DocumentShippingInformationOn.OwnField, vrlOwnFieldName, vrlObjectId);
+                            Cl_Model.Instance.ShipmentInformationOnDocumentSet(vrlUpdateValue, Convert.ToInt32(vrpDocumentData.Id), (int)E_DocumentShipmentInformation.OwnField, vrlOwnFieldName, vrlObjectId);
                         }
                     }
                     else
@@ -204,14 +203,14 @@ namespace Shipping.Utilities
             {
                 vrlUpdateValue = TrimString(this.GetShippingInfoDelegate(), E_FieldLength.Notes);
 
-                Cl_Model.Instance.ShipmentInformationOnDocumentSet(vrlUpdateValue, vrpDocumentData.Id, (int)Cl_Common.E_DocumentShippingInformationOn.Note, String.Empty, 0);
+                Cl_Model.Instance.ShipmentInformationOnDocumentSet(vrlUpdateValue, vrpDocumentData.Id, (int)E_DocumentShipmentInformation.Notes, String.Empty, 0);
             }
             else
             {
                 string vrlNewValue = vrpDocumentData.Note;
                 vrlUpdateValue = TrimString(this.GetUpdatedFieldValue(vrlNewValue), E_FieldLength.Notes);
 
-                Cl_Model.Instance.ShipmentInformationOnDocumentSet(vrlUpdateValue, vrpDocumentData.Id, (int)Cl_Common.E_DocumentShippingInformationOn.Note, String.Empty, 0);
+                Cl_Model.Instance.ShipmentInformationOnDocumentSet(vrlUpdateValue, vrpDocumentData.Id, (int)E_DocumentShipmentInformation.Notes, String.Empty, 0);
             }
         }
 
@@ -222,14 +221,14 @@ namespace Shipping.Utilities
             {
                 vrlUpdateValue = TrimString(this.GetShippingInfoDelegate(), E_FieldLength.Subtitle);
 
-                Cl_Model.Instance.ShipmentInformationOnDocumentSet(vrlUpdateValue, vrpDocumentData.Id, (int)Cl_Common.E_DocumentShippingInformationOn.Subtitle, String.Empty, 0);
+                Cl_Model.Instance.ShipmentInformationOnDocumentSet(vrlUpdateValue, vrpDocumentData.Id, (int)E_DocumentShipmentInformation.Subtitle, String.Empty, 0);
             }
             else
             {
                 string vrlNewValue = vrpDocumentData.Subtitle;
                 vrlUpdateValue = TrimString(this.GetUpdatedFieldValue(vrlNewValue), E_FieldLength.Subtitle);
 
-                Cl_Model.Instance.ShipmentInformationOnDocumentSet(vrlUpdateValue, vrpDocumentData.Id, (int)Cl_Common.E_DocumentShippingInformationOn.Subtitle, String.Empty, 0);
+                Cl_Model.Instance.ShipmentInformationOnDocumentSet(vrlUpdateValue, vrpDocumentData.Id, (int)E_DocumentShipmentInformation.Subtitle, String.Empty, 0);
             }
         }
 
@@ -316,7 +315,7 @@ namespace Shipping.Utilities
             string vrlWaybillNumbers = String.Empty;
             ECourierType vrlCurrierType = (ECourierType)vrcShipment.sh_couriertype;
 
-            if ((vrlCurrierType != ECourierType.cnsNone) && (vrlCurrierType != ECourierType.cnsLK))
+            if ((vrlCurrierType != ECourierType.None) && (vrlCurrierType != ECourierType.cnsLK))
             {
                 if (Cl_Common.ShippingParameters.SaveOnlyShipmentWaybillNumber)
                 {
@@ -339,15 +338,15 @@ namespace Shipping.Utilities
             string vrlWaybillNumbers = String.Empty;
             ECourierType vrlCurrierType = (ECourierType)vrcShipment.sh_couriertype;
 
-            if ((vrlCurrierType != ECourierType.cnsNone) && (vrlCurrierType != ECourierType.cnsLK))
+            if ((vrlCurrierType != ECourierType.None) && (vrlCurrierType != ECourierType.cnsLK))
             {
                 vrlWaybillNumbers = this.GetParcelWaybillNumbers();
             }
             else
             {
-                if ((vrlCurrierType == ECourierType.cnsNone) || (vrlCurrierType == ECourierType.cnsLK))
+                if ((vrlCurrierType == ECourierType.None) || (vrlCurrierType == ECourierType.cnsLK))
                 {
-                    throw new Exception(Resources.cnsNoCourierSelected);
+                    throw new Exception(Properties.Resources.cnsNoCourierSelected);
                 }
             }
 

@@ -50,7 +50,7 @@ namespace Shipping.Utilities
                         var vrlShipmentParcelsAfterDelete = Cl_Model.Instance.tb_cur_Parcel
                                                                          .Where(x => x.tb_cur_Shipment.tb_cur_ShipmentDocument.Any(y => y.shd_doc_id == vrlDocument.Document.dok_Id))
                                                                          .ToList()
-                                                                         .Where(x => x.tb_cur_Shipment.sh_status != (int)Cl_Common.E_ShipmentStatus.Canceled);
+                                                                         .Where(x => x.tb_cur_Shipment.sh_status != (int)E_ShipmentStatus.Deleted);
 
                         vrlDeleteEmptyParcels = Cl_Common.ShippingParameters.AllowToEmptyParcels && vrlShipmentParcelsAfterDelete.Any();
                     }
@@ -146,7 +146,7 @@ namespace Shipping.Utilities
                                     .tb_cur_ParcelContent
                                     .Where(vrlShCont => vrlShCont.pc_ob_id == vrlPos.ob_Id
                                                         &&
-                                                        vrlShCont.tb_cur_Parcel.tb_cur_Shipment.sh_status != (int)Cl_Common.E_ShipmentStatus.Canceled
+                                                        vrlShCont.tb_cur_Parcel.tb_cur_Shipment.sh_status != (int)E_ShipmentStatus.Deleted
                                                         &&
                                                         vrlShCont.tb_cur_Parcel.tb_cur_Shipment.sh_id != vrpId)
                                     .Select(vrlShCont => vrlShCont.pc_quantity)

@@ -1,11 +1,11 @@
+using elmeTia.Dictionary.ExtendedOwnField.Manager;
+using elmeTia.Dictionary.ExtendedOwnField.Utilities;
 using Shipping.Administration.AddressSettings;
 using Shipping.Administration.AddressSettings.Utilities;
 using Shipping.Context;
 using Shipping.Enumeration;
 using Shipping.OwnField;
 using elmeTia.Dictionary.ExtendedOwnField.Entity;
-using elmeTia.Dictionary.ExtendedOwnField.Manager;
-using elmeTia.Dictionary.ExtendedOwnField.Utilities;
 using elmeTia.Document.Utilities;
 using System.Collections.Generic;
 using System.Linq;

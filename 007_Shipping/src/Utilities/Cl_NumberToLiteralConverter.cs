@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using Shipping.Application.Shared.StandardShared;
-using Shipping.Application.Shared.Utilities;
 
 namespace Shipping.Utilities
 {
@@ -269,6 +267,13 @@ namespace Shipping.Utilities
             }
 
             return vrlStrBuilder.ToString().TrimEnd();
+        }
+
+        public void CurrencyCodeToLiteral(float vrpAmmount, I_CurrencyCode vrpCurrencyCode)
+        {
+            string vrlCurrency, vrlCurrencyDigit;
+            CurrentInWords(vrpAmmount.ToString().Split(','), (E_CurrencyCode)Enum.Parse(typeof(E_CurrencyCode), vrpCurrencyCode.CurrencyCode), out vrlCurrency, out vrlCurrencyDigit);
+            vrpCurrencyCode.LiteralRepresentation = new[] { vrlCurrency, vrlCurrencyDigit };
         }
 
         public IEnumerable<string> NumberToLiteral(float vrpAmmount)

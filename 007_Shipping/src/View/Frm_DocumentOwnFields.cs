@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using elmeTia.Controls.BaseForms.Utilities;
 using elmeTia.Controls.BaseForms.View;
-using elmeTia.Utilities.Xml;
 using Shipping.Context;
 using Shipping.Model;
 using ShippingCommon;

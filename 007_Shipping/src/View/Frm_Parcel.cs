@@ -43,7 +43,7 @@ namespace Shipping.View
         private void FillForm()
         {
             int? nParType;
-            if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.pl_ppl)
+            if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.PPL)
             {
                 nParType = Parcel.par_packagetype;
                 if (nParType.HasValue)
@@ -63,7 +63,7 @@ namespace Shipping.View
                     }
                 }
             }
-            else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.cz_czl)
+            else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.CZL)
             {
                 // The shipment type is assigned before the stored package type is checked against
                 // ParcelTypeList. A stored type missing from that list is cleared to null rather
@@ -171,7 +171,7 @@ namespace Shipping.View
         /// </summary>
         private void FillAdditionalData()
         {
-            if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.pl_ppl)
+            if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.PPL)
             {
                 if (vruSize is PPL.Interface.I_BusinessParcelSize part)
                 {
@@ -200,7 +200,7 @@ namespace Shipping.View
                     Parcel.par_value = null;
                 }
             }
-            else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.fedex)
+            else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.FedEx)
             {
                 if (vruSize is FedEx.Interface.I_FedExParcel fedExParcelSize)
                 {
@@ -223,7 +223,7 @@ namespace Shipping.View
                     Parcel.par_packagetype = dpdParcelTypes.PackageTypeDPD;
                 }
             }
-            else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.Pekaes)
+            else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.PEKAES)
             {
                 if (vruSize is PEKAES.Interface.I_ParcelPEKAES)
                 {
@@ -232,14 +232,14 @@ namespace Shipping.View
                     Parcel.par_ReturnablePackage = Convert.ToBoolean(pekaesParcelTypes.ReturnablePackage);
                 }
             }
-            else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.ruch)
+            else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.Ruch)
             {
                 if (vruSize is Ruch.Interface.I_RuchParcelSize ruchParcelSize)
                 {
                     Parcel.par_packagetype = Convert.ToInt32(ruchParcelSize.SelectedPackageType);
                 }
             }
-            else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.cz_czl)
+            else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.CZL)
             {
                 if (vruSize is Czechlogistik.Parcel.Interface.I_CzechlogistikParcel czechlogistikParcel)
                 {
@@ -287,7 +287,7 @@ namespace Shipping.View
                 userControlParcel = ValidateParcel();
             }
 
-            if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.pl_ppl)
+            if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.PPL)
             {
                 userControlParcel = ValidateParcel();
             }
@@ -363,7 +363,7 @@ namespace Shipping.View
         private int SetPackageType()
         {
             var packageType = 0;
-            if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.pl_ppl)
+            if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.PPL)
             {
                 if (vruSize is PPL.Interface.I_BusinessParcelSize)
                 {
@@ -381,7 +381,7 @@ namespace Shipping.View
                     packageType = dhlParcelSize.PackageType.Value;
                 }
             }
-            else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.fedex)
+            else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.FedEx)
             {
                 if (vruSize is FedEx.Interface.I_FedExParcel fedExParcelSize)
                 {
@@ -403,7 +403,7 @@ namespace Shipping.View
                     packageType = dpdParcelTypes.PackageTypeDPD;
                 }
             }
-            else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.Pekaes)
+            else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.PEKAES)
             {
                 if (vruSize is PEKAES.Interface.I_ParcelPEKAES)
                 {
@@ -411,14 +411,14 @@ namespace Shipping.View
                     packageType = Convert.ToInt32(pekaesParcelTypes.PackageTypePEKAES);
                 }
             }
-            else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.ruch)
+            else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.Ruch)
             {
                 if (vruSize is Ruch.Interface.I_RuchParcelSize ruchParcelSize)
                 {
                     packageType = Convert.ToInt32(ruchParcelSize.SelectedPackageType);
                 }
             }
-            else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.cz_czl)
+            else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.CZL)
             {
                 if (vruSize is Czechlogistik.Parcel.Interface.I_CzechlogistikParcel czechlogistikParcel)
                 {
@@ -461,7 +461,7 @@ namespace Shipping.View
         /// </summary>
         private void AddSizeUC()
         {
-            if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.pl_ppl)
+            if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.PPL)
             {
                 // For PPL, parcel type 2 and type 3 each get their own control; any other value
                 // falls back to the generic size control.
@@ -503,7 +503,7 @@ namespace Shipping.View
                 }
                 Height += (vruSize as UserControl).Size.Height - frmSize.Size.Height;
             }
-            else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.fedex)
+            else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.FedEx)
             {
                 vruSize = new FedEx.UC_FedExParcel(Parcel);
                 Height += (vruSize as UserControl).Size.Height - frmSize.Size.Height;
@@ -537,12 +537,12 @@ namespace Shipping.View
                 vruSize = new DPD.View.UC_ParcelDPD();
                 Height += (vruSize as UserControl).Size.Height - frmSize.Size.Height;
             }
-            else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.Pekaes)
+            else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.PEKAES)
             {
                 vruSize = new PEKAES.View.UC_ParcelPEKAES();
                 Height += (vruSize as UserControl).Size.Height - frmSize.Size.Height;
             }
-            else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.ruch)
+            else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.Ruch)
             {
                 Width = 520;
                 frtxtContent.Width = frtxtContent.Width + 60;
@@ -552,7 +552,7 @@ namespace Shipping.View
                 vruSize = new Ruch.View.UC_RuchParcelSize(Parcel, (vrcShipment as tb_cur_ShipmentRuch).DestinationCode);
                 Height += (vruSize as UserControl).Size.Height - frmSize.Size.Height;
             }
-            else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.cz_czl)
+            else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.CZL)
             {
                 // This control keeps the panel's designed height; the form is not resized.
                 vruSize = new Czechlogistik.Parcel.View.UC_CzechlogistikParcel(Parcel, (int)vrcShipment.sh_par_type);
@@ -619,7 +619,7 @@ namespace Shipping.View
 
                 // Contents cannot be edited for these two couriers. This does not depend on
                 // locking.
-                if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.fedex || vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.GlsAt)
+                if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.FedEx || vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.GlsAt)
                 {
                     frtxtContent.Enabled = false;
                 }

@@ -22,6 +22,7 @@ using Shipping.View.PPL;
 
 namespace Shipping.View
 {
+    using Resources = Shipping.Properties.Resources;
     public partial class Frm_Shipment : DevExpress.XtraEditors.XtraForm, I_Shipment
     {
         #region Private
@@ -114,7 +115,7 @@ namespace Shipping.View
                             CheckConnectionTestResult(vrlConnectionTestResult, ECourierType.UPS);
                         }, Resources.cnsMessageTestConnection);
 
-                        if (ShippingCommon.Cl_Common.ShippingParameters.UPS_ParcelType != E_UPSParcelType.None)
+                        if (ShippingCommon.Cl_Common.ShippingParameters.UPS_ParcelType != E_UPSParcelType.Lack)
                         {
                             frintParcelType.EditValue = (int)ShippingCommon.Cl_Common.ShippingParameters.UPS_ParcelType;
                         }
@@ -205,7 +206,7 @@ namespace Shipping.View
                         }, Resources.cnsMessageTestConnection);
 
                         if (ShippingCommon.Cl_Common.ShippingParameters.PEKAES_ParcelType !=
-                            E_PEKAESShipmentType.None)
+                            E_PEKAESShipmentType.Lack)
                         {
                             frintParcelType.EditValue =
                                 (int)ShippingCommon.Cl_Common.ShippingParameters.PEKAES_ParcelType;
@@ -412,7 +413,7 @@ namespace Shipping.View
             bool vrlLoadAllegroDataResult = true;
             if (Shipment is tb_cur_ShipmentInPost)
             {
-                vrlLoadAllegroDataResult = vrlAllegroLoadDataSetter.SetAllegroDataFromDocument((tb_cur_ShipmentInPost)Shipment, vrcDocuments);
+                vrlLoadAllegroDataResult = vrlAllegroLoadDataSetter.SetAllegroDataFromDocument((tb_cur_ShipmentInPost)Shipment, vrcDocuments, false);
             }
 
             if (vrlLoadAllegroDataResult)
@@ -424,7 +425,7 @@ namespace Shipping.View
                     (Shipment is tb_cur_ShipmentDPD && ShippingCommon.Cl_Common.ShippingParameters.DPDUseEmailAllegroSmart) ||
                     (Shipment is tb_cur_ShipmentPPL && ShippingCommon.Cl_Common.ShippingParameters.PPLUseEmailAllegroSmart))
                 {
-                    vrlLoadAllegroDataResult = vrlAllegroLoadDataSetter.SetEmailAllegroDataFromDocument(Shipment, vrcDocuments);
+                    vrlLoadAllegroDataResult = vrlAllegroLoadDataSetter.SetEmailAllegroDataFromDocument(Shipment, vrcDocuments, false);
                 }
             }
 

@@ -2,56 +2,27 @@
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using elmeTia.Warehouse.WarehouseSettings.Entity;
-using Polly;
 using ShippingCommon;
-using ShippingCommon.Customer;
-using ShippingCommon.InPost;
-using ShippingCommon.Points;
-using ShippingCommon.Receipt;
-using ShippingCommon.Receipt.SendingStore;
-using ShippingCommon.WPR;
-using Shipping.Application.Shared.Courier.Entity;
 using Shipping.Application.Shared.Courier.Enumeration;
-using Shipping.Application.Shared.Extension;
 using Shipping.Business;
 using Shipping.Business.ReceivingPoints;
 using Shipping.Context;
 using Shipping.Controls;
-using Shipping.Controls.Controls;
-using Shipping.Controls.Settings;
 using Shipping.Couriers;
 using Shipping.Enumeration;
-using Shipping.Manager;
 using Shipping.Model;
 using Shipping.Utilities;
-using Shipping.Utilities.Courier;
 using Shipping.Utilities.Geocoding.Entity;
 using Shipping.Utilities.InPost.Points;
-using Shipping.Validator;
-using Shipping.Validators;
 using Shipping.View.ManyDocumentsInShipment;
 using Shipping.View.ManyDocumentsInShipment.RealizationDateChooser;
-using Shipping.View.Shipment.est;
-using Shipping.Warehouse.WarehouseSettings.View;
 using System;
 using System.Data;
 using System.Linq;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
-using elmeTia.Customer.Customers.Mail;
-using elmeTia.Customer.Document.Manager;
-using elmeTia.Customer.EmailTemplates.Entity;
-using elmeTia.Customer.EmailTemplates.Extensions;
-using elmeTia.Customer.EmailTemplates.Manager;
 using elmeTia.Document.Utilities;
-using elmeTia.Mail.Controls.View;
-using elmeTia.Mail.Entity;
-using elmeTia.Mail.Extension;
-using elmeTia.Mail.Manager;
-using elmeTia.Product.Product.Manager;
-using Shipping.Service;
 using Shipping.View.Czechlogistik.Details.View;
 using DevExpress.XtraGrid.Columns;
 
@@ -402,7 +373,7 @@ namespace Shipping.View
             {
                 // Cl_GLS is built from the shipment before template data is applied.
                 Cl_GLS vrlGLS = new Cl_GLS(Shipment, false);
-                var vrlRes = vrlGLS.GetAllowedServices();
+                vrlGLS.GetAllowedServices();
 
                 if (!vrcEdit && Shipment.sh_id == 0 && vrcTemplateId == 0 && !vrcInitializedByShipmentObject)
                 {

@@ -324,14 +324,13 @@ namespace Shipping.View
         }
         private void AddDocumentLink()
         {
-            // Primary documents use the presenter's default link mode. Secondary documents pass
-            // false.
-            vrcPresenter.AddDocumentLink(vrcDocuments);
+            // Primary documents are linked as main documents. Secondary documents pass false.
+            vrcPresenter.AddDocumentLink(vrcDocuments, true);
             vrcPresenter.AddDocumentLink(vrcSecondaryDocuments, false);
         }
         private void FillFormAddress()
         {
-            frtxtCompany.Text = this.Shipment.sh_rec_company.TrimString(100);
+            frtxtCompany.Text = Cl_Utilities.TrimString(this.Shipment.sh_rec_company, 100);
             frtxtCity.Text = this.Shipment.sh_rec_city;
             frtxtEmail.Text = this.Shipment.sh_rec_mail;
             frtxtFlat.Text = this.Shipment.sh_rec_flat;
@@ -340,7 +339,7 @@ namespace Shipping.View
             frtxtName.Text = this.Shipment.sh_rec_firstname;
             frtxtMobile.Text = this.Shipment.sh_rec_mobile;
             frtxtPostCode.Text = this.Shipment.sh_rec_postcode;
-            frtxtRecipient.Text = this.Shipment.sh_rec_name.TrimString(50);
+            frtxtRecipient.Text = Cl_Utilities.TrimString(this.Shipment.sh_rec_name, 50);
             frtxtStreet.Text = this.Shipment.sh_rec_street;
 
             vruCourier.CourierPhone = this.Shipment.sh_courierphonenumber;

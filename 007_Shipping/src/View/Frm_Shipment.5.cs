@@ -2,30 +2,19 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Mask;
 using elmeTia.Document;
-using elmeTia.Document.UPS;
-using elmeTia.Product.Models;
-using elmeTia.Warehouse.Warehouse.Library;
-using elmeTia.Warehouse.Warehouse.Models;
 using Shipping.Application.Shared;
 using Shipping.Application.Shared.Courier.Enumeration;
 using Shipping.Context;
-using Shipping.Extensions;
 using Shipping.Interface;
-using Shipping.Interface.Forms;
-using Shipping.Library;
-using Shipping.Models;
 using Shipping.Properties;
 using Shipping.Resources.Errors;
-using Shipping.Resources.TabPage;
 using Shipping.Utilities;
+using Shipping.Utilities.DPD.Enumeration;
 using Shipping.Utilities.GLS;
 using Shipping.View;
 using Shipping.View.GLS.Interface;
 using ShippingCommon;
-using ShippingCommon.Contracts;
-using ShippingCommon.Library.GLS.Models.Enum;
 using ShippingCommon.Utilities;
-using ShippingCommon.Utilities.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Data.Entity.Migrations;
@@ -66,10 +55,10 @@ namespace Shipping.View
                 case ECourierType.GLS:
                     isValid = ValidateGLS(vrpErrorText);
                     break;
-                case ECourierType.FEDEX:
+                case ECourierType.FedEx:
                     isValid = ValidateFedEx(vrpErrorText);
                     break;
-                case ECourierType.INPOST:
+                case ECourierType.InPost:
                     isValid = ValidateInPost(vrpErrorText);
                     break;
                 case ECourierType.DPD:
@@ -78,7 +67,7 @@ namespace Shipping.View
                 case ECourierType.PEKAES:
                     isValid = ValidatePEKAES(vrpErrorText);
                     break;
-                case ECourierType.RUCH:
+                case ECourierType.Ruch:
                     isValid = ValidateRuch(vrpErrorText);
                     break;
                 case ECourierType.CZL:
@@ -93,7 +82,7 @@ namespace Shipping.View
             {
                 case ECourierType.DHL:
                 case ECourierType.DPD:
-                case ECourierType.FEDEX:
+                case ECourierType.FedEx:
                 case ECourierType.PEKAES:
                     isValid = ValidateParcels(isValid, vrpErrorText, vrpSelectedCourierType);
                     break;
@@ -136,7 +125,7 @@ namespace Shipping.View
                     vrcLastTabWithError = tabParcel.Text;
                 }
 
-                if (vrpParcel.par_packagetype == ((int)UPSPackageTypeListItem.EPackageType.UPS_PACKAGE))
+                if (vrpParcel.par_packagetype == ((int)Shipping.Utilities.UPS.E_UPSExpressPackageType.OtherPackage))
                 {
                     if (vrpParcel.par_height == 0 || vrpParcel.par_height > MAX_BOX_SIZE)
                     {
@@ -181,7 +170,7 @@ namespace Shipping.View
                 // other parcel type falls through to the weight check in the else branch.
                 if (vrpParcel.par_type == (int)E_UPSType.UPSExpressPak)
                 {
-                    if (vrpParcel.par_packagetype == ((int)UPSPackageTypeListItem.EPackageType.UPS_TUBE))
+                    if (vrpParcel.par_packagetype == ((int)Shipping.Utilities.UPS.E_UPSExpressPackageType.UPSTube))
                     {
                         if (vrpParcel.par_height == 0 || vrpParcel.par_height > MAX_TUBE_SIZE)
                         {
@@ -348,7 +337,7 @@ namespace Shipping.View
                 vrcLastTabWithError = tabParcel.Text;
             }
 
-            if (vrcParcels.ParcelsDataSource.Any(x => Convert.ToDecimal(x.par_weight) > 31.5M) && Shipment.sh_rec_country == (int)ECountryList.Polska)
+            if (vrcParcels.ParcelsDataSource.Any(x => Convert.ToDecimal(x.par_weight) > 31.5M) && Shipment.sh_rec_country == (int)E_Country.PL)
             {
                 vrpErrorText.AppendLine("Należy podać prawidłową wagę. Waga paczki krajowej nie może przekraczać 31,5 kg.");
                 isValid = false;
@@ -364,7 +353,7 @@ namespace Shipping.View
 
             // Parcels going outside Poland may weigh up to 40, while domestic parcels are limited
             // to 31.5 above.
-            if (vrcParcels.ParcelsDataSource.Any(x => Convert.ToDecimal(x.par_weight) > 40) && Shipment.sh_rec_country != (int)ECountryList.Polska)
+            if (vrcParcels.ParcelsDataSource.Any(x => Convert.ToDecimal(x.par_weight) > 40) && Shipment.sh_rec_country != (int)E_Country.PL)
             {
                 vrpErrorText.AppendLine("Należy podać prawidłową wagę. Waga paczki krajowej nie może przekraczać 40 kg.");
                 isValid = false;
@@ -441,18 +430,18 @@ namespace Shipping.View
         {
             bool isValid = true;
             // A parcel still set to the plain Parcel type means no packaging was chosen.
-            if (this.Shipment.tb_cur_Parcel.Any(x => x.par_packagetype == (int)E_DPDPackageType.Parcel))
+            if (this.Shipment.tb_cur_Parcel.Any(x => x.par_packagetype == (int)E_DPDPackageType.Standard))
             {
                 Cl_Common.Messages.Error("Należy wybrać rodzaj opakowania");
 
                 isValid = false;
             }
 
-            if (this.Shipment.tb_cur_Parcel.Any(x => x.par_packagetype == (int)E_DPDPackageType.Pallet))
+            if (this.Shipment.tb_cur_Parcel.Any(x => x.par_packagetype == (int)E_DPDPackageType.Palette))
             {
                 // Pallets pass only when the order type is Domestic, and only then are the pallet
                 // limits checked. The cast assumes Shipment is a tb_cur_ShipmentDPD.
-                if (Convert.ToInt32((this.Shipment as tb_cur_ShipmentDPD).dpd_OrderType) != (int)DPD.E_DPDOrderType.Domestic)
+                if (Convert.ToInt32((this.Shipment as tb_cur_ShipmentDPD).dpd_OrderType) != (int)E_OrderTypeDPD.National)
                 {
                     Cl_Common.Messages.Error("Wybór palety możliwy jest tylko przy przesyłce międzynarodowej.");
 
@@ -462,7 +451,7 @@ namespace Shipping.View
                 {
                     // A pallet must fit within 120 by 80 by 170, and its weight must be more than
                     // 31.5 and at most 700. A pallet of 20 is rejected.
-                    if (this.Shipment.tb_cur_Parcel.Where(x => x.par_packagetype == (int)E_DPDPackageType.Pallet).Any(x => x.par_length > 120 || x.par_width > 80 || x.par_height > 170 || (x.par_weight == 0 || x.par_weight > 700 || x.par_weight <= 31.5M)))
+                    if (this.Shipment.tb_cur_Parcel.Where(x => x.par_packagetype == (int)E_DPDPackageType.Palette).Any(x => x.par_length > 120 || x.par_width > 80 || x.par_height > 170 || (x.par_weight == 0 || x.par_weight > 700 || x.par_weight <= 31.5M)))
                     {
                         Cl_Common.Messages.Error("Podaj wymiary oraz wagę odpowiednie dla palety międzynarodowej.");
 
@@ -471,13 +460,13 @@ namespace Shipping.View
                 }
             }
 
-            if (this.Shipment.tb_cur_Parcel.Any(x => x.par_packagetype == (int)E_DPDPackageType.Document))
+            if (this.Shipment.tb_cur_Parcel.Any(x => x.par_packagetype == (int)E_DPDPackageType.Dox))
             {
-                if (this.Shipment.tb_cur_Parcel.Any(x => x.par_packagetype == (int)E_DPDPackageType.Envelope))
+                if (this.Shipment.tb_cur_Parcel.Any(x => x.par_packagetype == (int)E_DPDPackageType.Dox))
                 {
                     // The envelope weights are added together. The total must be above 0 and at
                     // most 0.5, so two envelopes of 0.3 fail with a total of 0.6.
-                    if (this.Shipment.tb_cur_Parcel.Where(x => x.par_packagetype == (int)E_DPDPackageType.Envelope).Sum(x => x.par_weight) > 0.5M || (this.Shipment.tb_cur_Parcel.Where(x => x.par_packagetype == (int)E_DPDPackageType.Envelope).Sum(x => x.par_weight) == 0))
+                    if (this.Shipment.tb_cur_Parcel.Where(x => x.par_packagetype == (int)E_DPDPackageType.Dox).Sum(x => x.par_weight) > 0.5M || (this.Shipment.tb_cur_Parcel.Where(x => x.par_packagetype == (int)E_DPDPackageType.Dox).Sum(x => x.par_weight) == 0))
                     {
                         Cl_Common.Messages.Error("Waga paczki musi być podana oraz łączna waga paczek nie może przekraczać 0,5 kg.");
 

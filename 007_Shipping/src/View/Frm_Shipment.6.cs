@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 
-using elmeTia.API.HelperServices;
 using elmeTia.Utilities;
 
 using Shipping.Administration.AddressSettings.Utilities;
@@ -29,12 +28,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using Shipping.Administration.Warehouse.Presenter;
-using elmeTia.Customer.View;
-using Shipping.Administration.Warehouse.Model;
-using Shipping.Report.Delivery;
-using Shipping.Report;
-using elmeTia.Document.View;
 
 namespace Shipping.View
 {
@@ -352,7 +345,7 @@ namespace Shipping.View
             {
                 // For Pekaes, package type 5 parcels are skipped completely, including the weight
                 // check.
-                if (vrpCourier == ECourierType.Pekaes && vrlParcel.par_packagetype == 5)
+                if (vrpCourier == ECourierType.PEKAES && vrlParcel.par_packagetype == 5)
                 {
                     continue;
                 }
@@ -517,7 +510,7 @@ namespace Shipping.View
         {
             // The pickup date and hour stay editable only for FedEx shipments in External status.
             // In every other case the lock applies to them as well.
-            if (vrcCourier == ECourierType.FedEx && Shipment.sh_status == (int)ESF_ShipmentStatus.External)
+            if (vrcCourier == ECourierType.FedEx && Shipment.sh_status == (int)E_ShipmentStatus.External)
             {
                 foreach (var vrlTab in vrcDetailTabsControls)
                 {

@@ -31,7 +31,7 @@ using ShippingCommon.Utilities;
 
 namespace Shipping.View
 {
-    public partial class Frm_Shipment : DevExpress.XtraEditors.XtraForm, Interface.I_Shipment
+    public partial class Frm_Shipment : DevExpress.XtraEditors.XtraForm, Shipping.Interface.I_Shipment
     {
 
         #region private methods
@@ -58,9 +58,9 @@ namespace Shipping.View
                 {
                     lrlPhoneNumber = vrpAddress.AddressPhone.First(x => x.tel_Podstawowy);
                 }
-                else if (vrpAddress.AddressPhone.ToList().Exists(x => x.tel_Rodzaj == (int)Shipping.Enumeration.E_PhoneType.Komorkowy))
+                else if (vrpAddress.AddressPhone.ToList().Exists(x => x.tel_Rodzaj == (int)Shipping.Utilities.E_PhoneType.Mobile))
                 {
-                    lrlPhoneNumber = vrpAddress.AddressPhone.First(x => x.tel_Rodzaj == (int)Shipping.Enumeration.E_PhoneType.Komorkowy);
+                    lrlPhoneNumber = vrpAddress.AddressPhone.First(x => x.tel_Rodzaj == (int)Shipping.Utilities.E_PhoneType.Mobile);
                 }
                 else if (vrpAddress.AddressPhone.ToList().Any())
                 {
@@ -154,10 +154,10 @@ namespace Shipping.View
                 // When automatic notification is switched on for this courier, nothing is sent
                 // from here. Only the status text is refreshed and the controls are locked once
                 // the save has succeeded.
-                if (Cl_Common.ShippingParameters.GetAutoParametersValue(this.Shipment.CourierType, E_AutomaticOperation.Notification) == false)
+                if (Cl_Common.ShippingParameters.GetAutoParametersValue(this.Shipment.CourierType, E_AutomaticOperation.AutoNotification) == false)
                 {
                     Cl_ShipmentOperations lrlCloseShipment = new Cl_ShipmentOperations(this.Shipment);
-                    Cl_ShipmentActionResultMessages lrlMessages = lrlCloseShipment.Notification("", false);
+                    Utilities.EventViewer.Cl_EventManager lrlMessages = lrlCloseShipment.Notification("", false);
                     // When notification returns errors, the form is left unlocked and no message
                     // is shown here.
                     if (!lrlMessages.HasErrors)
@@ -232,10 +232,10 @@ namespace Shipping.View
         {
             // A courier can be ordered only for a saved shipment in the Completed status. Sending
             // requires CourierOrdered, so the actions have to run in that order.
-            if (this.Shipment != null && this.Shipment.sh_id != 0 && this.Shipment.sh_status == (int)E_ShipmentStatus.Completed)
+            if (this.Shipment != null && this.Shipment.sh_id != 0 && this.Shipment.sh_status == (int)E_ShipmentStatus.Delivered)
             {
                 Cl_ShipmentOperations lrlCloseShipment = new Cl_ShipmentOperations(this.Shipment);
-                Cl_ShipmentActionResultMessages lrlMessages = lrlCloseShipment.OrderCourier(true);
+                Utilities.EventViewer.Cl_EventManager lrlMessages = lrlCloseShipment.OrderCourier(true);
                 if (!lrlMessages.HasErrors)
                 {
                     this.SetStatusText();

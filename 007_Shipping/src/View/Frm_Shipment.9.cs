@@ -4,42 +4,30 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using Shipping.DAL.Model;
 using Shipping.Entity;
-using Shipping.Application.Shared.Courier.Entity;
 using Shipping.Interface;
 using Shipping.Presenter;
 using Shipping.Utilities;
-using Shipping.View.COD;
-using Shipping.View.UserControls;
 using Shipping.View.DPD;
 using ShippingCommon;
 using Shipping.Authorization.Data.Get.Interface;
-using Shipping.Boards.Entity;
 using Shipping.Properties;
-using Shipping.View.Printout;
 using Shipping.View.DHL;
 using Shipping.Application.Shared.Courier.Enumeration;
-using Shipping.Utilities.Interface;
 using Shipping.Context;
-using Shipping.Utilities.Constant;
 using Shipping.Utilities.CustomException;
-using Shipping.Application.Shared.API;
 using Shipping.View.InPost;
 using elmeTia.Utilities;
 using Shipping.Connection;
 using Shipping.ShipmentRequirements;
-using Shipping.User.Charges.Get;
-using Shipping.User;
 using Shipping.API;
 using Shipping.Parcel.Changer;
 using Shipping.Parcel.TypeSetter;
 using Shipping.Model;
-using Shipping.Model.DAL;
-using Shipping.Utilities.Operations;
 
 namespace Shipping.View
 {
+    using Resources = Shipping.Properties.Resources;
     public partial class Frm_Shipment : DevExpress.XtraEditors.XtraForm, I_Shipment
     {
         /// <summary>
@@ -198,7 +186,7 @@ namespace Shipping.View
                 // The new value is cast to ECourierType. Only InPost and Poczta Polska need a
                 // working courier connection before they can be chosen, so only they are checked
                 // here.
-                if ((ECourierType)pvrpEventArgs.NewValue == ECourierType.InPost || (ECourierType)pvrpEventArgs.NewValue == ECourierType.PocztaPolska)
+                if ((ECourierType)pvrpEventArgs.NewValue == ECourierType.InPost || (ECourierType)pvrpEventArgs.NewValue == ECourierType.PPL)
                 {
                     vrcShipmentRequrements.CheckRequireConnectionToOpenShipment((ECourierType)Convert.ToInt32(pvrpEventArgs.NewValue), 0);
                 }
@@ -384,7 +372,7 @@ namespace Shipping.View
         {
             // Only New and Check shipments take the recipient e-mail from the shipment record. For
             // other statuses null is returned and the field is left unchanged.
-            if (this.Shipment.sh_status == (int)EShipmentStatusType.New || this.Shipment.sh_status == (int)EShipmentStatusType.Check)
+            if (this.Shipment.sh_status == (int)E_ShipmentStatus.New || this.Shipment.sh_status == (int)E_ShipmentStatus.Check)
             {
                 // Allegro One details are set on the shipment before sh_rec_mail is read.
                 if (Shipment is tb_cur_ShipmentAllegroOne)

@@ -238,7 +238,7 @@ namespace Shipping.View
         {
             // Allegro shipments take no courier account from this list, and no courier chosen yet
             // means there is nothing to load, so the lookup is disabled and no warning is shown.
-            if (vrcCourier == ECourierType.Allegro || vrcCourier == ECourierType.None || vrcCourier == 0)
+            if (vrcCourier == ECourierType.AllegroOne || vrcCourier == ECourierType.None || vrcCourier == 0)
             {
                 frintCourierAccount.Enabled = false;
                 return;
@@ -334,7 +334,7 @@ namespace Shipping.View
             {
                 // For any other courier this check always passes, so the method returns true
                 // without touching the documents.
-                if (vrcCourier == ECourierType.Allegro)
+                if (vrcCourier == ECourierType.AllegroOne)
                 {
                     // The result is discarded; the call is kept because it throws when the
                     // documents do not yield an order number, and the catch below turns that into

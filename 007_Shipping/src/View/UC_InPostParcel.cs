@@ -129,21 +129,21 @@ namespace Shipping.View
                     frdecHeight.EditValue = 0;
                     frdecWeight.EditValue = vrcParcel.par_weight ?? default(decimal);
                     break;
-                case EInPostParcelDimensionType.A:
+                case EInPostParcelDimensionType.small:
                     frdecLength.EditValue = 8;
                     frdecWidth.EditValue = 38;
                     frdecHeight.EditValue = 64;
                     frdecWeight.EditValue = vrcParcel.par_weight ?? default(decimal);
                     break;
 
-                case EInPostParcelDimensionType.B:
+                case EInPostParcelDimensionType.medium:
                     frdecLength.EditValue = 19;
                     frdecWidth.EditValue = 38;
                     frdecHeight.EditValue = 64;
                     frdecWeight.EditValue = vrcParcel.par_weight ?? default(decimal);
                     break;
 
-                case EInPostParcelDimensionType.C:
+                case EInPostParcelDimensionType.large:
                     frdecLength.EditValue = 41;
                     frdecWidth.EditValue = 38;
                     frdecHeight.EditValue = 64;
@@ -152,14 +152,14 @@ namespace Shipping.View
 
                 // SMALL and BIG overwrite weight with a fixed value; A, B, C and CUSTOM_SIZE keep
                 // the parcel's stored weight, or 0 when it has none.
-                case EInPostParcelDimensionType.SMALL:
+                case EInPostParcelDimensionType.small:
                     frdecLength.EditValue = 6;
                     frdecWidth.EditValue = 36;
                     frdecHeight.EditValue = 26;
                     frdecWeight.EditValue = 1;
                     break;
 
-                case EInPostParcelDimensionType.MEDIUM:
+                case EInPostParcelDimensionType.medium:
                     // MEDIUM restores the parcel's stored dimensions and weight instead of
                     // presets, and these may be null, leaving the editors empty.
                     frdecLength.EditValue = vrcParcel.par_length;
@@ -168,7 +168,7 @@ namespace Shipping.View
                     frdecWeight.EditValue = vrcParcel.par_weight;
                     break;
 
-                case EInPostParcelDimensionType.BIG:
+                case EInPostParcelDimensionType.large:
                     frdecLength.EditValue = 60;
                     frdecWidth.EditValue = 40;
                     frdecHeight.EditValue = 40;

@@ -1,5 +1,6 @@
 namespace Shipping.View
 {
+    using Resources = Shipping.Properties.Resources;
     using DevExpress.Data;
     using DevExpress.Utils;
     using DevExpress.XtraEditors;

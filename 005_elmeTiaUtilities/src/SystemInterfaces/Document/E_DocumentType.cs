@@ -1,7 +1,7 @@
 namespace elmeTia.SystemInterfaces.Document
 {
     /// <summary>
-    /// Typ dokumentu systemu sprzedaży (symbole dokumentów).
+    /// Typ dokumentu systemu sprzedaży pod nazwami, których używają moduły.
     /// </summary>
     public enum E_DocumentType
     {
@@ -11,6 +11,21 @@ namespace elmeTia.SystemInterfaces.Document
         ZK,
         MM,
         PZ,
-        RW
+        RW,
+        AdvanceInvoice,
+        BrowserOrder,
+        Corrective,
+        CustomerOrder,
+        Delivery,
+        DeliveryNote,
+        InternalMovement,
+        NotInvoicedSalesOrder,
+        PurchaseInvoice,
+        ReturnDelivery,
+        Sale,
+        SalesInvoice,
+        SalesOrder,
+        ServiceOrder,
+        WarehouseExchangeOrder
     }
 }

@@ -23,9 +23,9 @@ namespace Shipping.API.Correction
                 case ECourierType.GLS: return new GLSShipmentCorrector();
                 case ECourierType.FedEx: return new FedExShipmentCorrector();
                 case ECourierType.DPD: return new DPDShipmentCorrector();
-                case ECourierType.Pekaes: return new PekaesShipmentCorrector();
+                case ECourierType.PEKAES: return new PekaesShipmentCorrector();
                 case ECourierType.Ruch: return new RuchShipmentCorrector();
-                case ECourierType.CzlGury: return new CZLShipmentCorrection();
+                case ECourierType.CZL: return new CZLShipmentCorrection();
                 case ECourierType.AllegroOne: return new AllegroOneShipmentCorrector();
                 default: throw new InvalidOperationException("Nie obsługiwany typ kuriera");
             }

@@ -11,7 +11,7 @@ namespace Shipping.API.Courier
         /// </summary>
         public ECourierType GetRightCourier(ECourierType vrpCourier, tb_cur_Shipment vrpShipment)
         {
-            if (vrpShipment.CourierType != ECourierType.None && vrpShipment.CourierType != ECourierType.Undefined)
+            if (vrpShipment.CourierType != ECourierType.None && vrpShipment.CourierType != ECourierType.None)
             {
                 return vrpShipment.CourierType;
             }

@@ -8,6 +8,7 @@ using Shipping.Properties;
 
 namespace Shipping.API.Courier
 {
+    using Resources = Shipping.Properties.Resources;
     /// <summary>
     /// Chooses the courier integration class for a shipment.
     /// </summary>
@@ -26,7 +27,7 @@ namespace Shipping.API.Courier
                 case ECourierType.DHL:
                     vrlCourierManager = new Cl_DHL24((tb_cur_Shipment)vrpShipment, vrpShowMessage);
                     break;
-                case ECourierType.Poczta:
+                case ECourierType.PPL:
                     vrlCourierManager = new Cl_PPL((tb_cur_Shipment)vrpShipment, vrpShowMessage);
                     break;
                 case ECourierType.UPS:
@@ -35,7 +36,7 @@ namespace Shipping.API.Courier
                 case ECourierType.GLS:
                     vrlCourierManager = new Cl_GLS((tb_cur_Shipment)vrpShipment, vrpShowMessage);
                     break;
-                case ECourierType.FEDEX:
+                case ECourierType.FedEx:
                     vrlCourierManager = new Cl_FedEx((tb_cur_Shipment)vrpShipment, vrpShowMessage);
                     break;
                 case ECourierType.InPost:
@@ -43,7 +44,7 @@ namespace Shipping.API.Courier
                     break;
                 // With a selection of shipments, DPD receives them all for a multi-shipment
                 // operation.
-                case ECourierType.Dpd:
+                case ECourierType.DPD:
                     if (vrpSelectedShipments == null)
                         vrlCourierManager = new Cl_DPD((tb_cur_Shipment)vrpShipment, vrpShowMessage);
                     else
@@ -54,14 +55,14 @@ namespace Shipping.API.Courier
                     break;
                 // RUCH needs the shipment to be a tb_cur_ShipmentRuch; any other runtime type
                 // makes this cast throw InvalidCastException.
-                case ECourierType.RUCH:
+                case ECourierType.Ruch:
                     if (vrpSelectedShipments == null)
                         vrlCourierManager = new Cl_Ruch((tb_cur_ShipmentRuch)vrpShipment, vrpShowMessage);
                     else
                         vrlCourierManager = new Cl_Ruch((tb_cur_ShipmentRuch)vrpShipment, vrpShowMessage, vrpSelectedShipments);
                     break;
                 // These two integrations take only the shipment and get no show-message flag.
-                case ECourierType.CzechLogistik:
+                case ECourierType.CZL:
                     vrlCourierManager = new Cl_CzechLogistik(vrpShipment);
                     break;
                 case ECourierType.AllegroOne:

@@ -21,11 +21,11 @@ namespace Shipping.API.Validation
                 vrcValidationResult.MessageError = "Należy podać typ paczki.";
             }
 
-            if (vrpParcelData.PackageType == API.Shipping.PackageType.Package)
+            if (vrpParcelData.PackageType == (int)Shipping.Utilities.DPD.Enumeration.E_DPDPackageType.Standard)
             {
                 // The cast assumes a DPD shipment; any other shipment type makes the as-cast null
                 // and the property access throws.
-                if (Convert.ToInt32((vrcShipment as Context.tb_cur_ShipmentDPD).dpd_OrderType) == (int)ParcelShopService.ServiceType.PARCELSHOP)
+                if (Convert.ToInt32((vrcShipment as Context.tb_cur_ShipmentDPD).dpd_OrderType) == (int)Shipping.Utilities.DPD.Enumeration.E_OrderTypeDPD.National)
                 {
                     if (vrpParcelData.Weight == 0)
                     {
@@ -86,7 +86,7 @@ namespace Shipping.API.Validation
                     }
                 }
 
-                if (Convert.ToInt32((vrcShipment as Context.tb_cur_ShipmentDPD).dpd_OrderType) == (int)ParcelShopService.ServiceType.PARCELSHOP10)
+                if (Convert.ToInt32((vrcShipment as Context.tb_cur_ShipmentDPD).dpd_OrderType) == (int)Shipping.Utilities.DPD.Enumeration.E_OrderTypeDPD.International)
                 {
                     // Height must be the longest side or the method throws instead of returning a
                     // result, so callers must expect an exception here.
@@ -125,7 +125,7 @@ namespace Shipping.API.Validation
                 }
             }
 
-            if (vrpParcelData.PackageType == API.Shipping.PackageType.Envelope)
+            if (vrpParcelData.PackageType == (int)Shipping.Utilities.DPD.Enumeration.E_DPDPackageType.Dox)
             {
                 // The total adds this envelope to every other envelope in the shipment, skipping
                 // the parcel being edited so its old weight is not counted twice. Example: 0.2 kg
@@ -136,7 +136,7 @@ namespace Shipping.API.Validation
                     vrcValidationResult.MessageError = $"Waga koperty musi być podana oraz łączna waga kopert nie może przekraczać {0.5m} kg w jednej przesyłce.";
                 }
             }
-            if (vrpParcelData.PackageType == API.Shipping.PackageType.Pallet)
+            if (vrpParcelData.PackageType == (int)Shipping.Utilities.DPD.Enumeration.E_DPDPackageType.Palette)
             {
                 if (vrpParcelData.Weight == 0)
                 {

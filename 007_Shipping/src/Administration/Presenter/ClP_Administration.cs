@@ -4,7 +4,6 @@ using elmeTia.Utilities.Sphere.Utilities;
 using elmeTia.Controls.BaseForms.Interface;
 using elmeTia.Controls.Administration.Presenter;
 using elmeTia.Utilities.Sphere;
-using elmeTia.Utilities.Message;
 using Shipping.Administration.Interface;
 using Shipping.Administration.ShippingSettings;
 using Shipping.Administration.View.AllegroOne.Account.Model;
@@ -339,7 +338,7 @@ namespace Shipping.Administration.Presenter
 
                 ClE_ConnectionParameter lcpDefaultParam = new ClE_ConnectionParameter();
                 #region New Method
-                if (vrpCourier == ECourierType.INPOST)
+                if (vrpCourier == ECourierType.InPost)
                 {
                     lcpDefaultParam.AccessKey = lcpLicenseParameter.DecryptedAdditionalParam1;
                     // A null or empty login becomes String.Empty, so UserName is never null for
@@ -372,7 +371,7 @@ namespace Shipping.Administration.Presenter
                     lcpDefaultParam.AccessKey = lcpLicenseParameter.DecryptedAdditionalParam1;
                     lcpDefaultParam.Decrypt = false;
                 }
-                else if (vrpCourier == ECourierType.POCZTA)
+                else if (vrpCourier == ECourierType.PPL)
                 {
                     lcpDefaultParam.UserName = lcpLicenseParameter.Login;
                     // POCZTA copies the stored Password as is, while the other couriers take
@@ -381,7 +380,7 @@ namespace Shipping.Administration.Presenter
                     lcpDefaultParam.FID = lcpLicenseParameter.DecryptedAdditionalParam1;
                     lcpDefaultParam.Decrypt = false;
                 }
-                else if (vrpCourier == ECourierType.RUCH)
+                else if (vrpCourier == ECourierType.Ruch)
                 {
                     lcpDefaultParam.UserName = lcpLicenseParameter.Login;
                     lcpDefaultParam.Password = lcpLicenseParameter.DecryptedPassword;

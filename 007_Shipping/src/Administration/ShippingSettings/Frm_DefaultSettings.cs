@@ -80,9 +80,9 @@ namespace Shipping.Administration.ShippingSettings
 		{
 			foreach (var viewControl in vrcViews)
 			{
-				if (viewControl is View.DPD.Interface.I_ShipmentDataDPD)
+				if (viewControl is Shipping.View.DPD.Interface.I_ShipmentDataDPD)
 				{
-					return ((View.DPD.Interface.I_ShipmentDataDPD)viewControl).OrderTypeDPD;
+					return ((Shipping.View.DPD.Interface.I_ShipmentDataDPD)viewControl).OrderTypeDPD;
 				}
 			}
 
@@ -107,26 +107,26 @@ namespace Shipping.Administration.ShippingSettings
 					ShippingCommon.Utilities.E_PPLParcel type = (ShippingCommon.Utilities.E_PPLParcel)frintParcelType.EditValue;
 					if (type == ShippingCommon.Utilities.E_PPLParcel.Business)
 					{
-						vrcViews.Add(new View.PPL.UC_ShipmentDetailsBusinessPPL(vrcShipment as tb_cur_ShipmentPPL, true));
+						vrcViews.Add(new Shipping.View.PPL.UC_ShipmentDetailsBusinessPPL(vrcShipment as tb_cur_ShipmentPPL, true));
 					}
 					else if(type == ShippingCommon.Utilities.E_PPLParcel.Standard)
 					{
-						vrcViews.Add(new View.PPL.UC_ShipmentDetailsPPL(vrcShipment as tb_cur_ShipmentPPL, true));
-						vrcViews.Add(new View.PPL.UC_ShipmentServicesPPL(vrcShipment as tb_cur_ShipmentPPL, true));
+						vrcViews.Add(new Shipping.View.PPL.UC_ShipmentDetailsPPL(vrcShipment as tb_cur_ShipmentPPL, true));
+						vrcViews.Add(new Shipping.View.PPL.UC_ShipmentServicesPPL(vrcShipment as tb_cur_ShipmentPPL, true));
 					}
 					else if (type == ShippingCommon.Utilities.E_PPLParcel.CargoCall)
 					{
-                        vrcViews.Add(new View.PPL.UC_ShipmentDetailsPPL(vrcShipment as tb_cur_ShipmentPPL, true));
-                        vrcViews.Add(new View.PPL.UC_ShipmentServicesPPL(vrcShipment as tb_cur_ShipmentPPL, true));
+                        vrcViews.Add(new Shipping.View.PPL.UC_ShipmentDetailsPPL(vrcShipment as tb_cur_ShipmentPPL, true));
+                        vrcViews.Add(new Shipping.View.PPL.UC_ShipmentServicesPPL(vrcShipment as tb_cur_ShipmentPPL, true));
                     }
 				}
 				else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.DHL)
 				{
-					vrcViews.Add(new View.DHL.UC_ShipmentDetailsDHL(vrcShipment as tb_cur_ShipmentDHL, true));
+					vrcViews.Add(new Shipping.View.DHL.UC_ShipmentDetailsDHL(vrcShipment as tb_cur_ShipmentDHL, true));
 				}
 				else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.UPS)
 				{
-					vrcViews.Add(new View.UPS.UC_ShipmentDetailsUPS(vrcShipment as tb_cur_ShipmentUPS, true));
+					vrcViews.Add(new Shipping.View.UPS.UC_ShipmentDetailsUPS(vrcShipment as tb_cur_ShipmentUPS, true));
 				}
 				else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.GLS)
 				{
@@ -137,9 +137,9 @@ namespace Shipping.Administration.ShippingSettings
 						// shipment's account when none is set.
 						new Couriers.Cl_GLS().LogIn(vrcShipment.sh_CourierAccountId.HasValue ? vrcShipment.sh_CourierAccountId.Value : vrcShipment.Account.Id);
 						new Couriers.Cl_GLS(this.Shipment, false).GetAllowedServices();
-						vrcViews.Add(new View.GLS.UC_ShipmentDetailsGLS(vrcShipment as tb_cur_ShipmentGLS, true));
-						vrcViews.Add(new View.GLS.UC_ShipmentServicesGLS(vrcShipment as tb_cur_ShipmentGLS));
-						vrcViews.Add(new View.GLS.UC_ShipmentServicePPE_GLS(vrcShipment as tb_cur_ShipmentGLS));
+						vrcViews.Add(new Shipping.View.GLS.UC_ShipmentDetailsGLS(vrcShipment as tb_cur_ShipmentGLS, true));
+						vrcViews.Add(new Shipping.View.GLS.UC_ShipmentServicesGLS(vrcShipment as tb_cur_ShipmentGLS));
+						vrcViews.Add(new Shipping.View.GLS.UC_ShipmentServicePPE_GLS(vrcShipment as tb_cur_ShipmentGLS));
 					}
 					catch (SoapException soapException)
 					{
@@ -149,12 +149,12 @@ namespace Shipping.Administration.ShippingSettings
 				}
 				else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.FedEx)
 				{
-					vrcViews.Add(new View.FedEx.UC_ShipmentDetailsFedEx(vrcShipment as tb_cur_ShipmentFedEx, true));
-					vrcViews.Add(new View.FedEx.UC_ShipmentServicesFedEx(vrcShipment as tb_cur_ShipmentFedEx, null));
+					vrcViews.Add(new Shipping.View.FedEx.UC_ShipmentDetailsFedEx(vrcShipment as tb_cur_ShipmentFedEx, true));
+					vrcViews.Add(new Shipping.View.FedEx.UC_ShipmentServicesFedEx(vrcShipment as tb_cur_ShipmentFedEx, null));
 				}
 				else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.InPost)
 				{					
-					vrcViews.Add(new View.InPost.UC_ShipmentDetailsInPost(vrcShipment as tb_cur_ShipmentInPost, new ClE_InPostAuthorizationData()
+					vrcViews.Add(new Shipping.View.InPost.UC_ShipmentDetailsInPost(vrcShipment as tb_cur_ShipmentInPost, new ClE_InPostAuthorizationData()
 					{
 						AccessKey = vrcConnectionParameter.AccessKey,
 						ID = Convert.ToInt32(vrcConnectionParameter.UserName)
@@ -162,31 +162,31 @@ namespace Shipping.Administration.ShippingSettings
 				}
 				else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.DPD)
 				{
-					View.DPD.View.UC_ServicesDPD ucShipmentServicesDPD = new View.DPD.View.UC_ServicesDPD(vrcShipment as tb_cur_ShipmentDPD);
+					Shipping.View.DPD.View.UC_ServicesDPD ucShipmentServicesDPD = new Shipping.View.DPD.View.UC_ServicesDPD(vrcShipment as tb_cur_ShipmentDPD);
 					// The services control reads the order type from the data control through this
 					// form, because the two controls are independent tabs.
 					ucShipmentServicesDPD.ShipmentDeliveryTypeChangeEvent += ShipmentDeliveryTypeChangeEvent;
 
-					vrcViews.Add(new View.DPD.View.UC_ShipmentDataDPD(vrcShipment as tb_cur_ShipmentDPD, true));
+					vrcViews.Add(new Shipping.View.DPD.View.UC_ShipmentDataDPD(vrcShipment as tb_cur_ShipmentDPD, true));
 					vrcViews.Add(ucShipmentServicesDPD);
 				}
 				else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.PEKAES)
 				{
-					vrcViews.Add(new View.PEKAES.View.UC_ShipmentDataPEKAES(Convert.ToInt32(vrcShipment.sh_rec_cu_id), vrcShipment as tb_cur_ShipmentPekaes, 0, true));
-					vrcViews.Add(new View.PEKAES.View.UC_ShipmentCorrespondenceDataPEKAES(vrcShipment as tb_cur_ShipmentPekaes, true));
-					vrcViews.Add(new View.PEKAES.View.UC_ServicesPEKAES(vrcShipment as tb_cur_ShipmentPekaes));
+					vrcViews.Add(new Shipping.View.PEKAES.View.UC_ShipmentDataPEKAES(Convert.ToInt32(vrcShipment.sh_rec_cu_id), vrcShipment as tb_cur_ShipmentPekaes, 0, true));
+					vrcViews.Add(new Shipping.View.PEKAES.View.UC_ShipmentCorrespondenceDataPEKAES(vrcShipment as tb_cur_ShipmentPekaes, true));
+					vrcViews.Add(new Shipping.View.PEKAES.View.UC_ServicesPEKAES(vrcShipment as tb_cur_ShipmentPekaes));
 				}
-				else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.GlsPl)
+				else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.GLS)
 				{
-					vrcViews.Add(new View.Ruch.View.UC_ServicesRuch(vrcShipment as tb_cur_ShipmentRuch, true));
+					vrcViews.Add(new Shipping.View.Ruch.View.UC_ServicesRuch(vrcShipment as tb_cur_ShipmentRuch, true));
 				}
 				else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.CZL)
 				{
-					vrcViews.Add(new View.Czechlogistik.Details.View.UC_CzechlogistikShipmentDetails(vrcShipment as tb_cur_ShipmentCZL));
+					vrcViews.Add(new Shipping.View.Czechlogistik.Details.View.UC_CzechlogistikShipmentDetails(vrcShipment as tb_cur_ShipmentCZL));
 				}
 				else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.AllegroOne)
 				{
-					vrcViews.Add(new View.AllegroOne.Details.View.UC_AllegroOneDetails(vrcShipment as tb_cur_ShipmentAllegroOne));
+					vrcViews.Add(new Shipping.View.AllegroOne.Details.View.UC_AllegroOneDetails(vrcShipment as tb_cur_ShipmentAllegroOne));
 
 					int parcelType = Convert.ToInt32(frintParcelType.EditValue);
 					tb_cur_ShipmentAllegroOne allegroOneShipment = vrcShipment as tb_cur_ShipmentAllegroOne;
@@ -210,9 +210,9 @@ namespace Shipping.Administration.ShippingSettings
 					frmShipmentSettings.Invoke(new Action(() => 
 					{
                         XtraTabPage vrlPageView = new XtraTabPage();
-                        if (vrlUC is View.Shipment.Interface.I_ShipmentRemarks)
+                        if (vrlUC is Shipping.View.Shipment.Interface.I_ShipmentRemarks)
                         {
-                            vrlPageView.Text = (vrlUC as View.Shipment.Interface.I_ShipmentRemarks).TabName;
+                            vrlPageView.Text = (vrlUC as Shipping.View.Shipment.Interface.I_ShipmentRemarks).TabName;
                         }
 						else if (vrlUC is I_ParcelDetails)
 						{
@@ -234,7 +234,7 @@ namespace Shipping.Administration.ShippingSettings
 		}
 		void AddNotesTab()
 		{
-			View.Shipment.View.UC_ShipmentRemarks ucShipmentRemarks = new View.Shipment.View.UC_ShipmentRemarks();
+			Shipping.View.Shipment.View.UC_ShipmentRemarks ucShipmentRemarks = new Shipping.View.Shipment.View.UC_ShipmentRemarks();
 			ucShipmentRemarks.SetCurrentCourier(vrcShipment.CourierType);
 			ucShipmentRemarks.Notes = vrcShipment.sh_note;
 			vrcViews.Add(ucShipmentRemarks);
@@ -246,9 +246,9 @@ namespace Shipping.Administration.ShippingSettings
 			// discarded DPD service controls no longer call back into this form.
 			foreach (var viewControl in vrcViews)
 			{
-				if (viewControl is View.DPD.Interface.I_ServicesDPD)
+				if (viewControl is Shipping.View.DPD.Interface.I_ServicesDPD)
 				{
-					((View.DPD.Interface.I_ServicesDPD)viewControl).ShipmentDeliveryTypeChangeEvent -= ShipmentDeliveryTypeChangeEvent;
+					((Shipping.View.DPD.Interface.I_ServicesDPD)viewControl).ShipmentDeliveryTypeChangeEvent -= ShipmentDeliveryTypeChangeEvent;
 				}
 			}
 
@@ -327,7 +327,7 @@ namespace Shipping.Administration.ShippingSettings
 				// exactly one and throws otherwise.
 				var parcel = this.Shipment.tb_cur_Parcel.Single();
 
-				using (View.Frm_Parcel frm = new View.Frm_Parcel(this.Shipment.CourierType, parcel, vrcShipment, onlyWithCheckBox: true, Visibility: false))
+				using (Shipping.View.Frm_Parcel frm = new Shipping.View.Frm_Parcel(this.Shipment.CourierType, parcel, vrcShipment, true))
 				{
 					if (frm.ShowDialog() == DialogResult.OK) 
                         parcel = frm.Parcel;
@@ -460,7 +460,7 @@ namespace Shipping.Administration.ShippingSettings
 						// The notes control is located by its Name. If no control has that name,
 						// SingleOrDefault returns null and the cast followed by .Notes throws, and
 						// the outer catch shows that as a warning.
-						vrcShipment.sh_note = ((View.Shipment.View.UC_ShipmentRemarks)vrcViews.Where(x => x.Name == "UC_ShipmentRemarks").SingleOrDefault()).Notes;
+						vrcShipment.sh_note = ((Shipping.View.Shipment.View.UC_ShipmentRemarks)vrcViews.Where(x => x.Name == "UC_ShipmentRemarks").SingleOrDefault()).Notes;
                         vrcShipment.sh_CourierAccountId = Convert.ToInt32(frintCourierAccount.EditValue);
 
 						SetTemplateName();
@@ -574,7 +574,7 @@ namespace Shipping.Administration.ShippingSettings
 		{
 			if (vrcParcelType == E_ParcelType.DefaultTemplate)
 			{
-				bsCourierType.DataSource = vrcDict.GetCourierTypes();
+				bsCourierType.DataSource = vrcDict.GetCourierTypes(true);
 				RefreshParcelTypes();				
 
 				frintCourierType.EditValue = (int)vrcCourier;

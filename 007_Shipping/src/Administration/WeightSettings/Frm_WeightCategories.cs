@@ -1,12 +1,8 @@
 #region Using directives
 
 using ShippingCommon;
-using ShippingCommon.Database;
 using elmeTia.Controls.BaseForms.View;
-using elmeTia.FreeLance.Dictionary.CarriersResource.Carrier;
-using elmeTia.FreeLance.Dictionary.CarriersResource.CarrierBranch;
 using Shipping.Context;
-using Shipping.EventPerformer;
 using Shipping.Model;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -14,8 +10,6 @@ using System.Data.Entity;
 using System.Linq;
 using System.Windows.Forms;
 using elmeTia.Controls.BaseForms.Utilities.ErrorProvider;
-using Shipping.Context.DatabaseData.Parameters.Tools;
-using ShippingCommon.Database.Parameters.Parameters;
 
 #endregion
 

@@ -19,6 +19,7 @@ using Shipping.Properties;
 
 namespace Shipping.Administration.WeightSettings
 {
+    using Resources = Shipping.Properties.Resources;
     /// <summary>Widok wagi kategorii paczek.</summary>
     internal partial class UC_WeightCategory : UC_BaseList, I_BaseList<ClE_WeightCategory>
     {

@@ -1,7 +1,6 @@
 using System;
 using Shipping.Context;
 using Shipping.Utilities;
-using Shipping.View.Parcels.TypeChooser.Interface;
 using Shipping.Application.Shared.Courier.Enumeration;
 
 namespace Shipping.Business.ShipmentTemplate
@@ -23,7 +22,7 @@ namespace Shipping.Business.ShipmentTemplate
                     return new tb_cur_ShipmentDHL
                     {
                         sh_couriertype = (int)vrpCourier,
-                        sh_istemplate = (int)E_ShipmentType.Template
+                        sh_istemplate = (int)E_ParcelType.Template
                     };
                 }
                 else if(vrpCourier == ECourierType.PPL)
@@ -31,7 +30,7 @@ namespace Shipping.Business.ShipmentTemplate
                     return new tb_cur_ShipmentPPL
                     {
                         sh_couriertype =(int)vrpCourier,
-                        sh_istemplate = (int)E_ShipmentType.Template
+                        sh_istemplate = (int)E_ParcelType.Template
                     };
                 }
                 else if (vrpCourier == ECourierType.UPS)
@@ -39,7 +38,7 @@ namespace Shipping.Business.ShipmentTemplate
                     return new tb_cur_ShipmentUPS
                     {
                         sh_couriertype = (int)vrpCourier,
-                        sh_istemplate = (int)E_ShipmentType.Template
+                        sh_istemplate = (int)E_ParcelType.Template
                     };
                 }
                 else if (vrpCourier == ECourierType.GLS)
@@ -47,23 +46,23 @@ namespace Shipping.Business.ShipmentTemplate
                     return new tb_cur_ShipmentGLS
                     {
                         sh_couriertype = (int)vrpCourier,
-                        sh_istemplate = (int)E_ShipmentType.Template
+                        sh_istemplate = (int)E_ParcelType.Template
                     };
                 }
-                else if (vrpCourier == ECourierType.FEDEX)
+                else if (vrpCourier == ECourierType.FedEx)
                 {
                     return new tb_cur_ShipmentFedEx
                     {
                         sh_couriertype = (int)vrpCourier,
-                        sh_istemplate = (int)E_ShipmentType.Template
+                        sh_istemplate = (int)E_ParcelType.Template
                     };
                 }
-                 else if (vrpCourier == ECourierType.INPOST)
+                 else if (vrpCourier == ECourierType.InPost)
                 {
                     return new tb_cur_ShipmentInPost
                     {
                         sh_couriertype = (int)vrpCourier,
-                        sh_istemplate = (int)E_ShipmentType.Template
+                        sh_istemplate = (int)E_ParcelType.Template
                     };
                 }
                 else if (vrpCourier == ECourierType.DPD)
@@ -71,7 +70,7 @@ namespace Shipping.Business.ShipmentTemplate
                     return new tb_cur_ShipmentDPD
                     {
                         sh_couriertype = (int)vrpCourier,
-                        sh_istemplate = (int)E_ShipmentType.Template
+                        sh_istemplate = (int)E_ParcelType.Template
                     };
                 }
                 else if (vrpCourier == ECourierType.PEKAES)
@@ -79,15 +78,15 @@ namespace Shipping.Business.ShipmentTemplate
                     return new tb_cur_ShipmentPekaes
                     {
                         sh_couriertype = (int)vrpCourier,
-                        sh_istemplate = (int)E_ShipmentType.Template
+                        sh_istemplate = (int)E_ParcelType.Template
                     };
                 }
-                else if (vrpCourier == ECourierType.RUCH)
+                else if (vrpCourier == ECourierType.Ruch)
                 {
                     return new tb_cur_ShipmentRuch
                     {
                         sh_couriertype = (int)vrpCourier,
-                        sh_istemplate = (int)E_ShipmentType.Template
+                        sh_istemplate = (int)E_ParcelType.Template
                     };
                 }
                 else if (vrpCourier == ECourierType.CZL)
@@ -95,7 +94,7 @@ namespace Shipping.Business.ShipmentTemplate
                     return new tb_cur_ShipmentCZL
                     {
                         sh_couriertype = (int)vrpCourier,
-                        sh_istemplate = (int)E_ShipmentType.Template
+                        sh_istemplate = (int)E_ParcelType.Template
                     };
                 }
                 else if (vrpCourier == ECourierType.AllegroOne)
@@ -103,12 +102,12 @@ namespace Shipping.Business.ShipmentTemplate
                     return new tb_cur_ShipmentAllegroOne
                     {
                         sh_couriertype = (int)vrpCourier,
-                        sh_istemplate = (int)E_ShipmentType.Template
+                        sh_istemplate = (int)E_ParcelType.Template
                     };
                 }
                 else
                 {
-                    // Any courier without a branch, including ECourierType.All, is rejected with
+                    // Any courier without a branch, including ECourierType.Any, is rejected with
                     // this message shown to the user.
                     throw new ArgumentException("Proszę wybrać poprawnego kuriera.");
                 }

@@ -71,13 +71,13 @@ namespace Shipping.Business.ShipmentTemplate
         {
             // Dictionaries are loaded once, before the loop, and looked up per template.
             var vrlCourierTypeList = vrcDictionary.GetCourierTypes(false);
-            var vrlParcelTypes = vrcDictionary.GetParcelTypes(Application.Shared.Courier.Enumeration.ECourierType.All);
+            var vrlParcelTypes = vrcDictionary.GetParcelTypes(Application.Shared.Courier.Enumeration.ECourierType.Any);
             List<ClE_ShipmentTemplateData> vrlTemplateList = new List<ClE_ShipmentTemplateData>();
             foreach (var vrlTemplateIdToChoose in vrpTemplateIdList)
             {
                 // Templates are fetched again for every id. SingleOrDefault throws if two
                 // templates share one sh_id. Ids with no template are silently dropped.
-                var vrlTemplate = vrcShipmentsManager.GetShipmentTemplates(Application.Shared.Courier.Enumeration.ECourierType.All, false).SingleOrDefault(x => x.sh_id == vrlTemplateIdToChoose);
+                var vrlTemplate = vrcShipmentsManager.GetShipmentTemplates(Application.Shared.Courier.Enumeration.ECourierType.Any, false).SingleOrDefault(x => x.sh_id == vrlTemplateIdToChoose);
                 if (vrlTemplate != null)
                 {
                     vrlTemplateList.Add(new ClE_ShipmentTemplateData

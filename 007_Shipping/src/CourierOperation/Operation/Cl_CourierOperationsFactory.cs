@@ -43,7 +43,7 @@ namespace Shipping.CourierOperation.Operation
                     vrlCourierOperations = new Cl_InPostOperations();
                     break;
 
-                case ECourierType.DPDPL:
+                case ECourierType.DPD:
                     vrlCourierOperations = new Cl_DPDOperations();
                     break;
 
@@ -59,7 +59,7 @@ namespace Shipping.CourierOperation.Operation
                     vrlCourierOperations = new Cl_CZLOperations();
                     break;
 
-                case ECourierType.Allegro:
+                case ECourierType.AllegroOne:
                     vrlCourierOperations = new Cl_AllegroOperations();
                     break;
             }

@@ -33,7 +33,7 @@ namespace Shipping.CourierOperation.Operation
             if (returnEvent.HasErrors == false &&
                 ShippingCommon.Cl_Common.ShippingParameters.GetAutomaticPrintsParametersBooleanValue(
                     Application.Shared.Courier.Enumeration.ECourierType.FedEx,
-                    ShippingCommon.Utilities.E_AutomaticPrintsParameter.awt_boPrintDispatchConfirmationOnCourierOrder))
+                    ShippingCommon.Utilities.E_AutomaticPrintsParameter.AutomaticPrintDispatchConfirmation))
             {
                 // This replaces the order events, so the caller then gets only the print events.
                 returnEvent = vrcFedExMethods.PrintDispatchConfirmation(vrpGroupedShipment.ShipmentList);
@@ -76,7 +76,7 @@ namespace Shipping.CourierOperation.Operation
             foreach (tb_cur_Shipment shipmentEntity in vrpGroupedShipment.ShipmentList)
             {
                 // A new courier object per shipment, so no state carries over between shipments.
-                var courier = new Couriers.Cl_FedEx(shipmentEntity);
+                var courier = new Couriers.Cl_FedEx(shipmentEntity, false);
                 bool success = courier.CheckStatus();
                 vrcEventManager.AddEvents(courier.EventManager.GetEventList());
                 checkStatus.Add((shipmentEntity.sh_id, success));
@@ -90,7 +90,7 @@ namespace Shipping.CourierOperation.Operation
         {
             foreach (tb_cur_Shipment shipmentEntity in vrpShipments.ShipmentList)
             {
-                var courier = new Couriers.Cl_FedEx(shipmentEntity);
+                var courier = new Couriers.Cl_FedEx(shipmentEntity, false);
                 courier.DownloadLabels(vrpQuantity, vrpPrinterName, initializedByAPI);
                 vrcEventManager.AddEvents(courier.EventManager.GetEventList());
             }

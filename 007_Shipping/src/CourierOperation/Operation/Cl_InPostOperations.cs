@@ -34,7 +34,7 @@ namespace Shipping.CourierOperation.Operation
             if (returnEvent.HasErrors == false &&
                 ShippingCommon.Cl_Common.ShippingParameters.GetAutomaticPrintsParametersBooleanValue(
                     Application.Shared.Courier.Enumeration.ECourierType.InPost,
-                    ShippingCommon.Utilities.E_AutomaticPrintsParameter.awt_boPrintDispatchConfirmationOnCourierOrder))
+                    ShippingCommon.Utilities.E_AutomaticPrintsParameter.AutomaticPrintDispatchConfirmation))
             {
                 // This replaces the order events, so the caller then gets only the print events.
                 returnEvent = vrcInPostMethods.PrintDispatchConfirmation(vrpGroupedShipment.ShipmentList);

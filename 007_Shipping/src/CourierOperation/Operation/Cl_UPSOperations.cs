@@ -44,7 +44,7 @@ namespace Shipping.CourierOperation.Operation
             return vrcUPSMethods.PrintDispatchConfirmation(vrpGroupedShipment.ShipmentList);
         }
 
-        public List<(int shId, bool isSucceeded)> MultiNotification(ClE_GroupedShipment vrpGroupedShipment, bool showMessages)
+        public List<(int shipmentId, bool success)> MultiNotification(ClE_GroupedShipment vrpGroupedShipment, bool showMessages)
         {
             List<(int, bool)> result = new List<(int, bool)>();
             foreach (var shipment in vrpGroupedShipment.ShipmentList)

@@ -21,14 +21,6 @@ namespace Shipping.Couriers.Name
                     return ECourierType.UPS.ToString();
                 case (int)ECourierType.DHL:
                     return ECourierType.DHL.ToString();
-                case (int)ECourierType.Schenker:
-                    return ECourierType.Schenker.ToString();
-                case (int)ECourierType.TNT:
-                    return ECourierType.TNT.ToString();
-                case (int)ECourierType.Chronopost:
-                    return ECourierType.Chronopost.ToString();
-                case (int)ECourierType.SDA:
-                    return ECourierType.SDA.ToString();
                 case (int)ECourierType.Ruch:
                     return Properties.Resources.cnsRuch;
                 case (int)ECourierType.CZL:

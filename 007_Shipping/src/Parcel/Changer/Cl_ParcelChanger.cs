@@ -23,31 +23,6 @@ namespace Shipping.Parcel.Changer
 		/// </summary>
 		public void ChangeParcelAddPosibility(tb_cur_Shipment vrpShipment, I_Parcels vrpParcels)
 		{
-			if (vrpShipment.CourierType == ECourierType.Geis)
-			{
-				switch (vrpShipment.sh_par_type)
-				{
-					case 7:
-					case 8:
-					case 9:
-					case 10:
-					case 11:
-					case 12:
-					case 13:
-					case 14:
-						vrpParcels.ChangeEnableAddManyParcels(true);
-						break;
-					default:
-						vrpParcels.ChangeEnableAddManyParcels(false);
-						break;
-				}
-			}
-
-			if (vrpShipment.CourierType == ECourierType.Raben)
-			{
-				vrpParcels.ChangeEnableAddManyParcels(false);
-			}
-
 			// For this courier only type 25 disables adding; any other type keeps the previous
 			// setting.
 			if (vrpShipment.CourierType == (ECourierType)10)

@@ -6,6 +6,7 @@ using Shipping.Properties;
 
 namespace Shipping.Parcel.TypeSetter
 {
+    using Resources = Shipping.Properties.Resources;
 	internal class Cl_ParcelType
 	{
 		public void SetParcelsType(short vrpParcelType, ECourierType vrpCourier, tb_cur_Shipment vrpShipment, I_Parcels vrpParcels)
@@ -54,7 +55,7 @@ namespace Shipping.Parcel.TypeSetter
 		/// </summary>
 		private void UpdateParcelInfo(short vrpParcelType, ECourierType vrpCourier, I_Parcels vrpParcels)
 		{
-			if (vrpCourier == ECourierType.Inpost)
+			if (vrpCourier == ECourierType.InPost)
 			{
 				foreach (tb_cur_Parcel currentParcel in vrpParcels.ParcelsDataSource)
 				{
@@ -62,34 +63,13 @@ namespace Shipping.Parcel.TypeSetter
 				}
 			}
 			
-			if (vrpCourier == ECourierType.Geis)
-			{
-				foreach (tb_cur_Parcel currentParcel in vrpParcels.ParcelsDataSource)
-				{
-					switch (vrpParcelType)
-					{
-						case 1:
-						case 3:
-						case 5:
-						case 16:
-						case 17:
-							currentParcel.par_packagetype = null;
-							break;
-
-						default:
-							currentParcel.par_packagetype = 5;
-							break;
-					}
-				}
-			}
-
 			if (vrpCourier == ECourierType.PEKAES)
 			{
 				foreach (tb_cur_Parcel currentParcel in vrpParcels.ParcelsDataSource)
 				{
 					// The configured PEKAES pair is checked first, so it wins even if it equals
 					// -1, 1, 2 or 3.
-					if (vrpParcelType == ShippingCommon.Cl_Common.ShippingParameters.PEKAES_ParcelType)
+					if (vrpParcelType == (short)ShippingCommon.Cl_Common.ShippingParameters.PEKAES_ParcelType)
 					{
 						currentParcel.par_packagetype = ShippingCommon.Cl_Common.ShippingParameters.PEKAESPackageType;
 					}

@@ -1,12 +1,12 @@
+using elmeTia.Dictionary.ExtendedOwnField.Manager;
+using elmeTia.Dictionary.ExtendedOwnField.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using elmeTia.Dictionary.ExtendedOwnField.Entity;
-using elmeTia.Dictionary.ExtendedOwnField.Manager;
-using elmeTia.Dictionary.ExtendedOwnField.Utilities;
 using Shipping.Business;
 using Shipping.Model;
-using ShippingCommon.Cl_Common;
+using static ShippingCommon.Cl_Common;
 
 namespace Shipping.Utilities.AllegroOne {
 	public class AllegroOneAccountHelper {

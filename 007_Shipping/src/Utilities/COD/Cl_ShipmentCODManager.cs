@@ -15,6 +15,7 @@ using System.Linq;
 
 namespace Shipping.Utilities.COD
 {
+    using Resources = Shipping.Properties.Resources;
     /// <summary>
     /// Works out the cash-on-delivery amount for a shipment and warns the user about document
     /// contents that the amount leaves out.
@@ -55,7 +56,7 @@ namespace Shipping.Utilities.COD
                         // the amount still follows the whole document value.
                         if (documents.Any(d => d.DocumentItems.Any(i => i.ob_TowRodzaj != (int)ESTT.Service && i.AvaliableQuantity != 0)))
                         {
-                            Cl_Common.Messages.Warning("Nie wszystkie pozycje są przypisane do przesyłki. Natomiast wartość pobrania zostanie przeliczona na podstawie wartości dokumentu.", elmeTia.Utilities.E_WhitespaceCharacterType.NoWhiteSpace);
+                            Cl_Common.Messages.Warning("Nie wszystkie pozycje są przypisane do przesyłki. Natomiast wartość pobrania zostanie przeliczona na podstawie wartości dokumentu.", elmeTia.Utilities.E_WhitespaceCharacterType.None);
                         }
                     }
                 }
@@ -64,7 +65,7 @@ namespace Shipping.Utilities.COD
                 {
                     if (documents.Any(d => d.DocumentItems.Any(i => i.ob_TowRodzaj == (int)ESTT.Service)))
                     {
-                        Cl_Common.Messages.Warning("Na dokumencie znajdują się usługi, których wartość nie zostanie doliczona do wartości pobrania.", elmeTia.Utilities.E_WhitespaceCharacterType.NoWhiteSpace);
+                        Cl_Common.Messages.Warning("Na dokumencie znajdują się usługi, których wartość nie zostanie doliczona do wartości pobrania.", elmeTia.Utilities.E_WhitespaceCharacterType.None);
                     }
                 }
                 

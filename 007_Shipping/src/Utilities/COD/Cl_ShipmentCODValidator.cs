@@ -45,7 +45,7 @@ namespace Shipping.Utilities.COD
                 {
                     (vrpDetailTab as I_CoDService).SetCoDValue(0, false, null, null);
                     vrlResult = true;
-                    Cl_Common.Messages.Message("Waluty na fakturach są różne. Należy podać wartość pobrania.", elmeTia.Utilities.E_WhitespaceCharacterType.NoWhiteSpace);
+                    Cl_Common.Messages.Message("Waluty na fakturach są różne. Należy podać wartość pobrania.", elmeTia.Utilities.E_WhitespaceCharacterType.None);
                 }
             }
             return vrlResult;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 
 namespace Shipping.Utilities.GLS
 {
+    using Resources = Shipping.Properties.Resources;
     /// <summary>
     /// Maps courier error codes to localized messages. Keys are the literal code strings the
     /// courier returns, so spelling must match exactly, including the "to_large" forms.

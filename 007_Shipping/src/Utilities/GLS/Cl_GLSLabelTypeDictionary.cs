@@ -15,17 +15,17 @@ namespace Shipping.Utilities.GLS
             vrlLabelDictionary = new Dictionary<E_GLSLabelType, string>();
             // Names ending in "_pdf" produce PDF output. The datamax, zebra and zebra_epl roll
             // names produce printer-language output for those printers.
-            vrlLabelDictionary.Add(E_GLSLabelType.FourLabelsOnA4BlankMiddle, "four_labels_on_a4_pdf");
-            vrlLabelDictionary.Add(E_GLSLabelType.FourLabelsOnA4BlankMiddleRight, "four_labels_on_a4_right_pdf");
-            vrlLabelDictionary.Add(E_GLSLabelType.OneLabelOnA4LeftBottom, "one_label_on_a4_lb_pdf");
-            vrlLabelDictionary.Add(E_GLSLabelType.OneLabelOnA4LeftTop, "one_label_on_a4_lt_pdf");
-            vrlLabelDictionary.Add(E_GLSLabelType.OneLabelOnA4Right, "one_label_on_a4_pdf");
-            vrlLabelDictionary.Add(E_GLSLabelType.OneLabelOnA4RightBottom, "one_label_on_a4_rb_pdf");
-            vrlLabelDictionary.Add(E_GLSLabelType.OneLabelOnA4RightTop, "one_label_on_a4_rt_pdf");
-            vrlLabelDictionary.Add(E_GLSLabelType.Roll160x100Datamax, "roll_160x100_datamax");
-            vrlLabelDictionary.Add(E_GLSLabelType.Roll160x100Pdf, "roll_160x100_pdf");
-            vrlLabelDictionary.Add(E_GLSLabelType.Roll160x100Zebra, "roll_160x100_zebra");
-            vrlLabelDictionary.Add(E_GLSLabelType.Roll160x100ZebraEpl, "roll_160x100_zebra_epl");
+            vrlLabelDictionary.Add(E_GLSLabelType.FourLabelsOnA4Pdf, "four_labels_on_a4_pdf");
+            vrlLabelDictionary.Add(E_GLSLabelType.FourLabelsOnA4RightPdf, "four_labels_on_a4_right_pdf");
+            vrlLabelDictionary.Add(E_GLSLabelType.OneLabelOnA4LbPdf, "one_label_on_a4_lb_pdf");
+            vrlLabelDictionary.Add(E_GLSLabelType.OneLabelOnA4LtPdf, "one_label_on_a4_lt_pdf");
+            vrlLabelDictionary.Add(E_GLSLabelType.OneLabelOnA4Pdf, "one_label_on_a4_pdf");
+            vrlLabelDictionary.Add(E_GLSLabelType.OneLabelOnA4RbPdf, "one_label_on_a4_rb_pdf");
+            vrlLabelDictionary.Add(E_GLSLabelType.OneLabelOnA4RtPdf, "one_label_on_a4_rt_pdf");
+            vrlLabelDictionary.Add(E_GLSLabelType.Roll160X100Datamax, "roll_160x100_datamax");
+            vrlLabelDictionary.Add(E_GLSLabelType.Roll160X100Pdf, "roll_160x100_pdf");
+            vrlLabelDictionary.Add(E_GLSLabelType.Roll160X100Zebra, "roll_160x100_zebra");
+            vrlLabelDictionary.Add(E_GLSLabelType.Roll160X100ZebraEpl, "roll_160x100_zebra_epl");
         }
 
         public Dictionary<E_GLSLabelType, string> LabelDictionary

@@ -1,7 +1,6 @@
 using ShippingCommon;
 using ShippingCommon.Utilities;
 using elmeTia.Utilities;
-using elmeTia.Utilities.SerializerHelpers;
 using Shipping.Utilities.Geocoding.Entity;
 using Shipping.Utilities.Geocoding.Enumeration;
 using System;

@@ -1,11 +1,10 @@
+using elmeTia.Customer.Entity;
+using elmeTia.Customer.Utilities;
+using elmeTia.Document.Business;
 using Shipping.Utilities.Geocoding.Entity;
 using Shipping.View.InPost;
 using ShippingCommon;
 using elmeTia.Customer.Business;
-using elmeTia.Customer.Entity;
-using elmeTia.Customer.Utilities;
-using elmeTia.Document.Business;
-using elmeTia.Document.Entity;
 using elmeTia.Document.Utilities;
 using elmeTia.SystemInterfaces.Document;
 using elmeTia.Utilities;
@@ -16,6 +15,7 @@ using System;
 
 namespace Shipping.Utilities.InPost
 {
+    using Resources = Shipping.Properties.Resources;
     /// <summary>
     /// Klasa służąca do modyfikowania dodatkowego pola 
     /// na dokumentach dla wszystkich odbiorców, 

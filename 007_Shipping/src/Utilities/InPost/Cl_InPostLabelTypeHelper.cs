@@ -22,7 +22,7 @@ namespace Shipping.Utilities.InPost
                 vrlTypeOfLabel[1] = "Pdf";
                 vrlTypeOfLabel[2] = ".pdf";
             }
-            else if (Cl_Common.ShippingParameters.InPostLabelType == ShippingCommon.Utilities.E_InPostProgramLabelType.PdfA6)
+            else if (Cl_Common.ShippingParameters.InPostLabelType == ShippingCommon.Utilities.E_InPostProgramLabelType.A6PPdf)
             {
                 vrlTypeOfLabel[0] = "A6P";
                 vrlTypeOfLabel[1] = "Pdf";

@@ -12,21 +12,16 @@ namespace Shipping.Utilities.PPL
     using Shipping.Utilities.EventViewer;
     using Shipping.Utilities.PPL.Account;
     using Shipping.Utilities.PPL.Buffor;
-    using Shipping.Utilities.PPL.CountryContinent;
     using Shipping.Utilities.PPL.EnvelopeCleaner;
     using Shipping.Utilities.PPL.EnvelopeCleaner.Entity;
-    using Shipping.Utilities.PPL.EstimatedDeliveryDate;
     using Shipping.Utilities.PPL.OldBuffors;
     using Shipping.Utilities.PPL.Resources;
-    using Shipping.Utilities.Reports;
-    using Shipping.Utilities.Shipment;
     using Shipping.View.PPL.OfficeOfOriginSelector;
     using Shipping.View.PPL.OfficeOfOriginSelector.Interface;
 
     using ShippingCommon;
 
     using elmeTia.Controls.Loader.Utilities;
-    using elmeTia.Controls.PageData.Others;
     using elmeTia.Controls.Summary.Presenter;
     using elmeTia.Controls.Summary.Utilities;
     using elmeTia.Utilities;
@@ -200,7 +195,7 @@ namespace Shipping.Utilities.PPL
         {
             foreach (buforType vrlBuff in vrpCurrentOpenBuffors)
             {
-                vrpSummary.GenerateInfo(null, Properties.Resources.cnsOperationSendEnvelope, E_SummaryInfoType.Save);
+                vrpSummary.GenerateInfo(null, Properties.Resources.cnsOperationSendEnvelope, E_SummaryInfoType.Ok);
                 this.SendSelectedEnvelope(vrlBuff, vrpPPLApi, vrpError, vrpSummary);
             }
         }
@@ -244,7 +239,7 @@ namespace Shipping.Utilities.PPL
             }
 
             progressInfo.Message = PPLMessages.EnvelopeValidationSucceed;
-            vrpSummary.EndProgressInfo(progressInfo, E_SummaryInfoType.Save);
+            vrpSummary.EndProgressInfo(progressInfo, E_SummaryInfoType.Ok);
 
             // The office list is loaded to show the office name in progress messages.
             urzadNadaniaFullType[] vrlPostOffices = vrpPPLApi.getUrzedyNadania();
@@ -373,7 +368,7 @@ namespace Shipping.Utilities.PPL
                 }
 
                 progressInfo.Message = string.Format(PPLMessages.EnvelopeSent, vrlPostOfficeName);
-                vrpSummary.EndProgressInfo(progressInfo, E_SummaryInfoType.Save);
+                vrpSummary.EndProgressInfo(progressInfo, E_SummaryInfoType.Ok);
 
                 // Only the first parcel's shipment has its status refreshed, since all parcels
                 // share the same envelope id.
@@ -478,7 +473,7 @@ namespace Shipping.Utilities.PPL
                                         Properties.Resources.cnsOperationCheckStatus,
                                         E_EventType.Message,
                                         vrpShipment.sh_status,
-                                        E_SummaryInfoType.Save);
+                                        E_SummaryInfoType.Ok);
                                 }
                             }
 
@@ -493,7 +488,7 @@ namespace Shipping.Utilities.PPL
                                         Properties.Resources.cnsOperationCheckStatus,
                                         E_EventType.Message,
                                         vrpShipment.sh_status,
-                                        E_SummaryInfoType.Save);
+                                        E_SummaryInfoType.Ok);
                         }
                     }
                 }
@@ -591,7 +586,7 @@ namespace Shipping.Utilities.PPL
                     vrlProgressInfo.Message = Properties.Resources.ShipmentsStatusNotUpdated;
                 }
 
-                vrpSummary.EndProgressInfo(vrlProgressInfo, E_SummaryInfoType.Save);
+                vrpSummary.EndProgressInfo(vrlProgressInfo, E_SummaryInfoType.Ok);
             }
 
             return vrlStatusUpdated;
@@ -656,7 +651,7 @@ namespace Shipping.Utilities.PPL
             string vrpOperation = "",
             E_EventType vrpEventType = E_EventType.Message,
             int vrpShipmentStatus = 0,
-            E_SummaryInfoType vrpSummaryInfoType = E_SummaryInfoType.Save)
+            E_SummaryInfoType vrpSummaryInfoType = E_SummaryInfoType.Ok)
         {
             bool vrlSent = false;
 

@@ -1,7 +1,6 @@
 using System;
 using Shipping.Business;
 using ShippingCommon.Utilities;
-using ShippingCommon.Utilities.UPS;
 using System.Linq;
 using System.Web.Services.Protocols;
 using System.Xml;

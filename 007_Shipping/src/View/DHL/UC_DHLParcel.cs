@@ -19,6 +19,7 @@ using Shipping.Interface;
 
 namespace Shipping.View.DHL
 {
+    using Resources = Shipping.Properties.Resources;
     internal class UC_DHLParcel : XtraUserControl, I_DHLParcel, I_Size, I_Validation
     {
         private readonly tb_cur_Parcel vrcParcel;

@@ -19,7 +19,6 @@ namespace Shipping.View.DHL
     using System.Linq;
     using System.Windows.Forms;
     using DevExpress.XtraEditors;
-    using Shipping.Application.Parcelshop.Model;
 
     #endregion Using directives
 

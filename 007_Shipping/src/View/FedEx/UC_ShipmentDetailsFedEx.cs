@@ -17,6 +17,7 @@ using Shipping.View.FedEx.Presenter;
 
 namespace Shipping.View.FedEx
 {
+    using Resources = Shipping.Properties.Resources;
     internal partial class UC_ShipmentDetailsFedEx : XtraUserControl, I_ShipmentDetailsFedEx, I_ParcelDetails, I_FedExPickUpDate, I_FedExPickUpHour, I_CoDService, I_Value
     {
         #region Pola i właściwości prywatne

@@ -18,11 +18,11 @@ using elmeTia.Controls.InfoIcon.View;
 using Shipping.Utilities.FedEx.Dictionary;
 using Shipping.Cl_FedExWebService;
 using Shipping.Utilities.FedEx.Enumeration;
-using Shipping.Utilities.FedEx.Validate;
 using dostepneUslugi = Shipping.Cl_FedExWebService.dostepneUslugi;
 
 namespace Shipping.View.FedEx
 {
+    using Resources = Shipping.Properties.Resources;
 
     #region UC_ShipmentServicesFedEx
 
@@ -313,7 +313,7 @@ namespace Shipping.View.FedEx
             {
                 // Loading and unloading are offered only when the shipment holds at least one
                 // pallet, on top of the postcode check.
-                if (ShippingParameters.FedExPickUpLoad && vrcShipment.tb_cur_Parcel.Any(p => p.par_packagetype == (int)ParcelPackageType.Pallet))
+                if (ShippingParameters.FedExPickUpLoad && vrcShipment.tb_cur_Parcel.Any(p => p.par_packagetype == (int)E_FedExPackageType.Palette))
                 {
                     frbitPickUpLoad.Enabled = true;
                 }
@@ -324,7 +324,7 @@ namespace Shipping.View.FedEx
             }
             else
             {
-                if (ShippingParameters.FedExPickUpUnload && vrcShipment.tb_cur_Parcel.Any(p => p.par_packagetype == (int)ParcelPackageType.Pallet))
+                if (ShippingParameters.FedExPickUpUnload && vrcShipment.tb_cur_Parcel.Any(p => p.par_packagetype == (int)E_FedExPackageType.Palette))
                 {
                     frbitPickUpUnload.Enabled = true;
                 }
@@ -633,7 +633,7 @@ namespace Shipping.View.FedEx
         {
            // Only values whose xv_int1 is 5 are offered. First throws if the dictionary has no SMS
            // type, so the data source must already hold it.
-           bsSmsService.DataSource = DictionaryDataSource.First(y => y.xd_type == (int)DictionaryType.FedExSmsService).tb_dic_Value.Where(x => x.xv_int1 == 5).ToList();
+           bsSmsService.DataSource = DictionaryDataSource.First(y => y.xd_type == (int)E_DictionaryType.FedExDictionary).tb_dic_Value.Where(x => x.xv_int1 == 5).ToList();
         }
         #endregion
 
@@ -947,7 +947,7 @@ namespace Shipping.View.FedEx
             // With a pallet present, the pallet services may only be enabled, never forced off,
             // here; without a pallet all of them are disabled, cleared and the pallet counts reset
             // to zero.
-            if (vrcShipment.tb_cur_Parcel.Any(p => p.par_packagetype == (int)ParcelPackageType.Pallet))
+            if (vrcShipment.tb_cur_Parcel.Any(p => p.par_packagetype == (int)E_FedExPackageType.Palette))
             {
                 var frg_Val = true;
                 var frlc_senderPostCodeServices = GetAvailableServiceList(String.IsNullOrEmpty(vrcShipment.Account.SenderPostCode)?String.Empty:vrcShipment.Account.SenderPostCode);

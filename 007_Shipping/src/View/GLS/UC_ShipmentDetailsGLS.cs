@@ -238,7 +238,7 @@ namespace Shipping.View.GLS
             // never in administration mode.
             if (frdatPostingDate.DateTime.Date < DateTime.Now.Date)
             {
-                if (vrcShipment.StatusEnum == E_ShipmentStatus.InPreparation || vrcShipment.StatusEnum == E_ShipmentStatus.None)
+                if (vrcShipment.StatusEnum == E_ShipmentStatus.InPreparation || vrcShipment.StatusEnum == E_ShipmentStatus.NoStatus)
                 {
                     if (!vrcAdministration)
                     {

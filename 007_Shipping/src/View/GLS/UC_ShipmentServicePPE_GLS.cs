@@ -14,6 +14,7 @@ using Shipping.View.GLS.ServiceData;
 
 namespace Shipping.View.GLS
 {
+    using Resources = Shipping.Properties.Resources;
     /// <summary>
     /// UC, służący do obsługi dodatkowych usług.
     /// </summary>
@@ -125,15 +126,15 @@ namespace Shipping.View.GLS
         private void ChangeGrupControlTitle()
         {
             //Tytuł grupy kontrolej zmienia się dla usług dodatkowych PS, PR, SRS i EXC
-            if (Convert.ToInt32(frintService.EditValue) == (Int32?)E_GLSService.ParcelShop || Convert.ToInt32(frintService.EditValue) == (Int32?)E_GLSService.ParcelReturn)
+            if (Convert.ToInt32(frintService.EditValue) == (Int32?)E_GLSService.PS || Convert.ToInt32(frintService.EditValue) == (Int32?)E_GLSService.PR)
             {
                 gpcSendPlace.Text = "Dane miejsca odbioru przesyłki";
             }
-            if (Convert.ToInt32(frintService.EditValue) == (Int32?)E_GLSService.ReturnService)
+            if (Convert.ToInt32(frintService.EditValue) == (Int32?)E_GLSService.SRS)
             {
                 gpcSendPlace.Text = "Dane odsyłającego towar";
             }
-            if (Convert.ToInt32(frintService.EditValue)==(Int32?)E_GLSService.ExchangeService)
+            if (Convert.ToInt32(frintService.EditValue)==(Int32?)E_GLSService.EXC)
             {
                 gpcSendPlace.Text = "Dane nadawcy Exchange-Service";
             }
@@ -273,7 +274,7 @@ namespace Shipping.View.GLS
                     }
                     // Only PS, PR and SRS are rejected when combined with another service. EXC is
                     // not checked here.
-                    if ((Convert.ToInt32(frintService.EditValue) == (Int32?)E_GLSService.ParcelShop || Convert.ToInt32(frintService.EditValue) == (Int32?)E_GLSService.ParcelReturn || Convert.ToInt32(frintService.EditValue) == (Int32?)E_GLSService.ReturnService) && vrcServiceDictionary != null)
+                    if ((Convert.ToInt32(frintService.EditValue) == (Int32?)E_GLSService.PS || Convert.ToInt32(frintService.EditValue) == (Int32?)E_GLSService.PR || Convert.ToInt32(frintService.EditValue) == (Int32?)E_GLSService.SRS) && vrcServiceDictionary != null)
                     {
                         // Any other service set to true is a conflict. Entries that are present
                         // but false are allowed.

@@ -19,6 +19,7 @@ using ShippingCommon;
 
 namespace Shipping.View.InPost
 {
+    using Resources = Shipping.Properties.Resources;
 	internal partial class Frm_BoxMachineList : Frm_BaseForm, I_BoxMachineList
 	{
 		private string vrcBoxMachineName;
@@ -111,7 +112,7 @@ namespace Shipping.View.InPost
 				var vrlcSearchOption = (E_InPostBoxMachineSearchOption) frintBoxMachineSearchOption.EditValue;
 				switch(vrlcSearchOption)
 				{
-					case E_InPostBoxMachineSearchOption.AllBoxMachines:
+					case E_InPostBoxMachineSearchOption.All:
 						// Both filters are reset to Id 1 on every mode switch, so ValidateFilters
 						// passes unless the user clears an editor.
 						frintBoxMachineType.EditValue = 1;
@@ -163,7 +164,7 @@ namespace Shipping.View.InPost
 					var vrlcSearchOption = (E_InPostBoxMachineSearchOption) frintBoxMachineSearchOption.EditValue;
 					switch(vrlcSearchOption)
 					{
-						case E_InPostBoxMachineSearchOption.AllBoxMachines:
+						case E_InPostBoxMachineSearchOption.All:
 							Cl_Utilities.ExecuteMethodWithLoader(LoadBoxMachinesList, "Ładowanie");
 							break;
 						case E_InPostBoxMachineSearchOption.NearestBoxMachine:

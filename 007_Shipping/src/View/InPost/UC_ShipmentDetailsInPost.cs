@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors.Controls;
-using elmeTia.Controls.DelegateValidator.Entity;
 using Shipping.Application.Shared.InPost.Parcel.Enumeration;
 using Shipping.Context;
 using Shipping.Entity.InPost;
@@ -11,7 +10,6 @@ using Shipping.Utilities.InPost;
 using Shipping.Utilities.InPost.Entity;
 using Shipping.Utilities.InPost.Points;
 using Shipping.View.InPost.Interface;
-using Shipping.View.InPost.Messages;
 using Shipping.View.InPost.Presenter;
 using Shipping.View.ManyDocumentsInShipment.DeliveryPointChooser.Entity;
 using Shipping.View.ManyDocumentsInShipment.DeliveryPointChooser.Interface;

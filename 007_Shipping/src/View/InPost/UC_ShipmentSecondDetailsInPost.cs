@@ -4,21 +4,13 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Shipping.Enum;
 using Shipping.Interface;
 using Shipping.Utilities;
 using Shipping.View.InPost.Enum;
 using Shipping.View.InPost.Interface;
 using DevExpress.XtraEditors;
-using Shipping.API.InPostAPI.Cl_BusinessItems;
-using Shipping.API.InPostAPI.Cc_ClientData;
 using Shipping.Context;
-using Shipping.API.InPostAPI.Cl_AdditionalFunctions;
-using Shipping.API.InPostAPI.Interface;
-using Shipping.API.InPostAPI.Cl_ClientData;
 using System.Data;
-using Shipping.IModels.Enums;
-using Shipping.Controls.Dictionaries;
 
 namespace Shipping.View.InPost
 {

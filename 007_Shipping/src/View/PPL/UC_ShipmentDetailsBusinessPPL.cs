@@ -137,7 +137,7 @@ namespace Shipping.View.PPL
                 {
                     if (vrlInsuranceValue == 1000)
                     {
-                        InsuranceType = EPPLInsurance.OneThousand;
+                        InsuranceType = EPPLInsurance.Thousand;
                     }
                     else if (vrlInsuranceValue == 5000)
                     {

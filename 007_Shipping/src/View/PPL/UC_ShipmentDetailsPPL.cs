@@ -166,7 +166,7 @@ namespace Shipping.View.PPL
 
         private void LoadDispachTypeDataSource()
         {
-            bsDispachType.DataSource = Cl_DictionaryObject.ReturnListFromEnum<Enumeration.E_PPLDispatchType>();
+            bsDispachType.DataSource = Cl_DictionaryObject.ReturnListFromEnum<Shipping.Utilities.PPL.Enumeration.E_PPLDispatchType>();
         }
 
         /// <summary>

@@ -20,6 +20,7 @@ using ShippingCommon;
 
 namespace Shipping.View.PPL
 {
+    using Resources = Shipping.Properties.Resources;
     internal partial class UC_ShipmentServicesPPL : DevExpress.XtraEditors.XtraUserControl, I_ParcelDetails, I_Value,
         I_CoDPPLService, I_CoDService
     {
@@ -243,12 +244,12 @@ namespace Shipping.View.PPL
             if (frbitInsurance.Checked && Convert.ToInt32(frdecInsurance.EditValue) == 999999
                                        && (Convert.ToInt32(frdecInsuranceValue.EditValue) <= 50000 ||
                                        Convert.ToInt32(frdecInsuranceValue.EditValue) >
-                                       (int) EPPLInsurance.EnumInsurance250))
+                                       (int) EPPLInsurance.TwoHundertFiftyThousand))
             {
                 epvError.SetError(frdecInsuranceValue,
                     $@"Zadeklarowana kwota ubezpieczenia musi zawierać się w przedziale {
-                            (int) EPPLInsurance.EnumInsurance50 + 1
-                        } - {(int) EPPLInsurance.EnumInsurance250}.");
+                            (int) EPPLInsurance.FiftyThousand + 1
+                        } - {(int) EPPLInsurance.TwoHundertFiftyThousand}.");
                 epvError.SetIconAlignment(frdecInsuranceValue, ErrorIconAlignment.MiddleRight);
             }
 
@@ -490,25 +491,25 @@ namespace Shipping.View.PPL
         {
             get
             {
-                var enumValue1000 = (int) EPPLInsurance.EnumInsurance1;
-                var enumValue5000 = (int) EPPLInsurance.EnumInsurance5;
-                var enumValue10000 = (int) EPPLInsurance.EnumInsurance10;
-                var enumValue20000 = (int) EPPLInsurance.EnumInsurance20;
-                var enumValue50000 = (int) EPPLInsurance.EnumInsurance50;
+                var enumValue1000 = (int) EPPLInsurance.Thousand;
+                var enumValue5000 = (int) EPPLInsurance.FiveThousand;
+                var enumValue10000 = (int) EPPLInsurance.TenThousand;
+                var enumValue20000 = (int) EPPLInsurance.TwentyThousand;
+                var enumValue50000 = (int) EPPLInsurance.FiftyThousand;
                 if (frbitInsurance.Checked)
                     switch (Convert.ToInt32(frdecInsurance.EditValue))
                     {
-                        case (int) EPPLInsurance.EnumInsurance1:
+                        case (int) EPPLInsurance.Thousand:
                             return enumValue1000;
-                        case (int) EPPLInsurance.EnumInsurance5:
+                        case (int) EPPLInsurance.FiveThousand:
                             return enumValue5000;
-                        case (int) EPPLInsurance.EnumInsurance10:
+                        case (int) EPPLInsurance.TenThousand:
                             return enumValue10000;
-                        case (int) EPPLInsurance.EnumInsurance20:
+                        case (int) EPPLInsurance.TwentyThousand:
                             return enumValue20000;
-                        case (int) EPPLInsurance.EnumInsurance50:
+                        case (int) EPPLInsurance.FiftyThousand:
                             return enumValue50000;
-                        case (int) EPPLInsurance.EnumInsuranceOwnValue:
+                        case (int) EPPLInsurance.DeclaredValue:
                             return Convert.ToDecimal(frdecInsuranceValue.EditValue);
                         default:
                             return decimal.Zero;

@@ -7,8 +7,6 @@ using Shipping.Context;
 using Shipping.View.Shipment;
 using elmeTia.Controls.BaseForms.Interface;
 using elmeTia.Controls.BaseForms.Presenter;
-using elmeTia.Controls.BaseForms.Utilities.Dialogs;
-using elmeTia.Controls.BaseForms.Utilities.ProgressBarDialog;
 using elmeTia.Controls.Loader.Utilities;
 using elmeTia.Controls.Summary.Presenter;
 using elmeTia.Controls.Summary.Utilities;
@@ -75,7 +73,7 @@ namespace Shipping.View.Presenter
                     catch (Exception ex)
                     {
                         vrcEventLogHandler.WriteEventLog(ex.ToString(), System.Diagnostics.EventLogEntryType.Error);
-                        vrlL.GenerateInfo(vrlItem.FullNumber, ex.Message, E_SummaryInfoType.Critical);
+                        vrlL.GenerateInfo(vrlItem.FullNumber, ex.Message, E_SummaryInfoType.Error);
                     }
                 }
             }).Execute();

@@ -16,6 +16,7 @@ using Shipping.Utilities;
 
 namespace Shipping.View.UPS
 {
+    using Resources = Shipping.Properties.Resources;
    internal partial class UC_ShipmentDetailsUPS : DevExpress.XtraEditors.XtraUserControl, I_ParcelDetails, I_CoDService, I_Value , I_AvaliableServicesBasedOnPackageType, I_Content
    {
       Shipping.Context.tb_cur_ShipmentUPS vrcShipment;
@@ -274,7 +275,7 @@ namespace Shipping.View.UPS
          // return stops the re-enable step below from undoing this.
          if (vrcShipment.ParcelTypeEnum == ShippingCommon.Utilities.E_UPSParcelType.Parcel)
          {
-            if (vrcShipment.tb_cur_Parcel.Any(x => x.par_packagetype == (int)Shipping.Utilities.E_PackageType.Pallet))
+            if (vrcShipment.tb_cur_Parcel.Any(x => x.par_packagetype == (int)Shipping.Utilities.UPS.E_UPSStandardPackageType.Palette))
             {
                frbitCarbonNeutral.Enabled = false;
                frbitCarbonNeutral.Checked = false;

@@ -14,11 +14,11 @@ namespace Shipping.API.BaseLinker.Validation {
             ClE__ShipmentBasicData lvrShipment = vrpContext.ShipmentBasicDataGet(vrpShipmentId).FirstOrDefault();
             // For InPost with courier ordering after notification switched on, the shipment must
             // have reached the registered pickup status, not just label printing.
-            if(lvrShipment?.CourierType == (int)Application.Shared.Courier.Enumeration.ECourierType.InPostSmartPostaV3 && Convert.ToBoolean(Cl_Common.ShippingParameters[Cl_Common.ShippingParameters.GetAutoParametersName(Application.Shared.Courier.Enumeration.ECourierType.InPostSmartPostaV3, ShippingCommon.Utilities.E_AutomaticOperation.OrderCourierAfterNotification)])) {
-                return lvrShipment?.Status >= (int)Cl_MyEnum.awizo.Status.PRZYJETA_WON_NADANIE_REJESTROWANE;
+            if(lvrShipment?.CourierType == (int)Application.Shared.Courier.Enumeration.ECourierType.InPost && Convert.ToBoolean(Cl_Common.ShippingParameters[Cl_Common.ShippingParameters.GetAutoParametersName(Application.Shared.Courier.Enumeration.ECourierType.InPost, ShippingCommon.Utilities.E_AutomaticOperation.AutoCourierOrder)])) {
+                return lvrShipment?.Status >= (int)Shipping.Utilities.E_ShipmentStatus.CourierOrdered;
             }
             else {
-                return lvrShipment?.Status >= (int)Cl_MyEnum.awizo.Status.UTWORZONA_DRUKUJ_ETYKIETE;
+                return lvrShipment?.Status >= (int)Shipping.Utilities.E_ShipmentStatus.Notification;
             }
         }
         /// <summary>

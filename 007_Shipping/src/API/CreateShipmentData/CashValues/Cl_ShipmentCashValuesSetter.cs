@@ -1,5 +1,4 @@
 using Shipping.Context;
-using Shipping.Input.CreateReceptionBook;
 using Shipping.Model;
 using System;
 using System.Linq;

@@ -85,7 +85,7 @@ namespace Shipping.API.CreateShipmentData.DocumentNumber
             {
                 return ShippingCommon.Cl_Common.ShippingParameters.InsertZKNumberToDocNumberInPost;
             }
-            if (vrpCourier == ECourierType.CzlGury)
+            if (vrpCourier == ECourierType.CZL)
             {
                 return ShippingCommon.Cl_Common.ShippingParameters.CZLDocumentNumberType;
             }
@@ -112,7 +112,7 @@ namespace Shipping.API.CreateShipmentData.DocumentNumber
                 (vrpCourier == ECourierType.FedEx && ShippingCommon.Cl_Common.ShippingParameters.RewriteRemarksFromDocumentFedEx) ||
                 (vrpCourier == ECourierType.UPS && ShippingCommon.Cl_Common.ShippingParameters.RewriteDescriptionFromDocumentUPS) ||
                 (vrpCourier == ECourierType.InPost && ShippingCommon.Cl_Common.ShippingParameters.RewriteReferenceNumberFromDocumentInPost) ||
-                (vrpCourier == ECourierType.CzlGury && ShippingCommon.Cl_Common.ShippingParameters.CZLShipmentDescriptionAsDocumentNumber) ||
+                (vrpCourier == ECourierType.CZL && ShippingCommon.Cl_Common.ShippingParameters.CZLShipmentDescriptionAsDocumentNumber) ||
                 vrpCourier == ECourierType.AllegroOne && ShippingCommon.Cl_Common.ShippingParameters.RewriteReferenceNumberFromDocumentAllegroOne)
             {
                 return true;
@@ -133,7 +133,7 @@ namespace Shipping.API.CreateShipmentData.DocumentNumber
                 (vrpCourier == ECourierType.FedEx && ShippingCommon.Cl_Common.ShippingParameters.InsertOriginalNumberAsDocNumberFedEx) ||
                 (vrpCourier == ECourierType.UPS && ShippingCommon.Cl_Common.ShippingParameters.InsertOriginalNumberAsDocNumberUPS) ||
                 (vrpCourier == ECourierType.InPost && ShippingCommon.Cl_Common.ShippingParameters.InsertOriginalNumberAsDocNumberInPost) ||
-                (vrpCourier == ECourierType.CzlGury && ShippingCommon.Cl_Common.ShippingParameters.CZLSetShipmentTitleAsDocumentNumber))
+                (vrpCourier == ECourierType.CZL && ShippingCommon.Cl_Common.ShippingParameters.CZLSetShipmentTitleAsDocumentNumber))
             {
                 return true;
             }

@@ -1,6 +1,5 @@
 using Shipping.Context;
 using Shipping.Utilities;
-using Shipping.Utilities.AuxiliaryData;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -8,8 +7,6 @@ using System.Linq.Expressions;
 using ShippingCommon;
 using Shipping.OwnField;
 using DevExpress.XtraReports.Expressions;
-using elmeTia.BI.Security;
-using elmeTia.SystemInterfaces.Security;
 using Shipping.Model;
 using System.Web.Services.Description;
 

@@ -22,16 +22,16 @@ namespace Shipping.API.CreateShipmentData.ReceivingPoint
             // found earlier.
             foreach (var lcDocument in vrpDocuments)
             {
-                // mpIsCollection true reads the main point; false reads the alternative one.
+                // vrpIsDefaultReceivingPoint true reads the main point; false reads the alternative one.
                 string lcReceivingPoint = (new Cl_ExtendedOwnFields()).GetReceivingPointNameFromOwnField(lcDocument.dok_Id, lcDocument.DocumentType, (elmeTia.Document.Utilities.E_SubType)lcDocument.dok_Podtyp,
-                                                                                                         mpIsCollection: true, mpShipmentPointType: E_ShipmentPointType.InPostBoxMachine);
+                                                                                                         vrpIsDefaultReceivingPoint: true, vrpReceivingPointType: E_ShipmentPointType.InPostBoxMachine);
                 if(!String.IsNullOrEmpty(lcReceivingPoint))
                 {
                     lcDestinationPlace.Add(lcReceivingPoint);
                 }
 
                 string lcAlternativeReceivingPoint = (new Cl_ExtendedOwnFields()).GetReceivingPointNameFromOwnField(lcDocument.dok_Id, lcDocument.DocumentType, (elmeTia.Document.Utilities.E_SubType)lcDocument.dok_Podtyp,
-                                                                                                                    mpIsCollection: false, mpShipmentPointType: E_ShipmentPointType.InPostBoxMachine);
+                                                                                                                    vrpIsDefaultReceivingPoint: false, vrpReceivingPointType: E_ShipmentPointType.InPostBoxMachine);
                 if (!String.IsNullOrEmpty(lcAlternativeReceivingPoint))
                 {
                     lcAlternativeDestinationPlace.Add(lcAlternativeReceivingPoint);
@@ -61,7 +61,7 @@ namespace Shipping.API.CreateShipmentData.ReceivingPoint
             foreach (var lcDocument in vrpDocuments)
             {
                 string lcReceivingPoint = (new Cl_ExtendedOwnFields()).GetReceivingPointNameFromOwnField(lcDocument.dok_Id, lcDocument.DocumentType, (elmeTia.Document.Utilities.E_SubType)lcDocument.dok_Podtyp,
-                                                                                                         mpIsCollection: true, mpShipmentPointType: E_ShipmentPointType.GLSReceivingPoint);
+                                                                                                         vrpIsDefaultReceivingPoint: true, vrpReceivingPointType: E_ShipmentPointType.GLSReceivingPoint);
                 if (!String.IsNullOrEmpty(lcReceivingPoint))
                 {
                     lcDestinationPlace.Add(lcReceivingPoint);
@@ -85,9 +85,9 @@ namespace Shipping.API.CreateShipmentData.ReceivingPoint
             foreach (var lcDocument in vrpDocuments)
             {
                 string lcReceivingPoint = (new Cl_ExtendedOwnFields()).GetReceivingPointNameFromOwnField(lcDocument.dok_Id, lcDocument.DocumentType, (elmeTia.Document.Utilities.E_SubType)lcDocument.dok_Podtyp,
-                                                                                                         mpIsCollection: true, mpShipmentPointType: E_ShipmentPointType.RuchReceivingPoint);
+                                                                                                         vrpIsDefaultReceivingPoint: true, vrpReceivingPointType: E_ShipmentPointType.RuchReceivingPoint);
                 string lcAlternativeReceivingPoint = (new Cl_ExtendedOwnFields()).GetReceivingPointNameFromOwnField(lcDocument.dok_Id, lcDocument.DocumentType, (elmeTia.Document.Utilities.E_SubType)lcDocument.dok_Podtyp,
-                                                                                                         mpIsCollection: false, mpShipmentPointType: E_ShipmentPointType.RuchReceivingPoint);
+                                                                                                         vrpIsDefaultReceivingPoint: false, vrpReceivingPointType: E_ShipmentPointType.RuchReceivingPoint);
                 if (!String.IsNullOrEmpty(lcReceivingPoint))
                 {
                     lcDestinationCode.Add(lcReceivingPoint);
@@ -120,7 +120,7 @@ namespace Shipping.API.CreateShipmentData.ReceivingPoint
             foreach (var lcDocument in vrpDocuments)
             {
                 string lcReceivingPoint = (new Cl_ExtendedOwnFields()).GetReceivingPointNameFromOwnField(lcDocument.dok_Id, lcDocument.DocumentType, (elmeTia.Document.Utilities.E_SubType)lcDocument.dok_Podtyp,
-                                                                                                         mpIsCollection: true, mpShipmentPointType: E_ShipmentPointType.CZLReceivingPoint);
+                                                                                                         vrpIsDefaultReceivingPoint: true, vrpReceivingPointType: E_ShipmentPointType.CZLReceivingPoint);
                 if (!String.IsNullOrEmpty(lcReceivingPoint))
                 {
                     lcDestinationPlace.Add(lcReceivingPoint);
@@ -207,7 +207,7 @@ namespace Shipping.API.CreateShipmentData.ReceivingPoint
             foreach (var lcDocument in vrpDocuments)
             {
                 string lcReceivingPoint = (new Cl_ExtendedOwnFields()).GetReceivingPointNameFromOwnField(lcDocument.dok_Id, lcDocument.DocumentType, (elmeTia.Document.Utilities.E_SubType)lcDocument.dok_Podtyp,
-                                                                                                         mpIsCollection: true, mpShipmentPointType: E_ShipmentPointType.PPLReceivingPoint);
+                                                                                                         vrpIsDefaultReceivingPoint: true, vrpReceivingPointType: E_ShipmentPointType.PPLReceivingPoint);
 
                 if(!String.IsNullOrEmpty(lcReceivingPoint))
                 {
@@ -245,7 +245,7 @@ namespace Shipping.API.CreateShipmentData.ReceivingPoint
             foreach (var lcDocument in vrpDocuments)
             {
                 string lcReceivingPoint = (new Cl_ExtendedOwnFields()).GetReceivingPointNameFromOwnField(lcDocument.dok_Id, lcDocument.DocumentType, (elmeTia.Document.Utilities.E_SubType)lcDocument.dok_Podtyp,
-                                                                                                         mpIsCollection: true, mpShipmentPointType: E_ShipmentPointType.DHLReceivingPoint);
+                                                                                                         vrpIsDefaultReceivingPoint: true, vrpReceivingPointType: E_ShipmentPointType.DHLReceivingPoint);
 
                 if (!String.IsNullOrEmpty(lcReceivingPoint))
                 {
@@ -270,7 +270,7 @@ namespace Shipping.API.CreateShipmentData.ReceivingPoint
             foreach (var lcDocument in vrpDocuments)
             {
                 string lcReceivingPointPostCode = (new Cl_ExtendedOwnFields()).GetReceivingPointNameFromOwnField(lcDocument.dok_Id, lcDocument.DocumentType, (elmeTia.Document.Utilities.E_SubType)lcDocument.dok_Podtyp,
-                                                                                                         mpIsCollection: true, mpShipmentPointType: E_ShipmentPointType.DHLReceivingPointPostCode);
+                                                                                                         vrpIsDefaultReceivingPoint: true, vrpReceivingPointType: E_ShipmentPointType.DHLReceivingPointPostCode);
 
                 if (!String.IsNullOrEmpty(lcReceivingPointPostCode))
                 {

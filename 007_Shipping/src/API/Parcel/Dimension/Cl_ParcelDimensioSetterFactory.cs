@@ -28,7 +28,7 @@ namespace Shipping.API.Parcel.Dimension
             vrcParcelDimensionSetterDictionary.Add(ECourierType.UPS, new Cl_UPSParcelDimensionSetter());
             vrcParcelDimensionSetterDictionary.Add(ECourierType.Ruch, new Cl_RuchParcelDimensionSetter());
             vrcParcelDimensionSetterDictionary.Add(ECourierType.CZL, new Cl_CZLParcelDimensionSetter());
-            vrcParcelDimensionSetterDictionary.Add(ECourierType.Allegro, new Cl_AllegroParcelDimensionSetter());
+            vrcParcelDimensionSetterDictionary.Add(ECourierType.AllegroOne, new Cl_AllegroParcelDimensionSetter());
         }
         public I_ParcelDimensionSetter GetParcelDimensionSetter(ECourierType vrpCourierType)
         {

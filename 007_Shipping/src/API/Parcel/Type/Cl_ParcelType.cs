@@ -50,7 +50,7 @@ namespace Shipping.API.Parcel.Type
                 return (short)Cl_Common.ShippingParameters.DPDDefaultParcelType;
             }
 
-            if (vrpCourierType == ECourierType.Pekaes)
+            if (vrpCourierType == ECourierType.PEKAES)
             {
                 return (short)Cl_Common.ShippingParameters.PEKAES_ParcelType;
             }

@@ -24,8 +24,8 @@ namespace Shipping.API.Validation.Address
                 case ECourierType.PPL: return new PPLAddressValidator(vrpShipment);
                 case ECourierType.UPS: return new UPSAddressValidator(vrpShipment);
                 case ECourierType.GLS: return new GLSAddressValidator(vrpShipment);
-                case ECourierType.FEDEX: return new FedExAddressValidator(vrpShipment);
-                case ECourierType.INPOST: return new InPostAddressValidator(vrpShipment);
+                case ECourierType.FedEx: return new FedExAddressValidator(vrpShipment);
+                case ECourierType.InPost: return new InPostAddressValidator(vrpShipment);
                 case ECourierType.DPD: return new DPDAddressValidator(vrpShipment);
                 case ECourierType.PEKAES: return new PekaesAddressValidator(vrpShipment);
                 case ECourierType.Ruch: return new RuchAddressValidator(vrpShipment);

@@ -22,12 +22,12 @@ namespace Shipping.API.Validation.DHL
         {
             // Only the 9 o'clock and 12 o'clock products are checked here; any other product
             // passes this method unchanged.
-            if(vrpShipmentServices.product == DeliveryType.DeliveryTo09 && Convert.ToBoolean(vrpPostalCodeServices.domesticExpress9)==false)
+            if(vrpShipmentServices.product == "09" && Convert.ToBoolean(vrpPostalCodeServices.domesticExpress9)==false)
             {
                 throw new UnavailablePostalCodeServiceException(String.Format(Message.PackageTypeUnavailableForCityPostcode,Type.DHL09));
             }
 
-            if(vrpShipmentServices.product==DeliveryType.DeliveryTo12 && Convert.ToBoolean(vrpPostalCodeServices.domesticExpress12)==false)
+            if(vrpShipmentServices.product == "12" && Convert.ToBoolean(vrpPostalCodeServices.domesticExpress12)==false)
             {
                 throw new UnavailablePostalCodeServiceException(String.Format(Message.PackageTypeUnavailableForCityPostcode, Type.DHL12));
             }

@@ -159,7 +159,7 @@ namespace Shipping.Administration.ShippingSettings.Presenter
             {
                 vrlShipment = new tb_cur_ShipmentDPD();
             }
-            else if (vrcView.Courier == ECourierType.Pekaes)
+            else if (vrcView.Courier == ECourierType.PEKAES)
             {
                 vrlShipment = new tb_cur_ShipmentPekaes();
             }

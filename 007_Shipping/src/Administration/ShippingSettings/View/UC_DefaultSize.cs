@@ -1,5 +1,6 @@
 namespace Shipping.Administration.ShippingSettings.View
 {
+    using Resources = Shipping.Properties.Resources;
     using System;
     using System.Windows.Forms;
     using Shipping.View;

@@ -24,24 +24,24 @@ namespace Shipping.Authorization.Data.Get
 
             // The default account is looked up only when no id was given and the courier is one
             // that has accounts.
-            if (vrpCourierAccountId == 0 && !(vrpCourier == ECourierType.Unknown || vrpCourier == ECourierType.None || vrpCourier == ECourierType.OwnCourierService))
+            if (vrpCourierAccountId == 0 && !(vrpCourier == ECourierType.None || vrpCourier == ECourierType.None || vrpCourier == ECourierType.OwnCourierService))
                 vrpCourierAccountId = DAO.Query.CourierAccountQueryService.CourierAccountListLoad((int)vrpCourier).FirstOrDefault(x => x.IsDefault).Id;
 
-            if (!(vrpCourier == ECourierType.Unknown || vrpCourier == ECourierType.None ||  vrpCourier == ECourierType.OwnCourierService))
+            if (!(vrpCourier == ECourierType.None || vrpCourier == ECourierType.None ||  vrpCourier == ECourierType.OwnCourierService))
             {
                 var Authorization = DAO.Query.CourierAccountQueryService.CourierAccountGet(vrpCourierAccountId);
                 ClE_ConnectionParameter Result = new ClE_ConnectionParameter();
 
                 // Each branch copies the decrypted values already held on the account, so Decrypt
                 // is set to false to mark them as plain text.
-                if (vrpCourier == ECourierType.RUCH)
+                if (vrpCourier == ECourierType.Ruch)
                 {
                     Result.AccessKey = Authorization.DecryptedAdditionalParam1;
                     Result.UserName = Authorization.Login;
                     Result.Decrypt = false;
                 }
 
-                else if (vrpCourier == ECourierType.FEDEX)
+                else if (vrpCourier == ECourierType.FedEx)
                 {
                     Result.AccessKey = Authorization.DecryptedAdditionalParam1;
                     Result.UserName = Authorization.Login;

@@ -2,11 +2,8 @@ using Newtonsoft.Json;
 using ShippingCommon;
 using ShippingCommon.Utilities;
 using Shipping.Application.Shared.AllegroOne.Parcel.Enumeration;
-using Shipping.Application.Shared.ApplicationEvent;
-using Shipping.Application.Shared.ApplicationEvent.Attribute;
 using Shipping.Application.Shared.Courier.Enumeration;
 using Shipping.Context;
-using Shipping.Context.Helper;
 using Shipping.CourierOperation.CourierEventManager;
 using Shipping.CourierOperation.CourierMethod.Interface;
 using Shipping.Couriers.DTO.AllegroOne.Account;
@@ -14,7 +11,6 @@ using Shipping.Couriers.DTO.AllegroOne.Parcel;
 using Shipping.Couriers.DTO.AllegroOne.Shipment;
 using Shipping.Couriers.Enum;
 using Shipping.Model;
-using Shipping.ParcelEntry.Contract;
 using Shipping.Properties;
 using Shipping.Utilities;
 using Shipping.Utilities.Async;
@@ -34,6 +30,7 @@ using System.Net.Http;
 
 namespace Shipping.CourierOperation.CourierMethod.Allegro
 {
+    using Resources = Shipping.Properties.Resources;
     /// <summary>
     /// Courier operations for the marketplace's parcel service. Every API request sends the Bearer
     /// token taken from the account and the vendor-specific JSON Accept type.
@@ -90,16 +87,16 @@ namespace Shipping.CourierOperation.CourierMethod.Allegro
                 }
 
                 // This blocks until the command leaves IN_PROGRESS, polling once a second. Any
-                // status other than SUCCESS counts as ERROR, and the shipment is then marked
-                // canceled.
+                // status other than SUCCESS counts as ERROR, and the shipment is then marked as a
+                // notification error.
                 if (CheckShipmentValidationStatus(vrcAccount, shipment, true) == E_AllegroOneParcelStatus.ERROR)
                 {
                     vrcCourierEventManager.AddEvent(Resources.NotificationFailed, shipment.sh_fullnumber, Resources.cnsOperationNotification, shipment.StatusEnum, E_EventType.Error);
-                    shipment.sh_status = (int)E_SHStatus.SH_Canceled;
+                    shipment.sh_status = (int)E_ShipmentStatus.NotificationError;
                     return false;
                 }
 
-                shipment.sh_status = (int)E_SHStatus.SH_Notified;
+                shipment.sh_status = (int)E_ShipmentStatus.Notification;
                 vrcCourierEventManager.AddEvent(Resources.cnsOperationSucceded, shipment.sh_fullnumber, Resources.cnsOperationNotification, shipment.StatusEnum, E_EventType.Message);
                 int i = 0;
                 List<string> waybillnumbers = null;
@@ -135,7 +132,7 @@ namespace Shipping.CourierOperation.CourierMethod.Allegro
                         j++;
                     }
 
-                    shipment.sh_status = (int)E_SHStatus.SH_Sent;
+                    shipment.sh_status = (int)E_ShipmentStatus.Accepted;
                     Cl_DocumentShipmentInformation vrcDocumentShippiingInformation = new Cl_DocumentShipmentInformation(shipment);
                     vrcDocumentShippiingInformation.SaveDocumentShipmentInformation();
                 }
@@ -159,9 +156,9 @@ namespace Shipping.CourierOperation.CourierMethod.Allegro
                 }
                 catch (Exception ex2)
                 {
-                    // When the refresh itself fails, the shipment is marked canceled and saved
+                    // When the refresh itself fails, the shipment is marked as a notification error and saved
                     // before the connection error is thrown to the caller.
-                    shipment.sh_status = (int)E_SHStatus.SH_Canceled;
+                    shipment.sh_status = (int)E_ShipmentStatus.NotificationError;
                     Cl_Common.SystemLog.HandleException(ex2);
                     vrcCourierEventManager.AddEvent(Resources.cnsOperationFailed, shipment.sh_fullnumber, Resources.cnsOperationNotification, shipment.StatusEnum, E_EventType.Error);
                     Cl_Model.Instance.SaveChanges();

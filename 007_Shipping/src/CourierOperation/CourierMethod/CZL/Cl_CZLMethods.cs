@@ -16,7 +16,7 @@ using Shipping.Utilities.EventViewer;
 using Shipping.Utilities.Http;
 using Shipping.Utilities.Http.Enumeration;
 using Shipping.Utilities.Http.Interface;
-using ShippingCommon.Cl_Common;
+using static ShippingCommon.Cl_Common;
 using System;
 using System.Collections.Generic;
 using System.Data.Entity;
@@ -33,6 +33,7 @@ using Shipping.Application.Utilities.CustomAttribute;
 
 namespace Shipping.CourierOperation.CourierMethod.CZL
 {
+    using Resources = Shipping.Properties.Resources;
     /// <summary>
     /// Klasa udostepnia metody do wykonywania operacji przewoźnika
     /// </summary>
@@ -44,7 +45,7 @@ namespace Shipping.CourierOperation.CourierMethod.CZL
 
         public Cl_CZLMethods()
         {
-            vrcCourierEventManager = new Cl_CourierEventManager(ECourierType.Czechlogistik);
+            vrcCourierEventManager = new Cl_CourierEventManager(ECourierType.CZL);
         }
 
         public Cl_EventManager GetEventManager()
@@ -132,6 +133,18 @@ namespace Shipping.CourierOperation.CourierMethod.CZL
         }
 
         /// <summary>
+        /// Sends (closes) every registry book this program opened and has not closed yet.
+        /// </summary>
+        public void SendCZLEnvelope()
+        {
+            var vrlCourier = new Couriers.Cl_CzechLogistik();
+            foreach (var vrlBookNr in Cl_Model.Instance.tb_cur_CZLBooks.Where(x => x.czb_IsOpen).Select(x => x.czb_BooNr).ToList())
+            {
+                vrlCourier.CloseRegistryBook(vrlBookNr);
+            }
+        }
+
+        /// <summary>
         /// Asks the courier for the current tracking state of the shipment's waybill and maps the
         /// courier's status code onto the local shipment status.
         /// </summary>
@@ -200,7 +213,7 @@ namespace Shipping.CourierOperation.CourierMethod.CZL
                             shipment.sh_status = (short)E_ShipmentStatus.Accepted;
                             break;
                         default:
-                            shipment.sh_status = (short)E_ShipmentStatus.None;
+                            shipment.sh_status = (short)E_ShipmentStatus.NoStatus;
                             break;
                     }
 

@@ -4,31 +4,24 @@ using Shipping.Application.Shared.DHL;
 using Shipping.Application.Shared.DHL.Parcel.Enumeration;
 using Shipping.Cl_DHLPointWebService;
 using Shipping.Cl_DHLWebService;
-using Shipping.CourierOperation.Courier;
 using Shipping.CourierOperation.CourierEventManager;
-using Shipping.CourierOperation.CourierMethod.DHL.Account;
 using Shipping.CourierOperation.CourierMethod.DHL.API;
-using Shipping.CourierOperation.CourierMethod.DHL.Printer;
 using Shipping.CourierOperation.CourierMethod.EventData;
 using Shipping.CourierOperation.CourierMethod.EventData.Entity;
 using Shipping.CourierOperation.CourierMethod.Interface;
 using Shipping.CourierOperation.CourierMethod.Validator;
-using Shipping.Device.Printer;
-using Shipping.API.Interface;
 using Shipping.Model;
 using Shipping.Properties;
 using Shipping.Resources.Errors;
 using Shipping.DAL;
-using Shipping.DAL.Query.CourierAccount;
 using Shipping.Utilities.DHL;
 using Shipping.Utilities.EventViewer;
 using Shipping.Utilities.Exceptions;
 using Shipping.Utilities;
 using Shipping.View;
 using Shipping.Context;
-using Shipping.Utilities.Authorization;
 using ShippingCommon;
-using ShippingCommon.Cl_Common;
+using static ShippingCommon.Cl_Common;
 using ShippingCommon.Utilities;
 using System;
 using System.Collections.Generic;
@@ -41,6 +34,7 @@ using Polly;
 
 namespace Shipping.CourierOperation.CourierMethod.DHL
 {
+    using Resources = Shipping.Properties.Resources;
     /// <summary>
 	/// Klasa wywylające metody celem wykonania operacji na akcjach DHL
     /// </summary>

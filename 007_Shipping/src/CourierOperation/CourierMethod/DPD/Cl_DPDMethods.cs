@@ -7,7 +7,6 @@ using Shipping.CourierOperation.CourierMethod.EventData;
 using Shipping.CourierOperation.CourierMethod.EventData.Entity;
 using Shipping.CourierOperation.CourierMethod.Interface;
 using Shipping.CourierOperation.CourierMethod.Validator;
-using Shipping.CourierOperation.CourierMethod.Validator.Interface;
 using Shipping.DAL;
 using Shipping.Model;
 using Shipping.Print.DispatchConfirmation.Interface;
@@ -17,7 +16,7 @@ using Shipping.Utilities.DPD.AuthorizationData;
 using Shipping.Utilities.DPD.Enumeration;
 using Shipping.Utilities.DPD.Extension;
 using Shipping.Utilities.EventViewer;
-using ShippingCommon.Cl_Common;
+using static ShippingCommon.Cl_Common;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -494,20 +493,20 @@ namespace Shipping.CourierOperation.CourierMethod.DPD
                     inPers = Convert.ToBoolean(shipment.dpd_HandDelivery) ? new serviceInPersOpenUMLFeV1(){} : null,
                     dox = shipment.tb_cur_Parcel.Any(x => x.par_packagetype == (int)E_DPDParcelType.Doc) ? new servicePalletOpenUMLFeV1() { } : null,
                     duty = Convert.ToBoolean(shipment.dpd_Duty) ? new serviceDutyOpenUMLeFV2 { } : null,
-                    pallet = shipment.tb_cur_Parcel.Any(x => x.par_packagetype == (int)E_DPDParcelType.Pallet) ? new servicePalletOpenUMLFeV1() { } : null,
+                    pallet = shipment.tb_cur_Parcel.Any(x => x.par_packagetype == (int)E_DPDPackageType.Palette) ? new servicePalletOpenUMLFeV1() { } : null,
                 };
 
                 // CUD and ROD are mutually exclusive, so at most one return service is added.
-                if (Convert.ToInt32(shipment.dpd_ReturnService) == (int)E_DPDReturnService.CUD)
+                if (Convert.ToInt32(shipment.dpd_ReturnService) == (int)E_ReturnServiceDPD.ReturnDelivery)
                 {
                     services.cud = new serviceCUDOpenUMLeFV1() { };
                 }
-                else if (Convert.ToInt32(shipment.dpd_ReturnService) == (int)E_DPDReturnService.ROD)
+                else if (Convert.ToInt32(shipment.dpd_ReturnService) == (int)E_ReturnServiceDPD.ReturnDocument)
                 {
                     services.rod = new serviceRODOpenUMLFeV1() { };
                 }
 
-                if (Convert.ToInt32(shipment.dpd_DeliveryType) == (int)E_DPDDeliveryType.SelfCol)
+                if (Convert.ToInt32(shipment.dpd_DeliveryType) == (int)E_DeliveryKindDPD.OwnReceive)
                 {
                     // With self collection, dpd_DeliveryCustomerType must have a value.
                     services.selfCol = new serviceSelfColOpenUMLFeV1() { receiver = (serviceSelfColReceiverTypeEnumOpenUMLFeV1)shipment.dpd_DeliveryCustomerType.Value, receiverSpecified = true};
@@ -519,17 +518,17 @@ namespace Shipping.CourierOperation.CourierMethod.DPD
                 {
                     services.guarantee = new serviceGuaranteeOpenUMLFeV1(){type = (serviceGuaranteeTypeEnumOpenUMLFeV1) shipment.dpd_DeliveryPerionType.Value, typeSpecified = true};
 
-                    if (Convert.ToInt32(shipment.dpd_DeliveryPerionType) == (int)E_DPDDeliveryPeriod.Custom)
+                    if (Convert.ToInt32(shipment.dpd_DeliveryPerionType) == (int)E_DeliveryTypeItem.GuaranteePeriodTime)
                     {
                         if (shipment.dpd_DeliveryPeriodId.HasValue)
                         {
                             // First throws if no dictionary of type 10 exists for the current
                             // program. A missing matching value is sent as an empty string.
-                            var value = dbContext.tb_dic_Dictionary.First(y => y.xd_type == cnsShippingExtendedRangeDictionaryType && y.xd_prid == ShippingCommon.Cl_Common.Common.CurrentLicense.ProgramId).tb_dic_Value.Where(x => x.xv_int1 == (int)E_DPDDeliveryPeriodDefaultType.Standard && x.xv_obid == shipment.dpd_DeliveryPeriodId).FirstOrDefault()?.xv_name;
+                            var value = dbContext.tb_dic_Dictionary.First(y => y.xd_type == cnsShippingExtendedRangeDictionaryType && y.xd_prid == ShippingCommon.Cl_Common.Common.CurrentLicense.ProgramId).tb_dic_Value.Where(x => x.xv_int1 == (int)E_DictionaryDPD.DeliveryPeriod && x.xv_obid == shipment.dpd_DeliveryPeriodId).FirstOrDefault()?.xv_name;
                             services.guarantee.value = value != null ? value : string.Empty;
                         }
                     }
-                    else if (Convert.ToInt32(shipment.dpd_DeliveryPerionType) == (int)E_DPDDeliveryPeriod.Hour)
+                    else if (Convert.ToInt32(shipment.dpd_DeliveryPerionType) == (int)E_DeliveryTypeItem.GuaranteeTime)
                     {
                         if (shipment.dpd_DeliveryPeriodHour.HasValue)
                         {

@@ -20,7 +20,7 @@ using Shipping.Resources.Errors;
 using Shipping.Utilities;
 using Shipping.Utilities.EventViewer;
 using Shipping.Utilities.FedEx.Shipment;
-using ShippingCommon.Cl_Common;
+using static ShippingCommon.Cl_Common;
 
 namespace Shipping.CourierOperation.CourierMethod.FedEx
 {
@@ -156,7 +156,7 @@ namespace Shipping.CourierOperation.CourierMethod.FedEx
             bool vrlResult = false;
             // Only Created or Exported shipments can be registered; any other status logs an event
             // and returns false.
-            if ((shipment.sh_status == (int)E_ShipmentStatus.Created) || (shipment.sh_status == (int)E_ShipmentStatus.Exported))
+            if ((shipment.sh_status == (int)E_ShipmentStatus.InPreparation) || (shipment.sh_status == (int)E_ShipmentStatus.Exported))
             {
                 // Thrown outside the try, so a shipment without parcels reaches the caller as an
                 // exception instead of an event.

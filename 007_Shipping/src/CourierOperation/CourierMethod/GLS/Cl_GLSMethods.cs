@@ -274,7 +274,7 @@ namespace Shipping.CourierOperation.CourierMethod.GLS
 
             // Notification is allowed only for accepted shipments or for shipments whose last
             // action failed, so a failed notification can be retried.
-            if (shipment.sh_status == (Int32)E_ShipmentStatus.Accepted || shipment.sh_status == (Int32)E_ShipmentStatus.ErrorOfLastAction)
+            if (shipment.sh_status == (Int32)E_ShipmentStatus.Accepted || shipment.sh_status == (Int32)E_ShipmentStatus.Error)
             {
                 // A shipment without parcels is rejected before any web service call. This
                 // exception is thrown outside the try and reaches the caller.
@@ -355,7 +355,7 @@ namespace Shipping.CourierOperation.CourierMethod.GLS
             {
                 // Only failure is saved here. On success the new status and shipment number stay
                 // pending until the caller saves.
-                shipment.sh_status = (Int32)E_ShipmentStatus.ErrorOfLastAction;
+                shipment.sh_status = (Int32)E_ShipmentStatus.Error;
                 Cl_Model.Instance.SaveChanges();
             }
 

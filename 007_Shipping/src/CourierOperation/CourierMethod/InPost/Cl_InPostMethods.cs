@@ -2,10 +2,8 @@ using Newtonsoft.Json;
 using Shipping.Couriers.DTO.InPost.APIRequest;
 using Shipping.Couriers.DTO.InPost.APIRequest.OrderCourier;
 using Shipping.Couriers.DTO.InPost.APIResponse.CheckShipment;
-using Shipping.Couriers.DTO.InPost.APIResponse.ClassList;
 using Shipping.Couriers.DTO.InPost.APIResponse.OrderCourier;
 using Shipping.Couriers.DTO.InPost.APIResponse.Shipment;
-using Shipping.Couriers.DTO.InPost.SpecialServices;
 using Shipping.Context;
 using Shipping.CourierOperation.CourierEventManager;
 using Shipping.CourierOperation.CourierMethod.Base;
@@ -29,8 +27,8 @@ using Shipping.Utilities.InPost.Enumeration;
 using Shipping.Utilities.InPost.OrderCourier;
 using Shipping.Utilities.InPost.Points;
 using Shipping.Utilities.InPost.ShipmentData;
-using Shipping.Utilities.InPost.SpecialServices;
 using Shipping.Utilities.InPost.Warnings;
+using Shipping.Application.Shared.InPost.Parcel.Enumeration;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -765,7 +763,7 @@ namespace Shipping.CourierOperation.CourierMethod.InPost
 
                 // Printing happens automatically when the InPost label setting is on, or when the
                 // call came through the API.
-                if (ShippingCommon.Cl_Common.ShippingParameters.GetAutomaticPrintsParametersBooleanValue(ECourierType.InPost, E_AutomaticPrintsParameter.InPostLabel) || initializedByAPI)
+                if (ShippingCommon.Cl_Common.ShippingParameters.GetAutomaticPrintsParametersBooleanValue(ECourierType.InPost, E_AutomaticPrintsParameter.AutomaticPrintLabel) || initializedByAPI)
                 {
                     Cl_PrintManager vrlPrintManager = new Cl_PrintManager();
                     vrlPrintManager.PrintLabel(vrlPdfPath, vrpQuantity, ECourierType.InPost, vrpPrinterName);
@@ -943,17 +941,16 @@ namespace Shipping.CourierOperation.CourierMethod.InPost
         /// </summary>
         private bool CheckIfDeliveryPointIsDemand(tb_cur_ShipmentInPost vrpShipment)
         {
-            if (vrpShipment.sh_par_type == (short)InPostCourierType.Personal ||
-                vrpShipment.sh_par_type == (short)InPostCourierType.CrossBorderToInPostBox ||
-                vrpShipment.sh_par_type == (short)InPostCourierType.EconomyToInPostBox ||
-                vrpShipment.sh_par_type == (short)InPostCourierType.PriorityToInPostBox ||
-                vrpShipment.sh_par_type == (short)InPostCourierType.EconomyCOD ||
-                vrpShipment.sh_par_type == (short)InPostCourierType.PriorityCOD ||
-                vrpShipment.sh_par_type == (short)InPostCourierType.PriorytetCOD ||
-                vrpShipment.sh_par_type == (short)InPostCourierType.EkonomicznaCOD ||
-                vrpShipment.sh_par_type == (short)InPostCourierType.Priorytet ||
-                vrpShipment.sh_par_type == (short)InPostCourierType.Ekonomiczna ||
-                vrpShipment.sh_par_type == (short)InPostCourierType.CrossBorder)
+            if (vrpShipment.sh_par_type == (short)EInPostParcelType.inpost_courier_allegro ||
+                vrpShipment.sh_par_type == (short)EInPostParcelType.inpost_courier_standard ||
+                vrpShipment.sh_par_type == (short)EInPostParcelType.inpost_courier_palette ||
+                vrpShipment.sh_par_type == (short)EInPostParcelType.inpost_courier_local_standard ||
+                vrpShipment.sh_par_type == (short)EInPostParcelType.inpost_courier_local_express ||
+                vrpShipment.sh_par_type == (short)EInPostParcelType.inpost_courier_local_super_express ||
+                vrpShipment.sh_par_type == (short)EInPostParcelType.inpost_courier_express_1000 ||
+                vrpShipment.sh_par_type == (short)EInPostParcelType.inpost_courier_express_1200 ||
+                vrpShipment.sh_par_type == (short)EInPostParcelType.inpost_courier_express_1700 ||
+                vrpShipment.sh_par_type == (short)EInPostParcelType.inpost_courier_c2c)
             {
                 return false;
             }
@@ -1092,7 +1089,7 @@ namespace Shipping.CourierOperation.CourierMethod.InPost
                     vrlDocumentHelper.SaveDocumentShipmentInformation();
                 }
             }
-            else if (vrlStatus >= E_ShipmentStatusInPost.dispatched_by_sender &&
+            else if (vrlStatus >= E_ShipmentStatusInPost.dispatch_by_sender &&
                     vrlStatus <= E_ShipmentStatusInPost.adopted_at_source_branch)
             {
                 shipment.sh_status = (short)E_ShipmentStatus.Sent;

@@ -66,7 +66,7 @@ namespace Shipping.CourierOperation.CourierMethod.PEKAES
         {
             vrcDispatchConfirmationPrinter = vrpDispatchConfirmationPrinter;
             vrcValidator = new Cl_CourierMethodValidator<tb_cur_ShipmentPekaes>();
-            vrcCourierEventManager = new Cl_CourierEventManager(Application.Shared.Courier.Enumeration.ECourierType.Pekaes);
+            vrcCourierEventManager = new Cl_CourierEventManager(Application.Shared.Courier.Enumeration.ECourierType.PEKAES);
             vrcPEKAESAPIMapper = new Cl_PEKAESAPIMapper();
         }
 

@@ -27,6 +27,7 @@ using System.Diagnostics;
 
 namespace Shipping.CourierOperation.CourierMethod.PPL
 {
+    using Resources = Shipping.Properties.Resources;
     /// <summary>
     /// PPL implementation of the courier operations. Every outcome, success or failure, is reported
     /// through the shared event manager rather than by exceptions to the caller.

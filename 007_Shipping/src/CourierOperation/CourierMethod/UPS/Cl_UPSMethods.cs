@@ -4,6 +4,7 @@ using System.Linq;
 using System.Web.Services.Protocols;
 using elmeTia.Utilities;
 using Shipping.Application.Shared.Courier;
+using Shipping.Application.Shared.Courier.Enumeration;
 using Shipping.Business;
 using Shipping.Cl_UPSWebReference_LBR;
 using Shipping.Cl_UPSWebService_Ship;
@@ -23,6 +24,7 @@ using ShippingCommon.Utilities;
 
 namespace Shipping.CourierOperation.CourierMethod.UPS
 {
+    using Resources = Shipping.Properties.Resources;
 	/// <summary>
 	/// UPS implementation of the courier operations. Each call adds its outcome to the shared event
 	/// manager instead of reporting failures to the caller.
@@ -38,7 +40,7 @@ namespace Shipping.CourierOperation.CourierMethod.UPS
 		{
 			vrcDictionary = new ClM_Dictionary();
 			vrcHelper = new Cl_UPSHelper(vrcDictionary);
-			vrcCourierEventManager = new Cl_CourierEventManager(Enumeration.ECourierType.UPS);
+			vrcCourierEventManager = new Cl_CourierEventManager(ECourierType.UPS);
 		}
 
 		#region I_CourierMethods Members
@@ -188,7 +190,7 @@ namespace Shipping.CourierOperation.CourierMethod.UPS
 				// the call comes through the API.
 				if (ShippingCommon.Cl_Common.ShippingParameters.GetAutomaticPrintsParametersBooleanValue(
 					shipment.CourierType,
-					ShippingCommon.Utilities.E_AutomaticPrintsParameter.IsUPSLabelAutoPrintActive) ||
+					ShippingCommon.Utilities.E_AutomaticPrintsParameter.AutomaticPrintLabel) ||
 				    initializedByAPI)
 				{
 					wasPrinted = true;
@@ -233,7 +235,7 @@ namespace Shipping.CourierOperation.CourierMethod.UPS
 						{
 							Cl_PrintManager printManager = new Cl_PrintManager();
 							printManager.PrintLabel(fileName, vrpQuantity,
-								Enumeration.ECourierType.UPS, vrpPrinterName);
+								ECourierType.UPS, vrpPrinterName);
 						}
 					}
 					else
@@ -668,7 +670,7 @@ namespace Shipping.CourierOperation.CourierMethod.UPS
 		{
 			return new ServiceType
 			{
-				Code = vrcDictionary.GetParcelTypes(Enumeration.ECourierType.UPS).FirstOrDefault(x => x.xv_obid == shipment.sh_par_type.Value)
+				Code = vrcDictionary.GetParcelTypes(ECourierType.UPS).FirstOrDefault(x => x.xv_obid == shipment.sh_par_type.Value)
 					.xv_txt1
 			};
 		}

@@ -13,7 +13,7 @@ namespace Shipping.CourierOperation.Operation.GroupedShipment
         /// Returns one entry per courier account, each holding that account's parcels split by
         /// carrier type.
         /// </summary>
-        public IEnumerable<(IEnumerable<(ClE_GroupedShipment gs, ECourierType courierType)> shipments, int accountId)> GetGroupedShipmentsByAccountAndCourier(IEnumerable<Context.tb_cur_Shipment> vrpShipments)
+        public IEnumerable<(IEnumerable<(ClE_GroupedShipment, ECourierType)>, int)> GetGroupedShipmentsByAccountAndCourier(IEnumerable<Context.tb_cur_Shipment> vrpShipments)
         {
             // Sprawdzenie poprawności parametrów wejściowych
             if (vrpShipments == null || !vrpShipments.Any())

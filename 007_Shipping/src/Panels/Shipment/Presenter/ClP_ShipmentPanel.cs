@@ -2,6 +2,7 @@ using Shipping.Application.Shared.Courier.Enumeration;
 using Shipping.Business;
 using Shipping.Context;
 using Shipping.CourierOperation;
+using Shipping.CourierOperation.CourierMethod.CZL;
 using Shipping.CourierOperation.Operation.GroupedShipment;
 using Shipping.Couriers.Name;
 using Shipping.Couriers.Name.Interface;
@@ -28,6 +29,7 @@ using Shipping.Properties;
 
 namespace Shipping.Panels.Shipment.Presenter
 {
+    using Resources = Shipping.Properties.Resources;
     public class ClP_ShipmentPanel : ClP_BasePanel
     {
         readonly ClM_Shipments vrcShipments;
@@ -463,7 +465,7 @@ namespace Shipping.Panels.Shipment.Presenter
         {
             // Only DPD, RUCH and Poczta get the full selected set. For other carriers the
             // operation sees just its own shipment.
-            if (vrpSelectedShipment.CourierType == ECourierType.DPD || vrpSelectedShipment.CourierType == ECourierType.RUCH || vrpSelectedShipment.CourierType == ECourierType.Poczta)
+            if (vrpSelectedShipment.CourierType == ECourierType.DPD || vrpSelectedShipment.CourierType == ECourierType.Ruch || vrpSelectedShipment.CourierType == ECourierType.PPL)
             {
                 vrpOperations.SelectedShipments = vrpSelectedShipments;
             }
@@ -552,25 +554,25 @@ namespace Shipping.Panels.Shipment.Presenter
                         case ECourierType.GLS:
                             vrlShipment = (tb_cur_ShipmentGLS)vrlPPLShipment;
                             break;
-                        case ECourierType.FEDEX:
+                        case ECourierType.FedEx:
                             vrlShipment = (tb_cur_ShipmentFedEx)vrlPPLShipment;
                             break;
-                        case ECourierType.Poczta:
+                        case ECourierType.InPost:
                             vrlShipment = (tb_cur_ShipmentInPost)vrlPPLShipment;
                             break;
                         case ECourierType.DPD:
                             vrlShipment = (tb_cur_ShipmentDPD)vrlPPLShipment;
                             break;
-                        case ECourierType.Pekaes:
+                        case ECourierType.PEKAES:
                             vrlShipment = (tb_cur_ShipmentPekaes)vrlPPLShipment;
                             break;
-                        case ECourierType.RUCH:
+                        case ECourierType.Ruch:
                             vrlShipment = (tb_cur_ShipmentRuch)vrlPPLShipment;
                             break;
                         case ECourierType.CZL:
                             vrlShipment = (tb_cur_ShipmentCZL)vrlPPLShipment;
                             break;
-                        case ECourierType.ALLEGROONE:
+                        case ECourierType.AllegroOne:
                             vrlShipment = (tb_cur_ShipmentAllegroOne)vrlPPLShipment;
                             break;
                         default:

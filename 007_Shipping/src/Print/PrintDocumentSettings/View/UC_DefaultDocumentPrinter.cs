@@ -10,7 +10,8 @@ using Shipping.Utilities;
 using ShippingCommon.Parameters;
 
 namespace Shipping.Print.PrintDocumentSettings.View
-{ 
+{
+    using Resources = Shipping.Properties.Resources; 
     public partial class UC_DefaultDocumentPrinter : DevExpress.XtraEditors.XtraUserControl, I_DefaultDocumentPrinter, I_Error
     {
         public UC_DefaultDocumentPrinter()
@@ -35,11 +36,11 @@ namespace Shipping.Print.PrintDocumentSettings.View
             // accepted while the system default or the shared printer is in use.
             vrpErrorProvider
                 .AddValidation(frtxtPrinter, () => ChoosePrinter == 1 && frtxtPrinter.EditValue == null,
-                    Resources.cnsNotChoosePrinter, E_ErrorType.Error, false)
+                    Resources.cnsNotChoosePrinter, E_ErrorType.Critical, false)
 
                 .AddValidation(frtxtPrinterWorkstation,
                     () => PrinterWorkstationEnable && frtxtPrinterWorkstation.EditValue == null,
-                    Resources.cnsNotChoosePrinter, E_ErrorType.Error, false);
+                    Resources.cnsNotChoosePrinter, E_ErrorType.Critical, false);
         }
         
         #endregion

@@ -8,7 +8,8 @@ using elmeTia.Controls.ViewForm.Interface;
 using elmeTia.Utilities;
 using Shipping.Application.Shared.Courier.Enumeration;
 using Shipping.DAL;
-using ShippingCommon.Cl_Common;
+using ShippingCommon;
+using static ShippingCommon.Cl_Common;
 
 namespace Shipping.Utilities.Account.View {
 	public partial class Frm_AccountChooser : Frm_BaseForm, I_ViewFormInfo {

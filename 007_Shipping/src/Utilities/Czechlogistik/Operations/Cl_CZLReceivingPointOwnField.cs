@@ -3,7 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Shipping.Couriers.DTO.Czechlogistik;
 using Shipping.Properties;
-using ShippingCommon.Cl_Common;
+using static ShippingCommon.Cl_Common;
 using Shipping.View;
 using elmeTia.Controls.BaseForms.View;
 using elmeTia.Document.Utilities;
@@ -11,6 +11,7 @@ using elmeTia.SystemInterfaces.Document;
 
 namespace Shipping.Utilities.Czechlogistik.Operations
 {
+    using Resources = Shipping.Properties.Resources;
 	/// <summary>
 	/// Stores a chosen pickup point id in a document custom field on every selected document. The
 	/// field name comes from shipping parameters per document type.

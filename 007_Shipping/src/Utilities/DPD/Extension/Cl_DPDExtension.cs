@@ -1,9 +1,5 @@
-using elmeTia.Document.Business;
-using elmeTia.Document.Entity;
 using elmeTia.Document.Utilities;
-using Shipping.Business.DPD;
 using Shipping.Cl_DPDWebService;
-using Shipping.Courier.Entity;
 using Shipping.Enumeration;
 using Shipping.Model;
 using Shipping.Utilities.Exceptions;

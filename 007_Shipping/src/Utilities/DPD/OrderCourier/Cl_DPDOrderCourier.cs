@@ -1,5 +1,6 @@
 namespace Shipping.Utilities.DPD.OrderCourier
 {
+    using Resources = Shipping.Properties.Resources;
     using System;
     using System.Collections.Generic;
     using System.Linq;

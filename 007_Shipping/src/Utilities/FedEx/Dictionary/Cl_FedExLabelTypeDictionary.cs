@@ -13,12 +13,12 @@ namespace Shipping.Utilities.FedEx.Dictionary
         public Cl_FedExLabelTypeDictionary()
         {
             vrlLabelTypeDictionary = new Dictionary<E_FedExLabelType, string>();
-            vrlLabelTypeDictionary.Add(E_FedExLabelType.ZebraZZT, ".epl");
-            vrlLabelTypeDictionary.Add(E_FedExLabelType.La, ".pdf");
-            vrlLabelTypeDictionary.Add(E_FedExLabelType.Piso, ".png");
+            vrlLabelTypeDictionary.Add(E_FedExLabelType.EPL, ".epl");
+            vrlLabelTypeDictionary.Add(E_FedExLabelType.PDF, ".pdf");
+            vrlLabelTypeDictionary.Add(E_FedExLabelType.PNG, ".png");
             // Both Terma formats save as .zpl.
-            vrlLabelTypeDictionary.Add(E_FedExLabelType.Terma, ".zpl");
-            vrlLabelTypeDictionary.Add(E_FedExLabelType.TermaELP, ".zpl");
+            vrlLabelTypeDictionary.Add(E_FedExLabelType.ZPL200, ".zpl");
+            vrlLabelTypeDictionary.Add(E_FedExLabelType.ZPL300, ".zpl");
         }
 
         public Dictionary<E_FedExLabelType, string> LabelTypeDictionary

@@ -9,6 +9,7 @@ using Shipping.Utilities.InPost.Points;
 
 namespace Shipping.Utilities.InPost.OrderCourier
 {
+    using Resources = Shipping.Properties.Resources;
     /// <summary>
     /// Builds the pickup-order payload for one dispatch point from a batch of InPost shipments.
     /// </summary>

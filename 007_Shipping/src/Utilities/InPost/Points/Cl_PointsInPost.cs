@@ -15,7 +15,6 @@ using elmeTia.Utilities;
 using Shipping.Utilities.InPost.Enumeration;
 using Shipping.Couriers.DTO.InPost.APIResponse.DeliveryPoints;
 using Shipping.Couriers.DTO.InPost.APIResponse.DipsatchPoints;
-using Shipping.Couriers.APIRequest.InPost.Parcel.APIDataGenerator;
 using ShippingCommon;
 using ShippingCommon.Utilities;
 

@@ -1,6 +1,5 @@
 using Shipping.Utilities.PEKAES.Enumeration;
 using Shipping.Utilities.Xml.Build;
-using Shipping.Utilities.Xml.TransportInstruction;
 using System;
 using System.Linq;
 using Shipping.Context;

@@ -11,6 +11,7 @@ using Shipping.Properties;
 
 namespace Shipping.Utilities.PPL.Operations
 {
+    using Resources = Shipping.Properties.Resources;
     /// <summary>
     /// Lets the user choose a pickup point and writes its id into a custom field of the selected
     /// documents.
@@ -57,23 +58,23 @@ namespace Shipping.Utilities.PPL.Operations
             string str = string.Empty;
             switch (vrpDocummentType)
             {
-                case E_DocumentType.cnsWZ:
+                case E_DocumentType.WZ:
                     str = Cl_Common.ShippingParameters.PPLDeliveryPointOwnFieldNameWZ;
                     break;
 
-                case E_DocumentType.cnsZK:
+                case E_DocumentType.ZK:
                     str = Cl_Common.ShippingParameters.PPLDeliveryPointOwnFieldNameZK;
                     break;
 
-                case E_DocumentType.cnsFS:
+                case E_DocumentType.FS:
                     str = Cl_Common.ShippingParameters.PPLDeliveryPointOwnFieldNameFS;
                     break;
 
-                case E_DocumentType.cnsPA:
+                case E_DocumentType.PA:
                     str = Cl_Common.ShippingParameters.PPLDeliveryPointOwnFieldNamePA;
                     break;
 
-                case E_DocumentType.cnsMM:
+                case E_DocumentType.MM:
                     str = Cl_Common.ShippingParameters.PPLDeliveryPointOwnFieldNameMM;
                     break;
             }

@@ -1,6 +1,7 @@
 namespace Shipping.Utilities.PPL.ReceivingPoints
 {
     using Shipping;
+    using ShippingCommon;
     using Shipping.Business.ReceivingPoints;
     using Shipping.Cl_PPLWebService;
     using Shipping.Context;

@@ -1,13 +1,10 @@
 using elmeTia.Utilities;
 using elmeTia.Utilities.Reflection;
 using Shipping.Properties;
-using Shipping.Utilities.Attributes;
 using Shipping.Utilities.Resources.Exceptions;
 using Shipping.Model;
-using elmeTia.Document.Entity;
 using Shipping.Enumeration;
 using Shipping.Utilities.Exceptions;
-using Shipping.Courier.Entity;
 
 namespace Shipping.Utilities.Result.Entity
 {

@@ -40,12 +40,12 @@ namespace Shipping.Utilities.Ruch.Operations
                 }
                 else
                 {
-                    Cl_Common.Messages.Message(Properties.Resources.cnsEmptyOwnFieldParameter, MessageBoxIcon.Exclamation, E_WhitespaceCharacterType.NoWhiteSpace);
+                    Cl_Common.Messages.Message(Properties.Resources.cnsEmptyOwnFieldParameter, MessageBoxIcon.Exclamation, E_WhitespaceCharacterType.None);
                 }
             }
             else
             {
-                Cl_Common.Messages.Message(Properties.Resources.cnsNoDocumentSelected, MessageBoxIcon.Exclamation, E_WhitespaceCharacterType.NoWhiteSpace);
+                Cl_Common.Messages.Message(Properties.Resources.cnsNoDocumentSelected, MessageBoxIcon.Exclamation, E_WhitespaceCharacterType.None);
             }
         }
         
@@ -119,7 +119,7 @@ namespace Shipping.Utilities.Ruch.Operations
                 // picker skips the save entirely.
                 if (new Cl_ExtendedOwnFields().SaveOwnFieldValue(vrlSelectReceivingPointRuch, vrpOwnFieldName, vrcDocumentsId))
                 {
-                    Cl_Common.Messages.Message(Properties.Resources.cnsSelectedReceivingPointIsRewriteToOwnField, E_WhitespaceCharacterType.NoWhiteSpace);
+                    Cl_Common.Messages.Message(Properties.Resources.cnsSelectedReceivingPointIsRewriteToOwnField, E_WhitespaceCharacterType.None);
                 }
             }
         }
@@ -145,7 +145,7 @@ namespace Shipping.Utilities.Ruch.Operations
             }
             else
             {
-                Cl_Common.Messages.Message(Properties.Resources.cnsNoReceivingPoints, System.Windows.Forms.MessageBoxIcon.Exclamation, E_WhitespaceCharacterType.NoWhiteSpace);
+                Cl_Common.Messages.Message(Properties.Resources.cnsNoReceivingPoints, System.Windows.Forms.MessageBoxIcon.Exclamation, E_WhitespaceCharacterType.None);
             }
 
             return vrpReceivingPoint;

@@ -107,14 +107,14 @@ namespace Shipping.Utilities.Ruch.ReceivingPoints
 
                     if (showMessages)
                     {
-                        Cl_Common.Messages.Message("Punkty odbioru zostały zaktualizowane.", elmeTia.Utilities.E_WhitespaceCharacterType.NoWhiteSpace);
+                        Cl_Common.Messages.Message("Punkty odbioru zostały zaktualizowane.", elmeTia.Utilities.E_WhitespaceCharacterType.None);
                     }
                 }
                 else
                 {
                     if (showMessages)
                     {
-                        Cl_Common.Messages.Message("Punkty odbioru nie zostały zaktualizowane.", System.Windows.Forms.MessageBoxIcon.Warning, elmeTia.Utilities.E_WhitespaceCharacterType.NoWhiteSpace);
+                        Cl_Common.Messages.Message("Punkty odbioru nie zostały zaktualizowane.", System.Windows.Forms.MessageBoxIcon.Warning, elmeTia.Utilities.E_WhitespaceCharacterType.None);
                     }
                 }
             }

@@ -1,10 +1,10 @@
+using elmeTia.Document.Entity;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Data.Helpers;
 using elmeTia.Document.Business;
-using elmeTia.Document.Entity;
 using elmeTia.Document.Utilities;
 using elmeTia.Utilities;
 using Shipping.Business.ReceivingPoints;
@@ -19,6 +19,7 @@ using ShippingCommon;
 
 namespace Shipping.Utilities.Ruch.ReceivingPoints
 {
+    using Resources = Shipping.Properties.Resources;
     /// <summary>
     /// Reads default and alternative pickup points from the custom fields of the selected documents
     /// and writes them to the courier service control, asking the user to choose when documents

@@ -1,5 +1,4 @@
 using ShippingCommon.Utilities;
-using ShippingCommon.Utilities.UPS;
 
 namespace Shipping.Utilities.UPS.PackageDictionaryType
 {

@@ -1,12 +1,8 @@
 using elmeTia.Controls.BaseForms.Presenter;
 using ShippingCommon;
 using System.Data.Entity;
-using ShippingCommon.Context;
 using elmeTia.Controls.BaseForms.Interface;
 using elmeTia.Utilities;
-using ShippingCommon.Enumerations;
-using ShippingCommon.Models;
-using ShippingCommon.Interfaces;
 
 namespace Shipping.View.DHL.Presenter
 {

@@ -5,7 +5,6 @@ using Shipping.Business;
 using Shipping.Context;
 using Shipping.Utilities;
 using Shipping.View.DHL.Interface;
-using Shipping.View.XRP.Interface;
 
 namespace Shipping.View.DHL.Presenter
 {

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using Shipping.Context;
-using Shipping.View.GLS.View;
 
 namespace Shipping.View.GLS.Presenter
 {

@@ -1,12 +1,10 @@
 using elmeTia.Controls.BaseForms.Interface;
 using elmeTia.Controls.BaseForms.Presenter;
 using elmeTia.Utilities;
-using Shipping.Application.Sender.Store.Command;
 using Shipping.Utilities;
 using Shipping.Utilities.Geocoding;
 using Shipping.Utilities.Geocoding.Entity;
 using Shipping.Utilities.InPost;
-using Shipping.Utilities.InPost.Configuration;
 using Shipping.Utilities.InPost.Entity;
 using Shipping.Utilities.InPost.Points;
 using Shipping.View.InPost.Interface;

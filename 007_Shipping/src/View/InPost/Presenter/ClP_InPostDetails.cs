@@ -1,12 +1,9 @@
 using Shipping.API;
 using Shipping.API.CreateShipmentData.DeclaredValue;
-using Shipping.API.GetData.Shipment;
 using Shipping.Application.Shared.InPost.Parcel.Enumeration;
 using Shipping.Application.Shared.Parcel.DTO;
 using Shipping.Utilities;
-using Shipping.Utilities.Fedex;
 using Shipping.Utilities.InPost;
-using Shipping.Utilities.InPost.Authorization;
 using Shipping.Utilities.InPost.Points;
 using Shipping.View.InPost.Interface;
 using System.Linq;

@@ -1,13 +1,9 @@
 using Shipping.API;
 using Shipping.Application.Shared.Courier.Enumeration;
-using Shipping.Application.Shared.InPost.Routing.Service.ShipX.Parcel;
 using Shipping.Application.Shared.Parcel.DTO;
-using Shipping.DataAccess;
-using Shipping.Model.Base.Entity;
 using Shipping.Utilities;
 using Shipping.Utilities.Exceptions;
 using Shipping.Utilities.InPost;
-using Shipping.Utilities.InPost.Authorization;
 using Shipping.View.InPost.Interface;
 using System.Linq;
 

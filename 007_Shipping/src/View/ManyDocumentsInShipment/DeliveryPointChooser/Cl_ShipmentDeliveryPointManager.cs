@@ -11,6 +11,7 @@ using Cl_Common = ShippingCommon.Cl_Common;
 
 namespace Shipping.View.ManyDocumentsInShipment.DeliveryPointChooser
 {
+    using Resources = Shipping.Properties.Resources;
     /// <summary>
     /// Fills a shipment's default and alternative delivery points from the documents it covers,
     /// asking the user to pick when documents disagree.

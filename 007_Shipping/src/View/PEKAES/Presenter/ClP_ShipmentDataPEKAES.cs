@@ -222,8 +222,8 @@ namespace Shipping.View.PEKAES.Presenter
             {
                 // When settings compute the pickup date, this method leaves both view dates alone,
                 // so the calculated values are not overwritten.
-                if (Cl_Common.ShippingParameters.GetIfCalculatePickUpDateValue(ECourierType.eCt_Pekaes) ||
-                        Cl_Common.ShippingParameters.GetCalculatePickUpDateByCreatedShipmentDateTimeValue(ECourierType.eCt_Pekaes))
+                if (Cl_Common.ShippingParameters.GetIfCalculatePickUpDateValue(ECourierType.PEKAES) ||
+                        Cl_Common.ShippingParameters.GetCalculatePickUpDateByCreatedShipmentDateTimeValue(ECourierType.PEKAES))
                 {
                     return;
                 }

@@ -15,6 +15,7 @@ using ShippingCommon;
 
 namespace Shipping.View.PEKAES.View
 {
+    using Resources = Shipping.Properties.Resources;
     /// <summary>
     /// Services tab for this courier: amount services, isothermal transport and sender/recipient
     /// notices, with data loading and saving delegated to the presenter.

@@ -17,6 +17,7 @@ using ShippingCommon;
 
 namespace Shipping.View.PEKAES.View
 {
+    using Resources = Shipping.Properties.Resources;
     internal class UC_ShipmentCorrespondenceDataPEKAES : XtraUserControl, I_ShipmentCorrespondenceDataPEKAES, I_ParcelDetails
     {
         private ClP_ShipmentCorrespondenceDataPEKAES vrcPresenter;

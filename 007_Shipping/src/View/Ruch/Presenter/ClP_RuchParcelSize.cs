@@ -33,7 +33,7 @@ namespace Shipping.View.Ruch.Presenter
             // get only S and M; anything else, an empty type included, gets all but own packaging.
             if (vrcView.PointType == ERuchDeliveryPointType.PugNonInpost.ToString() || vrcView.PointType == ERuchDeliveryPointType.PugTwoWays.ToString())
                 vrcView.PackageTypeDataSource = Cl_DictionaryObject.ReturnListFromEnum<ERuchParcelDimensionType>().Where(x => x.Id != (int)ERuchParcelDimensionType.S && x.Id != (int)ERuchParcelDimensionType.M && x.Id != (int)ERuchParcelDimensionType.OwnPackaging);
-            else if (vrcView.PointType == ERuchDeliveryPointType.Paczkomat.ToString() || vrcView.PointType == ERuchDeliveryPointType.None.ToString() || vrcView.PointType == ERuchDeliveryPointType.Other.ToString())
+            else if (vrcView.PointType == ERuchDeliveryPointType.APM.ToString() || vrcView.PointType == ERuchDeliveryPointType.None.ToString() || vrcView.PointType == ERuchDeliveryPointType.Other.ToString())
                 vrcView.PackageTypeDataSource = Cl_DictionaryObject.ReturnListFromEnum<ERuchParcelDimensionType>().Where(x => x.Id == (int)ERuchParcelDimensionType.S || x.Id == (int)ERuchParcelDimensionType.M);
             else
                 vrcView.PackageTypeDataSource = Cl_DictionaryObject.ReturnListFromEnum<ERuchParcelDimensionType>().Where(x => x.Id != (int)ERuchParcelDimensionType.OwnPackaging);

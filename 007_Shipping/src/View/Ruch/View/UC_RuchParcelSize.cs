@@ -114,18 +114,18 @@ namespace Shipping.View.Ruch.View
             {
                 // Clearing the size zeroes the dimensions and restores the parcel's own weight, or
                 // 0 when it has none.
-                case ERuchParcelDimensionType.None:
+                case ERuchParcelDimensionType.Lack:
                     frdecLength.EditValue = 0;
                     frdecWidth.EditValue = 0;
                     frdecHeight.EditValue = 0;
                     frdecWeight.EditValue = vrcParcel.par_weight ?? 0;
                     break;
-                case ERuchParcelDimensionType.A:
+                case ERuchParcelDimensionType.S:
                     frdecLength.EditValue = 20;
                     frdecWidth.EditValue = 30;
                     frdecHeight.EditValue = 50;
                     break;
-                case ERuchParcelDimensionType.B:
+                case ERuchParcelDimensionType.M:
                     frdecLength.EditValue = 20;
                     frdecWidth.EditValue = 20;
                     frdecHeight.EditValue = 30;

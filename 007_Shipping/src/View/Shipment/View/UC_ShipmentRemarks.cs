@@ -53,7 +53,7 @@ namespace Shipping.View.Shipment.View
         {
             // && binds before ||, so DPDPoland always takes the content, while DPDWorld takes it
             // only when RewriteShipmentNoteFromDocumentGLS is on.
-            if (vrcCourier == ECourierType.DPDPoland || vrcCourier == ECourierType.DPDWorld && ShippingCommon.Cl_Common.ShippingParameters.RewriteShipmentNoteFromDocumentGLS)
+            if (vrcCourier == ECourierType.DPD || vrcCourier == ECourierType.DPDWorld && ShippingCommon.Cl_Common.ShippingParameters.RewriteShipmentNoteFromDocumentGLS)
             {
                 if (!Notes.Contains(vrpContent))
                 {

@@ -5,6 +5,7 @@ using Shipping.Properties;
 
 namespace Shipping.API.Validation.Address.Base
 {
+    using Resources = Shipping.Properties.Resources;
     /// <summary>
     /// Default checks shared by all couriers. Subclasses override single properties to tighten,
     /// loosen or replace a rule.

@@ -5,6 +5,7 @@ using Shipping.Properties;
 
 namespace Shipping.API.Validation.Address.Couriers
 {
+    using Resources = Shipping.Properties.Resources;
     /// <summary>
     /// DHL requires a house number and some recipient name.
     /// </summary>

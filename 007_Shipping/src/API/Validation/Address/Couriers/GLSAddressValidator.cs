@@ -5,6 +5,7 @@ using Shipping.Properties;
 
 namespace Shipping.API.Validation.Address.Couriers
 {
+    using Resources = Shipping.Properties.Resources;
     /// <summary>
     /// GLS narrows the street length and does not require a house number.
     /// </summary>

@@ -6,6 +6,7 @@ using Shipping.Utilities.InPost;
 
 namespace Shipping.API.Validation.Address.Couriers
 {
+    using Resources = Shipping.Properties.Resources;
     /// <summary>
     /// InPost enforces address fields only for parcel types that the helper treats as courier
     /// parcels. Other types, presumably locker deliveries, skip city, street and postcode.

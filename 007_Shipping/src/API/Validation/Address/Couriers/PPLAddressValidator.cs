@@ -7,6 +7,7 @@ using Shipping.Resources.Errors;
 
 namespace Shipping.API.Validation.Address.Couriers
 {
+    using Resources = Shipping.Properties.Resources;
     /// <summary>
     /// PPL requires a recipient name and a mobile number with at least 9 characters after trimming.
     /// </summary>

@@ -7,6 +7,7 @@ using System.Linq;
 
 namespace Shipping.API.Validation.Address.Couriers
 {
+    using Resources = Shipping.Properties.Resources;
     /// <summary>
     /// Ruch skips city, postcode and street checks and validates only the recipient name.
     /// </summary>

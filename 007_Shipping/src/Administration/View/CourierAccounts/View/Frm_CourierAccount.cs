@@ -140,45 +140,45 @@ namespace Shipping.Administration.View.CourierAccounts.View
       //DPD PL
       if (_account.CourierType == Shipping.Application.Shared.Courier.Enumeration.ECourierType.DpdPL)
       {
-        vrcErrorProvider.AddValidation(frtxtLogin, E_Validation.NotEmptyText, Properties.Resources.DPDNoLogin, E_ErrorType.Error)
-                        .AddValidation(frtxtPassword, E_Validation.NotEmptyText, Properties.Resources.DPDNoPassword, E_ErrorType.Error)
-                        .AddValidation(frtxtAdditionalField1, E_Validation.NotEmptyText, Properties.Resources.DPDNoFID, E_ErrorType.Error)
+        vrcErrorProvider.AddValidation(frtxtLogin, E_Validation.TextEmpty, Properties.Resources.DPDNoLogin, E_ErrorType.Critical)
+                        .AddValidation(frtxtPassword, E_Validation.TextEmpty, Properties.Resources.DPDNoPassword, E_ErrorType.Critical)
+                        .AddValidation(frtxtAdditionalField1, E_Validation.TextEmpty, Properties.Resources.DPDNoFID, E_ErrorType.Critical)
                         .AddValidation(frtxtAdditionalField1, () => frtxtAdditionalField1.EditValue != null
                                                                     && ((frtxtAdditionalField1.EditValue.ToString()).Any(x => char.IsLetter(x))),
-                        Properties.Resources.DPDFIDNotNumber, E_ErrorType.Error)
-                        .AddValidation(frtxtSenderCompanyName, E_Validation.NotEmptyText, Properties.Resources.DPDNoSenderCompanyName, E_ErrorType.Error)
-                        .AddValidation(frtxtSenderName, E_Validation.NotEmptyText, Properties.Resources.DPDNoSenderName, E_ErrorType.Error)
-                        .AddValidation(frtxtSenderSurname, E_Validation.NotEmptyText, Properties.Resources.DPDNoSenderSurname, E_ErrorType.Error)
-                        .AddValidation(frtxtSenderCity, E_Validation.NotEmptyText, Properties.Resources.DPDNoSenderCity, E_ErrorType.Error)
-                        .AddValidation(frtxtSenderPostCode, E_Validation.NotEmptyText, Properties.Resources.DPDNoPostCode, E_ErrorType.Error)
-                        .AddValidation(frtxtSenderHouseNumber, E_Validation.NotEmptyText, Properties.Resources.DPDNoSenderHouseNumber, E_ErrorType.Error)
-                        .AddValidation(frtxtSenderLocalNumber, E_Validation.NotEmptyText, Properties.Resources.DPDNoSenderLocalNumber, E_ErrorType.Warning)
-                        .AddValidation(frtxtSenderStreet, E_Validation.NotEmptyText, Properties.Resources.DPDNoSenderStreet, E_ErrorType.Error)
-                        .AddValidation(frtxtSenderEmail, E_Validation.NotEmptyText, Properties.Resources.DPDNoSenderEmail, E_ErrorType.Error)
-                        .AddValidation(frtxtSenderPhone, () => Convert.ToString(frtxtSenderPhone.EditValue).Length < 7, Properties.Resources.UPSNoPhoneNumber, E_ErrorType.Error);
+                        Properties.Resources.DPDFIDNotNumber, E_ErrorType.Critical)
+                        .AddValidation(frtxtSenderCompanyName, E_Validation.TextEmpty, Properties.Resources.DPDNoSenderCompanyName, E_ErrorType.Critical)
+                        .AddValidation(frtxtSenderName, E_Validation.TextEmpty, Properties.Resources.DPDNoSenderName, E_ErrorType.Critical)
+                        .AddValidation(frtxtSenderSurname, E_Validation.TextEmpty, Properties.Resources.DPDNoSenderSurname, E_ErrorType.Critical)
+                        .AddValidation(frtxtSenderCity, E_Validation.TextEmpty, Properties.Resources.DPDNoSenderCity, E_ErrorType.Critical)
+                        .AddValidation(frtxtSenderPostCode, E_Validation.TextEmpty, Properties.Resources.DPDNoPostCode, E_ErrorType.Critical)
+                        .AddValidation(frtxtSenderHouseNumber, E_Validation.TextEmpty, Properties.Resources.DPDNoSenderHouseNumber, E_ErrorType.Critical)
+                        .AddValidation(frtxtSenderLocalNumber, E_Validation.TextEmpty, Properties.Resources.DPDNoSenderLocalNumber, E_ErrorType.Warning)
+                        .AddValidation(frtxtSenderStreet, E_Validation.TextEmpty, Properties.Resources.DPDNoSenderStreet, E_ErrorType.Critical)
+                        .AddValidation(frtxtSenderEmail, E_Validation.TextEmpty, Properties.Resources.DPDNoSenderEmail, E_ErrorType.Critical)
+                        .AddValidation(frtxtSenderPhone, () => Convert.ToString(frtxtSenderPhone.EditValue).Length < 7, Properties.Resources.UPSNoPhoneNumber, E_ErrorType.Critical);
       }
 
       //Poczta Polska
       if (_account.CourierType == Shipping.Application.Shared.Courier.Enumeration.ECourierType.PocztaPolska)
       {
-        vrcErrorProvider.AddValidation(frtxtLogin, E_Validation.NotEmptyText, Properties.Resources.PEKAESIdError, E_ErrorType.Error)
-                        .AddValidation(frtxtPassword, E_Validation.NotEmptyText, Properties.Resources.PEKAESPasswordEmptyError, E_ErrorType.Error);
+        vrcErrorProvider.AddValidation(frtxtLogin, E_Validation.TextEmpty, Properties.Resources.PEKAESIdError, E_ErrorType.Critical)
+                        .AddValidation(frtxtPassword, E_Validation.TextEmpty, Properties.Resources.PEKAESPasswordEmptyError, E_ErrorType.Critical);
       }
 
       //Dpd BIS
       if (_account.CourierType == Shipping.Application.Shared.Courier.Enumeration.ECourierType.DpdBIS)
       {
-        vrcErrorProvider.AddValidation(frtxtLogin, E_Validation.NotEmptyText, Properties.Resources.DPDNoLogin, E_ErrorType.Error)
-                        .AddValidation(frtxtPassword, E_Validation.NotEmptyText, Properties.Resources.DPDNoPassword, E_ErrorType.Error)
-                        .AddValidation(frtxtSenderName, E_Validation.NotEmptyText, Properties.Resources.DPDNoSenderName, E_ErrorType.Error)
-                        .AddValidation(frtxtSenderSurname, E_Validation.NotEmptyText, Properties.Resources.DPDNoSenderSurname, E_ErrorType.Error)
-                        .AddValidation(frtxtSenderCity, E_Validation.NotEmptyText, Properties.Resources.DPDNoSenderCity, E_ErrorType.Error)
-                        .AddValidation(frtxtSenderStreet, E_Validation.NotEmptyText, Properties.Resources.DPDNoSenderStreet, E_ErrorType.Error)
-                        .AddValidation(frtxtSenderLocalNumber, E_Validation.NotEmptyText, Properties.Resources.DPDNoSenderLocalNumber, E_ErrorType.Warning)
-                        .AddValidation(frtxtSenderHouseNumber, E_Validation.NotEmptyText, Properties.Resources.DPDNoSenderHouseNumber, E_ErrorType.Error)
-                        .AddValidation(frtxtSenderPostCode, E_Validation.NotEmptyText, Properties.Resources.DPDNoPostCode, E_ErrorType.Error)
-                        .AddValidation(frtxtSenderPhone, E_Validation.NotEmptyText, Properties.Resources.UPSNoPhoneNumber, E_ErrorType.Error)
-                        .AddValidation(frtxtSenderEmail, E_Validation.NotEmptyText, Properties.Resources.DPDNoSenderEmail, E_ErrorType.Error);
+        vrcErrorProvider.AddValidation(frtxtLogin, E_Validation.TextEmpty, Properties.Resources.DPDNoLogin, E_ErrorType.Critical)
+                        .AddValidation(frtxtPassword, E_Validation.TextEmpty, Properties.Resources.DPDNoPassword, E_ErrorType.Critical)
+                        .AddValidation(frtxtSenderName, E_Validation.TextEmpty, Properties.Resources.DPDNoSenderName, E_ErrorType.Critical)
+                        .AddValidation(frtxtSenderSurname, E_Validation.TextEmpty, Properties.Resources.DPDNoSenderSurname, E_ErrorType.Critical)
+                        .AddValidation(frtxtSenderCity, E_Validation.TextEmpty, Properties.Resources.DPDNoSenderCity, E_ErrorType.Critical)
+                        .AddValidation(frtxtSenderStreet, E_Validation.TextEmpty, Properties.Resources.DPDNoSenderStreet, E_ErrorType.Critical)
+                        .AddValidation(frtxtSenderLocalNumber, E_Validation.TextEmpty, Properties.Resources.DPDNoSenderLocalNumber, E_ErrorType.Warning)
+                        .AddValidation(frtxtSenderHouseNumber, E_Validation.TextEmpty, Properties.Resources.DPDNoSenderHouseNumber, E_ErrorType.Critical)
+                        .AddValidation(frtxtSenderPostCode, E_Validation.TextEmpty, Properties.Resources.DPDNoPostCode, E_ErrorType.Critical)
+                        .AddValidation(frtxtSenderPhone, E_Validation.TextEmpty, Properties.Resources.UPSNoPhoneNumber, E_ErrorType.Critical)
+                        .AddValidation(frtxtSenderEmail, E_Validation.TextEmpty, Properties.Resources.DPDNoSenderEmail, E_ErrorType.Critical);
       }
 
       //EasySend MAJSTER

@@ -1,7 +1,5 @@
-using Shipping.Application.Shared.Misc;
 using Shipping.Context;
 using Shipping.Cl_DPDWebService;
-using ShippingCommon.Enum;
 using System;
 using System.Collections.Generic;
 using System.Linq;

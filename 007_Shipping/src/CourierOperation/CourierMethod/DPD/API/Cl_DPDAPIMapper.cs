@@ -1,7 +1,6 @@
 using Shipping.Context;
 using Shipping.Cl_DPDWebService;
-using ShippingCommon.Cl_Common;
-using ShippingCommon.Enum;
+using static ShippingCommon.Cl_Common;
 
 namespace Shipping.CourierOperation.CourierMethod.DPD.API
 {

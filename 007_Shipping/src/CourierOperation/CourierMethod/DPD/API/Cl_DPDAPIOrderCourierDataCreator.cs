@@ -1,6 +1,6 @@
 using Shipping.Context;
 using Shipping.Cl_DPDWebService;
-using ShippingCommon.Enum;
+using Shipping.Utilities.DPD.Enumeration;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -103,12 +103,12 @@ namespace Shipping.CourierOperation.CourierMethod.DPD.API
 
         private void SetOrderCourierPackageDoxData(pickupPackagesParamsDPPV1 vrpPickupPackagesParams, tb_cur_ShipmentDPD vrpShipment)
         {
-            if (vrpShipment.tb_cur_Parcel.Where(x => Convert.ToInt32(x.par_packagetype) == (int)ParcelType.Letter).Any())
+            if (vrpShipment.tb_cur_Parcel.Where(x => Convert.ToInt32(x.par_packagetype) == (int)E_DPDPackageType.Dox).Any())
             {
                 vrpPickupPackagesParams.dox = true;
                 vrpPickupPackagesParams.doxSpecified = true;
                 // Counts parcels whose type is Letter; with none, dox is false and the count is 0.
-                vrpPickupPackagesParams.doxCount = vrpShipment.tb_cur_Parcel.Where(x => Convert.ToInt32(x.par_packagetype) == (int)ParcelType.Letter).Count();
+                vrpPickupPackagesParams.doxCount = vrpShipment.tb_cur_Parcel.Where(x => Convert.ToInt32(x.par_packagetype) == (int)E_DPDPackageType.Dox).Count();
                 vrpPickupPackagesParams.doxCountSpecified = true;
             }
             else
@@ -163,8 +163,8 @@ namespace Shipping.CourierOperation.CourierMethod.DPD.API
             // again. It never returns null.
             foreach(tb_cur_Parcel vrlParcel in vrpShipment.tb_cur_Parcel)
             {
-                if(vrlParcel.par_packagetype == (int)ParcelType.Palette ||
-                    vrlParcel.par_packagetype == (int)ParcelType.Carton && vrlParcel.par_weight > 50)
+                if(vrlParcel.par_packagetype == (int)E_DPDPackageType.Palette ||
+                    vrlParcel.par_packagetype == (int)E_DPDPackageType.Standard && vrlParcel.par_weight > 50)
                 {
                     yield return vrlParcel;
                 }
@@ -175,7 +175,7 @@ namespace Shipping.CourierOperation.CourierMethod.DPD.API
         {
             // standardParcel is the complement of the carton rule above: a carton of 50 or less
             // counts as standard, and one over 50 is reported as a pallet.
-            vrpPickupPackagesParams.standardParcel = vrpShipment.tb_cur_Parcel.Where(x => Convert.ToInt32(x.par_packagetype) == (int)ParcelType.Carton && x.par_weight <= 50).Any();
+            vrpPickupPackagesParams.standardParcel = vrpShipment.tb_cur_Parcel.Where(x => Convert.ToInt32(x.par_packagetype) == (int)E_DPDPackageType.Standard && x.par_weight <= 50).Any();
             vrpPickupPackagesParams.standardParcelSpecified = true;
             // Max and Sum run over every parcel type, pallets and letters included. Parcel length
             // is sent as depth. With no parcels, Max throws if the properties are non-nullable, so

@@ -4,11 +4,8 @@ using System.Net;
 using System.Text;
 using Newtonsoft.Json;
 using Shipping.Couriers.DTO.InPost.APIRequest.OrderCourier;
-using Shipping.Couriers.DTO.InPost.APIResponse.Base;
 using Shipping.Couriers.DTO.InPost.APIResponse.OrderCourier;
-using Shipping.FilesOperations;
 using Newtonsoft.Json.Serialization;
-using elmeTia.Controls.WaitForm;
 
 namespace Shipping.CourierOperation.CourierMethod.InPost.API
 {

@@ -1,4 +1,3 @@
-using Shipping.Application.Utilities.Package;
 
 namespace Shipping.Utilities.CustomControl.Package.View
 {

@@ -31,8 +31,8 @@ namespace Shipping.Utilities.DPD.Controls.Presenter
             using (Cl_MyContext MyContext = new Cl_MyContext(Cl_Model.CreateConnString(Cl_Connection.ConnectionString)))
             {
                 this.vrcView.DataSource =
-                    MyContext.tb_dic_Dictionary.First(y => y.xd_type == (int)eDicClassification.DelvieryDetailFormat &&
-                        y.xd_prid == Cl_Common.Common.CurrentLicense.ProgramId).tb_dic_Value.Where(x => x.xv_int1 == (int)eDicDelvieryDetailFormat.Currency).Select(z => 
+                    MyContext.tb_dic_Dictionary.First(y => y.xd_type == (int)E_DictionaryType.DPD &&
+                        y.xd_prid == Cl_Common.Common.CurrentLicense.ProgramId).tb_dic_Value.Where(x => x.xv_int1 == (int)Enumeration.E_DictionaryDPD.Currency).Select(z => 
                             new Cl_DictionaryType(Convert.ToInt32(z.xv_obid), z.xv_name)).ToList();
             }
         }

@@ -1,6 +1,6 @@
+using elmeTia.Dictionary.ExtendedOwnField.Utilities;
 using Shipping.Utilities.OwnFields.Name.Get.Interface;
 using elmeTia.Dictionary.ExtendedOwnField.Manager;
-using elmeTia.Dictionary.ExtendedOwnField.Utilities;
 using elmeTia.SystemInterfaces.Document;
 using ShippingCommon;
 using System.Collections.Generic;

@@ -8,7 +8,7 @@ using Shipping.Model;
 using Shipping.Utilities.CustomControl.Package.Interface;
 using Shipping.Utilities.CustomControl.Package.Presenter;
 using Shipping.Utilities.PEKAES.Controls.Interface;
-using ShippingCommon.Cl_Common;
+using static ShippingCommon.Cl_Common;
 
 namespace Shipping.Utilities.PEKAES.Controls.Presenter
 {

@@ -12,7 +12,7 @@ using Shipping.Utilities.CustomControl.Package.View;
 using Shipping.Utilities.PEKAES.Controls.Interface;
 using Shipping.Utilities.PEKAES.Controls.Presenter;
 using Shipping.View.PEKAES;
-using ShippingCommon.Cl_Common;
+using static ShippingCommon.Cl_Common;
 using ShippingCommon.Utilities;
 
 namespace Shipping.Utilities.PEKAES.Controls.View

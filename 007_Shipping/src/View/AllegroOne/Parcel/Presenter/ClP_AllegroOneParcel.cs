@@ -24,7 +24,7 @@ namespace Shipping.View.AllegroOne.Parcel.Presenter
         public void LoadPackageType()
         {
             API.Cl_Shipping instanceShipping = new API.Cl_Shipping(ShippingCommon.Cl_Common.Messages);
-            IEnumerable<ParcelTypeDataOutput> vrlList = instanceShipping.GetParcelsTypes(ECourierType.AllegroOneKurier, 0);
+            IEnumerable<ParcelTypeDataOutput> vrlList = instanceShipping.GetParcelsTypes(ECourierType.AllegroOne, 0);
 
             // Select is deferred, so every enumeration of ParcelTypeList builds new
             // Cl_DictionaryObject instances from vrlList.

@@ -1,13 +1,9 @@
 using DevExpress.XtraEditors;
 using Shipping.API;
 using Shipping.Application.Shared.Courier.Enumeration;
-using Shipping.Application.Shared.FedExParcel.DTO;
 using Shipping.Application.Shared.Parcel.DTO;
 using Shipping.Context;
-using Shipping.Enumerations;
 using Shipping.View.Czechlogistik.Parcel.Interface;
-using Shipping.View.FedExParcel.Interface;
-using ShippingCommon.Interfaces;
 using Shipping.Utilities;
 using System.Linq;
 
@@ -33,7 +29,7 @@ namespace Shipping.View.Czechlogistik.Parcel.Presenter
             Shipping.API.Cl_Shipping parcelServices = new Shipping.API.Cl_Shipping(ShippingCommon.Cl_Common.Messages);
             // The list is filtered by carrier and by the view's ShipmentType, so the shipment type
             // must be set before this call.
-            var list = parcelServices.GetParcelsTypes(ECourierType.Czechlogistik, (int)vrcView.ShipmentType);
+            var list = parcelServices.GetParcelsTypes(ECourierType.CZL, (int)vrcView.ShipmentType);
             // Only Id and Name are kept, matching the lookup's ValueMember and DisplayMember.
             vrcView.ParcelTypeList = list.Select(x => new Cl_DictionaryObject() { Id = x.Id, Name = x.Name });
         }

@@ -2,7 +2,6 @@ using DevExpress.XtraEditors;
 using Shipping.API;
 using Shipping.Application.Shared.Courier.Enumeration;
 using Shipping.Application.Shared.Czechlogistik.Parcel.Enumeration;
-using Shipping.Application.Shared.FedExParcel.DTO;
 using Shipping.Application.Shared.Parcel.DTO;
 using Shipping.Context;
 using Shipping.Interface;
@@ -13,7 +12,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Dictionary = Shipping.API.Dictionary;
 
 namespace Shipping.View.Czechlogistik.Parcel.View
 {

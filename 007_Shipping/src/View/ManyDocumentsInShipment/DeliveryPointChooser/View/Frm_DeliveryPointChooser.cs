@@ -13,6 +13,7 @@ using Cl_Common = ShippingCommon.Cl_Common;
 
 namespace Shipping.View.ManyDocumentsInShipment.DeliveryPointChooser.View
 {
+    using Resources = Shipping.Properties.Resources;
     public partial class Frm_DeliveryPointChooser: Frm_BaseList, I_DeliveryPointChooser
     {
         /// <summary>

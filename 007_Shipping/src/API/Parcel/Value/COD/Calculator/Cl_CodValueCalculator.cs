@@ -4,7 +4,6 @@ using Shipping.API.Parcel.Value.COD.Calculator.Manager;
 using Shipping.Application.Shared.Courier.Enumeration;
 using Shipping.Context;
 using Shipping.DAL;
-using Shipping.DAL.Dto;
 using elmeTia.Utilities;
 
 namespace Shipping.API.Parcel.Value.COD.Calculator
@@ -142,11 +141,11 @@ namespace Shipping.API.Parcel.Value.COD.Calculator
                     }
                 }
             }
-            else if (vrpShipment.CourierType == ECourierType.Pekaes)
+            else if (vrpShipment.CourierType == ECourierType.PEKAES)
             {
                 if (vrpShipment.sh_par_type != null)
                 {
-                    decimal codServiceValue = CalculateCoDValue(vrpShipment, vrpDocuments, ECourierType.Pekaes);
+                    decimal codServiceValue = CalculateCoDValue(vrpShipment, vrpDocuments, ECourierType.PEKAES);
 
                     if (codServiceValue != 0)
                     {

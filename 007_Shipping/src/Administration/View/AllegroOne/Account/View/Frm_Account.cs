@@ -43,26 +43,26 @@ namespace Shipping.Administration.View.AllegroOne.Account.View
 			if(_allegroAccount.saa_Id == 0)
 			{
 				errorProvider
-				.AddValidation(frtxtClientId, E_Validation.NotNull, "Należy wprowadzić Client id")
-				.AddValidation(frtxtClientSecret, E_Validation.NotNull, "Należy wprowadzić Client secret");
+				.AddValidation(frtxtClientId, E_Validation.EditValueNull, "Należy wprowadzić Client id")
+				.AddValidation(frtxtClientSecret, E_Validation.EditValueNull, "Należy wprowadzić Client secret");
 				
 			}
 			errorProvider
-                .AddValidation(frtxtAccountName, E_Validation.NotNull, "Należy wprowadzić nazwę konta.")
+                .AddValidation(frtxtAccountName, E_Validation.EditValueNull, "Należy wprowadzić nazwę konta.")
                 .AddValidation(frtxtAccountName, () => { return CheckAccountNameExist(); }, "Wybrana nazwa jest już wykorzystywana")
 
 				// Nadawca aukcji Allegro One
-				.AddValidation(frtxtSenderCityAO, E_Validation.NotNull, "Należy wprowadzić miasto nadawcy")
-				.AddValidation(frtxtSenderCompanyNameAO, E_Validation.NotNull, "Należy wprowadzić nazwę firmy")
-                .AddValidation(frtxtSenderEmailAO, E_Validation.NotNull, "Należy wprowadzić email nadawcy")
-				.AddValidation(frtxtSenderHouseNumberAO, E_Validation.NotNull, "Należy wprowadzić numer domu nadawcy")
-				.AddValidation(frtxtSenderNameAO, E_Validation.NotNull, "Należy wprowadzić imię nadawcy")
-				.AddValidation(frtxtSenderPhoneAO, E_Validation.NotNull, "Należy wprowadzić telefon nadawcy")
-				.AddValidation(frtxtSenderPostCodeAO, E_Validation.NotNull, "Należy wprowadzić kod pocztowy nadawcy")
-				.AddValidation(frtxtSenderStreetAO, E_Validation.NotNull, "Należy wprowadzić uilicę nadawcy")
-				.AddValidation(frtxtSenderSurnameAO, E_Validation.NotNull, "Należy wprowadzić nazwisko nadawcy")
+				.AddValidation(frtxtSenderCityAO, E_Validation.EditValueNull, "Należy wprowadzić miasto nadawcy")
+				.AddValidation(frtxtSenderCompanyNameAO, E_Validation.EditValueNull, "Należy wprowadzić nazwę firmy")
+                .AddValidation(frtxtSenderEmailAO, E_Validation.EditValueNull, "Należy wprowadzić email nadawcy")
+				.AddValidation(frtxtSenderHouseNumberAO, E_Validation.EditValueNull, "Należy wprowadzić numer domu nadawcy")
+				.AddValidation(frtxtSenderNameAO, E_Validation.EditValueNull, "Należy wprowadzić imię nadawcy")
+				.AddValidation(frtxtSenderPhoneAO, E_Validation.EditValueNull, "Należy wprowadzić telefon nadawcy")
+				.AddValidation(frtxtSenderPostCodeAO, E_Validation.EditValueNull, "Należy wprowadzić kod pocztowy nadawcy")
+				.AddValidation(frtxtSenderStreetAO, E_Validation.EditValueNull, "Należy wprowadzić uilicę nadawcy")
+				.AddValidation(frtxtSenderSurnameAO, E_Validation.EditValueNull, "Należy wprowadzić nazwisko nadawcy")
 
-				.AddValidation(frtxtBankAccountAO, E_Validation.NotNull, "W przypadku przesyłek pobraniowych, konto bankowe jest wymagane.", E_ErrorType.Warning);
+				.AddValidation(frtxtBankAccountAO, E_Validation.EditValueNull, "W przypadku przesyłek pobraniowych, konto bankowe jest wymagane.", E_ErrorType.Warning);
 
 			return errorProvider;
         }

@@ -1,7 +1,6 @@
 using Shipping.Utilities.OwnFields.Name.Get;
 using Shipping.Utilities.OwnFields.Name.Get.Interface;
 using elmeTia.SystemInterfaces.Document;
-using elmeTia.SystemInterfaces.OwnField;
 using System.Linq;
 
 namespace Shipping.Utilities.OwnFields.Data.Get.Base

@@ -1,7 +1,5 @@
 using Shipping.BaseLinker.OwnFields.Data.Get;
 using Shipping.Utilities.AllegroData.OwnField.Get;
-using Shipping.Utilities.Czechlogistik.OwnFields.Data.Get;
-using Shipping.Utilities.GLS.OwnFields.Data.Get;
 using Shipping.Utilities.InPost.OwnFields.Data.Get;
 using Shipping.Utilities.OwnFields.Data.Get.Base;
 using Shipping.Utilities.OwnFields.Data.Get.Enumeration;

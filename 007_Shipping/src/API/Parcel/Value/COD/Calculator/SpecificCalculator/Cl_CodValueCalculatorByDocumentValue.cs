@@ -6,10 +6,8 @@ using Shipping.Context;
 using Shipping.Interface;
 using ShippingCommon;
 using System.Collections.Generic;
-using elmeTia.Utilities.Resources.Exception;
 using Shipping.API.Parcel.Value.COD.Calculator.Entity;
 using elmeTia.Utilities;
-using Shipping.DAL.Dto;
 using Shipping.DAL;
 using Shipping.Utilities;
 

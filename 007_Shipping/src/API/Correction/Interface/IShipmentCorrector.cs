@@ -1,0 +1,10 @@
+using Shipping.API.Correction.DTO;
+
+namespace Shipping.API.Correction.Interface
+{
+    public interface IShipmentCorrector
+    {
+        void CorrectShipment();
+        CorrectionResult PhoneNumber { get; }
+    }
+}

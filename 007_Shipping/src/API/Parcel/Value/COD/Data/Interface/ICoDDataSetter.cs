@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+using Shipping.Context;
+using ShippingCommon.Parameters;
+
+namespace Shipping.API.Parcel.Value.COD.Data.Interface
+{
+    interface ICoDDataSetter
+    {
+        void SetCoDData(tb_cur_Shipment vrpShipment, Cl_ShippingParameters vrpParameters, IEnumerable<int> vrpDocuments = null, IEnumerable<int> vrpSecondaryDocuments = null);
+    }
+}
