@@ -40,9 +40,12 @@ builder.Services.AddScoped<ICommonService, CommonService>();
 builder.Services.AddScoped<ICountries, CountriesService>();
 builder.Services.AddScoped<ICreditCardService, CreditCardService>();
 builder.Services.AddScoped<IEOD, EODService>();
+builder.Services.AddScoped<IEbay, EbayService>();
+builder.Services.AddScoped<IEmailSender, EmailSenderService>();
 builder.Services.AddScoped<IFedExService, FedExService>();
 builder.Services.AddScoped<IInventoryManagement, InventoryManagementService>();
 builder.Services.AddScoped<IItemMapping, ItemMappingService>();
+builder.Services.AddScoped<IItemWeight, ItemWeightService>();
 builder.Services.AddScoped<IItemRegistrationsService, ItemRegistrationsService>();
 builder.Services.AddScoped<ILookupsData, LookupsDataService>();
 builder.Services.AddScoped<IOrderQueue, OrderQueueService>();
@@ -50,6 +53,7 @@ builder.Services.AddScoped<IPrintersandScales, PrintersandScalesService>();
 builder.Services.AddScoped<IPrintersandScalesLogos, PrintersandScalesLogosService>();
 builder.Services.AddScoped<IRateShop, RateShopService>();
 builder.Services.AddScoped<IRememberWeight, RememberWeightService>();
+builder.Services.AddScoped<IReportService, ReportService>();
 builder.Services.AddScoped<IStates, StatesService>();
 builder.Services.AddScoped<IStripeAppService, StripeAppService>();
 builder.Services.AddScoped<ITokenService, UserTokenService>();
@@ -65,6 +69,7 @@ builder.Services.AddScoped<IWelnorexPackages, WelnorexPackagesService>();
 builder.Services.AddScoped<IWelnorexProfile, WelnorexProfileService>();
 builder.Services.AddScoped<IWelnorexQuantity, WelnorexQuantityService>();
 builder.Services.AddScoped<IWelnorexUSPS, WelnorexUSPSService>();
+builder.Services.AddScoped<IWelnorexWalmart, WelnorexWalmartService>();
 builder.Services.AddScoped<IZencart, ZencartService>();
 
 builder.Services.AddAuthentication(BasicAuthenticationDefaults.AuthenticationScheme)

@@ -257,9 +257,9 @@ CREATE TABLE `FedExPackages` (
 ) DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE `FedExShipMethod` (
-    `FedExShipMethodID` int NOT NULL AUTO_INCREMENT,
+    `FedExShipMethodID` int NOT NULL,
     `CompanyID` int NOT NULL,
-    CONSTRAINT `PK_FedExShipMethod` PRIMARY KEY (`FedExShipMethodID`)
+    CONSTRAINT `PK_FedExShipMethod` PRIMARY KEY (`CompanyID`, `FedExShipMethodID`)
 ) DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE `FedExShippingMethods` (
@@ -2118,20 +2118,54 @@ BEGIN
 END //
 
 -- WelnorexOrderService.4 AllOrderSearch and .5 SearchOrderHistory pass one parameter,
--- prm_whereClause: a WHERE clause written in C# (with the values spliced in), which the
--- procedure would have to paste into its own query. This schema builds no SQL from a
--- parameter, so both procedures refuse it with an error message, which the callers return
--- as their ErrorMessage. The callers have to pass the filter values as parameters first.
+-- prm_whereClause: a WHERE clause written in C# over the aliases odr (order), oi (its items),
+-- pi (their products), dg, scq, cmp, u, c, w, pt. The procedure runs its own query with those
+-- aliases followed by that clause, and returns one row per order with the columns both callers
+-- read. The orders have no DeliverBy column: the latest estimated delivery date stands for it.
 CREATE PROCEDURE SearchOrders(IN prm_whereClause LONGTEXT)
 BEGIN
-    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT =
-        'SearchOrders: a SQL WHERE text is not executed; pass the filter values as parameters';
+    SET @searchOrders = CONCAT('SELECT DISTINCT odr.ID AS Id, odr.OrderId, odr.CompanyId,
+           odr.UserId AS UserID, odr.Account AS Order_Source,
+           (SELECT GROUP_CONCAT(DISTINCT d.Description) FROM OrderItems i
+              JOIN ProductInfo p ON p.CompanyID = i.CompanyId AND p.SKU = i.SKU
+              JOIN ProductDGType d ON d.ID = p.DGTypeCode
+              WHERE i.WelnoRexOrderID = odr.ID AND i.isDeleted = 0) AS DangoursGoods,
+           CONCAT_WS('' '', u.FirstName, u.LastName) AS UserName,
+           sm.Description AS ShipMethodDescription, cmp.CompanyName, odr.ShipmentDate,
+           odr.Zone, odr.CarrierCode AS ShipCarrier, c.Description AS Carrier,
+           odr.StreetAddress1, odr.City, odr.StateCode AS State, odr.ZipCode, odr.CountryCode,
+           odr.Email, IFNULL(odr.TotalPaid, 0) AS TotalPaid, odr.insertedBy AS InsertedBy,
+           odr.insertedUserID AS InsertedUserID, odr.ActionId, odr.RecipientName, odr.StateDesc,
+           odr.StateShort, odr.CountryDesc, odr.CountryShort, odr.OrderNote, odr.PrivateNote,
+           odr.GiftNote, odr.WeightID, IFNULL(odr.ShippingCost, 0) AS ShippingCost,
+           odr.ParcelWeight, odr.ParcelLength, odr.ParcelWidth, odr.ParcelDepth,
+           odr.insertDate AS InsertDate, odr.PaymentDate, odr.DeliverBy, odr.ShipByDate,
+           odr.ShipmentStatus, odr.ShipmentStatusID AS ShipmentStatusId, odr.Currency,
+           odr.weightUnit AS WeightUnit, odr.dimensionUnit AS DimensionUnit, odr.BuyerFullName,
+           odr.BuyerUserId, odr.SellerId, odr.ShipmentMethod, odr.EbaySalesRecord,
+           odr.PaymentType, pt.Description AS PaymentTypeDesc, odr.TrackingNo,
+           q.Name AS OrderQueue, mp.Description AS Marketplace
+    FROM (SELECT o.*, o.EBayMaxEstimatedDeliveryDate AS DeliverBy FROM WelnoRexOrders o) odr
+    LEFT JOIN OrderItems oi ON oi.WelnoRexOrderID = odr.ID AND oi.isDeleted = 0
+    LEFT JOIN ProductInfo pi ON pi.CompanyID = odr.CompanyId AND pi.SKU = oi.SKU
+    LEFT JOIN ProductDGType dg ON dg.ID = pi.DGTypeCode
+    LEFT JOIN WelnorexCurrentQuantity scq ON scq.ProductID = pi.ID AND scq.WarehouseID = odr.WarehouseId
+    LEFT JOIN Company cmp ON cmp.CompanyID = odr.CompanyId
+    LEFT JOIN UserS u ON u.UserID = odr.UserId
+    LEFT JOIN Carrier c ON c.ID = odr.CarrierCode
+    LEFT JOIN Warehouse w ON w.Id = odr.WarehouseId
+    LEFT JOIN WelnorexBillingPayment pt ON pt.ID = odr.PaymentType
+    LEFT JOIN ShipmentMethod sm ON sm.ID = odr.ShipmentMethod
+    LEFT JOIN OrderQueue q ON q.ID = odr.OrderQueueId
+    LEFT JOIN WelnorexMarketplaces mp ON mp.ID = odr.ActionId ', prm_whereClause);
+    PREPARE searchOrders FROM @searchOrders;
+    EXECUTE searchOrders;
+    DEALLOCATE PREPARE searchOrders;
 END //
 
 CREATE PROCEDURE SearchOrderHistory(IN prm_whereClause LONGTEXT)
 BEGIN
-    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT =
-        'SearchOrderHistory: a SQL WHERE text is not executed; pass the filter values as parameters';
+    CALL SearchOrders(prm_whereClause);
 END //
 
 DELIMITER ;

@@ -5,5 +5,8 @@ namespace Shipping.Models
     /// </summary>
     public class SelectPostageReport
     {
+        public double AvailablePostage { get; set; }
+        public int PostageLimit { get; set; }
+        public double PostagePaid { get; set; }
     }
 }

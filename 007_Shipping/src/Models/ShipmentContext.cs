@@ -307,6 +307,7 @@ namespace Shipping.Models
             modelBuilder.Entity<SelectItemMapping>(e => { e.HasNoKey(); });
             modelBuilder.Entity<SelectProductModel>(e => { e.HasNoKey(); });
             modelBuilder.Entity<SelectWelnorexPackages>(e => { e.HasNoKey(); });
+            modelBuilder.Entity<FedExShipMethod>(e => { e.HasKey(k => new { k.CompanyID, k.FedExShipMethodID }); });
             modelBuilder.Entity<SelectItemWeight>(e => { e.HasNoKey(); });
 
             modelBuilder.Entity<BatchHistory>(entity =>

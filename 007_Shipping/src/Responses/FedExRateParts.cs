@@ -13,6 +13,7 @@ namespace Shipping.Responses
     public class RateReplyDetails
     {
         public string serviceType { get; set; }
+        public List<RatedShipmentDetails> ratedShipmentDetails { get; set; }
     }
 
     /// <summary>

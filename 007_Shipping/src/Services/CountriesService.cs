@@ -110,6 +110,7 @@ namespace Shipping.Services
                         countryVal.Description = countries.Description;
                         countryVal.Code = countries.Code;
                         countryVal.Active = countries.Active;
+                        _context.Countries.Update(countryVal);
 
                         int result = await _context.SaveChangesAsync();
 
@@ -173,6 +174,7 @@ namespace Shipping.Services
                 if (country != null)
                 {
                     country.Active = false;
+                    _context.Countries.Update(country);
                     int result = await _context.SaveChangesAsync();
                     if (result > 0)
                     {

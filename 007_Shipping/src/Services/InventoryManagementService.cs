@@ -610,15 +610,15 @@ namespace Shipping.Services
                 {                    
                     foreach (int item in ids)
                     {
-                        _context.ProductInfo.Where(p => p.isDeleted == false && p.ID == item).ToList().ForEach(x => { x.isDeleted = true; });                        
+                        _context.ProductInfo.Where(p => p.isDeleted == false && p.ID == item).ToList().ForEach(x => { x.isDeleted = true; _context.ProductInfo.Update(x); });                        
                     }
                     foreach (int item in ids)
                     {
-                        _context.ProductAdditionalImages.Where(p => p.isDeleted == false && p.ProductID == item).ToList().ForEach(x => { x.isDeleted = true;});
+                        _context.ProductAdditionalImages.Where(p => p.isDeleted == false && p.ProductID == item).ToList().ForEach(x => { x.isDeleted = true; _context.ProductAdditionalImages.Update(x); });
                     }
                     foreach (int item in ids)
                     {
-                        _context.CustomDataItemFeatures.Where(p => p.isDeleted == false && p.ProductID == item).ToList().ForEach(x => { x.isDeleted = true; });
+                        _context.CustomDataItemFeatures.Where(p => p.isDeleted == false && p.ProductID == item).ToList().ForEach(x => { x.isDeleted = true; _context.CustomDataItemFeatures.Update(x); });
                     }
 
                     List<ProductInfo> Products = new List<ProductInfo>();
@@ -700,6 +700,7 @@ namespace Shipping.Services
                 {
                     List<ProductInfo> _productCollection = await _context.ProductInfo.Where(x => x.CompanyID == CompanyId && x.isActive == true && x.isDeleted == false).ToListAsync();
                     _productCollection.ForEach(x => { x.isActive = false; x.isDeleted = true; });
+                    _context.ProductInfo.UpdateRange(_productCollection);
                     _ = await _context.SaveChangesAsync();
                 }
 
@@ -917,6 +918,7 @@ namespace Shipping.Services
                             objProduct.AsOfDate = _item.AsOfDate;
                             objProduct.updateDate = DateTime.Now;
                             objProduct.updateUserID = UserId;
+                            _context.ProductInfo.Update(objProduct);
                         }
                     }
                 }

@@ -334,7 +334,7 @@ namespace Shipping.Services
 
                 foreach (var item in ids)
                 {
-                    _context.WelnorexItemMapping.Where(p => p.IsDeleted == false && p.Id == item).ToList().ForEach(x => { x.IsDeleted = true; });
+                    _context.WelnorexItemMapping.Where(p => p.IsDeleted == false && p.Id == item).ToList().ForEach(x => { x.IsDeleted = true; _context.WelnorexItemMapping.Update(x); });
                     query = _context.SaveChanges();
                 }
 

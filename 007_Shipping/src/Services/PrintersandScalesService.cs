@@ -126,6 +126,7 @@ namespace Shipping.Services
                     _Response.Logoimageonshippinglabel = _Request.Logoimageonshippinglabel;
                     _Response.LogoId = _Request.LogoId == 0 ? null : _Request.LogoId;
                     _Response.ModifiedDate = DateTime.UtcNow;
+                    _context.PrintersandScales.Update(_Response);
                     await _context.SaveChangesAsync();
                     return new BaseResponse()
                     {

@@ -199,7 +199,7 @@ namespace Shipping.Services
                             RS.WeightLimitTo = item.WeightLimitTo;
                             RS.ShipMethodId = item.ShipMethodId;
                             RS.WeightUnitId = item.WeightUnitId;
-                            RS.ShipProfileId = item.ShipProfileId;
+                            RS.ShipProfileId = string.Join(",", item.ShipProfileIds.Distinct());
                             RS.Length = item.Length;
                             RS.Width = item.Width;
                             RS.Depth = item.Depth;

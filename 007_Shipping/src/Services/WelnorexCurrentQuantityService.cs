@@ -27,7 +27,7 @@ namespace Shipping.Services
         public async Task<GetCurrentQuantityResponse> GetCurrentQuantity(GetCurrentQuantityRequest request)
         {
             var Com = await _context.CompanyAccess.Where(o => o.UID == request.CompanyID).FirstOrDefaultAsync();
-            return new GetCurrentQuantityResponse() { CurrentQuantities = await SearchCurrentQuantity(new SearchCurrentQuantiyRequest() { CompanyID =Com.BaseComp, SKU = "" }) };
+            return new GetCurrentQuantityResponse() { Success = true, CurrentQuantities = await SearchCurrentQuantity(new SearchCurrentQuantiyRequest() { CompanyID =Com.BaseComp, SKU = "" }) };
         }
         public async Task<BulkUpdateCurrQuantity> BulkReserveCurrentQuantity(ReserveCurrQuantityRequest request)
         {

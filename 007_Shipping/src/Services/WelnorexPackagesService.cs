@@ -104,7 +104,7 @@ namespace Shipping.Services
             {
                 foreach (var item in ids)
                 {
-                    _context.WelnorexPackages.Where(p => p.isDeleted == false && p.ID == item).ToList().ForEach(x => x.isDeleted = true);
+                    _context.WelnorexPackages.Where(p => p.isDeleted == false && p.ID == item).ToList().ForEach(x => { x.isDeleted = true; _context.WelnorexPackages.Update(x); });
                 }
                 result = await _context.SaveChangesAsync();
                 if (result > 0)

@@ -139,8 +139,7 @@ namespace Shipping.Services
                         States.Code = states.Code;
                         States.CountryId = states.CountryId;
                         States.Active = states.Active;
-                        // SaveChangesAsync returns 0 when the new values equal the stored ones, so
-                        // saving unchanged data reports failure.
+                        _context.States.Update(States);
                         var success = await _context.SaveChangesAsync();
                         if (success > 0)
                         {
@@ -226,6 +225,7 @@ namespace Shipping.Services
                 if (States != null)
                 {
                     States.Active = false;
+                    _context.States.Update(States);
                     var success = await _context.SaveChangesAsync();
                     if (success > 0)
                     {

@@ -5,5 +5,9 @@ namespace Shipping.Models.eBay
     /// </summary>
     public class EbayListingPriceQuantity
     {
+        public string SKU { get; set; }
+        public string OfferId { get; set; }
+        public decimal Price { get; set; }
+        public int Quantity { get; set; }
     }
 }

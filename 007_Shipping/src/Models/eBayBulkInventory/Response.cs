@@ -5,5 +5,8 @@ namespace Shipping.Models.eBayBulkInventory
     /// </summary>
     public class Response
     {
+        public int StatusCode { get; set; }
+        public string Sku { get; set; }
+        public string OfferId { get; set; }
     }
 }
