@@ -152,4 +152,43 @@ namespace elmeTiaUtilities.Tests
             Assert.Throws<ArgumentException>(() => new ClM_ElmeTiaUser().DynamicQueryBuilder.CreateLoadQuery().Where(x => x.FullName, "Jan Kowalski").CreateQuery());
         }
     }
+
+    public class ErpManagerQueryTests
+    {
+        [Fact]
+        public void Document_load_query_reads_the_header_by_id()
+        {
+            var vrlQuery = new elmeTia.Document.Business.ClM_Document().DynamicQueryBuilder.CreateLoadQuery().Where(x => x.Id, 7).CreateQuery();
+
+            Assert.StartsWith("SELECT dok_Id,", vrlQuery);
+            Assert.Contains("dok_OdbiorcaAdreshId FROM dok__Dokument WHERE (dok_Id = @p0) ", vrlQuery);
+        }
+
+        [Fact]
+        public void Document_type_enum_follows_the_dok_Typ_values_the_code_uses()
+        {
+            var vrlDocument = new elmeTia.Document.Entity.ClE_Document { Type = 16 };
+
+            Assert.Equal(elmeTia.Document.Utilities.E_Type.ZK, vrlDocument.TypeEnum);
+            Assert.Equal(2, (int)elmeTia.Document.Utilities.E_Type.FS);
+        }
+
+        [Fact]
+        public void Customer_and_warehouse_queries_filter_adr__Ewid_by_address_type()
+        {
+            var vrlCustomer = new elmeTia.Customer.Business.ClM_Customer().DynamicQueryBuilder.CreateLoadQuery().Where(x => x.AddressType, 1).CreateQuery();
+            var vrlWarehouse = new elmeTia.Warehouse.Business.ClM_Warehouse().DynamicQueryBuilder.CreateLoadQuery().Where(x => x.AddressType, 7).CreateQuery();
+
+            Assert.Contains(" FROM adr__Ewid WHERE (adr_TypAdresu = @p0) ", vrlCustomer);
+            Assert.StartsWith("SELECT adr_IdObiektu,", vrlWarehouse);
+        }
+
+        [Fact]
+        public void Own_field_definitions_come_from_pw_Pole()
+        {
+            var vrlQuery = new elmeTia.Dictionary.ExtendedOwnField.Manager.ClM_ExtendedOwnField().DynamicQueryBuilder.CreateLoadQuery().Where(x => x.Id, 3).CreateQuery();
+
+            Assert.Contains(" FROM pw_Pole WHERE (pwp_Id = @p0) ", vrlQuery);
+        }
+    }
 }

@@ -1,5 +1,4 @@
 using System.Linq.Expressions;
-using elmeTia.Document.Model;
 using Shipping.API.Exception;
 using ShippingCommon;
 

@@ -403,7 +403,7 @@ namespace Shipping.API
 
         public IEnumerable<ClE_CourierAccountDTO> LoadCourierAccountListByTemplateID(int templateId)
         {
-            var templates = vrcShipmentsManager.GetShipmentTemplates(E_CourierType.Not_Define, false);
+            var templates = vrcShipmentsManager.GetShipmentTemplates(E_CourierType.Any, false);
             // An unknown template id and a template without a courier both end up as courier 0 and
             // are rejected.
             var courierType = templates.SingleOrDefault(x => x.sh_id == templateId)?.CourierType ?? (E_CourierType)0;
@@ -612,7 +612,7 @@ namespace Shipping.API
 
         public ClE_TemplateParcelDimensionsDTO GetParcelTemplateDimensions(int vrpTemplateId)
         {
-            var template = vrcShipmentsManager.GetShipmentTemplates(E_CourierType.Not_Define, false)
+            var template = vrcShipmentsManager.GetShipmentTemplates(E_CourierType.Any, false)
                 .SingleOrDefault(x => x.sh_id == vrpTemplateId);
 
             if (template == null)
@@ -847,7 +847,7 @@ namespace Shipping.API
 
         public ClE_TemplateData GetTemplateData(int vrpTemplateId)
         {
-            tb_cur_Shipment vrlTemplate = vrcShipmentsManager.GetShipmentTemplates(E_CourierType.Not_Define, false).SingleOrDefault(x => x.sh_id == vrpTemplateId);
+            tb_cur_Shipment vrlTemplate = vrcShipmentsManager.GetShipmentTemplates(E_CourierType.Any, false).SingleOrDefault(x => x.sh_id == vrpTemplateId);
             // An unknown template id falls back to the default courier and its default parcel
             // type, and keeps the given id.
             if (vrlTemplate == null)
@@ -890,32 +890,18 @@ namespace Shipping.API
 
             // For these CZL types the first parcel's package type on the stored template decides
             // whether several parcels are allowed.
-            if (vrlTemplate.CourierType == E_CourierType.CZL && (vrlTemplate.ParcelType == (int)E_CZLParcelType.SAMEDAY_POINT || vrlTemplate.ParcelType == (int)E_CZLParcelType.standard))
+            if (vrlTemplate.CourierType == E_CourierType.CZL && vrlTemplate.ParcelType == (int)E_CZLParcelType.sameday)
             {
                 tb_cur_ShipmentTemplate templateShipment = Cl_Model.Instance.tb_cur_ShipmentTemplate.FirstOrDefault(x => x.tmp_sh_id == vrpTemplateId);
 
 
                if (templateShipment != null)
                {
-                    if (vrlTemplate.ParcelType == (int)E_CZLParcelType.SAMEDAY_POINT
+                    if (vrlTemplate.ParcelType == (int)E_CZLParcelType.sameday
                    && templateShipment.tb_cur_Shipment.tb_cur_Parcel?.First().par_packagetype == 3)
                        return false;
 
-                    if ( vrlTemplate.ParcelType == (int)E_CZLParcelType.standard
-                   && templateShipment.tb_cur_Shipment.tb_cur_Parcel?.First().par_packagetype == 6)
-                        return false;
-
-                    // This rule can match only when ParcelType is DPDBOX, which the surrounding
-                    // condition does not let in.
-                    if (vrlTemplate.ParcelType == (int)E_CZLParcelType.DPDBOX
-                   && templateShipment.tb_cur_Shipment.tb_cur_Parcel?.First().par_packagetype != 1)
-                        return false;
-
                }
-            }
-            if (vrlTemplate.CourierType == E_CourierType.DHL && vrlTemplate.ParcelType == (int)E_DHLParcel.DHL_PL_Dropoff)
-            {
-                return false;
             }
 
             return true;
@@ -1119,7 +1105,7 @@ namespace Shipping.API
             // Enum declaration order decides which licensed courier wins.
             foreach (E_CourierType courier in Enum.GetValues(typeof(E_CourierType)))
             {
-                if (courier != E_CourierType.Not_Define && courier != (E_CourierType)0)
+                if (courier != E_CourierType.Any && courier != (E_CourierType)0)
                 {
                     if (Cl_Utilities.CheckCourierActiveLicence(courier))
                     {
@@ -1393,7 +1379,7 @@ namespace Shipping.API
             List<ClE_Event> vrlEvents = new List<ClE_Event>();
             // Auto-notification runs only when it is enabled for this courier. Its events are
             // returned rather than thrown.
-            if (ShippingCommon.Cl_Common.ShippingParameters.GetAutoParametersValue(vrpShipment.CourierType, E_AutomaticOperation.GetQuote))
+            if (ShippingCommon.Cl_Common.ShippingParameters.GetAutoParametersValue(vrpShipment.CourierType, E_AutomaticOperation.AutoNotification))
             {
                 Cl_CourierBulkOperationsManager courierBulkOperationsManager = new Cl_CourierBulkOperationsManager(new Cl_GroupedShipmentCreator());
                 courierBulkOperationsManager.Notification(new List<tb_cur_Shipment> { vrpShipment }, "", false);
@@ -1656,23 +1642,11 @@ namespace Shipping.API
         {
             IEnumerable<Cl_DictionaryObject> vrlResult = new List<Cl_DictionaryObject>();
 
-            if (vrpShipmentType == EInPostParcelType.paczka_pobraniowa || vrpShipmentType == EInPostParcelType.paczka_pocztowa)
-            {
-                vrlResult = Cl_DictionaryObject.ReturnListFromEnum<EInPostParcelDimensionType>().Where(x => x.Id == (int)EInPostParcelDimensionType.other);
-            }
-            else if (CheckIfParcelLockers(vrpShipmentType))
+            if (CheckIfParcelLockers(vrpShipmentType))
             {
 
                 vrlResult = Cl_DictionaryObject.ReturnListFromEnum<EInPostParcelDimensionType>().Where(x => x.Id == (int)EInPostParcelDimensionType.small || x.Id == (int)EInPostParcelDimensionType.medium ||
                     x.Id == (int)EInPostParcelDimensionType.large);
-            }
-            else if (vrpShipmentType == EInPostParcelType.allegro_smart)
-            {
-                vrlResult = Cl_DictionaryObject.ReturnListFromEnum<EInPostParcelDimensionType>().Where(x => x.Id == (int)EInPostParcelDimensionType.svm);
-            }
-            else
-            {
-                vrlResult = Cl_DictionaryObject.ReturnListFromEnum<EInPostParcelDimensionType>().Where(x => x.Id == (int)EInPostParcelDimensionType.ordinary_parcel);
             }
 
             return vrlResult;
@@ -1680,13 +1654,7 @@ namespace Shipping.API
 
         private bool CheckIfParcelLockers(EInPostParcelType vrpShipmentType)
         {
-            if (vrpShipmentType == EInPostParcelType.paczk_w_ruchu || vrpShipmentType == EInPostParcelType.paczka_pickup || vrpShipmentType == EInPostParcelType.paczkomat_gabaryt_a
-                    || vrpShipmentType == EInPostParcelType.paczkomat_gabaryt_b || vrpShipmentType == EInPostParcelType.paczkomat_gabaryt_c)
-            {
-                return true;
-            }
-
-            return false;
+            return new Cl_InPostCourierTypeHelper().CheckIfInPostLocker((int)vrpShipmentType);
         }
 
 
@@ -1694,17 +1662,13 @@ namespace Shipping.API
         {
             IEnumerable<Cl_DictionaryObject> vrlResult = new List<Cl_DictionaryObject>();
 
-            if (vrpShipmentType == E_DHLParcel.DHL_International)
+            if (vrpShipmentType == E_DHLParcel.PI)
             {
                 vrlResult = Cl_DictionaryObject.ReturnListFromEnum<EDHLParcelDimensionType>();
             }
-            else if (vrpShipmentType == E_DHLParcel.DHL_PL_Dropoff)
-            {
-                vrlResult = Cl_DictionaryObject.ReturnListFromEnum<EDHLParcelDimensionType>().Where(x => x.Id == (int)EDHLParcelDimensionType.DL || x.Id == (int)EDHLParcelDimensionType.Box);
-            }
             else
             {
-                vrlResult = Cl_DictionaryObject.ReturnListFromEnum<EDHLParcelDimensionType>().Where(x => x.Id != (int)EDHLParcelDimensionType.Other && x.Id != (int)EDHLParcelDimensionType.Pallet);
+                vrlResult = Cl_DictionaryObject.ReturnListFromEnum<EDHLParcelDimensionType>().Where(x => x.Id != (int)EDHLParcelDimensionType.Pallet);
             }
             return vrlResult;
         }
@@ -1712,10 +1676,7 @@ namespace Shipping.API
         private IEnumerable<Cl_DictionaryObject> GetDPDParcelTypes(E_DPDParcelType vrpShipmentType)
         {
             IEnumerable<Cl_DictionaryObject> vrlResult = new List<Cl_DictionaryObject>();
-            if (vrpShipmentType != E_DPDParcelType.DPD_Palette)
-            {
-                vrlResult = Cl_DictionaryObject.ReturnListFromEnum<E_DPDPackageType>().Where(x => x.Id != (int)E_DPDPackageType.Other);
-            }
+            vrlResult = Cl_DictionaryObject.ReturnListFromEnum<E_DPDPackageType>();
             return vrlResult;
         }
 
@@ -1732,11 +1693,11 @@ namespace Shipping.API
         private IEnumerable<Cl_DictionaryObject> GetPPLParcelTypes(E_PPLParcel vrpShipmentType)
         {
             IEnumerable<Cl_DictionaryObject> vrlResult = new List<Cl_DictionaryObject>();
-            if (E_PPLParcel.PPL_ABC == vrpShipmentType)
+            if (E_PPLParcel.Business == vrpShipmentType)
             {
                 vrlResult = Cl_DictionaryObject.ReturnListFromEnum<E_PPLSize>();
             }
-            else if (E_PPLParcel.PPL_ECONOMY_2021 == vrpShipmentType)
+            else if (E_PPLParcel.Pocztex2021 == vrpShipmentType)
             {
 
                 vrlResult = Cl_DictionaryObject.ReturnListFromEnum<E_PPLPocztex2021Size>();
@@ -1750,14 +1711,7 @@ namespace Shipping.API
         {
             IEnumerable<Cl_DictionaryObject> vrlResult = new List<Cl_DictionaryObject>();
 
-            if (vrpShipmentType == E_PEKAESShipmentType.pcl_pickup)
-            {
-                vrlResult = Cl_DictionaryObject.ReturnListFromEnum<E_PEKAESPackageType>().Where(x => x.Id == (int)E_PEKAESPackageType.PALETA);
-            }
-            else
-            {
-                vrlResult = Cl_DictionaryObject.ReturnListFromEnum<E_PEKAESPackageType>().Where(x => x.Id != (int)E_PEKAESPackageType.PALETA && x.Id != (int)E_PEKAESPackageType.Other);
-            }
+            vrlResult = Cl_DictionaryObject.ReturnListFromEnum<E_PEKAESPackageType>().Where(x => x.Id != (int)E_PEKAESPackageType.PALETA);
 
             return vrlResult;
         }
@@ -1785,8 +1739,6 @@ namespace Shipping.API
             return Cl_DictionaryObject.ReturnListFromEnum<Shipping.Application.Shared.Ruch.Parcel.Enumeration.ERuchParcelDimensionType>()
                 .Where(x=> x.Description == ERuchParcelDimensionType.M.ToString() 
                 || x.Description == ERuchParcelDimensionType.L.ToString() 
-                || x.Description == ERuchParcelDimensionType.Paczkomat.ToString()
-                || x.Description == ERuchParcelDimensionType.Paczkomat_BOX.ToString() 
                 || x.Description == ERuchParcelDimensionType.S.ToString());
         }
 
@@ -1794,8 +1746,7 @@ namespace Shipping.API
         {
             List<Cl_DictionaryObject> vrlResult = new List<Cl_DictionaryObject>();
 
-            return Cl_DictionaryObject.ReturnListFromEnum<Shipping.Application.Shared.AllegroOne.Parcel.Enumeration.EAllegroOneDimensionType>()
-                .Where(x => x.Id != (int)EAllegroOneDimensionType.Other);
+            return Cl_DictionaryObject.ReturnListFromEnum<Shipping.Application.Shared.AllegroOne.Parcel.Enumeration.EAllegroOneDimensionType>();
         }
 
         private IEnumerable<Cl_DictionaryObject> GetCZLParcelType(E_CZLParcelType vrlShipmentType)
@@ -1804,19 +1755,11 @@ namespace Shipping.API
 
             vrlResult = Cl_DictionaryObject.ReturnListFromEnum<Shipping.Application.Shared.Czechlogistik.Parcel.Enumeration.ECzechlogistikDimensionType>();
 
-            if (vrlShipmentType == E_CZLParcelType.standard)
-            {
-                // CZL dimension entries are filtered by their name strings, so renaming an enum
-                // member changes the list.
-                return vrlResult.Where(x => x.Name == "balikdobalikovny" || x.Name == "parcel");
-            }
-            else if (vrlShipmentType == E_CZLParcelType.SAMEDAY_POINT || vrlShipmentType == E_CZLParcelType.cargo_freight)
+            // CZL dimension entries are filtered by their name strings, so renaming an enum
+            // member changes the list.
+            if (vrlShipmentType == E_CZLParcelType.sameday)
             {
                 return vrlResult.Where(x => x.Name == "point" || x.Name == "parcel");
-            }
-            else if (vrlShipmentType == E_CZLParcelType.DPDBOX)
-            {
-                return vrlResult.Where(x => x.Name == "parcel" || x.Name == "point" || x.Name == "office");
             }
             else if (vrlShipmentType == E_CZLParcelType.DPD)
             {
@@ -2472,7 +2415,7 @@ namespace Shipping.API
 
         private tb_cur_Shipment LoadShipmentFromTemplate(int vrpTemplateId)
         {
-            tb_cur_Shipment vrlTemplate = vrcShipmentsManager.GetShipmentTemplates(E_CourierType.Not_Define, false).SingleOrDefault(x => x.sh_id == vrpTemplateId);
+            tb_cur_Shipment vrlTemplate = vrcShipmentsManager.GetShipmentTemplates(E_CourierType.Any, false).SingleOrDefault(x => x.sh_id == vrpTemplateId);
 
             if (vrlTemplate == null)
             {
@@ -2498,7 +2441,7 @@ namespace Shipping.API
             if (vrpTemplateId != 0)
             {
                 // A template with more than one parcel makes SingleOrDefault throw.
-                vrlParcel = vrcShipmentsManager.GetShipmentTemplates(E_CourierType.Not_Define, false).SingleOrDefault(x => x.sh_id == vrpTemplateId).tb_cur_Parcel.SingleOrDefault();
+                vrlParcel = vrcShipmentsManager.GetShipmentTemplates(E_CourierType.Any, false).SingleOrDefault(x => x.sh_id == vrpTemplateId).tb_cur_Parcel.SingleOrDefault();
             }
             else
             {

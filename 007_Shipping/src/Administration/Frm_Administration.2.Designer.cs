@@ -570,7 +570,7 @@ namespace Shipping.Administration
             // vruDefaultDocumentPrinter
             // 
             this.vruDefaultDocumentPrinter.AutoSize = true;
-            this.vruDefaultDocumentPrinter.ChoosePrinter = elmeTia.Printing.Enums.E_ChoosePrinter.Server;
+            this.vruDefaultDocumentPrinter.ChoosePrinter = 0;
             this.vruDefaultDocumentPrinter.ChoosePrinterProperty = "pa_ChooseDefaultDocumentPrinter";
             this.vruDefaultDocumentPrinter.Location = new System.Drawing.Point(4, 4);
             this.vruDefaultDocumentPrinter.Margin = new System.Windows.Forms.Padding(0, 0, 0, 3);

@@ -289,7 +289,7 @@ namespace Shipping.Administration
         private void FillControlsFromParametersDHL()
         {
             frintDHLDefaultPackageType.EditValue = Cl_Common.ShippingParameters.DHL_DefaultPackageType;
-            this.Presenter.FillPaymentSettings(vruDHLPaymentSettings, Shipping.Application.Shared.Courier.Enumeration.ECourierType.Dhl);
+            this.Presenter.FillPaymentSettings(vruDHLPaymentSettings, Shipping.Application.Shared.Courier.Enumeration.ECourierType.DHL);
             vruAutomaticOperationDHL.Binder.BindToControl();
             // DHL always leaves the eCas parameters hidden when its settings are loaded.
             ChangeVisibilityOfeCasParameters(false);
@@ -305,7 +305,7 @@ namespace Shipping.Administration
         /// </summary>
         private void FillControlsFromParametersPPL()
         {
-            this.Presenter.FillPaymentSettings(vruPPLPaymentSettings, Shipping.Application.Shared.Courier.Enumeration.ECourierType.Ppl);
+            this.Presenter.FillPaymentSettings(vruPPLPaymentSettings, Shipping.Application.Shared.Courier.Enumeration.ECourierType.PPL);
             vruAutomaticOperationPPL.Binder.BindToControl();
             DictionaryDataSource = vrcDictionary.GetDictionaryList(false);
             // The COD list shows only package-type dictionary values flagged as COD. First throws
@@ -323,7 +323,7 @@ namespace Shipping.Administration
         /// </summary>
         private void FillControlsFromParametersUPS()
         {
-            this.Presenter.FillPaymentSettings(vruUPSPayment, Shipping.Application.Shared.Courier.Enumeration.ECourierType.Ups);
+            this.Presenter.FillPaymentSettings(vruUPSPayment, Shipping.Application.Shared.Courier.Enumeration.ECourierType.UPS);
             vruAutomaticOperationUPS.Binder.BindToControl();
         }
         #endregion UPS

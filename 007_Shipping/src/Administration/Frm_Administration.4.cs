@@ -175,7 +175,7 @@ namespace Shipping.Administration
                 // cancels the save, answering yes keeps res as returned by base validation.
                 if (!CheckIfAllOwnFieldToRewriteAreFilled())
                 {
-                    if (Cl_Common.Messages.Question("Nie wszystkie pola własne są uzupełnione. Nie uzupełnione pola własne nie zostaną przepisane na tworzone dokumenty. Czy chcesz kontynuować?", E_WhitespaceCharacterType.Line) == false)
+                    if (Cl_Common.Messages.Question("Nie wszystkie pola własne są uzupełnione. Nie uzupełnione pola własne nie zostaną przepisane na tworzone dokumenty. Czy chcesz kontynuować?", E_WhitespaceCharacterType.None) == false)
                         return false;
                 }
             }

@@ -6,7 +6,6 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Registrator;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraLayout;
-using elmeTia.Warehouse;
 using System;
 using System.Collections.Generic;
 using System.Data.Entity;

@@ -241,7 +241,7 @@ namespace Shipping.Administration
     {
 		  // A changed license takes effect only after the program is restarted, so the user is
 		  // told to reload.
-		  ShippingCommon.Cl_Common.Messages.Message(Shipping.Properties.Resources.AfterChangesProgramNeedsToBeReloaded, E_WhitespaceCharacterType.FollowingSpace);
+		  ShippingCommon.Cl_Common.Messages.Message(Shipping.Properties.Resources.AfterChangesProgramNeedsToBeReloaded, E_WhitespaceCharacterType.None);
     }
 
     private void frintDefaultCourier_ButtonPressed(Object sender, ButtonPressedEventArgs e)
@@ -387,7 +387,7 @@ namespace Shipping.Administration
       }
       catch (Exception di)
       {
-        ShippingCommon.Cl_Common.Messages.Error(di.Message, E_WhitespaceCharacterType.FollowingSpace);
+        ShippingCommon.Cl_Common.Messages.Error(di.Message, E_WhitespaceCharacterType.None);
       }
     }
 
@@ -431,7 +431,7 @@ namespace Shipping.Administration
       }
       catch (Exception exc)
       {
-        ShippingCommon.Cl_Common.Messages.Error(exc.Message, E_WhitespaceCharacterType.FollowingSpace);
+        ShippingCommon.Cl_Common.Messages.Error(exc.Message, E_WhitespaceCharacterType.None);
       }
     }
 
@@ -535,7 +535,7 @@ namespace Shipping.Administration
         // the user is told why and the list does not open.
         if (!CheckIfAllAvailableCourierHasDefaultAccountFilled())
         {
-          ShippingCommon.Cl_Common.Messages.Message("Aby dodawać szablony dodaj konta domyślne dla wszystkich aktywnych kurierów.", E_WhitespaceCharacterType.FollowingSpace);
+          ShippingCommon.Cl_Common.Messages.Message("Aby dodawać szablony dodaj konta domyślne dla wszystkich aktywnych kurierów.", E_WhitespaceCharacterType.None);
           return;
         }
         using (ShippingSettings.View.Frm_TemplateList vrfTemplates = new ShippingSettings.View.Frm_TemplateList())

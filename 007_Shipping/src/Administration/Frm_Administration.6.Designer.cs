@@ -322,14 +322,14 @@ namespace Shipping.Administration
             this.vruAutomaticPrintsGLS.AutomaticPrintLabel = false;
             this.vruAutomaticPrintsGLS.AutomaticPrintLabelProperty = "pa_AutomaticPrintLabelGLS";
             this.vruAutomaticPrintsGLS.AutoSize = true;
-            this.vruAutomaticPrintsGLS.CourierType = Shipping.Application.Shared.Courier.Enumeration.ECourierType.Gls;
+            this.vruAutomaticPrintsGLS.CourierType = Shipping.Application.Shared.Courier.Enumeration.ECourierType.GLS;
             this.vruAutomaticPrintsGLS.IsFoxitReaderNeeded = false;
             this.vruAutomaticPrintsGLS.Location = new System.Drawing.Point(4, 128);
             this.vruAutomaticPrintsGLS.Margin = new System.Windows.Forms.Padding(0, 3, 0, 3);
             this.vruAutomaticPrintsGLS.Name = "vruAutomaticPrintsGLS";
             this.vruAutomaticPrintsGLS.Size = new System.Drawing.Size(502, 406);
             this.vruAutomaticPrintsGLS.TabIndex = 4;
-            this.vruAutomaticOperationGLS.CourierType = Shipping.Application.Shared.Courier.Enumeration.ECourierType.Gls;
+            this.vruAutomaticOperationGLS.CourierType = Shipping.Application.Shared.Courier.Enumeration.ECourierType.GLS;
             this.vruAutomaticOperationGLS.Location = new System.Drawing.Point(4, 4);
             this.vruAutomaticOperationGLS.Margin = new System.Windows.Forms.Padding(0, 0, 0, 3);
             this.vruAutomaticOperationGLS.Name = "vruAutomaticOperationGLS";

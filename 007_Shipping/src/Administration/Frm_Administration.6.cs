@@ -1,9 +1,4 @@
 using elmeTia.Controls.InfoIcon.View;
-using elmeTia.Customer.BLL.Constants;
-using elmeTia.Customer.Model.OwnField;
-using elmeTia.Customer.Model.OwnField.Constants;
-using elmeTia.Customer.Model.OwnField.Model;
-using elmeTia.Document.Model.Constants;
 using elmeTia.Utilities;
 using Newtonsoft.Json;
 using Shipping.Administration.Interface;

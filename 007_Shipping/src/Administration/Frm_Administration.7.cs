@@ -6,7 +6,6 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraTab;
 using elmeTia.Controls.BaseForms.Interface;
-using elmeTia.Dictionary.ExtendedOwnField.Business;
 using elmeTia.Dictionary.ExtendedOwnField.Utilities;
 using elmeTia.Utilities;
 using System;

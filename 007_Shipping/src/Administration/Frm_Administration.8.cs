@@ -8,8 +8,6 @@ using elmeTia.Document;
 using elmeTia.Utilities;
 using Shipping.Administration.Interface;
 using Shipping.Application.Shared.Courier.Enumeration;
-using elmeTia.SystemInterfaces.Common;
-using elmeTia.Warehouse.Enumerations;
 using System.Drawing;
 
 namespace Shipping.Administration

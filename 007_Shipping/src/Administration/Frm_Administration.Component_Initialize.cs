@@ -4,7 +4,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;
 using DevExpress.Data;
-using elmeTia.Document.Base.Utilities;
 using elmeTia.Controls;
 using elmeTia.Dictionary.ExtendedOwnField.Utilities;
 using Shipping.OwnField.Enum;

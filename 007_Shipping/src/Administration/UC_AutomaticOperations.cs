@@ -49,7 +49,7 @@ namespace Shipping.Administration {
 			// option is disabled for them.
 			if(CourierType == ECourierType.UPS || CourierType == ECourierType.DHL 
 				|| CourierType == ECourierType.DPD || CourierType == ECourierType.GLS
-				|| CourierType == ECourierType.FedEx || CourierType == ECourierType.UPSNA) {
+				|| CourierType == ECourierType.FedEx) {
 				frbitAutomaticOrderCourierAfterNotification.Enabled = false;
 				return;
 			}

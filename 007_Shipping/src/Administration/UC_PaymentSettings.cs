@@ -3,7 +3,6 @@
 using DevExpress.XtraEditors;
 using elmeTia.Controls.BaseForms.Utilities.ErrorProvider;
 using elmeTia.Dictionary.Payment.PaymentLookUp.View;
-using elmeTia.Dictionary.Payment.Utilities;
 using Shipping.Administration.Interface;
 using System;
 using System.ComponentModel;

@@ -31,13 +31,14 @@ namespace Shipping.BaseLinker
 
         public async Task SendShipmentDataToBaseLinker(tb_cur_Shipment vrpShipment, Cl_EventManager vrpEventManager)
         {
-            // Only runs when the integration is on and the shipment has reached a prepared or
-            // printed state; any other status returns without logging anything.
+            // Only runs when the integration is on and the shipment has been registered with the
+            // courier (notified, accepted, courier ordered or sent); any other status returns
+            // without logging anything.
             if (!ShippingCommon.Cl_Common.ShippingParameters.IntegrationWithBaseLinker || 
-                (vrpShipment.sh_status != (byte)E_ShipmentStatus.Prepared
-                && vrpShipment.sh_status != (byte)E_ShipmentStatus.PrintedLabel
-                && vrpShipment.sh_status != (byte)E_ShipmentStatus.PrintedLabelAndConfirmation
-                && vrpShipment.sh_status != (byte)E_ShipmentStatus.FilePrepared))
+                (vrpShipment.sh_status != (byte)E_ShipmentStatus.Notification
+                && vrpShipment.sh_status != (byte)E_ShipmentStatus.Accepted
+                && vrpShipment.sh_status != (byte)E_ShipmentStatus.CourierOrdered
+                && vrpShipment.sh_status != (byte)E_ShipmentStatus.Sent))
             {
                 return;
             }

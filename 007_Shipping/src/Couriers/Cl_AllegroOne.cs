@@ -146,9 +146,9 @@ namespace Shipping.Couriers
                         i++;
                     }
 
-                    // The shipment becomes Ready as soon as at least one waybill exists, and the
+                    // The shipment becomes Accepted as soon as at least one waybill exists, and the
                     // document information is saved from that state.
-                    _shipment.sh_status = (int)E_ShipmentStatus.Ready;
+                    _shipment.sh_status = (int)E_ShipmentStatus.Accepted;
                     Cl_DocumentShipmentInformation information = new Cl_DocumentShipmentInformation(_shipment);
                     information.SaveDocumentShipmentInformation();
 
@@ -1024,7 +1024,7 @@ namespace Shipping.Couriers
                 if (vrcShowMessages)
                 {
 
-                    if (Cl_Common.Messages.Question($"Przesyłki nie można usunąć w systemie {_shipment.CourierType.ToString()}. Czy mimo to oznaczyć przesyłkę jako usuniętą w Navireo?", E_WhitespaceCharacterType.InlineAndTheEnd))
+                    if (Cl_Common.Messages.Question($"Przesyłki nie można usunąć w systemie {_shipment.CourierType.ToString()}. Czy mimo to oznaczyć przesyłkę jako usuniętą w Navireo?", E_WhitespaceCharacterType.None))
                         result = true;
 
 

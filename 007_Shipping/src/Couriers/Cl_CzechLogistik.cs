@@ -340,19 +340,19 @@ namespace Shipping.Couriers
         {
             try
             {
-                if (pointType == E_CZLParcelType.FCParcelShop) { return GetCZLReceivingPoints(Cl_Common.ShippingParameters.FCPointsLinkCZL).FirstOrDefault(x => x.Id == pointId); }
-                if (pointType == E_CZLParcelType.CPParcelShop) { return GetCPReceivingPoints(pointId).FirstOrDefault(); }
-                if (pointType == E_CZLParcelType.SPSParcelShop) { return GetCZLReceivingPoints(Cl_Common.ShippingParameters.SPSPointsLinkCZL).FirstOrDefault(x => x.Id == pointId); }
+                if (pointType == E_CZLParcelType.Funkurier) { return GetCZLReceivingPoints(Cl_Common.ShippingParameters.FCPointsLinkCZL).FirstOrDefault(x => x.Id == pointId); }
+                if (pointType == E_CZLParcelType.CP) { return GetCPReceivingPoints(pointId).FirstOrDefault(); }
+                if (pointType == E_CZLParcelType.sps) { return GetCZLReceivingPoints(Cl_Common.ShippingParameters.SPSPointsLinkCZL).FirstOrDefault(x => x.Id == pointId); }
                 // Balikox points are looked up first, and if the id is not found there the Na
                 // Postu list is searched as well.
-                if (pointType == E_CZLParcelType.SPBalikoxParcelShop)
+                if (pointType == E_CZLParcelType.SP)
                 {
                     var pp = GetCZLReceivingPoints(Cl_Common.ShippingParameters.SPBalikoxPointsLinkCZL).FirstOrDefault(x => x.Id == pointId);
                     if (pp == null)
                         pp = GetCZLReceivingPoints(Cl_Common.ShippingParameters.SPNaPostuPointsLinkCZL).FirstOrDefault(x => x.Id == pointId);
                     return pp;
                 }
-                if (pointType == E_CZLParcelType.MPLWithParking) { return GetCZLReceivingPoints(Cl_Common.ShippingParameters.MPLPointsCZL).FirstOrDefault(x => x.Id == pointId); }
+                if (pointType == E_CZLParcelType.mpl) { return GetCZLReceivingPoints(Cl_Common.ShippingParameters.MPLPointsCZL).FirstOrDefault(x => x.Id == pointId); }
                 else { return new CZLReceivingPoint(); }
             }
             catch (Exception exc)
@@ -408,9 +408,9 @@ namespace Shipping.Couriers
             {
                 bool vrlResult = false;
 
-                // Only Generated and PrintedLabels shipments are deleted at the carrier. Shipments
-                // in any other status are marked deleted locally without a request.
-                if (vrcShipment.sh_status == (int)E_ShipmentStatus.Generated || vrcShipment.sh_status == (int)E_ShipmentStatus.PrintedLabels)
+                // Only notified shipments are deleted at the carrier. Shipments in any other status
+                // are marked deleted locally without a request.
+                if (vrcShipment.sh_status == (int)E_ShipmentStatus.Notification)
                 {
                     String vrlUrl = String.Format("{0}/parcels/{1}/delete", Settings.Default.Shipping_Cl_CzechLogistik, vrcShipment.sh_waybillnumber);
                     using (HttpClient client = new HttpClient())
@@ -478,7 +478,7 @@ namespace Shipping.Couriers
             // asked and false is returned.
             if(vrcShipment.StatusEnum != E_ShipmentStatus.Deleted && vrcShowMessages)
             {
-                if(Cl_Common.Messages.Question(String.Format("Przesyłki nie można usunąć w systemie {0}. Czy mimo to oznaczyć przesyłkę jako usuniętą w Navireo?", vrcShipment.CourierType.ToString()), elmeTia.Utilities.E_WhitespaceCharacterType.Normal))
+                if(Cl_Common.Messages.Question(String.Format("Przesyłki nie można usunąć w systemie {0}. Czy mimo to oznaczyć przesyłkę jako usuniętą w Navireo?", vrcShipment.CourierType.ToString()), elmeTia.Utilities.E_WhitespaceCharacterType.None))
                 {
                     vrlResult = true;
                 }

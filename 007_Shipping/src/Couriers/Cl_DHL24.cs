@@ -315,7 +315,7 @@ namespace Shipping.Couriers
 
             try
             {
-                if (vrcShipment.sh_status == (int)E_ShipmentStatus.ShipmentCreated
+                if (vrcShipment.sh_status == (int)E_ShipmentStatus.Notification
                     && !string.IsNullOrEmpty(vrcShipment.dhl_shipmentid))
                 {
                     // The pickup date comes from the shipment date, so a missing date stops the

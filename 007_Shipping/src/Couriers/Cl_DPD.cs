@@ -228,7 +228,7 @@ namespace Shipping.Couriers
 					case 4:
 						// Without messages enabled, the shipment is marked as sent with no
 						// confirmation.
-						if (!vrcShowMessages || Cl_Common.Messages.Question(String.Format("{0}: {1}", vrcShipment.sh_fullnumber, "Czy przesyłka została wysłana?"), elmeTia.Utilities.E_WhitespaceCharacterType.NewLine))
+						if (!vrcShowMessages || Cl_Common.Messages.Question(String.Format("{0}: {1}", vrcShipment.sh_fullnumber, "Czy przesyłka została wysłana?"), elmeTia.Utilities.E_WhitespaceCharacterType.None))
 						{
 							// The new status is not saved here.
 							this.vrcShipment.sh_status = 5;
@@ -279,7 +279,7 @@ namespace Shipping.Couriers
 						}
 						else
 						{
-							if (this.vrcShowMessages && Cl_Common.Messages.Question(Resources.DPDShipmentDelete, elmeTia.Utilities.E_WhitespaceCharacterType.NewLine))
+							if (this.vrcShowMessages && Cl_Common.Messages.Question(Resources.DPDShipmentDelete, elmeTia.Utilities.E_WhitespaceCharacterType.None))
 							{
 								vrcShipment.sh_status = 9;
 								this.AddEvent(Resources.cnsOperationSucceded, Resources.cnsOperationDelete, E_EventType.Message);

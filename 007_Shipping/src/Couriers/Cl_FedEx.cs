@@ -74,7 +74,7 @@ namespace Shipping.Couriers
             try
             {
                 // Check available statuses
-                if (vrcShipment.sh_status == (int)E_ShipmentStatus.InProgress || vrcShipment.sh_status == (int)E_ShipmentStatus.CourierOrdered)
+                if (vrcShipment.sh_status == (int)E_ShipmentStatus.Notification || vrcShipment.sh_status == (int)E_ShipmentStatus.CourierOrdered)
                 {
                     // Initializer
                     bool vrlPrint = false;
@@ -161,7 +161,7 @@ namespace Shipping.Couriers
             bool vrlResult = false;
 
             // Check shipment status
-            if (vrcShipment.sh_status == (int)E_ShipmentStatus.InProgress)
+            if (vrcShipment.sh_status == (int)E_ShipmentStatus.Notification)
             {
                 // The question is asked only when messages are shown and the setting asks for
                 // confirmation; otherwise the pickup is ordered without asking.
@@ -256,7 +256,7 @@ namespace Shipping.Couriers
                 if (vrcShowMessages == false || Cl_Common.Messages.Question(string.Format("{0}: {1}", vrcShipment.sh_fullnumber, "Czy przesyłka została wysłana?")) == true)
                 {
                     // Set new status
-                    vrcShipment.sh_status = (int)E_ShipmentStatus.Transferred;
+                    vrcShipment.sh_status = (int)E_ShipmentStatus.Sent;
 
                     // Prepare event
                     AddEvent(Resources.cnsOperationSucceded, Resources.cnsOperationSend, E_EventType.Message);

@@ -61,7 +61,7 @@ namespace Shipping.Couriers
                             var vrlPrinterOperation = new Cl_PrinterOperations();
                             // Labels are printed automatically either when the carrier's automatic
                             // print parameter is on or when the call comes from the API.
-                            if (ShippingCommon.Cl_Common.ShippingParameters.GetAutomaticPrintsParametersBooleanValue(vrcShipment.CourierType, E_AutomaticPrintsParameter.Agema) || initializedByAPI)
+                            if (ShippingCommon.Cl_Common.ShippingParameters.GetAutomaticPrintsParametersBooleanValue(vrcShipment.CourierType, E_AutomaticPrintsParameter.AutomaticPrintLabel) || initializedByAPI)
                             {
                                 vrlAutomaticPrint = true;
                             }
@@ -402,7 +402,7 @@ namespace Shipping.Couriers
                 }
                 else if (vrpEx.Code.Name == new Cl_GLSErrorDictionary().ErrorDictionary.FirstOrDefault(x => x.Value == Resources.GLSWrongLoginOrPassword).Key)
                 {
-                    ShippingCommon.Cl_Common.Messages.Warning(string.Format(Resources.ConnectionWithCourierFailed, Application.Shared.Courier.Enumeration.ECourierType.GLS), E_WhitespaceCharacterType.Highlight);
+                    ShippingCommon.Cl_Common.Messages.Warning(string.Format(Resources.ConnectionWithCourierFailed, Application.Shared.Courier.Enumeration.ECourierType.GLS), E_WhitespaceCharacterType.None);
                 }
                 else
                 {
@@ -411,7 +411,7 @@ namespace Shipping.Couriers
             }
             catch (Exception vrpEx)
             {
-                ShippingCommon.Cl_Common.Messages.Error(vrpEx.Message, E_WhitespaceCharacterType.Highlight);
+                ShippingCommon.Cl_Common.Messages.Error(vrpEx.Message, E_WhitespaceCharacterType.None);
             }
         }
 
@@ -532,7 +532,7 @@ namespace Shipping.Couriers
             }
             catch (Exception vrpEx)
             {
-                ShippingCommon.Cl_Common.Messages.Error(vrpEx.Message, E_WhitespaceCharacterType.Highlight);
+                ShippingCommon.Cl_Common.Messages.Error(vrpEx.Message, E_WhitespaceCharacterType.None);
             }
             return result;
         }
@@ -576,7 +576,7 @@ namespace Shipping.Couriers
             }
             catch (Exception vrpEx)
             {
-                ShippingCommon.Cl_Common.Messages.Error(vrpEx.Message, E_WhitespaceCharacterType.Highlight);
+                ShippingCommon.Cl_Common.Messages.Error(vrpEx.Message, E_WhitespaceCharacterType.None);
             }
             return result;
         }
@@ -630,7 +630,7 @@ namespace Shipping.Couriers
 
                 // The identity sheet is always saved as PDF, while the label keeps the configured
                 // extension chosen above.
-                vrlFileEx = GetLabelExtension(E_GLSLabelType.PDF);
+                vrlFileEx = GetLabelExtension(E_GLSLabelType.OneLabelOnA4Pdf);
                 File.WriteAllBytes(vrlDirectoryName, Convert.FromBase64String(vrlIdentResult.labels));
 
                 var vrlIdentityDirectoryName = string.Format("{0}\\{1}{2}", ShippingCommon.Cl_Common.ShippingParameters.GLSLabelDirectory, "Ident_" + vrcShipment.gls_ShipmentNumber, vrlFileEx);
@@ -689,7 +689,7 @@ namespace Shipping.Couriers
                 vrlIdentResult = new cIdent();
                 vrlIdentResult = vrpApi.adePickup_GetIdent(session, (int)vrcShipment.gls_ProofOfDespatchNumber.Value);
 
-                vrlFileEx = GetLabelExtension(E_GLSLabelType.PDF);
+                vrlFileEx = GetLabelExtension(E_GLSLabelType.OneLabelOnA4Pdf);
 
                 var vrlIdentityDirectoryName = string.Format("{0}\\{1}{2}", ShippingCommon.Cl_Common.ShippingParameters.GLSLabelDirectory, "Ident_" + vrcShipment.gls_ProofOfDespatchNumber, vrlFileEx);
                 File.WriteAllBytes(vrlIdentityDirectoryName, Convert.FromBase64String(vrlIdentResult.ident));
@@ -717,11 +717,11 @@ namespace Shipping.Couriers
         {
             switch (vrpLabelType)
             {
-                case E_GLSLabelType.EPL:
+                case E_GLSLabelType.Roll160X100ZebraEpl:
                     return ".epl";
-                case E_GLSLabelType.ZPL:
+                case E_GLSLabelType.Roll160X100Zebra:
                     return ".zpl";
-                case E_GLSLabelType.DPL:
+                case E_GLSLabelType.Roll160X100Datamax:
                     return ".dpl";
                 default:
                     return ".pdf";

@@ -591,7 +591,7 @@ namespace Shipping.Couriers
 
                 vrcShipment.sh_status = 3;
             }
-            else if(vrlStatus >= Shipping.Utilities.InPost.Enumeration.E_ShipmentStatusInPost.executing && vrlStatus <= Shipping.Utilities.InPost.Enumeration.E_ShipmentStatusInPost.canceled)
+            else if(vrlStatus >= Shipping.Utilities.InPost.Enumeration.E_ShipmentStatusInPost.dispatch_by_sender && vrlStatus <= Shipping.Utilities.InPost.Enumeration.E_ShipmentStatusInPost.ready_to_pickup)
             {
                 vrcShipment.sh_status = ((int)Shipping.Utilities.E_ShipmentStatus.Sent);
             }
@@ -622,7 +622,7 @@ namespace Shipping.Couriers
             if (vrcShipment.StatusEnum != Shipping.Utilities.E_ShipmentStatus.Deleted && vrcShowMessages)
             {
                 var vrlMessage = String.Format("Przesyłki nie można usunąć w systemie {0}. Czy mimo to oznaczyć przesyłkę jako usuniętą w Navireo?", vrcShipment.CourierType.ToString());
-                if (ShippingCommon.Cl_Common.Messages.Question(vrlMessage, elmeTia.Utilities.E_WhitespaceCharacterType.Interpunction))
+                if (ShippingCommon.Cl_Common.Messages.Question(vrlMessage, elmeTia.Utilities.E_WhitespaceCharacterType.None))
                 {
                     vrlResult = true;
                 }

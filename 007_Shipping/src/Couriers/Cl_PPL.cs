@@ -372,12 +372,12 @@ namespace Shipping.Couriers
                     String hello = lclService.hello(lclMessage);
                 }
 
-                ShippingCommon.Cl_Common.Messages.Message(Properties.Resources.cnsTestSuccessful, elmeTia.Utilities.E_WhitespaceCharacterType.Tab);
+                ShippingCommon.Cl_Common.Messages.Message(Properties.Resources.cnsTestSuccessful, elmeTia.Utilities.E_WhitespaceCharacterType.None);
                 lblnIsConnected = true;
             }
             catch (Exception ex)
             {
-                ShippingCommon.Cl_Common.Messages.Error(ex.Message, elmeTia.Utilities.E_WhitespaceCharacterType.Tab);
+                ShippingCommon.Cl_Common.Messages.Error(ex.Message, elmeTia.Utilities.E_WhitespaceCharacterType.None);
             }
 
             return lblnIsConnected;

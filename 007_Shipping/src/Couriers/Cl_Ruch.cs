@@ -198,7 +198,7 @@ namespace Shipping.Couriers
             {
                 // Without message boxes the confirmation is skipped and the shipment is marked
                 // sent at once.
-                if (!vrcShowMessages || Cl_Common.Messages.Question(string.Format("{0}: {1}", this.vrcShipment.sh_fullnumber, "Czy przesyłka została wysłana?"), E_WhitespaceCharacterType.Message))
+                if (!vrcShowMessages || Cl_Common.Messages.Question(string.Format("{0}: {1}", this.vrcShipment.sh_fullnumber, "Czy przesyłka została wysłana?"), E_WhitespaceCharacterType.None))
                 {
                     vrcShipment.sh_status = 5;
                     AddEvent(Resources.cnsOperationSucceded, Resources.cnsOperationSend, E_EventType.Message);
@@ -255,7 +255,7 @@ namespace Shipping.Couriers
                             // On a courier error the user may still mark the shipment deleted
                             // locally; declining returns early so the second prompt below is not
                             // shown.
-                            if (vrcShowMessages && Cl_Common.Messages.Question(string.Format("Przesyłki nie można usunąć w systemie {0}. Czy mimo to oznaczyć przesyłkę jako usuniętą w Navireo?", this.vrcShipment.CourierType.ToString()), E_WhitespaceCharacterType.Message))
+                            if (vrcShowMessages && Cl_Common.Messages.Question(string.Format("Przesyłki nie można usunąć w systemie {0}. Czy mimo to oznaczyć przesyłkę jako usuniętą w Navireo?", this.vrcShipment.CourierType.ToString()), E_WhitespaceCharacterType.None))
                             {
                                 vrcShipment.sh_status = 9;
                                 AddEvent(Resources.cnsOperationSucceded, Resources.cnsOperationDelete, E_EventType.Message);
@@ -277,7 +277,7 @@ namespace Shipping.Couriers
             {
                 if (vrcShowMessages)
                 {
-                    if (Cl_Common.Messages.Question(string.Format("Przesyłki nie można usunąć w systemie {0}. Czy mimo to oznaczyć przesyłkę jako usuniętą w Navireo?", this.vrcShipment.CourierType.ToString()), E_WhitespaceCharacterType.Message))
+                    if (Cl_Common.Messages.Question(string.Format("Przesyłki nie można usunąć w systemie {0}. Czy mimo to oznaczyć przesyłkę jako usuniętą w Navireo?", this.vrcShipment.CourierType.ToString()), E_WhitespaceCharacterType.None))
                     {
                         this.vrcShipment.sh_status = 9;
                         isSuccess = true;

@@ -204,7 +204,7 @@ namespace Shipping.Couriers
             // when message boxes are shown.
             if (vrcShipment.sh_status == 3)
             {
-                if (!vrcShowMessages || Cl_Common.Messages.Question(string.Format("{0}: {1}", this.vrcShipment.sh_fullnumber, "Czy przesyłka została wysłana?"), E_WhitespaceCharacterType.Message))
+                if (!vrcShowMessages || Cl_Common.Messages.Question(string.Format("{0}: {1}", this.vrcShipment.sh_fullnumber, "Czy przesyłka została wysłana?"), E_WhitespaceCharacterType.None))
                 {
                     vrcShipment.sh_status = 5;
                     AddEvent(Resources.cnsOperationSucceded, Resources.cnsOperationSend, E_EventType.Message);
@@ -302,7 +302,7 @@ namespace Shipping.Couriers
                     // are on.
                     if (vrcShipment.StatusEnum != E_ShipmentStatus.Deleted && vrcShowMessages)
                     {
-                        if (Cl_Common.Messages.Question("Nie udało się usunąć przesyłki w systemie UPS. Czy mimo to oznaczyć przesyłkę jako usuniętą?", E_WhitespaceCharacterType.Message))
+                        if (Cl_Common.Messages.Question("Nie udało się usunąć przesyłki w systemie UPS. Czy mimo to oznaczyć przesyłkę jako usuniętą?", E_WhitespaceCharacterType.None))
                         {
                             vrcShipment.sh_status = 9;
                             AddEvent(String.Format("Podsumowanie: {0}", Resources.cnsOperationSucceded), Resources.cnsOperationDelete, E_EventType.Message);

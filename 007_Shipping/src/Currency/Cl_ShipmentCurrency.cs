@@ -134,12 +134,12 @@ namespace Shipping.Currency
                             return CheckIfCourierAcceptChoosedCurrency(vrpShipment.sh_currency, ECourierType.CZL, vrpShipment.CountryIsoCode);
                         }
                         return true;
-                    case ECourierType.DPDAllegro:
+                    case ECourierType.AllegroOne:
                         if (((tb_cur_ShipmentAllegroOne)vrpShipment).aon_CodValue != null)
                         {
                             if (((tb_cur_ShipmentAllegroOne)vrpShipment).aon_CodValue.Value > 0)
                             {
-                                return CheckIfCourierAcceptChoosedCurrency(vrpShipment.sh_currency, ECourierType.DPDAllegro, vrpShipment.CountryIsoCode);
+                                return CheckIfCourierAcceptChoosedCurrency(vrpShipment.sh_currency, ECourierType.AllegroOne, vrpShipment.CountryIsoCode);
                             }
                         }
                         return true;
@@ -247,7 +247,7 @@ namespace Shipping.Currency
                         return true; 
                     }
                     return false;
-                case ECourierType.DPDAllegro:
+                case ECourierType.AllegroOne:
                     if (vrpCurrency == E_CurrencyCode.PLN.ToString())
                     {
                         return true;

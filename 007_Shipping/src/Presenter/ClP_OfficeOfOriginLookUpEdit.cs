@@ -124,7 +124,7 @@ namespace Shipping.Presenter
             {
                 // An empty list rather than null, so later loads bind an empty lookup.
                 vrcOfficeList = new List<ClE_OfficeOfOrigin>();
-                Cl_Common.Messages.Warning(String.Format(Resources.ConnectionWithCourierFailed, ECourierType.Envelo), elmeTia.Utilities.E_WhitespaceCharacterType.Space);
+                Cl_Common.Messages.Warning(String.Format(Resources.ConnectionWithCourierFailed, ECourierType.PPL), elmeTia.Utilities.E_WhitespaceCharacterType.None);
             }
         }
 

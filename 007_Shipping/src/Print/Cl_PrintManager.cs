@@ -113,12 +113,12 @@ namespace Shipping.Print
         }
 
         /// <summary>
-        /// PNG labels are sent as ZPL, the same as ZPLII. If the type is not matched by any branch,
+        /// PNG labels are sent as ZPL, the same as ZPL200 and ZPL300. If the type is not matched by any branch,
         /// nothing is printed and no error is raised.
         /// </summary>
         private void FedExLabel(string vrpLabelFilePath, int vrpQuantity, ECourierType vrpCourier, string vrpPrinterName)
         {
-            if (Cl_Common.ShippingParameters.FedExLabelType == E_FedExLabelType.PNG || Cl_Common.ShippingParameters.FedExLabelType == E_FedExLabelType.ZPLII)
+            if (Cl_Common.ShippingParameters.FedExLabelType == E_FedExLabelType.PNG || Cl_Common.ShippingParameters.FedExLabelType == E_FedExLabelType.ZPL200 || Cl_Common.ShippingParameters.FedExLabelType == E_FedExLabelType.ZPL300)
             {
                 PrintZpl(vrpLabelFilePath, vrpPrinterName, vrpQuantity);
             }
@@ -142,15 +142,15 @@ namespace Shipping.Print
         /// </summary>
         private void GLSLabel(string vrpLabelFilePath, int vrpQuantity, ECourierType vrpCourier, string vrpPrinterName)
         {
-            if (Cl_Common.ShippingParameters.GLSLabelType == E_GLSLabelType.BMP_ZPL)
+            if (Cl_Common.ShippingParameters.GLSLabelType == E_GLSLabelType.Roll160X100Zebra)
             {
                 PrintZpl(vrpLabelFilePath, vrpPrinterName, vrpQuantity);
             }
-            else if (Cl_Common.ShippingParameters.GLSLabelType == E_GLSLabelType.EPL_II)
+            else if (Cl_Common.ShippingParameters.GLSLabelType == E_GLSLabelType.Roll160X100ZebraEpl)
             {
                 throw new ArgumentException(Properties.Resources.NoSupportedLabelType);
             }
-            else if (Cl_Common.ShippingParameters.GLSLabelType == E_GLSLabelType.FNT_GIF)
+            else if (Cl_Common.ShippingParameters.GLSLabelType == E_GLSLabelType.Roll160X100Datamax)
             {
                 throw new ArgumentException(Properties.Resources.NoSupportedLabelType);
             }
@@ -300,7 +300,7 @@ namespace Shipping.Print
             var printerName = "";
 
             // When automatic label printing is on, only an exact name match against the installed
-            // printers is accepted. The PrinterType setting is not checked on this path.
+            // printers is accepted. The ChooseLabelPrinter setting is not checked on this path.
             if (Cl_Common.ShippingParameters.GetAutomaticPrintsParametersBooleanValue(vrpCourier, E_AutomaticPrintsParameter.AutomaticPrintLabel))
             {
                 foreach (string printer in PrinterSettings.InstalledPrinters)
@@ -311,13 +311,13 @@ namespace Shipping.Print
                     }
                 }
             }
-            else if (Cl_Common.ShippingParameters.GetAutomaticPrintsParametersIntValue(vrpCourier, E_AutomaticPrintsParameter.PrinterType) == 0)
+            else if (Cl_Common.ShippingParameters.GetAutomaticPrintsParametersIntValue(vrpCourier, E_AutomaticPrintsParameter.ChooseLabelPrinter) == 0)
             {
                 Cl_PrinterLoader loader = new Cl_PrinterLoader();
 
                 printerName = loader.GetDefaultPrinterName();
             }
-            else if (Cl_Common.ShippingParameters.GetAutomaticPrintsParametersIntValue(vrpCourier, E_AutomaticPrintsParameter.PrinterType) == 1)
+            else if (Cl_Common.ShippingParameters.GetAutomaticPrintsParametersIntValue(vrpCourier, E_AutomaticPrintsParameter.ChooseLabelPrinter) == 1)
             {
                 if (Cl_Common.ShippingParameters.GetAutomaticPrintsName(vrpCourier, E_AutomaticPrintsParameter.LabelPrinter)
                     == Shipping.Utilities.E_Printer.DefaultPrinter.GetAttributeValue<string, Cl_EnumDesc>(x => x.Desc))

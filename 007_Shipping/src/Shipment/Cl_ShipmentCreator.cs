@@ -147,7 +147,7 @@ namespace Shipping.Shipment
                     // by throwing, which is not caught inside this method.
                     if (validationResult.CreationValidationResultList.Any(x => x.Type == E_ValidationType.PaymentMethod && x.IsError))
                     {
-                        if (!Cl_Common.Messages.Question(Properties.Resources.NotAllDocumentHasTheSamePayment, elmeTia.Utilities.E_WhitespaceCharacterType.NewLine))
+                        if (!Cl_Common.Messages.Question(Properties.Resources.NotAllDocumentHasTheSamePayment, elmeTia.Utilities.E_WhitespaceCharacterType.None))
                         {
                             throw new InvalidOperationException(Properties.Resources.StopPreparingShipment);
                         }
@@ -156,7 +156,7 @@ namespace Shipping.Shipment
                     // for other couriers the receiving point stays empty.
                     if (validationResult.CreationValidationResultList.Any(x => x.Type == E_ValidationType.MachineBox && x.IsError) && templateData.CourierType == ECourierType.InPost)
                     {
-                        if (!Cl_Common.Messages.Question(Properties.Resources.DifferentDefaultBoxMachinesOnDocument, elmeTia.Utilities.E_WhitespaceCharacterType.NewLine))
+                        if (!Cl_Common.Messages.Question(Properties.Resources.DifferentDefaultBoxMachinesOnDocument, elmeTia.Utilities.E_WhitespaceCharacterType.None))
                         {
                             throw new InvalidOperationException(Properties.Resources.StopPreparingShipment);
                         }

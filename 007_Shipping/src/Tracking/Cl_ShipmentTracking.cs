@@ -191,15 +191,8 @@ namespace Shipping.Tracking
                 ECourierType courierTypeId = (ECourierType)shipmentBasicData.CourierType;
                 switch (courierTypeId)
                 {
-                    case ECourierType.Parcel:
-                        // Parcel assigns instead of appending, so parts from earlier shipments in
-                        // the loop are discarded.
-                        strAdress = GetTrackWebAddressForParcel(shipmentBasicData, true);
-                        break;
-                    case ECourierType.Geis:
-                    case ECourierType.Neutral:
                     case ECourierType.AllegroOne:
-                        // These courier types build one URL for all parcels, with the waybill
+                        // This courier type builds one URL for all parcels, with the waybill
                         // numbers joined by commas.
                         strAdress += GetTrackWebAddressForParcel(shipmentBasicData, false);
                         break;

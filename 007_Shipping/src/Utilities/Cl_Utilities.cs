@@ -171,7 +171,7 @@ namespace Shipping.Utilities
 
         public static bool CloseFormQuestion()
         {
-            return Cl_Common.Messages.Question(Properties.Resources.cnsQuestionCloseForm, elmeTia.Utilities.E_WhitespaceCharacterType.StartCRAfter);
+            return Cl_Common.Messages.Question(Properties.Resources.cnsQuestionCloseForm, elmeTia.Utilities.E_WhitespaceCharacterType.QuestionMark);
         }
 
         #endregion

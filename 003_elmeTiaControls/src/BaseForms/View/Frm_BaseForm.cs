@@ -133,6 +133,7 @@ namespace elmeTia.Controls.BaseForms.View
                 IsLoading = true;
                 vrcPresenter.BeforeLoadDataSource();
                 vrcPresenter.LoadDataSources();
+                LoadDataSources();
                 IsLoading = false;
                 InvokeOnUiThread(() =>
                 {
@@ -150,6 +151,11 @@ namespace elmeTia.Controls.BaseForms.View
                 vrlLoad();
             }
         }
+
+        /// <summary>
+        /// Fills the form's own lists after the presenter's load.
+        /// </summary>
+        protected virtual void LoadDataSources() { }
 
         protected virtual void AfterLoadDataSource()
         {

@@ -128,11 +128,11 @@ namespace Shipping.API.ShipmentAddress
                             case E_DefaultAddressPriority.BaseFirst:
                                 FillBaseAddress(vrpShipment, defaultAddress);
                                 break;
-                            case E_DefaultAddressPriority.DeliveryFirst:
+                            case E_DefaultAddressPriority.DefaultDeliveryFirst:
                                 FillAddressByDeliveryPriority(vrpShipment,
                                     defaultAddress.Address.AddressTypes.CustomerId);
                                 break;
-                            case E_DefaultAddressPriority.AdditionalAddress:
+                            case E_DefaultAddressPriority.AdditionalAddresses:
                                 FillAddressByAdditionalAddressPriority(vrpShipment,
                                     defaultAddress.Address.AddressTypes.CustomerId);
                                 break;
@@ -148,7 +148,7 @@ namespace Shipping.API.ShipmentAddress
                                 FillAddressFromOwnField(vrpShipment,
                                     vrpDocuments.FirstOrDefault().dok_OdbiorcaId.Value, ownFieldShipmentAddressId);
                                 break;
-                            case E_DefaultAddressPriority.OwnFieldOnDocument:
+                            case E_DefaultAddressPriority.FromDocument:
                                 // The document's delivery address history id is preferred. The
                                 // recipient's address history id is used only when it is null.
                                 FillAddressFromDocument(vrpShipment,

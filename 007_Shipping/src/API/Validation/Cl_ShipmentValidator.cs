@@ -1981,17 +1981,17 @@ namespace Shipping.API.Validation
                 vrlResult.MessageError = GetErrorMessageInCorrectFormat("Brak podanego punktu odbioru.");
             }
 
-            // The alternative point must belong to the same group as the default: APRZ/PP with
-            // APRZ/PP, and PSD/PSP with PSD/PSP.
+            // The alternative point must belong to the same group as the default: APM/PPP with
+            // APM/PPP, and PSD/PSP with PSD/PSP.
             if (!string.IsNullOrEmpty(vrlAlternativePointType))
             {
-                if (vrlPointType == Application.Shared.Ruch.Parcel.Enumeration.ERuchDeliveryPointType.APRZ.ToString()
-                    || vrlPointType == Application.Shared.Ruch.Parcel.Enumeration.ERuchDeliveryPointType.PP.ToString())
+                if (vrlPointType == Application.Shared.Ruch.Parcel.Enumeration.ERuchDeliveryPointType.APM.ToString()
+                    || vrlPointType == Application.Shared.Ruch.Parcel.Enumeration.ERuchDeliveryPointType.PPP.ToString())
                 {
                     if (vrlAlternativePointType != Application.Shared.Ruch.Parcel.Enumeration.ERuchDeliveryPointType
-                            .APRZ.ToString()
+                            .APM.ToString()
                         && vrlAlternativePointType != Application.Shared.Ruch.Parcel.Enumeration.ERuchDeliveryPointType
-                            .PP.ToString())
+                            .PPP.ToString())
                     {
                         vrlResult.IsError = true;
                         vrlResult.MessageError = GetErrorMessageInCorrectFormat("Typ alternatywnego punktu odbioru musi być zgodny z typem punktu domyślnego. (APM lub PKN)");
@@ -2039,8 +2039,8 @@ namespace Shipping.API.Validation
                         .FirstOrDefault().PointType;
             }
 
-            if (vrlPointType == Application.Shared.Ruch.Parcel.Enumeration.ERuchDeliveryPointType.APRZ.ToString()
-                || vrlPointType == Application.Shared.Ruch.Parcel.Enumeration.ERuchDeliveryPointType.PP.ToString())
+            if (vrlPointType == Application.Shared.Ruch.Parcel.Enumeration.ERuchDeliveryPointType.APM.ToString()
+                || vrlPointType == Application.Shared.Ruch.Parcel.Enumeration.ERuchDeliveryPointType.PPP.ToString())
             {
                 if (vrlRuchShipment.tb_cur_Parcel.FirstOrDefault().par_packagetype != 3
                     && vrlRuchShipment.tb_cur_Parcel.FirstOrDefault().par_packagetype != 5

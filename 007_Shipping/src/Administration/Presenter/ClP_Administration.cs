@@ -321,9 +321,8 @@ namespace Shipping.Administration.Presenter
         #region Courier Shipping Global Settings
         /// <summary>
         /// Builds the credentials passed to the defaults form from the courier's default account.
-        /// Returns null for BASE and MAIL, and an empty parameter object for any other courier not
-        /// listed below. Every branch sets Decrypt to false because the values copied in are
-        /// already decrypted.
+        /// Returns an empty parameter object for any courier not listed below. Every branch sets
+        /// Decrypt to false because the values copied in are already decrypted.
         /// </summary>
         private ClE_ConnectionParameter GetConnectionData(ECourierType vrpCourier)
         {
@@ -332,9 +331,6 @@ namespace Shipping.Administration.Presenter
             // this is null and the next line throws, which EditDefaultValues catches and logs.
             Cl_CourierAccountListModel lcpLicenseDefault = dao.Query.CourierAccountQueryService.CourierAccountListLoad((Int32)vrpCourier).FirstOrDefault(x => x.IsDefault);
             Cl_CourierAccountOutputDto lcpLicenseParameter = dao.Query.CourierAccountQueryService.CourierAccountGet(lcpLicenseDefault.Id);
-
-            if (vrpCourier != ECourierType.BASE && vrpCourier != ECourierType.MAIL)
-            {
 
                 ClE_ConnectionParameter lcpDefaultParam = new ClE_ConnectionParameter();
                 #region New Method
@@ -387,25 +383,10 @@ namespace Shipping.Administration.Presenter
                     lcpDefaultParam.AccessKey = lcpLicenseParameter.DecryptedAdditionalParam1;
                     lcpDefaultParam.Decrypt = false;
                 }
-                else if (vrpCourier == ECourierType.DPDBIZNES)
-                {
-                    lcpDefaultParam.UserName = lcpLicenseParameter.Login;
-                    lcpDefaultParam.Password = lcpLicenseParameter.DecryptedPassword;
-                    lcpDefaultParam.Decrypt = false;
-                }
-                else if (vrpCourier == ECourierType.GEIS)
-                {
-                    lcpDefaultParam.UserName = lcpLicenseParameter.Login;
-                    lcpDefaultParam.Password = lcpLicenseParameter.DecryptedPassword;
-                    lcpDefaultParam.Decrypt = false;
-                }
 
                 #endregion
 
                 return lcpDefaultParam;
-            }
-
-            return null;
         }
         #endregion
     }

@@ -719,11 +719,9 @@ namespace Shipping.Administration.ShippingSettings
 		}
 		void RefreshCourierAccounts()
 		{
-			// These courier types have no account selection. The editor is disabled and the
+			// This courier type has no account selection. The editor is disabled and the
 			// account list is left as it was, which the courier handler has already cleared.
-			if(vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.AllegroOne
-			|| vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.Default 
-			|| vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.MockCourier)
+			if(vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.AllegroOne)
 			{
 				frintCourierAccount.Enabled = false;
 				return;

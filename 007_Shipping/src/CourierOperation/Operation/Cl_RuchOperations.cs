@@ -31,7 +31,7 @@ namespace Shipping.CourierOperation.Operation
             // automatic print below.
             eventManager.AddEvents(vrcRuchMethods.OrderCourierBulk(vrpGroupedShipment.ShipmentList).GetEventList());
 
-            if (!eventManager.HasErrors && Cl_Common.ShippingParameters.GetAutomaticPrintsParametersBooleanValue(Application.Shared.Courier.Enumeration.ECourierType.Ruch, E_AutomaticPrintsParameter.FONJ))
+            if (!eventManager.HasErrors && Cl_Common.ShippingParameters.GetAutomaticPrintsParametersBooleanValue(Application.Shared.Courier.Enumeration.ECourierType.Ruch, E_AutomaticPrintsParameter.AutomaticPrintDispatchConfirmation))
             {
                 // The manager is replaced, not merged, so a successful automatic print drops the
                 // order events from the returned result.

@@ -30,7 +30,7 @@ namespace Shipping.CourierOperation.Operation
 
             // The automatic dispatch confirmation is printed only when ordering produced no errors
             // and the UPS print parameter is on.
-            if (!eventManager.HasErrors && Cl_Common.ShippingParameters.GetAutomaticPrintsParametersBooleanValue(Application.Shared.Courier.Enumeration.ECourierType.UPS, E_AutomaticPrintsParameter.FONJ))
+            if (!eventManager.HasErrors && Cl_Common.ShippingParameters.GetAutomaticPrintsParametersBooleanValue(Application.Shared.Courier.Enumeration.ECourierType.UPS, E_AutomaticPrintsParameter.AutomaticPrintDispatchConfirmation))
             {
                 // Replacing the manager discards the order events once the automatic print runs.
                 eventManager = vrcUPSMethods.PrintDispatchConfirmation(vrpGroupedShipment.ShipmentList);

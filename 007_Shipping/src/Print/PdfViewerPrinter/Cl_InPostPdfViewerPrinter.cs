@@ -22,7 +22,7 @@ namespace Shipping.Print.PdfViewerPrinter
 			// Base values are set first so the layout below changes the settings already holding
 			// the printer name and file.
 			base.SetPrinterSettings(vrpPrinterName, vrpFilePath);
-			if (ShippingCommon.Cl_Common.ShippingParameters.InPostLabelType == E_InPostProgramLabelType.LandscapeA4)
+			if (ShippingCommon.Cl_Common.ShippingParameters.InPostLabelType == E_InPostProgramLabelType.A4Pdf)
 			{
 				vrcPrinterSettings.DefaultPageSettings.Landscape = true;
 			}
@@ -39,7 +39,7 @@ namespace Shipping.Print.PdfViewerPrinter
 			// The base call creates fresh PDF settings from vrcPrinterSettings, so the overrides
 			// must follow it.
 			base.SetPdfPrinterSettings();
-			if (ShippingCommon.Cl_Common.ShippingParameters.InPostLabelType == E_InPostProgramLabelType.LandscapeA4)
+			if (ShippingCommon.Cl_Common.ShippingParameters.InPostLabelType == E_InPostProgramLabelType.A4Pdf)
 			{
 				vrcPdfPrinterSettings.PageOrientation = PdfPrintPageOrientation.Landscape;
 				vrcPdfPrinterSettings.ScaleMode = PdfPrintScaleMode.ActualSize;

@@ -54,7 +54,7 @@ namespace Shipping.Utilities.COD
                     {
                         // Non-service items with quantity still available are not yet packed, but
                         // the amount still follows the whole document value.
-                        if (documents.Any(d => d.DocumentItems.Any(i => i.ob_TowRodzaj != (int)ESTT.Service && i.AvaliableQuantity != 0)))
+                        if (documents.Any(d => d.DocumentItems.Any(i => i.ob_TowRodzaj != elmeTia.Product.Utilities.Cl_ProductType.cnsService.TypeValue && i.AvaliableQuantity != 0)))
                         {
                             Cl_Common.Messages.Warning("Nie wszystkie pozycje są przypisane do przesyłki. Natomiast wartość pobrania zostanie przeliczona na podstawie wartości dokumentu.", elmeTia.Utilities.E_WhitespaceCharacterType.None);
                         }
@@ -63,7 +63,7 @@ namespace Shipping.Utilities.COD
 
                 if (Cl_Common.ShippingParameters.WarnIfDocumentsHaveServices)
                 {
-                    if (documents.Any(d => d.DocumentItems.Any(i => i.ob_TowRodzaj == (int)ESTT.Service)))
+                    if (documents.Any(d => d.DocumentItems.Any(i => i.ob_TowRodzaj == elmeTia.Product.Utilities.Cl_ProductType.cnsService.TypeValue)))
                     {
                         Cl_Common.Messages.Warning("Na dokumencie znajdują się usługi, których wartość nie zostanie doliczona do wartości pobrania.", elmeTia.Utilities.E_WhitespaceCharacterType.None);
                     }
@@ -74,7 +74,7 @@ namespace Shipping.Utilities.COD
                 // does not.
                 if (documents.Count() > 1 && vrlDocumentQuantityWithCODPaymentMethod != 0 && documents.Count() != vrlDocumentQuantityWithCODPaymentMethod)
                 {
-                    if (Cl_Common.Messages.Question(Resources.NoAllDocumentsPaymentFormAsCod, elmeTia.Utilities.E_WhitespaceCharacterType.DoubleNewLine) == false)
+                    if (Cl_Common.Messages.Question(Resources.NoAllDocumentsPaymentFormAsCod, elmeTia.Utilities.E_WhitespaceCharacterType.QuestionMark) == false)
                     {
                         throw new Cl_CalculateCodValueException(Resources.StopPreparingShipment);
                     }

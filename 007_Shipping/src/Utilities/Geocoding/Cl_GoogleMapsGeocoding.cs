@@ -49,7 +49,7 @@ namespace Shipping.Utilities.Geocoding
             // Plain substring match; the first enum value found wins.
             if (responseString.Contains(value.ToString()))
             {
-              Cl_Common.Messages.Warning(value.GetAttributeValue<string, ShippingCommon.Utilities.Cl_EnumDesc>(x => x.Desc), E_WhitespaceCharacterType.ReplaceWhitespaceToSpace);
+              Cl_Common.Messages.Warning(value.GetAttributeValue<string, ShippingCommon.Utilities.Cl_EnumDesc>(x => x.Desc), E_WhitespaceCharacterType.Dot);
               break;
             }
           }

@@ -67,7 +67,7 @@ namespace Shipping.Utilities.PPL
             {
                 if (Cl_Common.ShippingParameters.PPLSendPackageSet)
                 {
-                    if (Cl_Common.Messages.Question(Properties.Resources.cnsQuestionSendEnvelope, E_WhitespaceCharacterType.StandardChar))
+                    if (Cl_Common.Messages.Question(Properties.Resources.cnsQuestionSendEnvelope, E_WhitespaceCharacterType.QuestionMark))
                     {
                         this.SendEnvelopeListMethod(courierAccountId);
                     }
@@ -85,8 +85,8 @@ namespace Shipping.Utilities.PPL
                 {
                     // The clear runs only if the user confirms the first question and answers no
                     // to the second one.
-                    if (Cl_Common.Messages.Question(Properties.Resources.cnsQuestionClearEnvelope, E_WhitespaceCharacterType.StandardChar) &&
-                        !Cl_Common.Messages.Question(Properties.Resources.CancelClearEnvelopeQuestion, E_WhitespaceCharacterType.StandardChar))
+                    if (Cl_Common.Messages.Question(Properties.Resources.cnsQuestionClearEnvelope, E_WhitespaceCharacterType.QuestionMark) &&
+                        !Cl_Common.Messages.Question(Properties.Resources.CancelClearEnvelopeQuestion, E_WhitespaceCharacterType.QuestionMark))
                     {
                         Cl_Utilities.ExecuteMethodWithLoader(
                             () =>

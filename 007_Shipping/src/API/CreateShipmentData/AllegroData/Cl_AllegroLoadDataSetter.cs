@@ -79,7 +79,7 @@ namespace Shipping.API.CreateShipmentData.AllegroData
         /// </summary>
         private bool SetShipmentValue<T>(IEnumerable<string> vrpList, bool vrpAPIIsUsed, T vrpShipment, string vrpQuestion, E_AllegroListType vrpListType) where T : tb_cur_Shipment
         {
-            if (vrpList.Distinct().Count() > 1 && !vrpAPIIsUsed && !Cl_Common.Messages.Question(vrpQuestion, elmeTia.Utilities.E_WhitespaceCharacterType.Underscore))
+            if (vrpList.Distinct().Count() > 1 && !vrpAPIIsUsed && !Cl_Common.Messages.Question(vrpQuestion, elmeTia.Utilities.E_WhitespaceCharacterType.None))
             {
                 return false;
             }

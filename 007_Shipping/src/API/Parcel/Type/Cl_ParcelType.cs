@@ -60,7 +60,7 @@ namespace Shipping.API.Parcel.Type
                 return (short)0;
             }
 
-            if (vrpCourierType == ECourierType.CZL_Paczkomaty)
+            if (vrpCourierType == ECourierType.CZL)
             {
                 return (short)Cl_Common.ShippingParameters.CZLDefaultParcelType;
             }

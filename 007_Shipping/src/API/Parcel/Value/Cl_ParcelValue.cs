@@ -33,7 +33,7 @@ namespace Shipping.API.Parcel.Value
 
                     // CZL, and DPD with a currency DPD accepts, use the currency price; everything
                     // else uses the local-currency prices.
-                    if (courierType == ECourierType.CZL_Paczkomaty ||
+                    if (courierType == ECourierType.CZL ||
                         (courierType == ECourierType.DPD && document.dok_Waluta.IsDPDAcceptableCurrency()))
                     {
                         // When dok_CenyTyp is set, VAT is added to the net price: net price 100,

@@ -27,10 +27,10 @@ namespace Shipping.Administration.AddressSettings.Utilities
 		{
 			// Each document kind gets its own custom-field name setting; all four default to
 			// "(Brak)", entered manually, until a field is picked.
-			this.InitParamWithDescription(Cl_CustomerAddressParameterName.cnsSIOwnFieldName, Cl_CustomerAddressParameterName.cnsSIOwnFieldName, "(Brak)", E_DefaultValueType.dvtManual);
-			this.InitParamWithDescription(Cl_CustomerAddressParameterName.cnsWSOwnFieldName, Cl_CustomerAddressParameterName.cnsWSOwnFieldName, "(Brak)", E_DefaultValueType.dvtManual);
-			this.InitParamWithDescription(Cl_CustomerAddressParameterName.cnsBoSNOwnFieldName, Cl_CustomerAddressParameterName.cnsBoSNOwnFieldName, "(Brak)", E_DefaultValueType.dvtManual);
-			this.InitParamWithDescription(Cl_CustomerAddressParameterName.cnsSOOwnFieldName, Cl_CustomerAddressParameterName.cnsSOOwnFieldName, "(Brak)", E_DefaultValueType.dvtManual);
+			this.InitParamWithDescription(Cl_CustomerAddressParameterName.cnsSIOwnFieldName, Cl_CustomerAddressParameterName.cnsSIOwnFieldName, "(Brak)", E_DefaultValueType.Global);
+			this.InitParamWithDescription(Cl_CustomerAddressParameterName.cnsWSOwnFieldName, Cl_CustomerAddressParameterName.cnsWSOwnFieldName, "(Brak)", E_DefaultValueType.Global);
+			this.InitParamWithDescription(Cl_CustomerAddressParameterName.cnsBoSNOwnFieldName, Cl_CustomerAddressParameterName.cnsBoSNOwnFieldName, "(Brak)", E_DefaultValueType.Global);
+			this.InitParamWithDescription(Cl_CustomerAddressParameterName.cnsSOOwnFieldName, Cl_CustomerAddressParameterName.cnsSOOwnFieldName, "(Brak)", E_DefaultValueType.Global);
 		}
 
 		#endregion

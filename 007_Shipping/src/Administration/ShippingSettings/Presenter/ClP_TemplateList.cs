@@ -84,7 +84,7 @@ namespace Shipping.Administration.ShippingSettings.Presenter
         {
             // Unknown courier with id 0 opens the form for a new template, so the user picks the
             // courier there.
-            using (Frm_DefaultSettings vrlFrmDefaultSettings = new Frm_DefaultSettings(ECourierType.Unknown, 0))
+            using (Frm_DefaultSettings vrlFrmDefaultSettings = new Frm_DefaultSettings(ECourierType.None, 0))
             {
                 if (vrlFrmDefaultSettings.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
@@ -98,7 +98,7 @@ namespace Shipping.Administration.ShippingSettings.Presenter
         {
             View.CouriersDataSource = vrcDictionary.GetCourierTypes(true);
             // Parcel types start with Unknown because no courier is chosen yet.
-            View.ParcelsDataSource = GetParcelTypes(ECourierType.Unknown);
+            View.ParcelsDataSource = GetParcelTypes(ECourierType.None);
             I_ShippingDAO vrlShippingDAO = new Cl_ShippingDAO(elmeTia.Utilities.Cl_Connection.ConnectionString);
             View.DataSource = vrlShippingDAO.Query.ShippingQueryService.ShipmentTemplateListLoad().ToList();
         }

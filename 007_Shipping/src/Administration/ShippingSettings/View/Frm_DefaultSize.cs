@@ -32,7 +32,7 @@ namespace Shipping.Administration.ShippingSettings.View
                 new Cl_ErrorProvider()
                 .AddValidation(this, () => !vruDefaultSizes.Validation()
                 , "Nie podano wszystkich wymiarów."
-                , E_ErrorType.Control
+                , E_ErrorType.Critical
                 , false
                 );
         }

@@ -15,8 +15,7 @@ namespace Shipping.Authorization.Data.Get
     public class Cl_AuthorizationDataGetter : I_AuthorizationDataGetter
     {
         /// <summary>
-        /// An account id of 0 means "use the courier's default account". Returns null for Unknown,
-        /// None and OwnCourierService.
+        /// An account id of 0 means "use the courier's default account". Returns null for None.
         /// </summary>
         public ClE_ConnectionParameter GetConnectionParameter(ECourierType vrpCourier, int vrpCourierAccountId = 0)
         {
@@ -24,10 +23,10 @@ namespace Shipping.Authorization.Data.Get
 
             // The default account is looked up only when no id was given and the courier is one
             // that has accounts.
-            if (vrpCourierAccountId == 0 && !(vrpCourier == ECourierType.None || vrpCourier == ECourierType.None || vrpCourier == ECourierType.OwnCourierService))
+            if (vrpCourierAccountId == 0 && !(vrpCourier == ECourierType.None || vrpCourier == ECourierType.None))
                 vrpCourierAccountId = DAO.Query.CourierAccountQueryService.CourierAccountListLoad((int)vrpCourier).FirstOrDefault(x => x.IsDefault).Id;
 
-            if (!(vrpCourier == ECourierType.None || vrpCourier == ECourierType.None ||  vrpCourier == ECourierType.OwnCourierService))
+            if (!(vrpCourier == ECourierType.None || vrpCourier == ECourierType.None))
             {
                 var Authorization = DAO.Query.CourierAccountQueryService.CourierAccountGet(vrpCourierAccountId);
                 ClE_ConnectionParameter Result = new ClE_ConnectionParameter();
@@ -63,7 +62,7 @@ namespace Shipping.Authorization.Data.Get
                     Result.AccessKey = Authorization.DecryptedAdditionalParam1;
                     Result.Decrypt = false;
                 }
-                else if (vrpCourier == ECourierType.PEKAES || vrpCourier == ECourierType.DHL  || vrpCourier == ECourierType.POCZTEX || vrpCourier == ECourierType.InPost || vrpCourier == ECourierType.GLS || vrpCourier == ECourierType.APACZKA)
+                else if (vrpCourier == ECourierType.PEKAES || vrpCourier == ECourierType.DHL  || vrpCourier == ECourierType.InPost || vrpCourier == ECourierType.GLS)
                 {
                     Result.UserName = Authorization.Login;
                     Result.Password = Authorization.DecryptedPassword;

@@ -100,8 +100,8 @@ namespace Shipping.CourierOperation.CourierMethod.CZL
                 shipment.sh_waybillnumber = vrlWaybill;
                 if (vrlWaybill == null)
                     throw new InvalidOperationException("Nie udało się dodać paczki do zbioru.");
-                // Only a shipment that got a tracking number reaches Registered.
-                shipment.sh_status = (int)E_ShipmentStatus.Registered;
+                // Only a shipment that got a tracking number reaches Notification.
+                shipment.sh_status = (int)E_ShipmentStatus.Notification;
                 //Zabezpieczenie przed przypadkiem w którym nie zostanie stworzona tableica informacji o dokumencie
 
                 var vrlDocumentShipmentInformation = new Cl_DocumentShipmentInformation(shipment);
@@ -195,7 +195,7 @@ namespace Shipping.CourierOperation.CourierMethod.CZL
                     switch (vrlStatus)
                     {
                         case "pending":
-                            shipment.sh_status = (short)E_ShipmentStatus.Registered;
+                            shipment.sh_status = (short)E_ShipmentStatus.Notification;
                             break;
                         case "scanned":
                         case "sent":
@@ -207,7 +207,7 @@ namespace Shipping.CourierOperation.CourierMethod.CZL
                         case "unclaimed":
                         case "back":
                         case "notAccepted":
-                            shipment.sh_status = (short)E_ShipmentStatus.ReturnAccepted;
+                            shipment.sh_status = (short)E_ShipmentStatus.Error;
                             break;
                         case "deliveried":
                             shipment.sh_status = (short)E_ShipmentStatus.Accepted;

@@ -188,17 +188,15 @@ namespace Shipping.CourierOperation.CourierMethod.DHL
                     throw new InvalidOperationException("Brak poprawnej daty nadania.");
                 }
 
-                // The express and parcel-station types go through the DHL24 service. Standard and
-                // service-point types go through the parcel-point service. Any other type fails.
-                if (shipment.sh_par_type == (int)E_DHLParcel.DOMESTIC_EXPRESS_10 ||
-                    shipment.sh_par_type == (int)E_DHLParcel.DOMESTIC_EXPRESS_12 ||
-                    shipment.sh_par_type == (int)E_DHLParcel.DOMESTIC_EXPRESS_9 ||
-                    shipment.sh_par_type == (int)E_DHLParcel.PARCEL_STATION)
+                // The express types go through the DHL24 service. Standard and service-point types
+                // go through the parcel-point service. Any other type fails.
+                if (shipment.sh_par_type == (int)E_DHLParcel.DHL12 ||
+                    shipment.sh_par_type == (int)E_DHLParcel.DHL09)
                 {
                     ShipmentFullData vrlShipment = FillShipmentFullData(shipment, vrpShipmentDate);
                     wasNotified = NotifyDHL24(shipment, wasNotified, vrlShipment);
                 }
-                else if (shipment.sh_par_type == (int)E_DHLParcel.DOMESTIC_STANDARD || shipment.sh_par_type == (int)E_DHLParcel.SERVICE_POINT)
+                else if (shipment.sh_par_type == (int)E_DHLParcel.AH || shipment.sh_par_type == (int)E_DHLParcel.SP)
                 {
                     CreateShipmentStructure vrlShipment = FillShipmentStructure(shipment, vrpShipmentDate);
                     wasNotified = NotifyServicePoint(shipment, wasNotified, vrlShipment);
@@ -271,7 +269,7 @@ namespace Shipping.CourierOperation.CourierMethod.DHL
                 shipment.dhl_shipmentdate = Convert.ToDateTime(vrlShipmentStructure.shipmentData.shipmentInfo.shipmentDate);
                 shipment.dhl_shipmentid = response.shipmentNumber;
                 shipment.sh_waybillnumber = response.shipmentNumber;
-                shipment.sh_status = (Int16)E_ShipmentStatus.CheckingStatus;
+                shipment.sh_status = (Int16)E_ShipmentStatus.Notification;
                 _courierEventManager.AddEvent(Resources.cnsStatusChanged, shipment.sh_fullnumber, Resources.cnsOperationCheckStatus, shipment.StatusEnum, E_EventType.Message);
                 vrlNotified = true;
                 // A failure while saving document information does not undo the notification. It
@@ -330,7 +328,7 @@ namespace Shipping.CourierOperation.CourierMethod.DHL
             vrlShipmentStructure.shipmentData.ship.receiver.preaviso.phoneNumber = shipment.sh_rec_mobile;
             //Dane przesyłki
             vrlShipmentStructure.shipmentData.shipmentInfo = new ShipmentInfoStructure();
-            vrlShipmentStructure.shipmentData.shipmentInfo.serviceType = shipment.sh_par_type == (int)E_DHLParcel.SERVICE_POINT ? E_DHLParcel.SERVICE_POINT.ToString() : E_DHLParcel.DOMESTIC_STANDARD.ToString();
+            vrlShipmentStructure.shipmentData.shipmentInfo.serviceType = shipment.sh_par_type == (int)E_DHLParcel.SP ? "SERVICE_POINT" : "DOMESTIC_STANDARD";
             if (vrpShipmentDate != null)
             {
                 vrlShipmentStructure.shipmentData.shipmentInfo.shipmentDate = vrpShipmentDate;
@@ -479,7 +477,7 @@ namespace Shipping.CourierOperation.CourierMethod.DHL
                     // request.
                     shipment.dhl_shipmentid = vrlNotification[0].shipmentId;
                     shipment.sh_waybillnumber = vrlNotification[0].shipmentId;
-                    shipment.sh_status = (Int16)E_ShipmentStatus.CheckingStatus;
+                    shipment.sh_status = (Int16)E_ShipmentStatus.Notification;
                     _courierEventManager.AddEvent(Resources.cnsStatusChanged, shipment.sh_fullnumber, Resources.cnsOperationCheckStatus, shipment.StatusEnum, E_EventType.Message);
                     vrlNotified = true;
 
@@ -601,16 +599,6 @@ namespace Shipping.CourierOperation.CourierMethod.DHL
                 vrlAddress.postnummer = shipment.dhl_postnummer;
             }
 
-            if (!string.IsNullOrEmpty(shipment.dhl_deliverypoint))
-            {
-                // For a Polish parcel station, the postcode and the house-number field carry the
-                // point's postcode and id instead of the recipient's.
-                if (shipment.sh_par_type == (int)E_DHLParcel.PARCEL_STATION && shipment.sh_rec_country == (int)E_Country.PL)
-                {
-                    vrlAddress.postalCode = shipment.dhl_pointPostCode.Replace("-", "");
-                }
-            }
-
             // When no recipient country is set, the country id 1 is used.
             int vrlCountry = shipment.sh_rec_country != null ? shipment.sh_rec_country.Value : 1;
             vrlAddress.country = new Cl_CountryCode().GetCountryCode(shipment.CourierType, vrlCountry);
@@ -618,30 +606,6 @@ namespace Shipping.CourierOperation.CourierMethod.DHL
             if (!string.IsNullOrEmpty(shipment.dhl_deliverypoint))
             {
                 vrlAddress.houseNumber = shipment.dhl_deliverypoint;
-
-                if (shipment.sh_par_type == (int)E_DHLParcel.PARCEL_STATION && shipment.sh_rec_country == (int)E_Country.PL)
-                {
-                    var vrlResponse = GetNearestServicepoints(shipment.sh_CourierAccountId.Value, vrlAddress.country, shipment.dhl_pointPostCode);
-                    // The point must appear among the points within 25 of the point's postcode.
-                    // Otherwise the notification fails, and the point type decides between the
-                    // packstation flag and the post office flag.
-                    var vrlPoints = vrlResponse.points.Where(x => x.sap == vrlAddress.houseNumber);
-                    var vrlPoint = vrlPoints.FirstOrDefault();
-
-                    if (vrlPoint == null)
-                    {
-                        throw new InvalidOperationException("Nie udało się pobrać punktu odbioru");
-                    }
-
-                    if (vrlPoint.type == "packstation")
-                    {
-                        vrlAddress.isPackstation = true;
-                    }
-                    else
-                    {
-                        vrlAddress.isPostfiliale = true;
-                    }
-                }
             }
             else
             {
@@ -791,15 +755,8 @@ namespace Shipping.CourierOperation.CourierMethod.DHL
                     type = _dhlHelper.PieceTypePackage;
                     break;
 
-                case EDHLParcelDimensionType.Express:
-                    type = _dhlHelper.PieceTypePackage;
-                    break;
-
-                case EDHLParcelDimensionType.Oversize:
+                case EDHLParcelDimensionType.Over31:
                     type = _dhlHelper.PieceTypePallet;
-                    break;
-                case EDHLParcelDimensionType.ServicePoint:
-                    type = _dhlHelper.PieceTypePackage;
                     break;
                 case EDHLParcelDimensionType.Envelope:
                     type = _dhlHelper.PieceTypeEnvelope;

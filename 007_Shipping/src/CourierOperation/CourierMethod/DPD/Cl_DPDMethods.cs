@@ -491,7 +491,7 @@ namespace Shipping.CourierOperation.CourierMethod.DPD
                     } : null,
                     dedicatedDelivery = Convert.ToBoolean(shipment.dpd_DedicatedDelivery) ? new serviceDedicatedDeliveryOpenUMLFeV1(){} : null,
                     inPers = Convert.ToBoolean(shipment.dpd_HandDelivery) ? new serviceInPersOpenUMLFeV1(){} : null,
-                    dox = shipment.tb_cur_Parcel.Any(x => x.par_packagetype == (int)E_DPDParcelType.Doc) ? new servicePalletOpenUMLFeV1() { } : null,
+                    dox = shipment.tb_cur_Parcel.Any(x => x.par_packagetype == (int)E_DPDPackageType.Dox) ? new servicePalletOpenUMLFeV1() { } : null,
                     duty = Convert.ToBoolean(shipment.dpd_Duty) ? new serviceDutyOpenUMLeFV2 { } : null,
                     pallet = shipment.tb_cur_Parcel.Any(x => x.par_packagetype == (int)E_DPDPackageType.Palette) ? new servicePalletOpenUMLFeV1() { } : null,
                 };

@@ -152,11 +152,11 @@ namespace Shipping.CourierOperation.CourierMethod.FedEx
         public bool Notification(tb_cur_ShipmentFedEx shipment, string vrpReferenceNumber = "")
         {
             // Stays false unless the service accepts the shipment; a false result resets the
-            // status to Exported and saves.
+            // status to NotificationError and saves.
             bool vrlResult = false;
-            // Only Created or Exported shipments can be registered; any other status logs an event
+            // Only InPreparation or NotificationError shipments can be registered; any other status logs an event
             // and returns false.
-            if ((shipment.sh_status == (int)E_ShipmentStatus.InPreparation) || (shipment.sh_status == (int)E_ShipmentStatus.Exported))
+            if ((shipment.sh_status == (int)E_ShipmentStatus.InPreparation) || (shipment.sh_status == (int)E_ShipmentStatus.NotificationError))
             {
                 // Thrown outside the try, so a shipment without parcels reaches the caller as an
                 // exception instead of an event.
@@ -215,8 +215,8 @@ namespace Shipping.CourierOperation.CourierMethod.FedEx
             if (!vrlResult)
             {
                 // Also applies when the status check failed, so a shipment in any other status is
-                // reset to Exported.
-                shipment.sh_status = (int)E_ShipmentStatus.Exported;
+                // reset to NotificationError.
+                shipment.sh_status = (int)E_ShipmentStatus.NotificationError;
 
                 // Saving happens only on failure; on success the changes wait for the caller to
                 // save.

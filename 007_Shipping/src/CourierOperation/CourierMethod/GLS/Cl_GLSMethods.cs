@@ -295,7 +295,7 @@ namespace Shipping.CourierOperation.CourierMethod.GLS
                         // The ID returned by the preparing-box insert becomes gls_ShipmentNumber.
                         // OrderCourierBulk later sends that number when booking the pickup.
                         shipment.gls_ShipmentNumber = clKey.id;
-                        shipment.sh_status = (Int32)E_ShipmentStatus.ImportFinished;
+                        shipment.sh_status = (Int32)E_ShipmentStatus.Notification;
                         this.vrcCourierEventManager.AddEvent(Properties.Resources.cnsOperationSucceded, shipment.sh_fullnumber, 
                             Properties.Resources.cnsOperationNotification, shipment.StatusEnum, E_EventType.Message);
                         notificationSucceeded = true; //zmiana potwierdzenia na true

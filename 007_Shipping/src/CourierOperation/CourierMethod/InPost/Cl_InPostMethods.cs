@@ -793,10 +793,10 @@ namespace Shipping.CourierOperation.CourierMethod.InPost
             string vrlSipmentType = string.Empty,
                 vrlFormat = Shipping.Utilities.Resources.ShipmentData.Label.Format.PDF;
 
-            // The Sticker2 and Sticker4 layouts are requested as A4 sheets. Every other label type
+            // The A4 layouts are requested as A4 sheets. Every other label type
             // is requested as A6.
-            if (ShippingCommon.Cl_Common.ShippingParameters.InPostLabelType == E_InPostProgramLabelType.Sticker2 ||
-                ShippingCommon.Cl_Common.ShippingParameters.InPostLabelType == E_InPostProgramLabelType.Sticker4)
+            if (ShippingCommon.Cl_Common.ShippingParameters.InPostLabelType == E_InPostProgramLabelType.A4Pdf ||
+                ShippingCommon.Cl_Common.ShippingParameters.InPostLabelType == E_InPostProgramLabelType.A4Epl2)
             {
                 vrlSipmentType = Shipping.Utilities.Resources.ShipmentData.Label.Type.A4;
             }

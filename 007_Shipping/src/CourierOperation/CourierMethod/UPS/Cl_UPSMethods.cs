@@ -56,7 +56,7 @@ namespace Shipping.CourierOperation.CourierMethod.UPS
 				string message = string.Format(Resources.cnsQuestionPackageDelivered, shipment.sh_fullnumber,
 					shipment.sh_waybillnumber);
 				if (showMessages &&
-				    ShippingCommon.Cl_Common.Messages.Question(message, E_WhitespaceCharacterType.NewLine))
+				    ShippingCommon.Cl_Common.Messages.Question(message, E_WhitespaceCharacterType.None))
 				{
 					shipment.sh_status = 7;
 					vrcCourierEventManager.AddEvent(Resources.cnsStatusChanged, shipment.sh_fullnumber,

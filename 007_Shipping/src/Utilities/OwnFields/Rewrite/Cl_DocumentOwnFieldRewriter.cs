@@ -3,6 +3,7 @@ using System.Linq;
 using elmeTia.SystemInterfaces.Document;
 using Shipping.Utilities.OwnFields.Rewrite.Interface;
 using Shipping.Utilities.OwnFields.Data.Get.Base;
+using Shipping.Utilities.OwnFields.Data.Get.Exceptions;
 using ShippingCommon;
 using elmeTia.Document;
 using elmeTia.Document.Business;
@@ -386,6 +387,26 @@ namespace Shipping.Utilities.OwnFields.Rewrite
             }
 
             return false;
+        }
+
+        /// <summary>
+        /// Przepisuje wartość pola własnego dokumentu źródłowego do pola nowego dokumentu. Pole
+        /// niewybrane w ustawieniach jest pomijane.
+        /// </summary>
+        private void RewriteOwnField(Cl_BaseExtendedOwnFieldDataGetter vrpDataGetter, ref bool vrpIsNecessaryToUpdate)
+        {
+            try
+            {
+                object vrlValue = vrpDataGetter.GetParentDocumentOwnFieldValue();
+                if (vrlValue != null)
+                {
+                    vrcDocumentNav[vrpDataGetter.GetNewDocumentOwnFieldName()] = vrlValue;
+                    vrpIsNecessaryToUpdate = true;
+                }
+            }
+            catch (Cl_OwnFieldNotSelectedException)
+            {
+            }
         }
     }
 }

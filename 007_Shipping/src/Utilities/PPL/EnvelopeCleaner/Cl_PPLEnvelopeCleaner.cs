@@ -37,7 +37,7 @@ namespace Shipping.Utilities.PPL.EnvelopeCleaner
             else
             {
                 // A null buffer list is reported to the user as an empty envelope.
-                Cl_Common.Messages.Message(Shipping.Properties.Resources.cnsMessageEmptyEnvelope, E_WhitespaceCharacterType.cnsNoDrop);
+                Cl_Common.Messages.Message(Shipping.Properties.Resources.cnsMessageEmptyEnvelope, E_WhitespaceCharacterType.Dot);
             }
         }
 
@@ -52,7 +52,7 @@ namespace Shipping.Utilities.PPL.EnvelopeCleaner
             // keep this format.
             if ((string.IsNullOrEmpty(str) || (str != DateTime.Today.ToString("yyyy.MM.dd"))) && Cl_Common.Privileges.PPL)
             {
-                Cl_Common.Messages.Message(Shipping.Properties.Resources.cnsFirstNotyfication, E_WhitespaceCharacterType.cnsNoDrop);
+                Cl_Common.Messages.Message(Shipping.Properties.Resources.cnsFirstNotyfication, E_WhitespaceCharacterType.Dot);
                 Cl_PPLServiceGetter s = new Cl_PPLServiceGetter(Cl_Common.ShippingParameters.IsProductionEnviroment);
                 using (ElektronicznyNadawca sender = (ElektronicznyNadawca) s.GetWebService(0))
                 {

@@ -58,14 +58,14 @@ namespace Shipping.Utilities.PPL.OldBuffors
             }
             if (vrlDateBeforeToday.Count > 0)
             {
-                if (Cl_Common.Messages.Question(Shipping.Properties.Resources.cnsQuestionOldShipmentInEnvelope, E_WhitespaceCharacterType.cnsDrop))
+                if (Cl_Common.Messages.Question(Shipping.Properties.Resources.cnsQuestionOldShipmentInEnvelope, E_WhitespaceCharacterType.None))
                 {
                     RewriteShipmentsForToday(vrpPPLApi, vrlDateBeforeToday, vrpBufforWithShipmentsList);
                     // Clearing the list is harmless, since the envelope cleanup below runs for
                     // every choice.
                     vrlDateBeforeToday.Clear();
                 }
-                else if (Cl_Common.Messages.Question(Shipping.Properties.Resources.cnsQuestionDeleteOldShipment, E_WhitespaceCharacterType.cnsDrop))
+                else if (Cl_Common.Messages.Question(Shipping.Properties.Resources.cnsQuestionDeleteOldShipment, E_WhitespaceCharacterType.None))
                 {
                     foreach (tb_cur_Parcel deletedParcel in vrlDateBeforeToday)
                     {

@@ -40,12 +40,12 @@ namespace Shipping.Utilities.PPL.Operations
                 }
                 else
                 {
-                    Cl_Common.Messages.Message(Resources.cnsEmptyOwnFieldParameter, MessageBoxIcon.Exclamation, E_WhitespaceCharacterType.cnsNoDrop);
+                    Cl_Common.Messages.Message(Resources.cnsEmptyOwnFieldParameter, MessageBoxIcon.Exclamation, E_WhitespaceCharacterType.Dot);
                 }
             }
             else
             {
-                Cl_Common.Messages.Message(Resources.cnsNoDocumentSelected, MessageBoxIcon.Exclamation, E_WhitespaceCharacterType.cnsNoDrop);
+                Cl_Common.Messages.Message(Resources.cnsNoDocumentSelected, MessageBoxIcon.Exclamation, E_WhitespaceCharacterType.Dot);
             }
         }
 
@@ -88,7 +88,7 @@ namespace Shipping.Utilities.PPL.Operations
             // saving reports success.
             if (!string.IsNullOrEmpty(str) && new Cl_ExtendedOwnFields().SaveOwnFieldValue(str, vrpOwnFieldName, vrcDocumentsId))
             {
-                Cl_Common.Messages.Message(Resources.cnsSelectedReceivingPointIsRewriteToOwnField, E_WhitespaceCharacterType.cnsNoDrop);
+                Cl_Common.Messages.Message(Resources.cnsSelectedReceivingPointIsRewriteToOwnField, E_WhitespaceCharacterType.Dot);
             }
         }
 
@@ -110,7 +110,7 @@ namespace Shipping.Utilities.PPL.Operations
                         int? pointId = selectedObject.rp_ob_id;
                         return pointId.ToString();
                     }
-                    Cl_Common.Messages.Warning("Nie wybrano punktu odbioru.", E_WhitespaceCharacterType.cnsNoDrop);
+                    Cl_Common.Messages.Warning("Nie wybrano punktu odbioru.", E_WhitespaceCharacterType.Dot);
                 }
             }
             return string.Empty;

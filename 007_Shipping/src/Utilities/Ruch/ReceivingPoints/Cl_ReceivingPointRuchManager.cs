@@ -85,7 +85,7 @@ namespace Shipping.Utilities.Ruch.ReceivingPoints
                 // and "B" give two distinct names, so the user must choose.
                 if (vrlDefaultPointList.Where(x => !string.IsNullOrEmpty(x.ReceivingPoint)).Select(y => y.ReceivingPoint).Distinct().Count() > 1)
                 {
-                    Cl_Common.Messages.Message(Resources.cnsDifferentDefaultReceivingPointsOnDocument, E_WhitespaceCharacterType.TrailingEnter);
+                    Cl_Common.Messages.Message(Resources.cnsDifferentDefaultReceivingPointsOnDocument, E_WhitespaceCharacterType.Dot);
                     ChooseDeliveryPoint(vrpUCServiceRuch, vrlDefaultPointList, true);
                 }
                 else if (vrlDefaultPointList.Where(x => !string.IsNullOrEmpty(x.ReceivingPoint)).Select(y => y.ReceivingPoint).Distinct().Count() == 1)
@@ -97,7 +97,7 @@ namespace Shipping.Utilities.Ruch.ReceivingPoints
                 // chooser dialogs appear in turn.
                 if (vrlAlternativePointList.Where(x => !string.IsNullOrEmpty(x.ReceivingPoint)).Select(y => y.ReceivingPoint).Distinct().Count() > 1)
                 {
-                    Cl_Common.Messages.Message(Resources.cnsDifferentAlternativeReceivingPointsOnDocument, E_WhitespaceCharacterType.TrailingEnter);
+                    Cl_Common.Messages.Message(Resources.cnsDifferentAlternativeReceivingPointsOnDocument, E_WhitespaceCharacterType.Dot);
                     ChooseDeliveryPoint(vrpUCServiceRuch, vrlAlternativePointList, false);
                 }
                 else if (vrlAlternativePointList.Where(x => !string.IsNullOrEmpty(x.ReceivingPoint)).Select(y => y.ReceivingPoint).Distinct().Count() == 1)

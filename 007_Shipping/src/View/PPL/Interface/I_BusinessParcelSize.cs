@@ -8,5 +8,6 @@ namespace Shipping.View.PPL.Interface
 		/// Business parcel size for PPL.
 		/// </summary>
 		E_PPLSize ParcelSize { get; set; }
+		void SetValues(decimal? vrpWeight, decimal? vrpLength, decimal? vrpWidth, decimal? vrpHeight);
 	}
 }

@@ -120,14 +120,14 @@ namespace Shipping.API.Parcel.Dimension.Set
         }
 
         /// <summary>
-        /// For Paczkomaty the database lookup is skipped and an empty dimension is used. A lookup
+        /// For InPost the database lookup is skipped and an empty dimension is used. A lookup
         /// with no match also becomes an empty dimension through the null-coalescing operator
         /// below.
         /// </summary>
         public void SetDefultParcelDimension(ECourierType vrpCourierType, tb_cur_Parcel vrpParcel, int vrpParcelDimensionId = 0)
         {
             ClE_DimensionParcel lvtDimensionParcel = new ClE_DimensionParcel();
-            if (vrpCourierType != ECourierType.Paczkomaty)
+            if (vrpCourierType != ECourierType.InPost)
             {
                 lvtDimensionParcel = Cl_Model.Instance.ClE_DimensionParcel.FirstOrDefault(x => x.cdp_Id == vrpParcelDimensionId);
             }

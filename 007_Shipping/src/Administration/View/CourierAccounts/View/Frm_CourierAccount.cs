@@ -80,24 +80,6 @@ namespace Shipping.Administration.View.CourierAccounts.View
                         .AddValidation(frtxtSenderPhone, () => string.IsNullOrEmpty(frtxtSenderPhone.Text) || frtxtSenderPhone.Text.Length < 7, "Podano nieprawidłowy numer telefonu");
       }
 
-      //TEST
-      if (_account.CourierType == Shipping.Application.Shared.Courier.Enumeration.ECourierType.TEST)
-      {
-        // These three checks share one condition, so the same message appears on company, first
-        // name and surname when all three are empty. Filling any one of them clears all three.
-        vrcErrorProvider.AddValidation(frtxtSenderCompanyName, () => string.IsNullOrEmpty(frtxtSenderCompanyName.Text) && string.IsNullOrEmpty(frtxtSenderName.Text) && string.IsNullOrEmpty(frtxtSenderSurname.Text), Properties.Resources.NoRecipientData)
-                        .AddValidation(frtxtSenderName, () => string.IsNullOrEmpty(frtxtSenderCompanyName.Text) && string.IsNullOrEmpty(frtxtSenderName.Text) && string.IsNullOrEmpty(frtxtSenderSurname.Text), Properties.Resources.NoRecipientData)
-                        .AddValidation(frtxtSenderSurname, () => string.IsNullOrEmpty(frtxtSenderCompanyName.Text) && string.IsNullOrEmpty(frtxtSenderName.Text) && string.IsNullOrEmpty(frtxtSenderSurname.Text), Properties.Resources.NoRecipientData)
-                        .AddValidation(frtxtSenderName, () => string.IsNullOrEmpty(frtxtSenderName.Text) && !string.IsNullOrEmpty(frtxtSenderSurname.Text), Properties.Resources.NoFirstName)
-                        .AddValidation(frtxtSenderSurname, () => !string.IsNullOrEmpty(frtxtSenderName.Text) && string.IsNullOrEmpty(frtxtSenderSurname.Text), Properties.Resources.NoLastName)
-                        .AddValidation(frtxtSenderPostCode, () => string.IsNullOrEmpty(frtxtSenderPostCode.Text), Properties.Resources.NoZipCode)
-                        .AddValidation(frtxtSenderStreet, () => string.IsNullOrEmpty(frtxtSenderStreet.Text), Properties.Resources.NoAddress)
-                        .AddValidation(frtxtSenderCity, () => string.IsNullOrEmpty(frtxtSenderCity.Text), Properties.Resources.NoCity)
-                        .AddValidation(frtxtLogin, () => string.IsNullOrEmpty(frtxtLogin.Text), Properties.Resources.NoUPSLogin)
-                        .AddValidation(frtxtPassword, () => string.IsNullOrEmpty(frtxtPassword.Text), Properties.Resources.NoUPSPassword)
-                        .AddValidation(frtxtSenderHouseNumber, () => string.IsNullOrEmpty(frtxtSenderHouseNumber.Text), Properties.Resources.cnsErrorNoHouseNumber);
-      }
-
       //FedEx
       if (_account.CourierType == Shipping.Application.Shared.Courier.Enumeration.ECourierType.FedEx)
       {
@@ -138,7 +120,7 @@ namespace Shipping.Administration.View.CourierAccounts.View
       }
 
       //DPD PL
-      if (_account.CourierType == Shipping.Application.Shared.Courier.Enumeration.ECourierType.DpdPL)
+      if (_account.CourierType == Shipping.Application.Shared.Courier.Enumeration.ECourierType.DPD)
       {
         vrcErrorProvider.AddValidation(frtxtLogin, E_Validation.TextEmpty, Properties.Resources.DPDNoLogin, E_ErrorType.Critical)
                         .AddValidation(frtxtPassword, E_Validation.TextEmpty, Properties.Resources.DPDNoPassword, E_ErrorType.Critical)
@@ -159,32 +141,12 @@ namespace Shipping.Administration.View.CourierAccounts.View
       }
 
       //Poczta Polska
-      if (_account.CourierType == Shipping.Application.Shared.Courier.Enumeration.ECourierType.PocztaPolska)
+      if (_account.CourierType == Shipping.Application.Shared.Courier.Enumeration.ECourierType.PPL)
       {
         vrcErrorProvider.AddValidation(frtxtLogin, E_Validation.TextEmpty, Properties.Resources.PEKAESIdError, E_ErrorType.Critical)
                         .AddValidation(frtxtPassword, E_Validation.TextEmpty, Properties.Resources.PEKAESPasswordEmptyError, E_ErrorType.Critical);
       }
 
-      //Dpd BIS
-      if (_account.CourierType == Shipping.Application.Shared.Courier.Enumeration.ECourierType.DpdBIS)
-      {
-        vrcErrorProvider.AddValidation(frtxtLogin, E_Validation.TextEmpty, Properties.Resources.DPDNoLogin, E_ErrorType.Critical)
-                        .AddValidation(frtxtPassword, E_Validation.TextEmpty, Properties.Resources.DPDNoPassword, E_ErrorType.Critical)
-                        .AddValidation(frtxtSenderName, E_Validation.TextEmpty, Properties.Resources.DPDNoSenderName, E_ErrorType.Critical)
-                        .AddValidation(frtxtSenderSurname, E_Validation.TextEmpty, Properties.Resources.DPDNoSenderSurname, E_ErrorType.Critical)
-                        .AddValidation(frtxtSenderCity, E_Validation.TextEmpty, Properties.Resources.DPDNoSenderCity, E_ErrorType.Critical)
-                        .AddValidation(frtxtSenderStreet, E_Validation.TextEmpty, Properties.Resources.DPDNoSenderStreet, E_ErrorType.Critical)
-                        .AddValidation(frtxtSenderLocalNumber, E_Validation.TextEmpty, Properties.Resources.DPDNoSenderLocalNumber, E_ErrorType.Warning)
-                        .AddValidation(frtxtSenderHouseNumber, E_Validation.TextEmpty, Properties.Resources.DPDNoSenderHouseNumber, E_ErrorType.Critical)
-                        .AddValidation(frtxtSenderPostCode, E_Validation.TextEmpty, Properties.Resources.DPDNoPostCode, E_ErrorType.Critical)
-                        .AddValidation(frtxtSenderPhone, E_Validation.TextEmpty, Properties.Resources.UPSNoPhoneNumber, E_ErrorType.Critical)
-                        .AddValidation(frtxtSenderEmail, E_Validation.TextEmpty, Properties.Resources.DPDNoSenderEmail, E_ErrorType.Critical);
-      }
-
-      //EasySend MAJSTER
-      if (_account.CourierType == Shipping.Application.Shared.Courier.Enumeration.ECourierType.EasySendMAJSTER)
-        vrcErrorProvider.AddValidation(frtxtLogin, () => string.IsNullOrEmpty(frtxtLogin.Text), "Brak wypełnionego Klucza API")
-                        .AddValidation(frtxtPassword, () => string.IsNullOrEmpty(frtxtPassword.Text), "Brak wypełnionego Tokenu");
       // Rules are added only for the CourierType known when validation is built. A courier type
       // with no block here is checked only for the account name.
       return vrcErrorProvider;
@@ -203,11 +165,11 @@ namespace Shipping.Administration.View.CourierAccounts.View
       // AdditionalField1 is enabled only for the listed couriers. DpdPL appears twice, which
       // changes nothing.
       lblAdditionalField1.Enabled = frtxtAdditionalField1.Enabled = _account.CourierType == Shipping.Application.Shared.Courier.Enumeration.ECourierType.UPS
-                                                             || _account.CourierType == Shipping.Application.Shared.Courier.Enumeration.ECourierType.DpdPL
+                                                             || _account.CourierType == Shipping.Application.Shared.Courier.Enumeration.ECourierType.DPD
                                                              || _account.CourierType == Shipping.Application.Shared.Courier.Enumeration.ECourierType.DHL
                                                              || _account.CourierType == Shipping.Application.Shared.Courier.Enumeration.ECourierType.InPost
                                                              || _account.CourierType == Shipping.Application.Shared.Courier.Enumeration.ECourierType.FedEx
-                                                             || _account.CourierType == Shipping.Application.Shared.Courier.Enumeration.ECourierType.DpdPL;
+                                                             || _account.CourierType == Shipping.Application.Shared.Courier.Enumeration.ECourierType.DPD;
 
       // Couriers without a specific label keep this default text. The UPS, FedEx and InPost branch
       // sets the same value again.
@@ -218,7 +180,7 @@ namespace Shipping.Administration.View.CourierAccounts.View
       {
         label = "Klucz dostępu:";
       }
-      else if (_account.CourierType == Shipping.Application.Shared.Courier.Enumeration.ECourierType.DpdPL)
+      else if (_account.CourierType == Shipping.Application.Shared.Courier.Enumeration.ECourierType.DPD)
         label = "FID klienta:";
       else if (_account.CourierType == Shipping.Application.Shared.Courier.Enumeration.ECourierType.DHL)
         label = "SAP klienta:";
@@ -235,15 +197,9 @@ namespace Shipping.Administration.View.CourierAccounts.View
       frtxtPassword.Enabled = _account.CourierType != Shipping.Application.Shared.Courier.Enumeration.ECourierType.FedEx
                               && _account.CourierType != Shipping.Application.Shared.Courier.Enumeration.ECourierType.InPost;
 
-      // Only InPost and EasySendMAJSTER change these labels; every other courier keeps the
-      // designer texts.
+      // Only InPost changes this label; every other courier keeps the designer texts.
       if (_account.CourierType == Shipping.Application.Shared.Courier.Enumeration.ECourierType.InPost)
         lblLogin.Text = "Id organizacji";
-      else if (_account.CourierType == Shipping.Application.Shared.Courier.Enumeration.ECourierType.EasySendMAJSTER)
-      {
-        lblLogin.Text = "Klucz API:";
-        lblPassword.Text = "Token API:";
-      }
 
       frbitIsParcelServiceAPI.Visible = _account.CourierType == Shipping.Application.Shared.Courier.Enumeration.ECourierType.DHL;
     }

@@ -33,7 +33,7 @@ namespace Shipping.Utilities.PEKAES.Controls.Presenter
         /// </summary>
         public override void LoadDataSource()
         {
-            if (!Cl_Utilities.IsInDesignMode() && Cl_Connection.ConnectionString != null)
+            if (!elmeTia.Controls.Utilities.Cl_Utilities.IsInDesignMode() && Cl_Connection.ConnectionString != null)
             {
                 using (Cl_MyContext vrlEntities = new Cl_MyContext(Cl_Model.CreateConnString(Cl_Connection.ConnectionString)))
                 {

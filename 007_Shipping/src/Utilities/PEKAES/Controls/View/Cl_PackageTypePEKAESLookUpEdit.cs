@@ -40,7 +40,7 @@ namespace Shipping.Utilities.PEKAES.Controls.View
                 // stored type is not changed at all.
                 Task.Run(() =>
                 {
-                    if (!Cl_Utilities.IsInDesignMode() && Cl_Connection.ConnectionString != null)
+                    if (!elmeTia.Controls.Utilities.Cl_Utilities.IsInDesignMode() && Cl_Connection.ConnectionString != null)
                     {
                         this.vrcShipmentType = value;
                         Cl_PEKAESHelper pekaesHelper = new Cl_PEKAESHelper();

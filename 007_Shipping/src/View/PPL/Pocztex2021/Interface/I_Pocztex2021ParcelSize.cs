@@ -6,5 +6,6 @@ namespace Shipping.View.PPL.Pocztex2021.Interface
 		/// Selected Pocztex parcel size as an integer.
 		/// </summary>
 		int SelectedPackageSize { get; set; }
+		void SetValues(decimal? vrpWeight, decimal? vrpLength, decimal? vrpWidth, decimal? vrpHeight);
 	}
 }

@@ -168,11 +168,11 @@ namespace Shipping.API.Parcel.Value.COD.Calculator
                     }
                 }
             }
-            else if (vrpShipment.CourierType == ECourierType.CZL_Paczkomaty)
+            else if (vrpShipment.CourierType == ECourierType.CZL)
             {
                 if (vrpShipment.sh_par_type != null)
                 {
-                    decimal codValue = CalculateCoDValue(vrpShipment, vrpDocuments, ECourierType.CZL_Paczkomaty);
+                    decimal codValue = CalculateCoDValue(vrpShipment, vrpDocuments, ECourierType.CZL);
 
                     tb_cur_ShipmentCZL shipment = vrpShipment as tb_cur_ShipmentCZL;
 

@@ -90,7 +90,7 @@ namespace Shipping.Administration.View.AllegroOne.Account.Presenter
 
         protected override bool Remove(object vrpChoosedObject)
         {
-            if (Cl_Common.Messages.Question("Czy napewno chcesz usunąć zaznaczone konto Allegro?", E_WhitespaceCharacterType.ShortDatePattern))
+            if (Cl_Common.Messages.Question("Czy napewno chcesz usunąć zaznaczone konto Allegro?", E_WhitespaceCharacterType.None))
             {
                 int accountId = ((AccountListModel)vrpChoosedObject).Id;
                 // The account is removed first, then its delivery methods and their services, and
