@@ -15,6 +15,7 @@ namespace DevExpress.XtraPrinting
 {
     public enum TextAlignment { TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight }
     public enum ImageSizeMode { Normal, StretchImage, ZoomImage, Squeeze, AutoSize, CenterImage }
+    public static class PageSettingsHelper { public static Margins GetMinMargins(PageSettings vrpSettings) => vrpSettings.Margins; }
 
     public struct PaddingInfo
     {

@@ -355,6 +355,7 @@ namespace DevExpress.XtraTab
         private XtraTabPage vrcPrevPage;
 
         public XtraTabControl() { TabPages = new XtraTabPageCollection(this); }
+        public new System.Windows.Forms.Padding Padding { get; set; }
 
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
