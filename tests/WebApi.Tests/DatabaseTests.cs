@@ -223,7 +223,8 @@ public class DatabaseTests
     public async Task UserPermissions()
     {
         await Ok(Post("/api/UserPermission/AddOrUpdatePermissions", new { userId = _api.UserId, permissions = new[] { "Orders", "Reports" } }));
-        // GetUserPermissionsByUserId also reads MenuList.json from the working directory, which the repository lacks.
+        var body = await Ok(Get($"/api/UserPermission/GetUserPermissionsByUserId?userId={_api.UserId}"));
+        Assert.Contains("Reports", body.GetProperty("permissions").EnumerateArray().Select(p => p.GetString()));
         var id = await _api.Db(db => db.UserPermissions.Where(p => p.UserId == _api.UserId).Select(p => p.UserPermissionId).First());
         await Ok(Post($"/api/UserPermission/DeleteUserPermissionsById?id={id}"));
     }
