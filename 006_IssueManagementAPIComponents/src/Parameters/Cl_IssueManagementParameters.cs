@@ -31,155 +31,155 @@ namespace IssueManagementAPI.Components.Parameters
         {
             // InitParam is used for keys that always need a value. InitAllowNullParam is used for
             // keys whose getters may see null.
-            InitParam("pa_CallStorageEffect", false, E_DefaultValueType.SystemDefined);
+            InitParam("pa_CallStorageEffect", false, E_DefaultValueType.Global);
 
-            InitParamWithDescription("pa_SkipReservationsIfProductsLack", "Określa czy pomijać rezerwacje, jeśli wystąpią braki towaru podczas tworzenia dokumentu końcowego", false, E_DefaultValueType.SystemDefined);
+            InitParamWithDescription("pa_SkipReservationsIfProductsLack", "Określa czy pomijać rezerwacje, jeśli wystąpią braki towaru podczas tworzenia dokumentu końcowego", false, E_DefaultValueType.Global);
 
             //Globalne
-            InitParam("pa_OwnFieldChecked", "00000000", E_DefaultValueType.SystemDefined);
+            InitParam("pa_OwnFieldChecked", "00000000", E_DefaultValueType.Global);
             // Together with pa_CheckScanningOrder, this key feeds the check in SaveParameters.
             // Changing either default can make saving fail.
-            InitParam("pa_AutoSave", false, E_DefaultValueType.SystemDefined);
-            InitParam("pa_BlockCrossScan", false, E_DefaultValueType.SystemDefined);
-            InitParam("pa_GroupSameProducts", false, E_DefaultValueType.SystemDefined);
-            InitParam("pa_SetAsProduct", true, E_DefaultValueType.SystemDefined);
+            InitParam("pa_AutoSave", false, E_DefaultValueType.Global);
+            InitParam("pa_BlockCrossScan", false, E_DefaultValueType.Global);
+            InitParam("pa_GroupSameProducts", false, E_DefaultValueType.Global);
+            InitParam("pa_SetAsProduct", true, E_DefaultValueType.Global);
 
             //Integracja
-            InitAllowNullParam("pa_CompletedExtendedFieldFS", "0", E_DefaultValueType.SystemDefined);
+            InitAllowNullParam("pa_CompletedExtendedFieldFS", "0", E_DefaultValueType.Global);
             // The Integration keys use mixed suffixes (FS, WT, WZ). Readers must use the exact
             // name registered here.
-            InitAllowNullParam("pa_CompletedExtendedFieldWT", "0", E_DefaultValueType.SystemDefined);
-            InitAllowNullParam("pa_CompletedDateExtendedFieldFS", null, E_DefaultValueType.SystemDefined);
-            InitAllowNullParam("pa_CompletedDateExtendedFieldWZ", null, E_DefaultValueType.SystemDefined);
-            InitAllowNullParam("pa_SalesInvoiceDepositFinalOwnFieldPerson", "Pole własne osoby kompletującej FSzk", E_DefaultValueType.SystemDefined);
-            InitAllowNullParam("pa_SalesInvoiceDepositFinalOwnFieldDate", "Pole własne daty kompletacji", E_DefaultValueType.SystemDefined);
-            InitParam("pa_SaveIncompleteCompletion", false, E_DefaultValueType.SystemDefined);
+            InitAllowNullParam("pa_CompletedExtendedFieldWT", "0", E_DefaultValueType.Global);
+            InitAllowNullParam("pa_CompletedDateExtendedFieldFS", null, E_DefaultValueType.Global);
+            InitAllowNullParam("pa_CompletedDateExtendedFieldWZ", null, E_DefaultValueType.Global);
+            InitAllowNullParam("pa_SalesInvoiceDepositFinalOwnFieldPerson", "Pole własne osoby kompletującej FSzk", E_DefaultValueType.Global);
+            InitAllowNullParam("pa_SalesInvoiceDepositFinalOwnFieldDate", "Pole własne daty kompletacji", E_DefaultValueType.Global);
+            InitParam("pa_SaveIncompleteCompletion", false, E_DefaultValueType.Global);
             // This defaults to false, as does pa_BlockCrossScan, so the defaults pass the rule in
             // SaveParameters.
-            InitParam("pa_CheckScanningOrder", false, E_DefaultValueType.SystemDefined);
+            InitParam("pa_CheckScanningOrder", false, E_DefaultValueType.Global);
 
             //Etykieta dodatkowa
-            InitAllowNullParam("pa_Prefix", string.Empty, E_DefaultValueType.SystemDefined);
+            InitAllowNullParam("pa_Prefix", string.Empty, E_DefaultValueType.Global);
             // The default suffix is a carriage return and the default prefix is empty.
-            InitAllowNullParam("pa_Sufix", "\r", E_DefaultValueType.SystemDefined);
+            InitAllowNullParam("pa_Sufix", "\r", E_DefaultValueType.Global);
 
             //Centrum zleceń
-            InitAllowNullParam("pa_CompletedExtendedFieldsZK", "0", E_DefaultValueType.SystemDefined);
-            InitAllowNullParam("pa_CompletedDateExtendedFieldsZK", null, E_DefaultValueType.SystemDefined);
+            InitAllowNullParam("pa_CompletedExtendedFieldsZK", "0", E_DefaultValueType.Global);
+            InitAllowNullParam("pa_CompletedDateExtendedFieldsZK", null, E_DefaultValueType.Global);
             // This is an integer option, unlike the boolean keys around it. Getters convert it
             // with Convert.ToInt32.
-            InitParam("pa_ActionAfterCompletionSO", 1, E_DefaultValueType.SystemDefined);
+            InitParam("pa_ActionAfterCompletionSO", 1, E_DefaultValueType.Global);
 
             //Wydrukowanie
-            InitParam("pa_ShowPrint", false, E_DefaultValueType.SystemDefined);
-            InitParam("pa_PrintDescFromProduct", false, E_DefaultValueType.SystemDefined);
-            InitParam("pa_PrintShowBarcode", false, E_DefaultValueType.SystemDefined);
-            InitParam("pa_PrintShowLocalization", false, E_DefaultValueType.SystemDefined);
-            InitParam("pa_PrintShowService", false, E_DefaultValueType.SystemDefined);
-            InitParam("pa_AutoPrintEndDocument", true, E_DefaultValueType.SystemDefined);
+            InitParam("pa_ShowPrint", false, E_DefaultValueType.Global);
+            InitParam("pa_PrintDescFromProduct", false, E_DefaultValueType.Global);
+            InitParam("pa_PrintShowBarcode", false, E_DefaultValueType.Global);
+            InitParam("pa_PrintShowLocalization", false, E_DefaultValueType.Global);
+            InitParam("pa_PrintShowService", false, E_DefaultValueType.Global);
+            InitParam("pa_AutoPrintEndDocument", true, E_DefaultValueType.Global);
 
             //Zakończenie / Tworzenie dokumentów
-            InitAllowNullParam("pa_CreateDocumentOwnField", "", E_DefaultValueType.SystemDefined);
+            InitAllowNullParam("pa_CreateDocumentOwnField", "", E_DefaultValueType.Global);
             // All status-flag keys default to null, meaning no flag is configured for that
             // document type and stage. The Cl_AddionalParameters getters preserve the null instead
             // of turning it into 0.
-            InitAllowNullParam("pa_ToCompletionFlag", null, E_DefaultValueType.SystemDefined);
-            InitAllowNullParam("pa_CompletingFlag", null, E_DefaultValueType.SystemDefined);
-            InitAllowNullParam("pa_RejectedFlag", null, E_DefaultValueType.SystemDefined);
-            InitAllowNullParam("pa_FinishedFlag", null, E_DefaultValueType.SystemDefined);
-            InitAllowNullParam("pa_SIToCompletionFlag", null, E_DefaultValueType.SystemDefined);
-            InitAllowNullParam("pa_SICompletingFlag", null, E_DefaultValueType.SystemDefined);
-            InitAllowNullParam("pa_SIRejectedFlag", null, E_DefaultValueType.SystemDefined);
-            InitAllowNullParam("pa_SIFinishedFlag", null, E_DefaultValueType.SystemDefined);
-            InitAllowNullParam("pa_WSToCompletionFlag", null, E_DefaultValueType.SystemDefined);
-            InitAllowNullParam("pa_WSCompletingFlag", null, E_DefaultValueType.SystemDefined);
-            InitAllowNullParam("pa_WSRejectedFlag", null, E_DefaultValueType.SystemDefined);
-            InitAllowNullParam("pa_WSFinishedFlag", null, E_DefaultValueType.SystemDefined);
-            InitAllowNullParam("pa_BillOfSaleToCompletionFlag", null, E_DefaultValueType.SystemDefined);
-            InitAllowNullParam("pa_BillOfSaleCompletingFlag", null, E_DefaultValueType.SystemDefined);
-            InitAllowNullParam("pa_BillOfSaleRejectedFlag", null, E_DefaultValueType.SystemDefined);
-            InitAllowNullParam("pa_BillOfSaleFinishedFlag", null, E_DefaultValueType.SystemDefined);
-            InitAllowNullParam("pa_WTToCompletionFlag", null, E_DefaultValueType.SystemDefined);
-            InitAllowNullParam("pa_WTCompletingFlag", null, E_DefaultValueType.SystemDefined);
-            InitAllowNullParam("pa_WTRejectedFlag", null, E_DefaultValueType.SystemDefined);
-            InitAllowNullParam("pa_WTFinishedFlag", null, E_DefaultValueType.SystemDefined);
-            InitAllowNullParam("pa_GINToCompletionFlag", null, E_DefaultValueType.SystemDefined);
-            InitAllowNullParam("pa_GINCompletingFlag", null, E_DefaultValueType.SystemDefined);
-            InitAllowNullParam("pa_GINRejectedFlag", null, E_DefaultValueType.SystemDefined);
-            InitAllowNullParam("pa_GINFinishedFlag", null, E_DefaultValueType.SystemDefined);
+            InitAllowNullParam("pa_ToCompletionFlag", null, E_DefaultValueType.Global);
+            InitAllowNullParam("pa_CompletingFlag", null, E_DefaultValueType.Global);
+            InitAllowNullParam("pa_RejectedFlag", null, E_DefaultValueType.Global);
+            InitAllowNullParam("pa_FinishedFlag", null, E_DefaultValueType.Global);
+            InitAllowNullParam("pa_SIToCompletionFlag", null, E_DefaultValueType.Global);
+            InitAllowNullParam("pa_SICompletingFlag", null, E_DefaultValueType.Global);
+            InitAllowNullParam("pa_SIRejectedFlag", null, E_DefaultValueType.Global);
+            InitAllowNullParam("pa_SIFinishedFlag", null, E_DefaultValueType.Global);
+            InitAllowNullParam("pa_WSToCompletionFlag", null, E_DefaultValueType.Global);
+            InitAllowNullParam("pa_WSCompletingFlag", null, E_DefaultValueType.Global);
+            InitAllowNullParam("pa_WSRejectedFlag", null, E_DefaultValueType.Global);
+            InitAllowNullParam("pa_WSFinishedFlag", null, E_DefaultValueType.Global);
+            InitAllowNullParam("pa_BillOfSaleToCompletionFlag", null, E_DefaultValueType.Global);
+            InitAllowNullParam("pa_BillOfSaleCompletingFlag", null, E_DefaultValueType.Global);
+            InitAllowNullParam("pa_BillOfSaleRejectedFlag", null, E_DefaultValueType.Global);
+            InitAllowNullParam("pa_BillOfSaleFinishedFlag", null, E_DefaultValueType.Global);
+            InitAllowNullParam("pa_WTToCompletionFlag", null, E_DefaultValueType.Global);
+            InitAllowNullParam("pa_WTCompletingFlag", null, E_DefaultValueType.Global);
+            InitAllowNullParam("pa_WTRejectedFlag", null, E_DefaultValueType.Global);
+            InitAllowNullParam("pa_WTFinishedFlag", null, E_DefaultValueType.Global);
+            InitAllowNullParam("pa_GINToCompletionFlag", null, E_DefaultValueType.Global);
+            InitAllowNullParam("pa_GINCompletingFlag", null, E_DefaultValueType.Global);
+            InitAllowNullParam("pa_GINRejectedFlag", null, E_DefaultValueType.Global);
+            InitAllowNullParam("pa_GINFinishedFlag", null, E_DefaultValueType.Global);
             // This boolean sits among the nullable flag keys and is read by
             // Cl_AddionalParameters.ChangeFlagOnParentOrChildDocument.
-            InitParam("pa_ChangeFlagOnParentOrChildDocument", false, E_DefaultValueType.SystemDefined);
-            InitParam("pa_CreateShipment", false, E_DefaultValueType.SystemDefined);
-            InitParam("pa_HandleVirtualProductSet", false, E_DefaultValueType.SystemDefined);
+            InitParam("pa_ChangeFlagOnParentOrChildDocument", false, E_DefaultValueType.Global);
+            InitParam("pa_CreateShipment", false, E_DefaultValueType.Global);
+            InitParam("pa_HandleVirtualProductSet", false, E_DefaultValueType.Global);
 
             //Karty gwarancyjne
-            InitParam("pa_HandleWarrantyCards", false, E_DefaultValueType.SystemDefined);
+            InitParam("pa_HandleWarrantyCards", false, E_DefaultValueType.Global);
 
             //Numery seryjne
-            InitParam("pa_HandleSerialNumbers", false, E_DefaultValueType.SystemDefined);
-            InitAllowNullParam("pa_ProductSerialNumberExtendedField", null, E_DefaultValueType.SystemDefined);
-            InitParam("pa_RepeatSerialNumbers", false, E_DefaultValueType.SystemDefined);
+            InitParam("pa_HandleSerialNumbers", false, E_DefaultValueType.Global);
+            InitAllowNullParam("pa_ProductSerialNumberExtendedField", null, E_DefaultValueType.Global);
+            InitParam("pa_RepeatSerialNumbers", false, E_DefaultValueType.Global);
 
             #region Parametry stene
 
-            InitParam("pa_ShowSalesInvoice", true, E_DefaultValueType.SystemDefined);
-            InitParam("pa_ShowWarehouseShipment", true, E_DefaultValueType.SystemDefined);
-            InitParam("pa_ShowAutomaticWarehouseShipment", true, E_DefaultValueType.SystemDefined);
-            InitParam("pa_ShowSalesOrder", true, E_DefaultValueType.SystemDefined);
-            InitParam("pa_ShowBillOfSale", true, E_DefaultValueType.SystemDefined);
-            InitParam("pa_ShowWT", true, E_DefaultValueType.SystemDefined);
-            InitParam("pa_ShowGIN", true, E_DefaultValueType.SystemDefined);
+            InitParam("pa_ShowSalesInvoice", true, E_DefaultValueType.Global);
+            InitParam("pa_ShowWarehouseShipment", true, E_DefaultValueType.Global);
+            InitParam("pa_ShowAutomaticWarehouseShipment", true, E_DefaultValueType.Global);
+            InitParam("pa_ShowSalesOrder", true, E_DefaultValueType.Global);
+            InitParam("pa_ShowBillOfSale", true, E_DefaultValueType.Global);
+            InitParam("pa_ShowWT", true, E_DefaultValueType.Global);
+            InitParam("pa_ShowGIN", true, E_DefaultValueType.Global);
 
-            InitParam("pa_ShowRealizedSO", false, E_DefaultValueType.SystemDefined);
+            InitParam("pa_ShowRealizedSO", false, E_DefaultValueType.Global);
 
-            InitParam("pa_ShowAdvanceSalesOrder", false, E_DefaultValueType.SystemDefined);
+            InitParam("pa_ShowAdvanceSalesOrder", false, E_DefaultValueType.Global);
 
             #endregion
 
-            InitParam("pa_DontShowMessageAfterCompletation", false, E_DefaultValueType.SystemDefined);
+            InitParam("pa_DontShowMessageAfterCompletation", false, E_DefaultValueType.Global);
 
             //Atrybuty
-            InitAllowNullParam("pa_ProductAttribute", null, E_DefaultValueType.SystemDefined);
-            InitAllowNullParam("pa_ProductIgnoreAttribute", null, E_DefaultValueType.SystemDefined);
+            InitAllowNullParam("pa_ProductAttribute", null, E_DefaultValueType.Global);
+            InitAllowNullParam("pa_ProductIgnoreAttribute", null, E_DefaultValueType.Global);
 
             // AllowMultiscanning reads this key.
-            InitParam("pa_Multiscanning", false, E_DefaultValueType.SystemDefined);
+            InitParam("pa_Multiscanning", false, E_DefaultValueType.Global);
 
-            InitAllowNullParam("pa_ExtendedFieldQuantityWarrantyCards", null, E_DefaultValueType.SystemDefined);
+            InitAllowNullParam("pa_ExtendedFieldQuantityWarrantyCards", null, E_DefaultValueType.Global);
 
-            InitParam("pa_SaveIncompleteSO", false, E_DefaultValueType.SystemDefined, "Określa czy będzie możliwe zapisywanie dokumentu ZK który nie został w całości skompletowany");
+            InitParam("pa_SaveIncompleteSO", false, E_DefaultValueType.Global, "Określa czy będzie możliwe zapisywanie dokumentu ZK który nie został w całości skompletowany");
             // This is an integer mode, with a default of 0.
-            InitParam("pa_SaveIncompleteConditionSO", 0, E_DefaultValueType.SystemDefined, "Określa sposób w jaki będzie określane to czy dokument ZK może zostać zapisany w przypadku gdy nie będzie w całości skompletowany");
-            InitAllowNullParam("pa_SaveIncompleteSOConditionFlag",  "Określa jaką flagę powinien mieć dokument ZK jeżeli chcemy go zapisać pomimo niezakończenia kompletacji", E_DefaultValueType.SystemDefined);
+            InitParam("pa_SaveIncompleteConditionSO", 0, E_DefaultValueType.Global, "Określa sposób w jaki będzie określane to czy dokument ZK może zostać zapisany w przypadku gdy nie będzie w całości skompletowany");
+            InitAllowNullParam("pa_SaveIncompleteSOConditionFlag",  "Określa jaką flagę powinien mieć dokument ZK jeżeli chcemy go zapisać pomimo niezakończenia kompletacji", E_DefaultValueType.Global);
 
-            InitParam("pa_GenerateDifferentialSalesOrder", false, E_DefaultValueType.SystemDefined, "Określa czy możliwe będzie tworzenie dokumentów różnicowych");
-            InitParam("pa_GenerateDifferentialSalesOrderCondition", 0, E_DefaultValueType.SystemDefined, "Określa sposób w jaki będzie określane to czy dla dokumentu ZK będzie mógł być stworzony dokument różnicowy");
-            InitAllowNullParam("pa_GenerateDifferentialSalesOrderConditionFlag", "Określa jaką flagę powinien mieć dokument ZK jeżeli chcemy stworzyć dokument różnicowy", E_DefaultValueType.SystemDefined);
+            InitParam("pa_GenerateDifferentialSalesOrder", false, E_DefaultValueType.Global, "Określa czy możliwe będzie tworzenie dokumentów różnicowych");
+            InitParam("pa_GenerateDifferentialSalesOrderCondition", 0, E_DefaultValueType.Global, "Określa sposób w jaki będzie określane to czy dla dokumentu ZK będzie mógł być stworzony dokument różnicowy");
+            InitAllowNullParam("pa_GenerateDifferentialSalesOrderConditionFlag", "Określa jaką flagę powinien mieć dokument ZK jeżeli chcemy stworzyć dokument różnicowy", E_DefaultValueType.Global);
 
-            InitAllowNullParam("pa_CompleteDocumentOnlyWithFlag", "Określa czy w oknie kompletacji będą widoczne tylko dokumenty z ustawioną flagą do kompletacji", E_DefaultValueType.SystemDefined);
+            InitAllowNullParam("pa_CompleteDocumentOnlyWithFlag", "Określa czy w oknie kompletacji będą widoczne tylko dokumenty z ustawioną flagą do kompletacji", E_DefaultValueType.Global);
 
-            InitAllowNullParam("pa_Multiscanning", "Pozwalaj na ręczne zatwierdzanie produktów", E_DefaultValueType.SystemDefined);
-            InitAllowNullParam("pa_UseCollector", "Określa czy kompletacja jest realizowana za pomocą kolektorów", E_DefaultValueType.SystemDefined);
-            InitAllowNullParam("pa_ShowLineDescriptionDuringCompletion", "Określa czy podczas kompletacji pokazywać opis pozycji", E_DefaultValueType.SystemDefined);
-            InitAllowNullParam("pa_AllowCompletionInRealNumbers", "Określa czy podczas kompletacji można używać liczb rzeczywistych", E_DefaultValueType.SystemDefined);
+            InitAllowNullParam("pa_Multiscanning", "Pozwalaj na ręczne zatwierdzanie produktów", E_DefaultValueType.Global);
+            InitAllowNullParam("pa_UseCollector", "Określa czy kompletacja jest realizowana za pomocą kolektorów", E_DefaultValueType.Global);
+            InitAllowNullParam("pa_ShowLineDescriptionDuringCompletion", "Określa czy podczas kompletacji pokazywać opis pozycji", E_DefaultValueType.Global);
+            InitAllowNullParam("pa_AllowCompletionInRealNumbers", "Określa czy podczas kompletacji można używać liczb rzeczywistych", E_DefaultValueType.Global);
 
-            InitAllowNullParam("pa_SalesOrderAddressOwnField", "Nazwa pola własnego dla ZK", E_DefaultValueType.SystemDefined);
-            InitAllowNullParam("pa_SalesInvoiceAddressOwnField", "Nazwa pola własnego dla FS", E_DefaultValueType.SystemDefined);
-            InitAllowNullParam("pa_WarehouseShipmentAddressOwnField", "Nazwa pola własnego dla WZ", E_DefaultValueType.SystemDefined);
-            InitAllowNullParam("pa_ReceiptAddressOwnField", "Nazwa pola własnego dla PA", E_DefaultValueType.SystemDefined);
-            InitAllowNullParam("pa_AdditionalAddresses", "Określa czy są wykorzystywane adresy dodatkowe", E_DefaultValueType.SystemDefined);            
-            InitAllowNullParam("pa_AddressPriority", "Określa priorytet adresu", E_DefaultValueType.SystemDefined);          
+            InitAllowNullParam("pa_SalesOrderAddressOwnField", "Nazwa pola własnego dla ZK", E_DefaultValueType.Global);
+            InitAllowNullParam("pa_SalesInvoiceAddressOwnField", "Nazwa pola własnego dla FS", E_DefaultValueType.Global);
+            InitAllowNullParam("pa_WarehouseShipmentAddressOwnField", "Nazwa pola własnego dla WZ", E_DefaultValueType.Global);
+            InitAllowNullParam("pa_ReceiptAddressOwnField", "Nazwa pola własnego dla PA", E_DefaultValueType.Global);
+            InitAllowNullParam("pa_AdditionalAddresses", "Określa czy są wykorzystywane adresy dodatkowe", E_DefaultValueType.Global);            
+            InitAllowNullParam("pa_AddressPriority", "Określa priorytet adresu", E_DefaultValueType.Global);          
             
             //Wydruk/ Wybór drukarki
-            InitAllowNullParam("pa_PrinterType", "Wybór drukarki systemowej lub podanej przez użytkownika dla dokumentów", E_DefaultValueType.SystemDefined);
-            // These two keys use E_DefaultValueType.Computer, while every other key here uses
-            // SystemDefined. The printer choice keys are the only ones registered that way.
-            InitAllowNullParam("pa_WorkstationPrinter", "Wybór drukarki która będzie wykorzystywana na danym stanowisku", E_DefaultValueType.Computer);
-            InitAllowNullParam("pa_IsPrinterWorkstation", "Umożliwienie wyboru drukarki używanej na danym stanowisku dla dokumentów", E_DefaultValueType.Computer);
-            InitAllowNullParam("pa_DefaultPrinter", "Nazwa domyślnej drukarki do drukowania dokumentów", E_DefaultValueType.SystemDefined);
+            InitAllowNullParam("pa_PrinterType", "Wybór drukarki systemowej lub podanej przez użytkownika dla dokumentów", E_DefaultValueType.Global);
+            // These two keys use E_DefaultValueType.Workstation, while every other key here uses
+            // Global. The printer choice keys are the only ones registered that way.
+            InitAllowNullParam("pa_WorkstationPrinter", "Wybór drukarki która będzie wykorzystywana na danym stanowisku", E_DefaultValueType.Workstation);
+            InitAllowNullParam("pa_IsPrinterWorkstation", "Umożliwienie wyboru drukarki używanej na danym stanowisku dla dokumentów", E_DefaultValueType.Workstation);
+            InitAllowNullParam("pa_DefaultPrinter", "Nazwa domyślnej drukarki do drukowania dokumentów", E_DefaultValueType.Global);
 
-            InitAllowNullParam("pa_BlockDocumentAfterCompletation", "Określa czy blokować dokument po zakończeniu kompletacji", E_DefaultValueType.SystemDefined);
+            InitAllowNullParam("pa_BlockDocumentAfterCompletation", "Określa czy blokować dokument po zakończeniu kompletacji", E_DefaultValueType.Global);
         }
 
         /// <summary>

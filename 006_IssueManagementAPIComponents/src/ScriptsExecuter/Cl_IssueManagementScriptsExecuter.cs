@@ -1,4 +1,3 @@
-using elmeTia.Utilities.Loggers;
 using IssueManagementAPI.Properties;
 using System;
 using System.Collections.Generic;

@@ -13,8 +13,8 @@ namespace IssueManagementAPI.Components.Utilities
 
       switch (vrpSystemType)
       {
-        case E_SystemType.Suite: return 24;
-        case E_SystemType.Web: return 3014;
+        case E_SystemType.Subiekt: return 24;
+        case E_SystemType.Navireo: return 3014;
         default: throw new ArgumentException("Podany system nie jest obsługiwany.");
       }
     }

@@ -101,17 +101,17 @@ namespace IssueManagementAPI.Components.WarrantyCard
 
       // Serials are joined with ", " by the data creator, so the split must use the same
       // separator. Otherwise a match inside a longer serial would wrongly count as containing it.
-      foreach (var vrlWarrantyReportsData in vrlWarrantyReportsData.Where(r => r.ReportData.SerialNumber.Split(new[] { ", " }, StringSplitOptions.RemoveEmptyEntries).Contains(vrpSerialNumber)))
+      foreach (var vrlWarrantyReportData in vrlWarrantyReportsData.Where(r => r.ReportData.SerialNumber.Split(new[] { ", " }, StringSplitOptions.RemoveEmptyEntries).Contains(vrpSerialNumber)))
       {
 
-        var vrlNotPrintedSerialNumbers = GetNotPrintedSerialNumbers(vrlWarrantyReportsData.ReportData.SerialNumber, vrlWarrantyCardAPI);
+        var vrlNotPrintedSerialNumbers = GetNotPrintedSerialNumbers(vrlWarrantyReportData.ReportData.SerialNumber, vrlWarrantyCardAPI);
 
         if (vrlNotPrintedSerialNumbers != string.Empty)
         {
 
-          vrlWarrantyReportsData.ReportData.SerialNumber = vrlNotPrintedSerialNumbers;
-          var vrlReport = vrcWarrantyReportCreator.CreateWarrantyReport(vrlWarrantyReportsData.ReportData);
-          vrlWarrantyCardReports.Add(new Cl_WarrantyCardReportContainer(vrlReport, vrlWarrantyReportsData.WarrantyId));
+          vrlWarrantyReportData.ReportData.SerialNumber = vrlNotPrintedSerialNumbers;
+          var vrlReport = vrcWarrantyReportCreator.CreateWarrantyReport(vrlWarrantyReportData.ReportData);
+          vrlWarrantyCardReports.Add(new Cl_WarrantyCardReportContainer(vrlReport, vrlWarrantyReportData.WarrantyId));
         }
         else
         {

@@ -1,5 +1,4 @@
 using DevExpress.XtraReports.UI;
-using inWarrantyCards.Report.DRADETIA;
 
 namespace IssueManagementAPI.Components.WarrantyCard
 {

@@ -30,10 +30,7 @@ namespace Shipping.Connection
                         if (!string.IsNullOrEmpty(lrlErr))
                         {
                             Shipping.Utilities.Ruch.Enum.E_ErrorRuch lrlRuchError = (Shipping.Utilities.Ruch.Enum.E_ErrorRuch)System.Convert.ToInt32(lrlErr);
-                            // WrongProcessCode counts as success because the service got past the
-                            // login check before rejecting the request, so the credentials were
-                            // accepted.
-                            if (lrlRuchError == Shipping.Utilities.Ruch.Enum.E_ErrorRuch.WrongProcessCode || lrlRuchError == Shipping.Utilities.Ruch.Enum.E_ErrorRuch.NoError)
+                            if (lrlRuchError == Shipping.Utilities.Ruch.Enum.E_ErrorRuch.NoError)
                             {
                                 return new ClE_Result { Result = true, Message = Resources.cnsTestSuccessful };
                             }

@@ -32,6 +32,7 @@ namespace Shipping.Presenter
     using Shipping.Utilities.InPost;
     using elmeTia.Customer.Business;
     using elmeTia.Customer.Utilities;
+    using elmeTia.SystemInterfaces.Document;
     using elmeTia.Utilities;
     using ShippingCommon;
     using static ShippingCommon.Cl_Common;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using elmeTia.Dictionary.Utilities;
 using elmeTia.Utilities;
 using Shipping.Interface;
 using Shipping.Presenter;
@@ -16,7 +15,6 @@ using Shipping.Connection;
 using Shipping.Context;
 using Shipping.DAL;
 using ShippingCommon;
-using ValueType = elmeTia.Dictionary.Utilities.ValueType;
 
 namespace Shipping.View
 {

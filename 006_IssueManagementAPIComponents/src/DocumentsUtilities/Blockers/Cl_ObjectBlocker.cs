@@ -14,7 +14,6 @@ namespace IssueManagementAPI.Components.DocumentsUtilities.Blockers
 
     using IssueManagementAPI.Components.Utilities.CustomException;
 
-    using elmeTia.Utilities.Framework;
 
     /// <summary>
     /// Stores locks as blockade rows keyed by object type and object id. Identifier tells lock

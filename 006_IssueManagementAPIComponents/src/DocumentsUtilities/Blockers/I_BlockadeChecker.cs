@@ -3,7 +3,7 @@ namespace IssueManagementAPI.Components.DocumentsUtilities.Blockers
 	public interface I_BlockadeChecker
 	{
 		/// <summary>
-		/// vrpObjectType takes E_BlockadeType values cast to int.
+		/// vrpObjectType takes E_ObjectBlockedType values cast to int.
 		/// </summary>
 		Cl_BlockInfo IsBlocked(int vrpObjectType, int vrpDocumentID, string vrpIdentifier);
 

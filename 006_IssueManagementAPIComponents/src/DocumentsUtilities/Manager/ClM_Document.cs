@@ -1,4 +1,3 @@
-using elmeTia.Document.CorrectionType.Entity;
 using elmeTia.Document.Utilities;
 using IssueManagement.DAL;
 using IssueManagementAPI.Components.DocumentsUtilities.Entity;

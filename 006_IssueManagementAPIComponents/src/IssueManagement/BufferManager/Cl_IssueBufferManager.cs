@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
 using System.Transactions;
-using IssueManagementAPI.Components.Basic.UnitOfWork;
 using IssueManagementAPI.Components.DocumentsUtilities.LinesLoader.Entity;
 using IssueManagementAPI.Components.IssueManagement.BufferManager.Utilities;
 using IssueManagementAPI.Components.IssueManagement.ScannerCalculator;

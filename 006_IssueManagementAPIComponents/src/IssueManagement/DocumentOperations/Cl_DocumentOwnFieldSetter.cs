@@ -1,14 +1,10 @@
 using System;
 using System.Collections.Generic;
-using IssueManagementAPI.Components.DocumentsUtilities.Counter;
 using IssueManagementAPI.Components.DocumentsUtilities.Entity;
 using IssueManagementAPI.Components.DocumentsUtilities.LinesLoader.Entity;
-using IssueManagementAPI.Components.DocumentsUtilities.Status;
-using IssueManagementAPI.Components.IssueManagement.DocumentOperations.DocumentCreator.DocumentInitializer.AcceptingInitializer;
 using IssueManagementAPI.Components.IssueManagement.DocumentOperations.DocumentCreator.DocumentInitializer.OwnFieldsInitializer.Date;
 using IssueManagementAPI.Components.IssueManagement.DocumentOperations.DocumentCreator.DocumentInitializer.OwnFieldsInitializer.User;
 using IssueManagementAPI.Components.IssueManagement.DocumentOperations.DocumentPropertiesChanger;
-using IssueManagementAPI.Components.IssueManagement.DocumentOperations.DocumentPropertiesChanger.Alert;
 using IssueManagementAPI.Components.UserGetter;
 using elmeTia.SystemInterfaces.Document;
 using elmeTia.Utilities.User.Utilities;

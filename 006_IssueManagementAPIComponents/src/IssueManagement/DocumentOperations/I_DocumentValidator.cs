@@ -1,4 +1,3 @@
-using IssueManagementAPI.Components.DocumentsUtilities.Data;
 using IssueManagementAPI.Components.DocumentsUtilities.Entity;
 using elmeTia.SystemInterfaces.Document;
 

@@ -1,7 +1,6 @@
 using System;
 using IssueManagementAPI.Components.BarcodeScanner;
 using IssueManagementAPI.Components.DocumentsUtilities.LinesLoader.Utilities;
-using IssueManagementAPI.Components.IssueManagement.Documents;
 using IssueManagementAPI.Components.Parameters;
 using IssueManagementAPI.Components.Utilities;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using IssueManagementAPI.Components.IssueManagement.Documents;
 using IssueManagementAPI.Components.Parameters;
 using IssueManagementAPI.Components.Utilities;
 

@@ -5,7 +5,6 @@ using elmeTia.Dictionary.ExtendedOwnField.Entity;
 using elmeTia.Dictionary.ExtendedOwnField.Manager;
 using elmeTia.SystemInterfaces.Document;
 using IssueManagement.DAL;
-using IssueManagement.DAL.Repository.Procedure;
 using IssueManagement.DAL.UnitOfWork;
 using IssueManagementAPI.Components.DocumentsUtilities.LinesLoader.Entity;
 using IssueManagementAPI.Components.IssueManagement.DocumentOperations.DocumentCreator.DocumentInitializer.LinesExpander;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using IssueManagementAPI.Components.DocumentsUtilities.Data;
 using elmeTia.Document.Utilities;
 using elmeTia.SystemInterfaces.Document;
 using IssueManagementAPI.Components.DocumentsUtilities.LinesLoader.Entity;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using IssueManagement.DAL;
-using IssueManagementAPI.Components.BaseDictionaries;
 using IssueManagementAPI.Components.DocumentsUtilities.LinesLoader.Entity;
 
 namespace IssueManagementAPI.Components.IssueManagement.BufferManager.Utilities
@@ -86,7 +85,7 @@ namespace IssueManagementAPI.Components.IssueManagement.BufferManager.Utilities
                     vrcList.Insert(vrcList.Count, vrcHistory.Pop());
                 }
             }
-            while (vrlValue.HistoryType == E_HistoryType.ProductSerial);
+            while (vrlValue.HistoryType == E_HistoryType.SerialNumber);
             return vrlValue;
         }
 

@@ -12,6 +12,7 @@ using IssueManagementAPI.Components.OwnField;
 using IssueManagementAPI.Components.Parameters;
 using elmeTia.Product.Business;
 using elmeTia.Product.Entity;
+using ClE_Product = IssueManagementAPI.Components.DocumentsUtilities.LinesLoader.Entity.ClE_Product;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -30,9 +30,9 @@ namespace IssueManagementAPI.AdditionalAddress.Business
 			{
 				throw new ArgumentException("Dodatkowe adresy są niedostępne");
 			}
-			// SQL connection type opens a new connection from the connection string. Any other
+			// The ConnectionString type opens a new connection from the connection string. Any other
 			// type reuses the shared open connection.
-			if (Cl_Connection.ConnectionType == E_ConnectionType.SQL)
+			if (Cl_Connection.ConnectionType == E_ConnectionType.ConnectionString)
 			{
 				return GetCustomerAddressList(Cl_Connection.ConnectionString, vrpCustomerId);
 			}
@@ -97,7 +97,7 @@ namespace IssueManagementAPI.AdditionalAddress.Business
 			{
 				throw new ArgumentException("Dodatkowe adresy są niedostępne");
 			}
-			if (Cl_Connection.ConnectionType == E_ConnectionType.SQL)
+			if (Cl_Connection.ConnectionType == E_ConnectionType.ConnectionString)
 			{
 				return GetCustomerAdress(Cl_Connection.ConnectionString, vrpAddressId);
 			}
@@ -156,7 +156,7 @@ namespace IssueManagementAPI.AdditionalAddress.Business
 		/// </summary>
 		public bool IsAdditionalAddressesOptionAvaliable()
 		{
-			if (Cl_Connection.ConnectionType == E_ConnectionType.SQL)
+			if (Cl_Connection.ConnectionType == E_ConnectionType.ConnectionString)
 			{
 				return IsAdditionalAddressesOptionAvaliable(Cl_Connection.ConnectionString);
 			}

@@ -30,22 +30,22 @@ namespace IssueManagementAPI.AddressSettings.Utilities
             InitParamWithDescription(Cl_CustomerAddressParameterName.cnsSIOwnFieldName, 
                                      Cl_CustomerAddressParameterName.cnsSIOwnFieldName, 
                                      "(Brak)", 
-                                     E_DefaultValueType.Cl_DefaultText);
+                                     E_DefaultValueType.Global);
 
             InitParamWithDescription(Cl_CustomerAddressParameterName.cnsWSOwnFieldName,
                                      Cl_CustomerAddressParameterName.cnsWSOwnFieldName,
                                      "(Brak)",
-                                     E_DefaultValueType.Cl_DefaultText);
+                                     E_DefaultValueType.Global);
 
             InitParamWithDescription(Cl_CustomerAddressParameterName.cnsBoSNOwnFieldName,
                                      Cl_CustomerAddressParameterName.cnsBoSNOwnFieldName,
                                      "(Brak)",
-                                     E_DefaultValueType.Cl_DefaultText);
+                                     E_DefaultValueType.Global);
 
             InitParamWithDescription(Cl_CustomerAddressParameterName.cnsSOOwnFieldName,
                                      Cl_CustomerAddressParameterName.cnsSOOwnFieldName,
                                      "(Brak)",
-                                     E_DefaultValueType.Cl_DefaultText);
+                                     E_DefaultValueType.Global);
         }
 
         #endregion Metody

@@ -10,7 +10,6 @@ namespace IssueManagementAPI.Components.DocumentsUtilities.LinesLoader.Utilities
     using IssueManagementAPI.Components.DocumentsUtilities.LinesLoader.Utilities.IgnoredProductsOmitter.ProductAttributesLoader;
     using IssueManagementAPI.Components.Parameters;
 
-    using elmeTia.Utilities.Framework;
 
     public class Cl_IgnoredProductsOmitter : I_IgnoredProductsOmitter
     {

@@ -33,8 +33,6 @@ namespace Shipping.API.Parcel.Dimension.Set
 
                 switch (lvtCzechlogistikParcelDimensionType)
                 {
-                    case ECzechlogistikDimensionType.WradomatA:
-                    case ECzechlogistikDimensionType.WradomatC:
                     default:
                         break;
                 }

@@ -26,7 +26,7 @@ namespace Shipping.API.Parcel.Dimension.Set
                 return;
             }
 
-            // The values below overwrite only the fields they name. For example, Parcel sets
+            // The values below overwrite only the fields they name. For example, Over31 sets
             // weight to 50 and leaves length, width and height as they were.
             if (vrpParcel.par_packagetype.HasValue)
                 {
@@ -35,23 +35,20 @@ namespace Shipping.API.Parcel.Dimension.Set
                     switch (lvtDHLParcelDimensionType)
                     {
                         // This is the only DHL type that sets all four values.
-                        case EDHLParcelDimensionType.DocumentsAndParcels:
+                        case EDHLParcelDimensionType.Standard:
                             vrpParcel.par_length = 140;
                             vrpParcel.par_width = 60;
                             vrpParcel.par_height = 60;
                             vrpParcel.par_weight = 31.5M;
                             break;
-                        case EDHLParcelDimensionType.Parcel:
+                        case EDHLParcelDimensionType.Over31:
                             vrpParcel.par_weight = 50;
                             break;
-                        case EDHLParcelDimensionType.SmallParcel:
+                        case EDHLParcelDimensionType.Envelope:
                             vrpParcel.par_weight = 0.25M;
                             break;
-                        case EDHLParcelDimensionType.WoodenParcel:
+                        case EDHLParcelDimensionType.Pallet:
                             vrpParcel.par_weight = 1000;
-                            break;
-                        case EDHLParcelDimensionType.CustomDimSizes:
-                            vrpParcel.par_weight = 50;
                             break;
                         default:
                             break;

@@ -31,20 +31,15 @@ namespace Shipping.API.Parcel.Dimension.Set
 
                 switch (lvtDPDParcelDimensionType)
                 {
-                    // Only length and weight are set here, so width and height keep their previous
-                    // values.
-                    case EDPDParcelDimensionType.EuroPaletteMin:
-                        vrpParcel.par_length = 150;
-                        vrpParcel.par_weight = 50;
-                        break;
-                    case EDPDParcelDimensionType.EuroPaletteMax:
+                    // Height is not set here and keeps its previous value.
+                    case EDPDParcelDimensionType.Palette:
                         vrpParcel.par_length = 120;
                         vrpParcel.par_width = 80;
                         vrpParcel.par_weight = 700;
                         break;
                     // A height of 0.01 stays non-zero, so this parcel still counts as having a
                     // height.
-                    case EDPDParcelDimensionType.SmallFormatParcel:
+                    case EDPDParcelDimensionType.Dox:
                         vrpParcel.par_length = 34;
                         vrpParcel.par_width = 24.5M;
                         vrpParcel.par_height = 0.01M;

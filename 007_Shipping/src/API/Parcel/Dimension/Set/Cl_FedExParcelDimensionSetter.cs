@@ -28,7 +28,7 @@ namespace Shipping.API.Parcel.Dimension.Set
 
             if (vrpParcel.par_packagetype.HasValue)
             {
-                if (vrpParcel.par_packagetype.Value == (int)EFedExParcelDimensionType.YourPackaging)
+                if (vrpParcel.par_packagetype.Value == (int)EFedExParcelDimensionType.Standard)
                 {
                     vrpParcel.par_weight = 30;
                 }

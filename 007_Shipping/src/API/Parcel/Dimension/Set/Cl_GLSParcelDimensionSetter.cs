@@ -29,7 +29,7 @@ namespace Shipping.API.Parcel.Dimension.Set
             {
                 // The stored short is compared against the enum cast to int, so no enum conversion
                 // of the stored value is needed.
-                if (vrpParcel.par_packagetype.Value == (int)EGLSParcelDimensionType.CustomDimSizes)
+                if (vrpParcel.par_packagetype.Value == (int)EGLSParcelDimensionType.standard)
                 {
                     vrpParcel.par_height = 60;
                     vrpParcel.par_width = 80;

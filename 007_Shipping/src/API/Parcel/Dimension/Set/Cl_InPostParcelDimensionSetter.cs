@@ -54,40 +54,28 @@ namespace Shipping.API.Parcel.Dimension.Set
 
                 switch (lvtInPostDimensionType)
                 {
-                    case EInPostParcelDimensionType.SmallA:
+                    case EInPostParcelDimensionType.small:
                         vrpParcel.par_length = SMALL_A_LENGTH;
                         vrpParcel.par_width = SMALL_CATEGORY_WIDTH;
                         vrpParcel.par_height = SMALL_CATEGORY_HEIGHT;
                         break;
-                    case EInPostParcelDimensionType.SmallB:
+                    case EInPostParcelDimensionType.medium:
                         vrpParcel.par_length = SMALL_B_LENGTH;
                         vrpParcel.par_width = SMALL_CATEGORY_WIDTH;
                         vrpParcel.par_height = SMALL_CATEGORY_HEIGHT;
                         break;
-                    case EInPostParcelDimensionType.SmallC:
+                    case EInPostParcelDimensionType.large:
                         vrpParcel.par_length = SMALL_C_LENGTH;
                         vrpParcel.par_width = SMALL_CATEGORY_WIDTH;
                         vrpParcel.par_height = SMALL_CATEGORY_HEIGHT;
                         break;
-                    case EInPostParcelDimensionType.SmallD:
+                    case EInPostParcelDimensionType.letter_a:
                         vrpParcel.par_length = SMALL_D_LENGTH;
                         vrpParcel.par_width = SMALL_D_WIDTH;
                         vrpParcel.par_height = SMALL_D_HEIGHT;
                         vrpParcel.par_weight = SMALL_D_WEIGHT;
                         break;
-                    // Weak sets only dimensions, 350 by 240 by 240, and leaves weight unchanged.
-                    case EInPostParcelDimensionType.Weak:
-                        vrpParcel.par_length = MEDIUM_LENGTH;
-                        vrpParcel.par_width = MEDIUM_WIDTH;
-                        vrpParcel.par_height = MEDIUM_HEIGHT;
-                        break;
-                    case EInPostParcelDimensionType.LargeWeak:
-                        vrpParcel.par_length = LARGE_LENGTH;
-                        vrpParcel.par_width = LARGE_WIDTH;
-                        vrpParcel.par_height = LARGE_HEIGHT;
-                        vrpParcel.par_weight = LARGE_WEIGHT;
-                        break;
-                    case EInPostParcelDimensionType.XLargeWeak:
+                    case EInPostParcelDimensionType.palette:
                         vrpParcel.par_length = XLARGE_LENGTH;
                         vrpParcel.par_width = XLARGE_WIDTH;
                         vrpParcel.par_height = XLARGE_HEIGHT;

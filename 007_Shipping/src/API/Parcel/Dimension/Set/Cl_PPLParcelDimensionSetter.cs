@@ -25,15 +25,14 @@ namespace Shipping.API.Parcel.Dimension.Set
                 return;
             }
 
-            // ParcelLetter shares the empty default branch, so the parcel fields are never changed
-            // here.
+            // Every package type goes to the empty default branch, so the parcel fields are never
+            // changed here.
             if (vrpParcel.par_packagetype.HasValue)
             {
                 EPPLParcelDimensionType lvtEPPLParcelDimensionType = (EPPLParcelDimensionType)vrpParcel.par_packagetype.Value;
 
                 switch (lvtEPPLParcelDimensionType)
                 {
-                    case EPPLParcelDimensionType.ParcelLetter:
                     default: break;
                 }
             }

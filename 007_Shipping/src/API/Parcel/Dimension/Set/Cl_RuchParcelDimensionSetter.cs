@@ -54,7 +54,7 @@ namespace Shipping.API.Parcel.Dimension.Set
 
                 switch (lvtRuchParcelDimensionType)
                 {
-                    case ERuchParcelDimensionType.SmallParcel:
+                    case ERuchParcelDimensionType.Standard:
                         vrpParcel.par_length = SMALL_PARCEL_LENGTH;
                         vrpParcel.par_width = SMALL_PARCEL_WIDTH;
                         vrpParcel.par_height = SMALL_PARCEL_HEIGHT;
@@ -62,24 +62,24 @@ namespace Shipping.API.Parcel.Dimension.Set
                         break;
                     // This type reuses the small constants in a different order: length 20, width
                     // 20, height 30. Weight is not set and keeps its previous value.
-                    case ERuchParcelDimensionType.CDROMSmall:
+                    case ERuchParcelDimensionType.MINI:
                         vrpParcel.par_length = SMALL_PARCEL_LENGTH;
                         vrpParcel.par_width = SMALL_PARCEL_LENGTH;
                         vrpParcel.par_height = SMALL_PARCEL_WIDTH;
                         break;
-                    case ERuchParcelDimensionType.XSmallParcel:
+                    case ERuchParcelDimensionType.S:
                         vrpParcel.par_length = XSMALL_PARCEL_LENGTH;
                         vrpParcel.par_width = XSMALL_PARCEL_WIDTH;
                         vrpParcel.par_height = XSMALL_PARCEL_HEIGHT;
                         vrpParcel.par_weight = XSMALL_PARCEL_WEIGHT;
                         break;
-                    case ERuchParcelDimensionType.CDROMXSmall:
+                    case ERuchParcelDimensionType.M:
                         vrpParcel.par_length = CDROM_XSMALL_LENGTH;
                         vrpParcel.par_width = CDROM_XSMALL_WIDTH;
                         vrpParcel.par_height = CDROM_XSMALL_HEIGHT;
                         vrpParcel.par_weight = CDROM_XSMALL_WEIGHT;
                         break;
-                    case ERuchParcelDimensionType.XSmallParcelLetter:
+                    case ERuchParcelDimensionType.L:
                         vrpParcel.par_length = XSMALL_PARCEL_LETTER_LENGTH;
                         vrpParcel.par_width = XSMALL_PARCEL_LETTER_WIDTH;
                         vrpParcel.par_height = XSMALL_PARCEL_LETTER_HEIGHT;

@@ -31,10 +31,6 @@ namespace Shipping.API.Parcel.Dimension.Set
 
                 switch (lvtUPSParcelDimensionType)
                 {
-                    case EUPSParcelDimensionType.BoxS:
-                    case EUPSParcelDimensionType.BoxM:
-                    case EUPSParcelDimensionType.BoxL:
-                    case EUPSParcelDimensionType.Tube:
                     default:
                         break;
                 }

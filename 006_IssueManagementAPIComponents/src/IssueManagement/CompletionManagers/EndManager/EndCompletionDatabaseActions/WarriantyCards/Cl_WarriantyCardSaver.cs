@@ -4,8 +4,6 @@ using System.Linq;
 using System.Transactions;
 using elmeTia.Customer;
 using elmeTia.Customer.Entity;
-using elmeTia.Document.Entity.Ancestors;
-using elmeTia.Utilities.DebugManager;
 using inWarrantyCard;
 using inWarrantyCard.Container;
 using inWarrantyCard.DAL;

@@ -1,0 +1,8 @@
+using elmeTia.Controls.BaseForms.Interface;
+
+namespace Shipping.Administration.View.AllegroOne.AccountVerification.Interface
+{
+    public interface I_AccountVerification : I_BaseForm
+    {
+    }
+}

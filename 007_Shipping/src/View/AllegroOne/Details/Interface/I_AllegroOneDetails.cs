@@ -1,0 +1,6 @@
+namespace Shipping.View.AllegroOne.Details.Interface
+{
+	public interface I_AllegroOneDetails
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace Shipping.View.PPL.OfficeOfOriginSelector.Entity
+{
+	public class ClE_PackagesCollectionByOfficeOfOrigin
+	{
+	}
+}
