@@ -37,6 +37,7 @@ namespace Shipping.Administration
             InitializeComponent();
             vrcPresenter = new ClP_Administration(this);
             vrcAddressSettings = vruAddressSettings;
+            vrcPackageDictionaryType = new Shipping.Utilities.UPS.PackageDictionaryType.Cl_PackageDictionaryType();
         }
 
         private ClP_Administration Presenter => PresenterBase as ClP_Administration;
@@ -271,15 +272,32 @@ namespace Shipping.Administration
         private void frintShipmentFlagOnSO_ButtonPressed(object sender, ButtonPressedEventArgs e) => LookUpEditDeleteEditValue(sender, e);
         private void frintShipmentFlagOnSO_EditValueChanged(object sender, EventArgs e) => frbitSetShipmentFlagOnSO.Enabled = frintShipmentFlagOnSO.EditValue != null;
         private void frbitCalculateCodValueByDocumentValue_CheckedChanged(object sender, EventArgs e) => frbitWarnIfDocumentsHaveServices.Enabled = frbitWarnIfNotAllPositionsInParcels.Enabled = frbitCalculateCodValueByDocumentValue.Checked;
+        private void frbitAllowToEmptyParcels_CheckedChanged(object sender, EventArgs e) => SetCreateShipmentAfterSavePosiibility();
+
+        /// <summary>
+        /// As on the PEKAES parcel: the package types offered follow the chosen parcel type.
+        /// </summary>
+        private void frintDefaultParcelTypePEKAES_EditValueChanged(object sender, EventArgs e)
+        {
+            if (frintDefaultParcelTypePEKAES.EditValue != null)
+                frintPackageTypePEKAES.ShipmentType = (ShippingCommon.Utilities.E_PEKAESShipmentType)Convert.ToInt32(frintDefaultParcelTypePEKAES.EditValue);
+        }
+
+        /// <summary>
+        /// The UPS package types offered follow the parcel type being chosen.
+        /// </summary>
+        private void frintUPSDefaultParcelType_EditValueChanging(object sender, ChangingEventArgs e)
+        {
+            if (e.NewValue != null)
+                bsUPSPackageType.DataSource = vrcDictionary.GetUPSDictionary(vrcPackageDictionaryType.GetPackageDictionaryType((ShippingCommon.Utilities.E_UPSParcelType)Convert.ToInt32(e.NewValue)));
+        }
+
         private void frbitDocumentNumberAsReferenceAllegro_CheckedChanged(object sender, EventArgs e) => frintAllegroDocumentNumberType.Enabled = frbitDocumentNumberAsReferenceAllegro.Checked;
 
         // Wired by the designer; no other control, parameter or presenter member depends on these
         // events, so they change nothing.
         private void frintInPostDefaultParcelDimensionType_EditValueChanged(object sender, EventArgs e) { }
-        private void frbitAllowToEmptyParcels_CheckedChanged(object sender, EventArgs e) { }
         private void frbitWarnIfDocumentsHaveServices_CheckedChanged(object sender, EventArgs e) { }
-        private void frintDefaultParcelTypePEKAES_EditValueChanged(object sender, EventArgs e) { }
-        private void frintUPSDefaultParcelType_EditValueChanging(object sender, ChangingEventArgs e) { }
         private void gpcAllegroOneClientOwnFields_Paint(object sender, PaintEventArgs e) { }
         private void tabSettings_Click(object sender, EventArgs e) { }
         private void tabSettings_Selected(object sender, DevExpress.XtraTab.TabPageEventArgs e) { }

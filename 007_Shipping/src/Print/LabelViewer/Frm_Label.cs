@@ -21,13 +21,12 @@ namespace Shipping.Print.LabelViewer
         public Image Picture { get; set; }
 
         /// <summary>
-        /// Takes the margins the printer itself cannot print on.
+        /// The page and its margins are the printer's own defaults.
         /// </summary>
         public void SetDefaultPrinterMargins(string vrpPrinterName)
         {
             vrcDocument.PrinterSettings.PrinterName = vrpPrinterName;
-            vrcDocument.OriginAtMargins = false;
-            vrcDocument.DefaultPageSettings.Margins = new Margins(0, 0, 0, 0);
+            vrcDocument.DefaultPageSettings = new PageSettings(vrcDocument.PrinterSettings);
         }
 
         public void Print(string vrpPrinterName)
