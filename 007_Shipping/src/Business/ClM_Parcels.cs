@@ -41,10 +41,10 @@ namespace Shipping.Business
 
             foreach(DocumentItem vrlPos in vrpPosList)
             {
-                // Subtracts what is already packed in parcels of shipments that are not realised;
+                // Subtracts what is already packed in parcels of shipments that are not deleted (as Cl_Shipping.CheckAvaliableCount);
                 // this runs one query per item. For example, 10 ordered with 3 and 4 packed leaves
                 // 3, and the result can go below zero.
-                Cl_Model.Instance.tb_cur_ParcelContent.Where(vrlShCont => vrlShCont.pc_ob_id == vrlPos.ob_Id && vrlShCont.tb_cur_Parcel.tb_cur_Shipment.sh_status != (int)E_ShipmentColDocStatus.Realised).Select(vrlShCont => vrlShCont.pc_quantity).ToList().ForEach(x => vrlPos.AvaliableQuantity -= x);
+                Cl_Model.Instance.tb_cur_ParcelContent.Where(vrlShCont => vrlShCont.pc_ob_id == vrlPos.ob_Id && vrlShCont.tb_cur_Parcel.tb_cur_Shipment.sh_status != (int)E_ShipmentStatus.Deleted).Select(vrlShCont => vrlShCont.pc_quantity).ToList().ForEach(x => vrlPos.AvaliableQuantity -= x);
             }
 
             return vrpPosList;

@@ -617,7 +617,7 @@ namespace Shipping.Business
                         if (document.Document.dok_Typ == 2 && ShippingCommon.Cl_Common.ShippingParameters.GetAutoPrintDocumentTypeValue(vrcShipment.CourierType, ShippingCommon.Utilities.E_PrintDocumentType.FS))
                         {
                             //Drukowanie wydruku typu faktura - VAT-owska 
-                            printer.Print(new List<int> { document.shd_doc_id }, vrcShipment.CourierType, ShippingCommon.Utilities.E_PrintPatternType.Complicated, ShippingCommon.Utilities.E_PrintDocumentType.FS);
+                            printer.Print(new List<int> { document.shd_doc_id }, vrcShipment.CourierType, ShippingCommon.Utilities.E_PrintPatternType.PrintPatternFs, ShippingCommon.Utilities.E_PrintDocumentType.FS);
                         }
                         else
                             if (document.Document.dok_Typ == 21 && ShippingCommon.Cl_Common.ShippingParameters.GetAutoPrintDocumentTypeValue(vrcShipment.CourierType, ShippingCommon.Utilities.E_PrintDocumentType.RedInvoice))
@@ -629,7 +629,7 @@ namespace Shipping.Business
                                 if (document.Document.dok_Typ == 11 && ShippingCommon.Cl_Common.ShippingParameters.GetAutoPrintDocumentTypeValue(vrcShipment.CourierType, ShippingCommon.Utilities.E_PrintDocumentType.PA))
                         {
                             //Drukowanie wydruku typu paragon
-                            printer.Print(new List<int> { document.shd_doc_id }, vrcShipment.CourierType, ShippingCommon.Utilities.E_PrintPatternType.PrintReceipt, ShippingCommon.Utilities.E_PrintDocumentType.PA);
+                            printer.Print(new List<int> { document.shd_doc_id }, vrcShipment.CourierType, ShippingCommon.Utilities.E_PrintPatternType.PrintPatternPa, ShippingCommon.Utilities.E_PrintDocumentType.PA);
                         }
                         else
                                     if (document.Document.dok_Typ == 16 && ShippingCommon.Cl_Common.ShippingParameters.GetAutoPrintDocumentTypeValue(vrcShipment.CourierType, ShippingCommon.Utilities.E_PrintDocumentType.Simplified))

@@ -307,7 +307,7 @@ namespace Shipping.Utilities
         }
 
         /// <summary>
-        /// No courier or cnsLK gives empty text. With "only waybill" set there is no fallback to
+        /// No courier or Any gives empty text. With "only waybill" set there is no fallback to
         /// the full number; otherwise a null waybill falls back to sh_fullnumber.
         /// </summary>
         private string GetShipmentWaybillNumbers()
@@ -315,7 +315,7 @@ namespace Shipping.Utilities
             string vrlWaybillNumbers = String.Empty;
             ECourierType vrlCurrierType = (ECourierType)vrcShipment.sh_couriertype;
 
-            if ((vrlCurrierType != ECourierType.None) && (vrlCurrierType != ECourierType.cnsLK))
+            if ((vrlCurrierType != ECourierType.None) && (vrlCurrierType != ECourierType.Any))
             {
                 if (Cl_Common.ShippingParameters.SaveOnlyShipmentWaybillNumber)
                 {
@@ -330,7 +330,7 @@ namespace Shipping.Utilities
         }
 
         /// <summary>
-        /// Unlike the shipment path, no courier or cnsLK throws here rather than returning empty,
+        /// Unlike the shipment path, no courier or Any throws here rather than returning empty,
         /// which aborts the whole save.
         /// </summary>
         private string GetParcelWaybillNumbersByCourier()
@@ -338,13 +338,13 @@ namespace Shipping.Utilities
             string vrlWaybillNumbers = String.Empty;
             ECourierType vrlCurrierType = (ECourierType)vrcShipment.sh_couriertype;
 
-            if ((vrlCurrierType != ECourierType.None) && (vrlCurrierType != ECourierType.cnsLK))
+            if ((vrlCurrierType != ECourierType.None) && (vrlCurrierType != ECourierType.Any))
             {
                 vrlWaybillNumbers = this.GetParcelWaybillNumbers();
             }
             else
             {
-                if ((vrlCurrierType == ECourierType.None) || (vrlCurrierType == ECourierType.cnsLK))
+                if ((vrlCurrierType == ECourierType.None) || (vrlCurrierType == ECourierType.Any))
                 {
                     throw new Exception(Properties.Resources.cnsNoCourierSelected);
                 }

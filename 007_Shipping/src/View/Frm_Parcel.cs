@@ -83,7 +83,7 @@ namespace Shipping.View
                     }
                 }
             }
-            else if (vrcCourier != Application.Shared.Courier.Enumeration.ECourierType.GlsAt)
+            else if (vrcCourier != Application.Shared.Courier.Enumeration.ECourierType.InPost)
             {
                 if (vruSize is DPD.Interface.I_ParcelDPD)
                 {
@@ -127,7 +127,7 @@ namespace Shipping.View
                     (vruSize as AllegroOne.Parcel.Interface.I_AllegroOneParcel).SelectedPackageType = (int)Parcel.par_packagetype;
                 }
             }
-            else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.GlsAt)
+            else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.InPost)
             {
                 // Locker shipment types get no weight or dimensions from the stored parcel.
                 if (!new Utilities.InPost.Cl_InPostCourierTypeHelper().CheckIfInPostLocker(Convert.ToInt32(vrcShipment.sh_par_type)))
@@ -208,11 +208,11 @@ namespace Shipping.View
                     Parcel.par_nonstandard = fedExParcelSize.Nonstandard;
                 }
             }
-            else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.GlsAt)
+            else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.InPost)
             {
-                if (vruSize is InPost.Interface.I_InPostParcel glsAtParcelTypes)
+                if (vruSize is InPost.Interface.I_InPostParcel inPostParcelTypes)
                 {
-                    Parcel.par_packagetype = (int)glsAtParcelTypes.SelectedPackageType;
+                    Parcel.par_packagetype = (int)inPostParcelTypes.SelectedPackageType;
                 }
             }
             else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.DPD)
@@ -388,11 +388,11 @@ namespace Shipping.View
                     packageType = fedExParcelSize.SelectedPackageType.Value;
                 }
             }
-            else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.GlsAt)
+            else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.InPost)
             {
-                if (vruSize is InPost.Interface.I_InPostParcel glsAtParcelTypes)
+                if (vruSize is InPost.Interface.I_InPostParcel inPostParcelTypes)
                 {
-                    packageType = Convert.ToInt32(glsAtParcelTypes.SelectedPackageType);
+                    packageType = Convert.ToInt32(inPostParcelTypes.SelectedPackageType);
                 }
             }
             else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.DPD)
@@ -508,7 +508,7 @@ namespace Shipping.View
                 vruSize = new FedEx.UC_FedExParcel(Parcel);
                 Height += (vruSize as UserControl).Size.Height - frmSize.Size.Height;
             }
-            else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.GlsAt)
+            else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.InPost)
             {
                 // This courier's control needs a wider form, so the content box is widened by 60
                 // to match.
@@ -619,7 +619,7 @@ namespace Shipping.View
 
                 // Contents cannot be edited for these two couriers. This does not depend on
                 // locking.
-                if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.FedEx || vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.GlsAt)
+                if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.FedEx || vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.InPost)
                 {
                     frtxtContent.Enabled = false;
                 }

@@ -229,14 +229,14 @@ namespace Shipping.View
                         }, Resources.cnsMessageTestConnection);
                         frintParcelType.EditValue = ParcelTypeDataSource.FirstOrDefault(x => x.xv_int1 == 9).xv_obid;
                         break;
-                    case ECourierType.InPostAdiba:
+                    case ECourierType.CZL:
                         Shipment = new tb_cur_ShipmentCZL();
                         SetCourierAccount();
                         Cl_Utilities.ExecuteMethodWithLoader(() =>
                         {
                             ClE_Result vrlConnectionTestResult = vrcConnectionChecker.CheckConnection(vrcCourier,
                                 vrlConnectionParameter);
-                            CheckConnectionTestResult(vrlConnectionTestResult, ECourierType.InPostAdiba);
+                            CheckConnectionTestResult(vrlConnectionTestResult, ECourierType.CZL);
                         }, Resources.cnsMessageTestConnection);
                         frintParcelType.EditValue = ParcelTypeDataSource.FirstOrDefault(x => x.xv_int1 == 10).xv_obid;
                         break;
@@ -367,7 +367,7 @@ namespace Shipping.View
                     case ECourierType.Ruch:
                         AddRuchTabs();
                         break;
-                    case ECourierType.InPostAdiba:
+                    case ECourierType.CZL:
                         AddCZLTabs();
                         break;
                     case ECourierType.AllegroOne:

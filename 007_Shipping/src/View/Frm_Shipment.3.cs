@@ -328,10 +328,10 @@ namespace Shipping.View
                 }
                 #endregion
 
-                // Parcel type decides the tabs. Business parcels get only the details tab. Private
-                // and private-return parcels also get the services tab. Any other type gets no PPL
+                // Parcel type decides the tabs. Business parcels get only the details tab. Pocztex
+                // and Pocztex2021 parcels also get the services tab. Any other type gets no PPL
                 // tab.
-                if (Convert.ToInt32(frintParcelType.EditValue) == Convert.ToInt32(ShippingCommon.Utilities.E_PPLParcel.firm))
+                if (Convert.ToInt32(frintParcelType.EditValue) == Convert.ToInt32(ShippingCommon.Utilities.E_PPLParcel.Business))
                 {
                     Shipping.View.PPL.UC_ShipmentDetailsBusinessPPL uc;
                     uc = new Shipping.View.PPL.UC_ShipmentDetailsBusinessPPL((tb_cur_ShipmentPPL)Shipment);
@@ -339,7 +339,7 @@ namespace Shipping.View
                     AddNewTab(uc);
 
                 }
-                else if (Convert.ToInt32(frintParcelType.EditValue) == Convert.ToInt32(ShippingCommon.Utilities.E_PPLParcel.prive))
+                else if (Convert.ToInt32(frintParcelType.EditValue) == Convert.ToInt32(ShippingCommon.Utilities.E_PPLParcel.Pocztex))
                 {
                     Shipping.View.PPL.UC_ShipmentDetailsPPL uc;
                     uc = new Shipping.View.PPL.UC_ShipmentDetailsPPL((tb_cur_ShipmentPPL)Shipment);
@@ -351,7 +351,7 @@ namespace Shipping.View
                     AddNewTab(uc1);
 
                 }
-                else if (Convert.ToInt32(frintParcelType.EditValue) == Convert.ToInt32(ShippingCommon.Utilities.E_PPLParcel.Priv_Return))
+                else if (Convert.ToInt32(frintParcelType.EditValue) == Convert.ToInt32(ShippingCommon.Utilities.E_PPLParcel.Pocztex2021))
                 {
                     Shipping.View.PPL.UC_ShipmentDetailsPPL uc;
                     uc = new Shipping.View.PPL.UC_ShipmentDetailsPPL((tb_cur_ShipmentPPL)Shipment);

@@ -183,10 +183,10 @@ namespace Shipping.View
                 if (ValidateForm())
                 {
                     int status = Shipment.sh_status;
-                    // Only Prepared or Collective shipments, or a FedEx shipment in
-                    // OutsideCourierAdmin, are written through the presenter. Any other status
-                    // counts as success without saving, so the form can still close with OK.
-                    if (status is (int)E_ShipmentStatus.Prepared or (int)E_ShipmentStatus.Collective || status == (int)E_ShipmentStatus.OutsideCourierAdmin && vrcCourier == ECourierType.FedEx)
+                    // Only InPreparation or NotificationError shipments are written through the
+                    // presenter. Any other status counts as success without saving, so the form
+                    // can still close with OK.
+                    if (status is (int)E_ShipmentStatus.InPreparation or (int)E_ShipmentStatus.NotificationError)
                     {
                         // Update only when the shipment already has a database id and the form was
                         // opened for editing. Otherwise it is saved as new.
@@ -487,9 +487,8 @@ namespace Shipping.View
                 vrlReturn = false;
             }
 
-            // A parcel with no package type is allowed only for ODEX, IOR and TwojKurier.
-            if (Shipment.tb_cur_Parcel.Any(x => x.par_packagetype == null) &&
-                !(Shipment.CourierType is ECourierType.ODEX or ECourierType.IOR or ECourierType.TwojKurier))
+            // A parcel with no package type is not allowed.
+            if (Shipment.tb_cur_Parcel.Any(x => x.par_packagetype == null))
             {
                 vrlReturn = false;
                 Cl_Common.Messages.Error("Nie ustawiono typów opakowań dla wszystkich paczek");
@@ -510,10 +509,9 @@ namespace Shipping.View
                     }
                 }
             }
-            else if (Shipment.CourierType is not ECourierType.GLS and not ECourierType.ODEX
-                     and not ECourierType.PKP)
+            else if (Shipment.CourierType is not ECourierType.GLS)
             {
-                // Unless the courier is GLS, ODEX or PKP, all parcels must share one package type.
+                // Unless the courier is GLS, all parcels must share one package type.
                 // Because this sits in the else branch, it runs only when the empty-parcel check
                 // was skipped. It returns at once, so detail tabs are not validated and no tab is
                 // selected.

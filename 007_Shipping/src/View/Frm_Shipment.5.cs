@@ -4,6 +4,7 @@ using DevExpress.XtraEditors.Mask;
 using elmeTia.Document;
 using Shipping.Application.Shared;
 using Shipping.Application.Shared.Courier.Enumeration;
+using Shipping.Application.Shared.DHL.Parcel.Enumeration;
 using Shipping.Context;
 using Shipping.Interface;
 using Shipping.Properties;
@@ -240,43 +241,6 @@ namespace Shipping.View
                     isValid = false;
                     vrcLastTabWithError = tabParcel.Text;
                 }
-
-                if (string.IsNullOrWhiteSpace(parcel.par_content))
-                {
-                    // Missing content is only an error when the shipment product type is DOCUMENT.
-                    if ((int?)Shipment.sh_par_type == (int)EPPLProductType.DOCUMENT)
-                    {
-                        vrpErrorText.AppendLine(ErrorMessageResources.NoPackageContent);
-                        isValid = false;
-                        vrcLastTabWithError = tabParcel.Text;
-                    }
-                }
-
-                // The pallet check reads the parcel type from the form field, not from the parcel,
-                // so all parcels are treated the same way.
-                if (Convert.ToInt32(frintParcelType.EditValue) == (int)E_PPLParcel.Pallet)
-                {
-                    if (Convert.ToDecimal(parcel.par_length.GetValueOrDefault()) == 0)
-                    {
-                        vrpErrorText.AppendLine(ErrorMessageResources.InvalidPackageLength);
-                        isValid = false;
-                        vrcLastTabWithError = tabParcel.Text;
-                    }
-
-                    if (Convert.ToDecimal(parcel.par_width.GetValueOrDefault()) == 0)
-                    {
-                        vrpErrorText.AppendLine(ErrorMessageResources.InvalidPackageWidth);
-                        isValid = false;
-                        vrcLastTabWithError = tabParcel.Text;
-                    }
-
-                    if (Convert.ToDecimal(parcel.par_height.GetValueOrDefault()) == 0)
-                    {
-                        vrpErrorText.AppendLine(ErrorMessageResources.InvalidPackageHeight);
-                        isValid = false;
-                        vrcLastTabWithError = tabParcel.Text;
-                    }
-                }
             }
 
             return isValid;
@@ -294,9 +258,9 @@ namespace Shipping.View
             {
                 foreach (tb_cur_Parcel vrpParcel in vrcParcels.ParcelsDataSource)
                 {
-                    if (vrpParcel.par_packagetype != (int)E_DHLPackageType.Pallet)
+                    if (vrpParcel.par_packagetype != (int)EDHLParcelDimensionType.Pallet)
                     {
-                        if (vrpParcel.par_packagetype == (int)E_DHLPackageType.Parcel && Convert.ToDecimal(vrpParcel.par_weight) > 31.5M)
+                        if (vrpParcel.par_packagetype == (int)EDHLParcelDimensionType.Standard && Convert.ToDecimal(vrpParcel.par_weight) > 31.5M)
                         {
                             vrpErrorText.AppendLine("Należy podać prawidłową wagę. Waga paczki krajowej nie może przekraczać 31,5 kg.");
                             isValid = false;
@@ -305,7 +269,7 @@ namespace Shipping.View
 
                         // International parcels have to weigh more than 31.5, while domestic
                         // parcels must not go over it, so the two types cannot share a weight.
-                        if (vrpParcel.par_packagetype == (int)E_DHLPackageType.International && Convert.ToDecimal(vrpParcel.par_weight) <= 31.5M)
+                        if (vrpParcel.par_packagetype == (int)EDHLParcelDimensionType.Over31 && Convert.ToDecimal(vrpParcel.par_weight) <= 31.5M)
                         {
                             vrpErrorText.AppendLine("Należy podać prawidłową wagę paczki");
                             isValid = false;

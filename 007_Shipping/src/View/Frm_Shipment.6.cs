@@ -498,32 +498,8 @@ namespace Shipping.View
                 btnSave.Enabled = true;
             }));
 
-            // This must run after DisableChildControls, or the pickup date and hour controls would
-            // end up disabled again.
-            UnLockPickUpDate();
-
             // The flag is set last, after every control already has its final state.
             vrcLocked = true;
-        }
-
-        private void UnLockPickUpDate()
-        {
-            // The pickup date and hour stay editable only for FedEx shipments in External status.
-            // In every other case the lock applies to them as well.
-            if (vrcCourier == ECourierType.FedEx && Shipment.sh_status == (int)E_ShipmentStatus.External)
-            {
-                foreach (var vrlTab in vrcDetailTabsControls)
-                {
-                    if (vrlTab is I_FedExPickUpDate)
-                    {
-                        ((I_FedExPickUpDate)vrlTab).PickUpDateControlEnable = true;
-                    }
-                    if (vrlTab is I_FedExPickUpHour)
-                    {
-                        ((I_FedExPickUpHour)vrlTab).PickUpHourControlEnable = true;
-                    }
-                }
-            }
         }
 
         private void SetCustomerName()

@@ -138,10 +138,10 @@ namespace Shipping.View
             }
             bool lrlSave = false;
 
-            // A new shipment, or one still in the EmptyParcels or TooWeak status, must be saved
-            // before notification. If the user declines or the save fails, lrlSave stays false and
-            // the action is reported as not available.
-            if (this.Shipment.sh_id == 0 || (this.Shipment.sh_status == (int)E_ShipmentStatus.EmptyParcels) || this.Shipment.sh_status == (int)(E_ShipmentStatus.TooWeak))
+            // A new shipment, or one still in the InPreparation or NotificationError status, must
+            // be saved before notification. If the user declines or the save fails, lrlSave stays
+            // false and the action is reported as not available.
+            if (this.Shipment.sh_id == 0 || (this.Shipment.sh_status == (int)E_ShipmentStatus.InPreparation) || this.Shipment.sh_status == (int)(E_ShipmentStatus.NotificationError))
             {
                 if (Cl_Common.Messages.Question(Shipping.Properties.Resources.cnsQuestionSaveBeforeNotification) && this.SaveShipment(false))
                 {
@@ -185,18 +185,17 @@ namespace Shipping.View
         private void CheckStatus()
         {
             // The status can be checked only for a saved shipment that has already left the
-            // EmptyParcels, TooWeak and Ready statuses. Any other case falls through to the "not
+            // InPreparation and NotificationError statuses. Any other case falls through to the "not
             // available" message.
             if (this.Shipment != null && this.Shipment.sh_id != 0 && 
-                this.Shipment.sh_status != (int)E_ShipmentStatus.EmptyParcels && 
-                this.Shipment.sh_status != (int)E_ShipmentStatus.TooWeak &&
-                this.Shipment.sh_status != (int)E_ShipmentStatus.Ready)
+                this.Shipment.sh_status != (int)E_ShipmentStatus.InPreparation && 
+                this.Shipment.sh_status != (int)E_ShipmentStatus.NotificationError)
             {
                 if (this.vrcPresenter.CheckStatus())
                 {
-                    // The check can move the shipment back to TooWeak. In that case the controls
-                    // are unlocked again so the data can be corrected.
-                    if (this.Shipment.sh_status == (int)E_ShipmentStatus.TooWeak)
+                    // The check can move the shipment back to NotificationError. In that case the
+                    // controls are unlocked again so the data can be corrected.
+                    if (this.Shipment.sh_status == (int)E_ShipmentStatus.NotificationError)
                     {
                         this.EnableControls();
                     }
@@ -273,9 +272,9 @@ namespace Shipping.View
         /// </summary>
         private void DownloadLabel()
         {
-            // Labels exist only after the shipment has left the EmptyParcels, TooWeak and Ready
+            // Labels exist only after the shipment has left the InPreparation and NotificationError
             // statuses, so the same guard as in CheckStatus applies.
-            if (this.Shipment != null && this.Shipment.sh_id != 0 && this.Shipment.sh_status != (int)E_ShipmentStatus.EmptyParcels && this.Shipment.sh_status != (int)E_ShipmentStatus.TooWeak && this.Shipment.sh_status != (int)E_ShipmentStatus.Ready)
+            if (this.Shipment != null && this.Shipment.sh_id != 0 && this.Shipment.sh_status != (int)E_ShipmentStatus.InPreparation && this.Shipment.sh_status != (int)E_ShipmentStatus.NotificationError)
             {
                 if (this.vrcPresenter.DownloadLabel())
                 {
@@ -313,7 +312,7 @@ namespace Shipping.View
 
             // Which statuses can be deleted is decided here. Every other status, including
             // completed and later ones, only shows the "action not available" message.
-            if (this.Shipment.sh_status == (int)E_ShipmentStatus.EmptyParcels || this.Shipment.sh_status == (int)E_ShipmentStatus.TooWeak)
+            if (this.Shipment.sh_status == (int)E_ShipmentStatus.InPreparation || this.Shipment.sh_status == (int)E_ShipmentStatus.NotificationError)
             {
                 if (this.vrcPresenter.Delete())
                 {
@@ -321,12 +320,13 @@ namespace Shipping.View
                     this.LockControls();
                 }
             }
-            else if (this.Shipment.sh_status == (int)E_ShipmentStatus.FirstNotification)
+            else if (this.Shipment.sh_status == (int)E_ShipmentStatus.Notification)
             {
                 if (this.vrcPresenter.Delete())
                 {
-                    // A shipment in the first-notification status is deleted and the form closes
-                    // with OK. An empty or too-weak shipment stays open and is re-locked instead.
+                    // A shipment in the Notification status is deleted and the form closes with OK.
+                    // An InPreparation or NotificationError shipment stays open and is re-locked
+                    // instead.
                     base.DialogResult = DialogResult.OK;
                 }
             }
@@ -484,7 +484,7 @@ namespace Shipping.View
                         this.AddParcelsUserControl();
                         this.FillForm();
 
-                        if (this.vrcCourier != Shipping.Application.Shared.Courier.Enumeration.ECourierType.UNK)
+                        if (this.vrcCourier != Shipping.Application.Shared.Courier.Enumeration.ECourierType.None)
                         {
                             this.frintCourierType.Enabled = !vrcEdit;
                             this.frintCourierAccount.Enabled = !vrcEdit;
@@ -507,8 +507,9 @@ namespace Shipping.View
                         this.CheckLicense();
 
                         // A shipment stays editable only with an active license and while it is in
-                        // the EmptyParcels or TooWeak status. In every other case it is read-only.
-                        if (!lrlIsActive || (this.Shipment.sh_status != (int)E_ShipmentStatus.EmptyParcels && this.Shipment.sh_status != (int)E_ShipmentStatus.TooWeak))
+                        // the InPreparation or NotificationError status. In every other case it is
+                        // read-only.
+                        if (!lrlIsActive || (this.Shipment.sh_status != (int)E_ShipmentStatus.InPreparation && this.Shipment.sh_status != (int)E_ShipmentStatus.NotificationError))
                         {
                             this.LockControls();
                         }
@@ -781,9 +782,9 @@ namespace Shipping.View
             {
                 return;
             }
-            // A shipment built from a template starts as an EmptyParcels one, regardless of the
+            // A shipment built from a template starts as an InPreparation one, regardless of the
             // status copied with the template.
-            this.Shipment.sh_status = (int)E_ShipmentStatus.EmptyParcels;
+            this.Shipment.sh_status = (int)E_ShipmentStatus.InPreparation;
 
             this.vrcPresenter.SetParcelTypeDataSource(this.vrcCourier);
             this.vrcParcels.CourierType = this.vrcCourier;

@@ -69,7 +69,7 @@ namespace Shipping.View
             // user is asked first.
             if (vrcRecipentChanged)
             {
-                if (!Cl_Common.Messages.Question(Resources.cnsQuestionRecipentDataLose, E_WhitespaceCharacterType.NewLine))
+                if (!Cl_Common.Messages.Question(Resources.cnsQuestionRecipentDataLose, E_WhitespaceCharacterType.None))
                 {
                     // Putting the old value back keeps the current address type when the user
                     // declines.
@@ -370,9 +370,9 @@ namespace Shipping.View
         }
         private string SetParcelEmail()
         {
-            // Only New and Check shipments take the recipient e-mail from the shipment record. For
-            // other statuses null is returned and the field is left unchanged.
-            if (this.Shipment.sh_status == (int)E_ShipmentStatus.New || this.Shipment.sh_status == (int)E_ShipmentStatus.Check)
+            // Only InPreparation and NotificationError shipments take the recipient e-mail from the
+            // shipment record. For other statuses null is returned and the field is left unchanged.
+            if (this.Shipment.sh_status == (int)E_ShipmentStatus.InPreparation || this.Shipment.sh_status == (int)E_ShipmentStatus.NotificationError)
             {
                 // Allegro One details are set on the shipment before sh_rec_mail is read.
                 if (Shipment is tb_cur_ShipmentAllegroOne)

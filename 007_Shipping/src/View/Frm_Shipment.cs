@@ -254,7 +254,7 @@ namespace Shipping.View
                 // This only warns; it does not block anything here. The text tells the user that
                 // an account must be added for this courier first and that the shipment cannot be
                 // saved.
-                Cl_Common.Messages.Message("Przed dodaniem przesyłki należy dodać konto dla danego kuriera. Zapis przesyłki nie będzie możliwy.", E_WhitespaceCharacterType.All);
+                Cl_Common.Messages.Message("Przed dodaniem przesyłki należy dodać konto dla danego kuriera. Zapis przesyłki nie będzie możliwy.", E_WhitespaceCharacterType.None);
             }
         }
 

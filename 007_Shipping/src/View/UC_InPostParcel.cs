@@ -123,12 +123,6 @@ namespace Shipping.View
             // 0, or to default.
             switch ((EInPostParcelDimensionType)Convert.ToInt32(frintPackageType.EditValue))
             {
-                case EInPostParcelDimensionType.CUSTOM_SIZE:
-                    frdecLength.EditValue = 0;
-                    frdecWidth.EditValue = 0;
-                    frdecHeight.EditValue = 0;
-                    frdecWeight.EditValue = vrcParcel.par_weight ?? default(decimal);
-                    break;
                 case EInPostParcelDimensionType.small:
                     frdecLength.EditValue = 8;
                     frdecWidth.EditValue = 38;
@@ -150,32 +144,9 @@ namespace Shipping.View
                     frdecWeight.EditValue = vrcParcel.par_weight ?? default(decimal);
                     break;
 
-                // SMALL and BIG overwrite weight with a fixed value; A, B, C and CUSTOM_SIZE keep
-                // the parcel's stored weight, or 0 when it has none.
-                case EInPostParcelDimensionType.small:
-                    frdecLength.EditValue = 6;
-                    frdecWidth.EditValue = 36;
-                    frdecHeight.EditValue = 26;
-                    frdecWeight.EditValue = 1;
-                    break;
-
-                case EInPostParcelDimensionType.medium:
-                    // MEDIUM restores the parcel's stored dimensions and weight instead of
-                    // presets, and these may be null, leaving the editors empty.
-                    frdecLength.EditValue = vrcParcel.par_length;
-                    frdecWidth.EditValue = vrcParcel.par_width;
-                    frdecHeight.EditValue = vrcParcel.par_height;
-                    frdecWeight.EditValue = vrcParcel.par_weight;
-                    break;
-
-                case EInPostParcelDimensionType.large:
-                    frdecLength.EditValue = 60;
-                    frdecWidth.EditValue = 40;
-                    frdecHeight.EditValue = 40;
-                    frdecWeight.EditValue = 25;
-                    break;
-
-                case EInPostParcelDimensionType.DELIVER_TO_ADRESS:
+                // The palette overwrites weight with a fixed value; A, B and C keep the parcel's
+                // stored weight, or 0 when it has none.
+                case EInPostParcelDimensionType.palette:
                     frdecLength.EditValue = 120;
                     frdecWidth.EditValue = 80;
                     frdecHeight.EditValue = 180;

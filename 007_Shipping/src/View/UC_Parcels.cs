@@ -605,13 +605,13 @@ namespace Shipping.View
             // These couriers allow only a single parcel on a new shipment. InPost also applies
             // when no courier is chosen yet but InPost is the default.
             if (this.CourierType == ECourierType.InPost || (this.CourierType == ECourierType.None && inCommon.Cl_Common.ShippingParameters.DefaultCourier == ECourierType.InPost)
-                || this.CourierType == ECourierType.DelivNow || this.CourierType == ECourierType.DHL)
+                || this.CourierType == ECourierType.DHL)
             {
                 if (vrcNewShipment)
                     RepackManyParcelsToOneParcel();
                 // DHL locks the add and delete buttons only for parcel type 4. Other DHL types are
                 // repacked but stay editable.
-                if (this.CourierType == ECourierType.InPost || this.CourierType == ECourierType.DelivNow || (this.CourierType == ECourierType.DHL && this.ParcelType == 4))
+                if (this.CourierType == ECourierType.InPost || (this.CourierType == ECourierType.DHL && this.ParcelType == 4))
                     ChangeEnableAddAndDeleteButtons(false);
             }
             else
@@ -1272,7 +1272,7 @@ namespace Shipping.View
                 (this.vrcShipment.CourierType == ECourierType.PEKAES && inCommon.Cl_Common.ShippingParameters.IncludeServicesInShipmentValuePEKAES) ||
                 (this.vrcShipment.CourierType == ECourierType.FedEx && inCommon.Cl_Common.ShippingParameters.IncludeServicesInShipmentValueFedEx) ||
                 (this.vrcShipment.CourierType == ECourierType.CZL && inCommon.Cl_Common.ShippingParameters.IncludeServicesInShipmentValueCZL) ||
-                (this.vrcShipment.CourierType == ECourierType.AllegroSmart && inCommon.Cl_Common.ShippingParameters.IncludeServicesInShipmentValueAllegro))
+                (this.vrcShipment.CourierType == ECourierType.AllegroOne && inCommon.Cl_Common.ShippingParameters.IncludeServicesInShipmentValueAllegro))
             {
                 vrpValue = vrpValue + CalculateServicesValue();
             }

@@ -109,12 +109,12 @@ namespace Shipping.Administration.ShippingSettings
 					{
 						vrcViews.Add(new Shipping.View.PPL.UC_ShipmentDetailsBusinessPPL(vrcShipment as tb_cur_ShipmentPPL, true));
 					}
-					else if(type == ShippingCommon.Utilities.E_PPLParcel.Standard)
+					else if(type == ShippingCommon.Utilities.E_PPLParcel.Pocztex)
 					{
 						vrcViews.Add(new Shipping.View.PPL.UC_ShipmentDetailsPPL(vrcShipment as tb_cur_ShipmentPPL, true));
 						vrcViews.Add(new Shipping.View.PPL.UC_ShipmentServicesPPL(vrcShipment as tb_cur_ShipmentPPL, true));
 					}
-					else if (type == ShippingCommon.Utilities.E_PPLParcel.CargoCall)
+					else if (type == ShippingCommon.Utilities.E_PPLParcel.Pocztex2021)
 					{
                         vrcViews.Add(new Shipping.View.PPL.UC_ShipmentDetailsPPL(vrcShipment as tb_cur_ShipmentPPL, true));
                         vrcViews.Add(new Shipping.View.PPL.UC_ShipmentServicesPPL(vrcShipment as tb_cur_ShipmentPPL, true));

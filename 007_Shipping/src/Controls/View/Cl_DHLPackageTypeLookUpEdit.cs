@@ -26,24 +26,7 @@ namespace Shipping.Controls.View
         /// <param name="vrpParcel">Parcel package type</param>
         public void SetAvailablePackageTypes(E_DHLParcel vrpParcel)
         {
-            // Filters the list already held by the control rather than the full set, so repeated
-            // calls only ever remove entries; switching parcel needs a fresh load first.
-            if (vrpParcel == E_DHLParcel.RM2 || vrpParcel == E_DHLParcel.OVS)
-            {
-                base.DataSource = base.DataSource
-                    .Where(x => x.TypeValue != 2)
-                    .ToList();
-            }
-            else if (vrpParcel == E_DHLParcel.M0)
-            {
-                // M0 removes three types (2, 3 and 5), a superset of the RM2/OVS filter; any other
-                // parcel leaves the list untouched.
-                base.DataSource = base.DataSource
-                    .Where(x => x.TypeValue != 5
-                        && x.TypeValue != 2
-                        && x.TypeValue != 3)
-                    .ToList();
-            }
+            // No DHL parcel narrows the list, so the full set stays.
         }
 
         /// <summary>

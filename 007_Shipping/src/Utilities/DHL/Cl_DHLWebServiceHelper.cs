@@ -60,22 +60,22 @@ namespace Shipping.Utilities.DHL
             {
                 switch ((ShippingCommon.Utilities.E_DHLParcel)vrpType)
                 {
-                    case ShippingCommon.Utilities.E_DHLParcel.ECONOMIC:
+                    case ShippingCommon.Utilities.E_DHLParcel.AH:
                         vrlType = "AH";
                         break;
-                    case ShippingCommon.Utilities.E_DHLParcel.AIR:
+                    case ShippingCommon.Utilities.E_DHLParcel.DHL09:
                         vrlType = "09";
                         break;
-                    case ShippingCommon.Utilities.E_DHLParcel.DOMESTIC:
+                    case ShippingCommon.Utilities.E_DHLParcel.DHL12:
                         vrlType = "12";
                         break;
-                    case ShippingCommon.Utilities.E_DHLParcel.DOMESTIC10:
+                    case ShippingCommon.Utilities.E_DHLParcel.PI:
                         vrlType = "PI";
                         break;
-                    case ShippingCommon.Utilities.E_DHLParcel.LT:
+                    case ShippingCommon.Utilities.E_DHLParcel.LM:
                         vrlType = "LM";
                         break;
-                    case ShippingCommon.Utilities.E_DHLParcel.SPP:
+                    case ShippingCommon.Utilities.E_DHLParcel.SP:
                         vrlType = "SP";
                         break;
                     default:

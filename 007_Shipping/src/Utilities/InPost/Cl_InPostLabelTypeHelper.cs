@@ -28,14 +28,14 @@ namespace Shipping.Utilities.InPost
                 vrlTypeOfLabel[1] = "Pdf";
                 vrlTypeOfLabel[2] = ".pdf";
             }
-            else if (Cl_Common.ShippingParameters.InPostLabelType == ShippingCommon.Utilities.E_InPostProgramLabelType.ZplA4)
+            else if (Cl_Common.ShippingParameters.InPostLabelType == ShippingCommon.Utilities.E_InPostProgramLabelType.A4Epl2)
             {
-                // The Zpl settings map to the Epl2 format and the .epl2 extension.
+                // The Epl2 settings map to the Epl2 format and the .epl2 extension.
                 vrlTypeOfLabel[0] = "A4";
                 vrlTypeOfLabel[1] = "Epl2";
                 vrlTypeOfLabel[2] = ".epl2";
             }
-            else if (Cl_Common.ShippingParameters.InPostLabelType == ShippingCommon.Utilities.E_InPostProgramLabelType.ZplA6)
+            else if (Cl_Common.ShippingParameters.InPostLabelType == ShippingCommon.Utilities.E_InPostProgramLabelType.A6PEpl2)
             {
                 vrlTypeOfLabel[0] = "A6P";
                 vrlTypeOfLabel[1] = "Epl2";

@@ -307,7 +307,7 @@ namespace Shipping.Utilities.PPL
                     Cl_Model.Instance.SaveChanges();
                 }
 
-                vrpSummary.GenerateInfo(null, Properties.Resources.cnsMessageEmptyEnvelope, E_SummaryInfoType.Info);
+                vrpSummary.GenerateInfo(null, Properties.Resources.cnsMessageEmptyEnvelope, E_SummaryInfoType.Warning);
                 return false;
             }
 

@@ -8,12 +8,12 @@ namespace Shipping.Utilities.Sphere
     public class Cl_SphereChecker : Interface.I_SphereChecker
     {
         /// <summary>
-        /// Returns true only under a Sphere license when the subject data can be read. Any
+        /// Returns true only under a Subiekt license (Sphere runs on Subiekt) when the subject data can be read. Any
         /// exception is logged and gives false.
         /// </summary>
         public bool CheckSphere()
         {
-            if (Cl_Common.Common.CurrentLicense.System == elmeTia.Utilities.MultiSystem.Utilities.E_SystemType.Sphere)
+            if (Cl_Common.Common.CurrentLicense.System == elmeTia.Utilities.MultiSystem.Utilities.E_SystemType.Subiekt)
             {
                 using (Cl_Sphere v_Sphere = new Cl_Sphere(E_InsertSystem.Subiekt))
                 {

@@ -80,7 +80,7 @@ namespace Shipping.Utilities.UPS
 
         private E_DictionaryUPS GetPackageDictionaryType(int? vrpParcelType)
         {
-            if (vrpParcelType.Value == (int)E_UPSParcelType.Palette)
+            if (vrpParcelType.Value == (int)E_UPSParcelType.UPS_Standard)
             {
                 return E_DictionaryUPS.StandardPackageType;
             }

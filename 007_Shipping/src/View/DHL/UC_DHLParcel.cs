@@ -81,20 +81,20 @@ namespace Shipping.View.DHL
         /// is the exception: it is computed once, here, from the length at construction time.
         /// </summary>
         private void CreateValidation() => vrcErrorProvider = new Cl_ErrorProvider()
-            .AddValidation(frintParcelType, E_Validation.ValueNotSelected, Resources.PackageTypeNotSelected)
+            .AddValidation(frintParcelType, E_Validation.EditValueNull, Resources.PackageTypeNotSelected)
             .AddValidation(frdecWeight, () => vrcShipmentValidator.DHLMaxStandardWeightValidation(PackageType, Weight).IsError,
                                         string.Format("Dla przesyłki do {0}kg. waga nie może przekraczać {0}kg.", 31.5m))
             .AddValidation(frdecWeight, () => vrcShipmentValidator.DHLMaxWeightValidation(Weight).IsError,
                                         string.Format("Waga nie może przekraczać {0}kg.", 1000m))
-            .AddValidation(frdecWeight, E_Validation.MinValue, $"Waga nie może być mniejsza niż {decimal.Zero}kg.")
+            .AddValidation(frdecWeight, E_Validation.EditValueLessThanZero, $"Waga nie może być mniejsza niż {decimal.Zero}kg.")
             .AddValidation(frdecHeight, () => vrcShipmentValidator.DHLMaxHeightValidation(ParcelHeight).IsError,
                                                     string.Format("Wysokość nie może przekraczać {0}cm.", 210m))
-            .AddValidation(frdecHeight, E_Validation.MinValue, $"Wysokość nie może być mniejsza niż {decimal.Zero}cm.")
+            .AddValidation(frdecHeight, E_Validation.EditValueLessThanZero, $"Wysokość nie może być mniejsza niż {decimal.Zero}cm.")
             .AddValidation(frintParcelType, () => !vrcShipmentValidator.DHLStandardValidation(PackageType, Nonstandard, Width, Length, ParcelHeight).IsError,
                                                         string.Format("Łączne wymiary paczki nie mogą przekraczać {0}cm.", 300m))
-            .AddValidation(frdecLength, E_Validation.MinValue, $"Długość nie może być mniejsza niż {decimal.Zero}cm.")
+            .AddValidation(frdecLength, E_Validation.EditValueLessThanZero, $"Długość nie może być mniejsza niż {decimal.Zero}cm.")
             .AddValidation(frdecLength, () => vrcShipmentValidator.DHLMaxLengthValidation(Length).IsError, vrcShipmentValidator.DHLMaxLengthValidation(Length).MessageError)
-            .AddValidation(frdecWidth, E_Validation.MinValue, $"Szerokość nie może być mniejsza niż {decimal.Zero}cm.")
+            .AddValidation(frdecWidth, E_Validation.EditValueLessThanZero, $"Szerokość nie może być mniejsza niż {decimal.Zero}cm.")
             .AddValidation(frbitNonstandard, () => !vrcShipmentValidator.DHLNonStandardValidationForStandardEx(PackageType, Nonstandard, Width, Length, ParcelHeight).IsError,
                                                         string.Format("Wymiary paczki standardowej nie mogą przekraczać {0}x{1}x{2}cm.", 140m, 60m, 60m))
             .AddValidation(frdecWeight, () => vrcShipmentValidator.DHLMaxNonPaletteWeigtValidation(Length, Weight).IsError,

@@ -372,15 +372,15 @@ namespace Shipping.View.FedEx
             // no-op.
             if (frb_ReceiverPostCodeServiceFaild || !frlt_Services.Select(x => x.availableService).FirstOrDefault().Where(y => y.Contains("ND9")).Any())
             {
-                frl_OntimeDelivery.Remove(frl_OntimeDelivery.Where(x => x.Id == (int)E_FedExOnTimeDelivery.ToHour8).FirstOrDefault());
+                frl_OntimeDelivery.Remove(frl_OntimeDelivery.Where(x => x.Id == (int)E_FedExOnTimeDelivery.DeliveryTo09).FirstOrDefault());
             }
             if (frb_ReceiverPostCodeServiceFaild || !frlt_Services.Select(x => x.availableService).FirstOrDefault().Where(y => y.Contains("ND10")).Any())
             {
-                frl_OntimeDelivery.Remove(frl_OntimeDelivery.Where(x => x.Id == (int)E_FedExOnTimeDelivery.ToHour10_30).FirstOrDefault());
+                frl_OntimeDelivery.Remove(frl_OntimeDelivery.Where(x => x.Id == (int)E_FedExOnTimeDelivery.DeliveryTo10).FirstOrDefault());
             }
             if (frb_ReceiverPostCodeServiceFaild || !frlt_Services.Select(x => x.availableService).FirstOrDefault().Where(y => y.Contains("ND12")).Any())
             {
-                frl_OntimeDelivery.Remove(frl_OntimeDelivery.Where(x => x.Id == (int)E_FedExOnTimeDelivery.ToHour12_15).FirstOrDefault());
+                frl_OntimeDelivery.Remove(frl_OntimeDelivery.Where(x => x.Id == (int)E_FedExOnTimeDelivery.DeliveryTo12).FirstOrDefault());
             }
             if (frb_ReceiverPostCodeServiceFaild || !frlt_Services.Select(x => x.availableService).FirstOrDefault().Where(y => y.Contains("DOR1719")).Any())
             {
@@ -610,13 +610,13 @@ namespace Shipping.View.FedEx
 
             if (!ShippingParameters.FedExDeliveryToHour)
             {
-                var frc_DeliveryOnHour = frl_Dictionary.Find(x => x.Id == (int)E_FedExOnTimeDelivery.ToHour8);
+                var frc_DeliveryOnHour = frl_Dictionary.Find(x => x.Id == (int)E_FedExOnTimeDelivery.DeliveryTo09);
                 frl_Dictionary.Remove(frc_DeliveryOnHour);
 
-                frc_DeliveryOnHour = frl_Dictionary.Find(x => x.Id == (int)E_FedExOnTimeDelivery.ToHour10_30);
+                frc_DeliveryOnHour = frl_Dictionary.Find(x => x.Id == (int)E_FedExOnTimeDelivery.DeliveryTo10);
                 frl_Dictionary.Remove(frc_DeliveryOnHour);
 
-                frc_DeliveryOnHour = frl_Dictionary.Find(x => x.Id == (int)E_FedExOnTimeDelivery.ToHour12_15);
+                frc_DeliveryOnHour = frl_Dictionary.Find(x => x.Id == (int)E_FedExOnTimeDelivery.DeliveryTo12);
                 frl_Dictionary.Remove(frc_DeliveryOnHour);
             }
 

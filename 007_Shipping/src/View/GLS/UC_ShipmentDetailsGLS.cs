@@ -58,7 +58,7 @@ namespace Shipping.View.GLS
         public void RefreshPFC()
         {
             Cl_GLS vrlGLS = new Cl_GLS(vrcShipment, false);
-            if (vrlGLS.GetPfcStatus() != Cl_GLS.E_PFCStatus.Deactivated)
+            if (vrlGLS.GetPfcStatus() != E_GLSPfcStatus.Inactive)
             {
                 bs_Pfc.DataSource = vrlGLS.GetPfcDictionary();
                 if (vrcShipment.gls_Pfc != null)
@@ -94,9 +94,9 @@ namespace Shipping.View.GLS
         void LoadData()
         {
             Cl_GLS vrlGLS = new Cl_GLS(vrcShipment, false);
-            // When cost centres are deactivated, the lookup stays empty and disabled. Its empty
+            // When cost centres are inactive, the lookup stays empty and disabled. Its empty
             // list also keeps the cost-centre check in ValidateForm from firing.
-            if (vrlGLS.GetPfcStatus() != Cl_GLS.E_PFCStatus.Deactivated)
+            if (vrlGLS.GetPfcStatus() != E_GLSPfcStatus.Inactive)
             {
                 bs_Pfc.DataSource = vrlGLS.GetPfcDictionary();
                 if (vrcShipment.gls_Pfc != null)

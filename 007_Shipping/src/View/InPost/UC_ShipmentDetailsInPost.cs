@@ -98,46 +98,20 @@ namespace Shipping.View.InPost
 
         private void ChangeEnableAllegroData()
         {
-            if (ParcelType != EInPostParcelType.Domestic_24h_Return_Value && ParcelType != EInPostParcelType.Domestic_48h_Return_Value && ParcelType != EInPostParcelType.Domestic_48h_COD_Value)
-            {
-                frtxtAllegroTransactionId.Enabled = false;
-                frtxtAllegroUserId.Enabled = false;
-            }
-            else
-            {
-                frtxtAllegroTransactionId.Enabled = true;
-                frtxtAllegroUserId.Enabled = true;
-            }
+            frtxtAllegroTransactionId.Enabled = false;
+            frtxtAllegroUserId.Enabled = false;
         }
 
         private void ChangeEnableCodData()
         {
-            if (ParcelType != EInPostParcelType.Domestic_24h_COD_Value && ParcelType != EInPostParcelType.Domestic_48h_COD_Value)
-            {
-                frdecCOD.Enabled = true;
-                lblCod.Enabled = true;
-            }
-            else
-            {
-                frdecCOD.Enabled = false;
-                lblCod.Enabled = false;
-            }
+            frdecCOD.Enabled = true;
+            lblCod.Enabled = true;
         }
 
         private void ChangeEnablePoints()
         {
-            if (ParcelType != EInPostParcelType.AB_Parcel_Value)
-            {
-                ChangeEnableDeliveryPoints(true);
-            }
-            else
-            {
-                ChangeEnableDeliveryPoints(false);
-            }
-
-            // This check overrides the AB_Parcel_Value result above. Courier types and parcel type
-            // 8 always end with the delivery lockers disabled; every other type ends with them
-            // enabled, so the first branch only has an effect when this one does not fire.
+            // Courier types and parcel type 8 end with the delivery lockers disabled; every other
+            // type ends with them enabled.
             if (fcCourierTypeHelper.CheckIfInPostCourier(Convert.ToInt32(fcShipment.sh_par_type)) || fcShipment.sh_par_type == 8)
             {
 

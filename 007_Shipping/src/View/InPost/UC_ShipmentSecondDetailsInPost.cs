@@ -1,5 +1,6 @@
 using DevExpress.XtraEditors.DXErrorProvider;
 using Shipping.Application.Shared;
+using Shipping.Application.Shared.InPost.Parcel.Enumeration;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -43,10 +44,10 @@ internal partial class UC_ShipmentSecondDetailsInPost : UserControl, I_InPostSer
     private void EveningDeliveryControlSetter()
     {
         // The radio group holds 0 for the domestic item; evening delivery is offered only for
-        // domestic orders of parcel type A, and is disabled otherwise.
+        // domestic orders of the standard courier type, and is disabled otherwise.
         if (Convert.ToInt32(frintOrderTypeInPost.EditValue) == 0)
         {
-            this.frbitEveningDelivery.Enabled = vrcShipment.sh_par_type == (int)E_ParcelType.A;
+            this.frbitEveningDelivery.Enabled = vrcShipment.sh_par_type == (int)EInPostParcelType.inpost_courier_standard;
         }
         else
         {
@@ -69,30 +70,30 @@ internal partial class UC_ShipmentSecondDetailsInPost : UserControl, I_InPostSer
 
     private void SetTabControlsEnabled()
     {
-        this.frbitSMSMessage.Enabled = vrcShipment.sh_par_type == (int)E_ParcelType.A
-                                    || vrcShipment.sh_par_type == (int)E_ParcelType.PaczkaPlusS
-                                    || vrcShipment.sh_par_type == (int)E_ParcelType.PaczkaPlusM
-                                    || vrcShipment.sh_par_type == (int)E_ParcelType.PaczkaPlusL
+        this.frbitSMSMessage.Enabled = vrcShipment.sh_par_type == (int)EInPostParcelType.inpost_courier_standard
+                                    || vrcShipment.sh_par_type == (int)EInPostParcelType.inpost_courier_express_1000
+                                    || vrcShipment.sh_par_type == (int)EInPostParcelType.inpost_courier_express_1200
+                                    || vrcShipment.sh_par_type == (int)EInPostParcelType.inpost_courier_express_1700
                                     || vrcShipment.sh_par_type == 8;
-        this.frbitEmailMessage.Enabled = vrcShipment.sh_par_type == (int)E_ParcelType.A
-                                      || vrcShipment.sh_par_type == (int)E_ParcelType.PaczkaPlusS
-                                      || vrcShipment.sh_par_type == (int)E_ParcelType.PaczkaPlusM
-                                      || vrcShipment.sh_par_type == (int)E_ParcelType.PaczkaPlusL
+        this.frbitEmailMessage.Enabled = vrcShipment.sh_par_type == (int)EInPostParcelType.inpost_courier_standard
+                                      || vrcShipment.sh_par_type == (int)EInPostParcelType.inpost_courier_express_1000
+                                      || vrcShipment.sh_par_type == (int)EInPostParcelType.inpost_courier_express_1200
+                                      || vrcShipment.sh_par_type == (int)EInPostParcelType.inpost_courier_express_1700
                                       || vrcShipment.sh_par_type == 8;
-        this.frbitSaturdayDelivery.Enabled = vrcShipment.sh_par_type == (int)E_ParcelType.A
-                                             || vrcShipment.sh_par_type == (int)E_ParcelType.PaczkaPlusS
-                                             || vrcShipment.sh_par_type == (int)E_ParcelType.PaczkaPlusM
-                                             || vrcShipment.sh_par_type == (int)E_ParcelType.PaczkaPlusL;
+        this.frbitSaturdayDelivery.Enabled = vrcShipment.sh_par_type == (int)EInPostParcelType.inpost_courier_standard
+                                             || vrcShipment.sh_par_type == (int)EInPostParcelType.inpost_courier_express_1000
+                                             || vrcShipment.sh_par_type == (int)EInPostParcelType.inpost_courier_express_1200
+                                             || vrcShipment.sh_par_type == (int)EInPostParcelType.inpost_courier_express_1700;
         // Evening delivery also depends on the order type, so it has its own setter, which is
         // called again when the radio group changes.
         this.EveningDeliveryControlSetter();
-        this.frtxtDeliveryTime.Enabled = vrcShipment.sh_par_type == (int)E_ParcelType.PaczkaPlusS
-                                      || vrcShipment.sh_par_type == (int)E_ParcelType.PaczkaPlusM
-                                      || vrcShipment.sh_par_type == (int)E_ParcelType.PaczkaPlusL;
-        this.frintOrderTypeInPost.Enabled = vrcShipment.sh_par_type == (int)E_ParcelType.A
-                                     || vrcShipment.sh_par_type == (int)E_ParcelType.PaczkaPlusS
-                                     || vrcShipment.sh_par_type == (int)E_ParcelType.PaczkaPlusM
-                                     || vrcShipment.sh_par_type == (int)E_ParcelType.PaczkaPlusL
+        this.frtxtDeliveryTime.Enabled = vrcShipment.sh_par_type == (int)EInPostParcelType.inpost_courier_express_1000
+                                      || vrcShipment.sh_par_type == (int)EInPostParcelType.inpost_courier_express_1200
+                                      || vrcShipment.sh_par_type == (int)EInPostParcelType.inpost_courier_express_1700;
+        this.frintOrderTypeInPost.Enabled = vrcShipment.sh_par_type == (int)EInPostParcelType.inpost_courier_standard
+                                     || vrcShipment.sh_par_type == (int)EInPostParcelType.inpost_courier_express_1000
+                                     || vrcShipment.sh_par_type == (int)EInPostParcelType.inpost_courier_express_1200
+                                     || vrcShipment.sh_par_type == (int)EInPostParcelType.inpost_courier_express_1700
                                      || vrcShipment.sh_par_type == 8;
         // The hour list is rebound only for the types that use it; for others the binding source
         // keeps its earlier list.
@@ -102,13 +103,13 @@ internal partial class UC_ShipmentSecondDetailsInPost : UserControl, I_InPostSer
 
     private void SetComboBoxValues()
     {
-        // Each PaczkaPlus size gets its own hour ids: S gets 1 and 2, M gets 3 and 4, and L gets
-        // every id except 1 to 4.
-        if (vrcShipment.sh_par_type == (int)E_ParcelType.PaczkaPlusS)
+        // Each express type gets the hours up to its own: 10:00 gets ids 1 and 2, 12:00 gets 3
+        // and 4, and 17:00 gets every id except 1 to 4.
+        if (vrcShipment.sh_par_type == (int)EInPostParcelType.inpost_courier_express_1000)
             this.bs_DeliveryHour.DataSource = Cl_DictionaryObject.ReturnListFromEnum<E_InpostDeliveryHours>().Where(x => x.Id == 1 || x.Id == 2);
-        else if (vrcShipment.sh_par_type == (int)E_ParcelType.PaczkaPlusM)
+        else if (vrcShipment.sh_par_type == (int)EInPostParcelType.inpost_courier_express_1200)
             this.bs_DeliveryHour.DataSource = Cl_DictionaryObject.ReturnListFromEnum<E_InpostDeliveryHours>().Where(x => x.Id == 3 || x.Id == 4);
-        else if (vrcShipment.sh_par_type == (int)E_ParcelType.PaczkaPlusL)
+        else if (vrcShipment.sh_par_type == (int)EInPostParcelType.inpost_courier_express_1700)
             this.bs_DeliveryHour.DataSource = Cl_DictionaryObject.ReturnListFromEnum<E_InpostDeliveryHours>().Where(x => x.Id != 1 && x.Id != 2 && x.Id != 3 && x.Id != 4);
     }
     
@@ -123,11 +124,11 @@ internal partial class UC_ShipmentSecondDetailsInPost : UserControl, I_InPostSer
             ShipmentStateChangeEvent();
         }
 
-        // An hour is required only for the PaczkaPlus types, the same types for which the hour
+        // An hour is required only for the express types, the same types for which the hour
         // lookup is enabled.
-        if (vrcShipment.sh_par_type == (int)E_ParcelType.PaczkaPlusS ||
-            vrcShipment.sh_par_type == (int)E_ParcelType.PaczkaPlusM ||
-            vrcShipment.sh_par_type == (int)E_ParcelType.PaczkaPlusL)
+        if (vrcShipment.sh_par_type == (int)EInPostParcelType.inpost_courier_express_1000 ||
+            vrcShipment.sh_par_type == (int)EInPostParcelType.inpost_courier_express_1200 ||
+            vrcShipment.sh_par_type == (int)EInPostParcelType.inpost_courier_express_1700)
         {
             // An unselected hour leaves EditValue null, and Convert.ToDateTime(null) gives
             // DateTime.MinValue, so this is the "no hour chosen" check.

@@ -17,29 +17,7 @@ namespace Shipping.View.PEKAES
         /// </summary>
         public List<tb_dic_Value> GetPackageTypes(int vrpDictionaryId, ShippingCommon.Utilities.E_PEKAESShipmentType vrpShipmentType)
         {
-            if (vrpShipmentType == ShippingCommon.Utilities.E_PEKAESShipmentType.DPS)
-            {
-                return Cl_Model.Instance.tb_dic_Value.ToList().Where(x => x.xv_int1 == vrpDictionaryId && x.xv_obtype == (int)Shipping.Utilities.PEKAES.Enumeration.E_PEKAESDictionary.PackageType && x.xv_obid == (int)ShippingCommon.Utilities.E_PEKAESPacketType.DOX).ToList();
-            }
-            if (vrpShipmentType == ShippingCommon.Utilities.E_PEKAESShipmentType.DPE)
-            {
-                // DPE and PUD share the same set of package ids.
-                return Cl_Model.Instance.tb_dic_Value.ToList().Where(x => x.xv_int1 == vrpDictionaryId && x.xv_obtype == (int)Shipping.Utilities.PEKAES.Enumeration.E_PEKAESDictionary.PackageType && (x.xv_obid == 2 || x.xv_obid == 3 || x.xv_obid == 4 || x.xv_obid == 5 || x.xv_obid == 6 || x.xv_obid == 7 || x.xv_obid == 8 || x.xv_obid == 9 || x.xv_obid == 14)).ToList();
-            }
-            if (vrpShipmentType == ShippingCommon.Utilities.E_PEKAESShipmentType.PUD)
-            {
-                return Cl_Model.Instance.tb_dic_Value.ToList().Where(x => x.xv_int1 == vrpDictionaryId && x.xv_obtype == (int)Shipping.Utilities.PEKAES.Enumeration.E_PEKAESDictionary.PackageType && (x.xv_obid == 2 || x.xv_obid == 3 || x.xv_obid == 4 || x.xv_obid == 5 || x.xv_obid == 6 || x.xv_obid == 7 || x.xv_obid == 8 || x.xv_obid == 9 || x.xv_obid == 14)).ToList();
-            }
-
-            if (vrpShipmentType == ShippingCommon.Utilities.E_PEKAESShipmentType.PLo)
-            {
-                // PLo swaps ids 6 and 8 for 11, 12 and 13.
-                return Cl_Model.Instance.tb_dic_Value.ToList().Where(x => x.xv_int1 == vrpDictionaryId && x.xv_obtype == (int)Shipping.Utilities.PEKAES.Enumeration.E_PEKAESDictionary.PackageType && (x.xv_obid == 2 || x.xv_obid == 3 || x.xv_obid == 4 || x.xv_obid == 5 || x.xv_obid == 11 || x.xv_obid == 12 || x.xv_obid == 13 || x.xv_obid == 9 || x.xv_obid == 7 || x.xv_obid == 14)).ToList();
-
-            }
-
-            // Only shipment types without a fixed list reach here; they get every package type for
-            // the dictionary except Pallet.
+            // Every shipment type gets every package type for the dictionary except Pallet.
             List<tb_dic_Value> dictionary = null;
             // The query runs on a separate task with its own context and is waited on, so the
             // caller blocks until it finishes; an exception inside surfaces as an
@@ -52,7 +30,7 @@ namespace Shipping.View.PEKAES
                     {
                         // The whole table is loaded into memory with ToList, then filtered in
                         // process; every row is read on each call.
-                        var list = db.tb_dic_Value.ToList().Where(x => x.xv_int1 == vrpDictionaryId && x.xv_obtype == (int)Shipping.Utilities.PEKAES.Enumeration.E_PEKAESDictionary.PackageType && x.xv_obid != (int)ShippingCommon.Utilities.E_PEKAESPacketType.Pallet);
+                        var list = db.tb_dic_Value.ToList().Where(x => x.xv_int1 == vrpDictionaryId && x.xv_obtype == (int)Shipping.Utilities.PEKAES.Enumeration.E_PEKAESDictionary.PackageType && x.xv_obid != (int)Shipping.Utilities.PEKAES.Enumeration.E_PEKAESPackageType.PALETA);
                         if(list != null && list.Any())
                         {
 		                    dictionary = list.ToList();

@@ -130,7 +130,7 @@ namespace Shipping.View.PPL
 
                 if (vrlInsuranceValue > 50000)
                 {
-                    InsuranceType = EPPLInsurance.Other;
+                    InsuranceType = EPPLInsurance.DeclaredValue;
                     frdecInsuranceValue.EditValue = vrcShipment.po_InsuranceValue;
                 }
                 else
@@ -171,7 +171,7 @@ namespace Shipping.View.PPL
                 var value = Convert.ToDecimal(frdecInsurance.EditValue);
                 if (value > 50000)
                 {
-                    return EPPLInsurance.Other;
+                    return EPPLInsurance.DeclaredValue;
                 }
 
                 return (EPPLInsurance)frdecInsurance.EditValue;

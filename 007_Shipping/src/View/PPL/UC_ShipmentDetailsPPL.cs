@@ -371,8 +371,8 @@ namespace Shipping.View.PPL
             E_PPLDispatchType val = (E_PPLDispatchType)Convert.ToInt32(vrcShipment.po_DispatchType);
             switch (val)
             {
-                case E_PPLDispatchType.Default:
-                case E_PPLDispatchType.Collects:
+                case E_PPLDispatchType.Courier:
+                case E_PPLDispatchType.PostOffice:
                     EnableExpressDateFields(vrpEnable: true);
                     EnableOvergauge(vrpEnable: true);
                     EnableDistance(vrpEnable: true);
@@ -383,7 +383,7 @@ namespace Shipping.View.PPL
                     Enable20_7Receipt(vrpEnable: true);
                     frbitFragilePackage.Enabled = true;
                     return;
-                // ParcelBox enables the same options as Default, but turns off fragile, personal
+                // ParcelBox enables the same options as Courier, but turns off fragile, personal
                 // delivery and Saturday receipt. DueDateChanging turns them back on at the next
                 // due date change.
                 case E_PPLDispatchType.ParcelBox:

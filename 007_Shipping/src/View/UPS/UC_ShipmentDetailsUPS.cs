@@ -259,21 +259,14 @@ namespace Shipping.View.UPS
       /// </summary>
       public void SetAvaliableServicesBasedOnPackageType()
       {
-         // Saturday delivery is offered only for the Document parcel type. It is also unchecked
-         // here, so a hidden true value cannot be saved for other types.
-         if (vrcShipment.ParcelTypeEnum != ShippingCommon.Utilities.E_UPSParcelType.Document)
-         {
-            frbitSaturdayDelivery.Enabled = false;
-            frbitSaturdayDelivery.Checked = false;
-         }
-         else if (!frbitSaturdayDelivery.Enabled)
-         {
-            frbitSaturdayDelivery.Enabled = true;
-         }
+         // No parcel type offers Saturday delivery. It is also unchecked here, so a hidden true
+         // value cannot be saved.
+         frbitSaturdayDelivery.Enabled = false;
+         frbitSaturdayDelivery.Checked = false;
 
-         // Carbon neutral is blocked when a Parcel-type shipment holds any pallet. The early
+         // Carbon neutral is blocked when a UPS_Standard shipment holds any pallet. The early
          // return stops the re-enable step below from undoing this.
-         if (vrcShipment.ParcelTypeEnum == ShippingCommon.Utilities.E_UPSParcelType.Parcel)
+         if (vrcShipment.ParcelTypeEnum == ShippingCommon.Utilities.E_UPSParcelType.UPS_Standard)
          {
             if (vrcShipment.tb_cur_Parcel.Any(x => x.par_packagetype == (int)Shipping.Utilities.UPS.E_UPSStandardPackageType.Palette))
             {

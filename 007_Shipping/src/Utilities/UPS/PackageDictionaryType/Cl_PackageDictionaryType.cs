@@ -5,12 +5,12 @@ namespace Shipping.Utilities.UPS.PackageDictionaryType
     public class Cl_PackageDictionaryType
     {
         /// <summary>
-        /// Pallets use the standard package dictionary; every other parcel type uses the express
+        /// UPS Standard uses the standard package dictionary; every other parcel type uses the express
         /// dictionary.
         /// </summary>
         public E_DictionaryUPS GetPackageDictionaryType(E_UPSParcelType vrpParcelType)
         {
-            if (vrpParcelType == E_UPSParcelType.Palette)
+            if (vrpParcelType == E_UPSParcelType.UPS_Standard)
             {
                 return E_DictionaryUPS.StandardPackageType;
             }

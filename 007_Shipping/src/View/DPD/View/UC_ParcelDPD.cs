@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using ShippingCommon;
 using Shipping.Interface;
+using Shipping.Utilities.DPD.Enumeration;
 using Shipping.View.DPD.Interface;
 using Shipping.View.DPD.Presenter;
 
@@ -71,10 +72,10 @@ namespace Shipping.View.DPD.View
         {
             try
             {
-                // Only the documents type locks the size editors; the two other listed types
-                // unlock them, and any other value leaves them as they are. EditValue is null
+                // Only the Dox type locks the size editors; Standard unlocks them, and any other
+                // value leaves them as they are. EditValue is null
                 // before a type is picked; Convert.ToInt32 turns null into 0.
-                if( Convert.ToInt32( frintPackageTypeLookUpEditDPD.EditValue ) == (int) PackageType.DPDDocument )
+                if( Convert.ToInt32( frintPackageTypeLookUpEditDPD.EditValue ) == (int) E_DPDPackageType.Dox )
                 {
                     frdecPackageLengthDPD.Enabled = false;
                     // Each assignment raises packageSize_EditValueChanged, so the
@@ -86,8 +87,7 @@ namespace Shipping.View.DPD.View
                     frdecPackageHeightDPD.Enabled = false;
                     frdecPackageHeightDPD.EditValue = 0.01m;
                 }
-                else if( Convert.ToInt32( frintPackageTypeLookUpEditDPD.EditValue ) == (int) PackageType.DPDEnvelopeType1
-                         || Convert.ToInt32( frintPackageTypeLookUpEditDPD.EditValue ) == (int) PackageType.DPDParcel )
+                else if( Convert.ToInt32( frintPackageTypeLookUpEditDPD.EditValue ) == (int) E_DPDPackageType.Standard )
                 {
                     frdecPackageLengthDPD.Enabled = true;
                     frdecPackageWidthDPD.Enabled = true;

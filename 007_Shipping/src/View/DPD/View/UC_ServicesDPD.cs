@@ -333,25 +333,25 @@ namespace Shipping.View.DPD.View
         #region - METHODS - I_ServicesDPD
 
         /// <summary>
-        /// Only the Key order type gets the domestic services. Every other type unchecks carry-in,
-        /// dedicated and own-hand delivery and resets the delivery kind to 0, so values loaded
-        /// earlier are dropped.
+        /// Only the National order type gets the domestic services. Every other type unchecks
+        /// carry-in, dedicated and own-hand delivery and resets the delivery kind to 0, so values
+        /// loaded earlier are dropped.
         /// </summary>
         public void SetServiceVisibilityBaseOnOrderType(Utilities.DPD.Enumeration.E_OrderTypeDPD vrpOrderType)
         {
-            if (vrpOrderType == Utilities.DPD.Enumeration.E_OrderTypeDPD.Key)
+            if (vrpOrderType == Utilities.DPD.Enumeration.E_OrderTypeDPD.National)
             {
-                // Duty is allowed only for non-Key orders; ValidateDutyServices rejects it for
+                // Duty is allowed only for non-National orders; ValidateDutyServices rejects it for
                 // order type 0.
                 frbitDutyDPD.Enabled = false;
                 DutyDPD = false;
                 frbitDedictedDeliveryDPD.Enabled = true;
                 frbitDeliveryToOwnHandDPD.Enabled = true;
                 frbitCarryInDPD.Enabled = true;
-                // Items are addressed by position, not by value. With the designer order (-1, 0,
-                // 1, 4, 5, 3, 2, 6), index 4 holds value 5 and is the only delivery type left
-                // enabled for the non-Key branch; reordering the designer items silently changes
-                // which types get switched.
+                // Items are addressed by position, not by value. With the designer order (-1, 0, 1,
+                // 4, 5, 3, 2, 6), index 4 holds value 5 and is the only delivery type left enabled
+                // for the non-National branch; reordering the designer items silently changes which
+                // types get switched.
                 frintDeliveryTypeDPD.Properties.Items[1].Enabled = true;
                 frintDeliveryTypeDPD.Properties.Items[2].Enabled = true;
                 frintDeliveryTypeDPD.Properties.Items[3].Enabled = true;

@@ -34,19 +34,10 @@ namespace Shipping.View.InPost.Presenter
         {
             var courierTypeHelper = new Cl_InPostCourierTypeHelper();
 
-            // Plain parcels and courier types see every payment way but id 1, envelopes see only
-            // id 1, pallets only id 2, and any other type sees all of them.
-            if (View.ParcelType == EInPostParcelType.Parcel || courierTypeHelper.CheckIfInPostCourier((int)View.ParcelType))
+            // Courier types see every payment way but id 1, and any other type sees all of them.
+            if (courierTypeHelper.CheckIfInPostCourier((int)View.ParcelType))
             {
                 vrcView.PaymentWay = Cl_DictionaryObject.ReturnListFromEnum<E_InPostPostWay>().Where(x => x.Id != 1);
-            }
-            else if (View.ParcelType == EInPostParcelType.Envelope)
-            {
-                vrcView.PaymentWay = Cl_DictionaryObject.ReturnListFromEnum<E_InPostPostWay>().Where(x => x.Id == 1);
-            }
-            else if (View.ParcelType == EInPostParcelType.Pallet)
-            {
-                vrcView.PaymentWay = Cl_DictionaryObject.ReturnListFromEnum<E_InPostPostWay>().Where(x => x.Id == 2);
             }
             else
             {

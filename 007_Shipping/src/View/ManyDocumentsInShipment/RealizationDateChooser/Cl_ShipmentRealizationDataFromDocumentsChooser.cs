@@ -116,7 +116,7 @@ namespace Shipping.View.ManyDocumentsInShipment.RealizationDateChooser
             {
                 // Differing dates make the user pick one document; cancelling gives the next
                 // business day.
-                Cl_Common.Messages.Message("Należy wybrać datę realizacji do wyliczenia daty odbioru przesyłki.", E_WhitespaceCharacterType.Leave);
+                Cl_Common.Messages.Message("Należy wybrać datę realizacji do wyliczenia daty odbioru przesyłki.", E_WhitespaceCharacterType.None);
                 using (Frm_RealizationDateChooser vrlRealizationDate = new Frm_RealizationDateChooser(vrlDocumentDataList, true))
                 {
                     if (vrlRealizationDate.ShowDialog() == DialogResult.OK)

@@ -340,7 +340,6 @@ namespace Shipping.View.PEKAES.View
             this.frintPackageTypePEKAES.Properties.DisplayMember = "TypeName";
             this.frintPackageTypePEKAES.Properties.NullText = "Wybierz rodzaj opakowania";
             this.frintPackageTypePEKAES.Properties.ValueMember = "TypeValue";
-            this.frintPackageTypePEKAES.ShipmentType = ShippingCommon.Utilities.E_PEKAESShipmentType.International;
             this.frintPackageTypePEKAES.Size = new System.Drawing.Size(298, 20);
             this.frintPackageTypePEKAES.TabIndex = 1;
             this.frintPackageTypePEKAES.ToolTip = "Opakowanie";

@@ -29,14 +29,12 @@ namespace Shipping.View.Ruch.Presenter
             {
                 vrcView.PointType = vrlPoint.FirstOrDefault().PointType;
             }
-            // These point types get every size except S, M and own packaging; the kiosk-like types
-            // get only S and M; anything else, an empty type included, gets all but own packaging.
-            if (vrcView.PointType == ERuchDeliveryPointType.PugNonInpost.ToString() || vrcView.PointType == ERuchDeliveryPointType.PugTwoWays.ToString())
-                vrcView.PackageTypeDataSource = Cl_DictionaryObject.ReturnListFromEnum<ERuchParcelDimensionType>().Where(x => x.Id != (int)ERuchParcelDimensionType.S && x.Id != (int)ERuchParcelDimensionType.M && x.Id != (int)ERuchParcelDimensionType.OwnPackaging);
-            else if (vrcView.PointType == ERuchDeliveryPointType.APM.ToString() || vrcView.PointType == ERuchDeliveryPointType.None.ToString() || vrcView.PointType == ERuchDeliveryPointType.Other.ToString())
+            // The automat points get only S and M; anything else, an empty type included, gets
+            // every size.
+            if (vrcView.PointType == ERuchDeliveryPointType.APM.ToString())
                 vrcView.PackageTypeDataSource = Cl_DictionaryObject.ReturnListFromEnum<ERuchParcelDimensionType>().Where(x => x.Id == (int)ERuchParcelDimensionType.S || x.Id == (int)ERuchParcelDimensionType.M);
             else
-                vrcView.PackageTypeDataSource = Cl_DictionaryObject.ReturnListFromEnum<ERuchParcelDimensionType>().Where(x => x.Id != (int)ERuchParcelDimensionType.OwnPackaging);
+                vrcView.PackageTypeDataSource = Cl_DictionaryObject.ReturnListFromEnum<ERuchParcelDimensionType>();
 
         }
     }

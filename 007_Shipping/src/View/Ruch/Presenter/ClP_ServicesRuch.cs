@@ -80,20 +80,13 @@ namespace Shipping.View.Ruch.Presenter
             }
             vrcShipmentRuch.Insurance = vrcView.InsuranceRuch;
             // Needs at least one parcel on the shipment. Only the first parcel decides the box
-            // size, and it is stored as the enum name for all sizes except own packaging, M or
-            // none, which store an empty string.
-            if (vrcShipmentRuch.tb_cur_Parcel.FirstOrDefault().par_packagetype != (int)ERuchParcelDimensionType.OwnPackaging)
+            // size, and it is stored as the enum name for all sizes except M or none, which store
+            // an empty string.
+            if (vrcShipmentRuch.tb_cur_Parcel.FirstOrDefault().par_packagetype != (int)ERuchParcelDimensionType.M)
             {
-                if (vrcShipmentRuch.tb_cur_Parcel.FirstOrDefault().par_packagetype != (int)ERuchParcelDimensionType.M)
+                if (vrcShipmentRuch.tb_cur_Parcel.FirstOrDefault().par_packagetype != null)
                 {
-                    if (vrcShipmentRuch.tb_cur_Parcel.FirstOrDefault().par_packagetype != null)
-                    {
-                        vrcShipmentRuch.BoxSize = ((ERuchParcelDimensionType)vrcShipmentRuch.tb_cur_Parcel.FirstOrDefault().par_packagetype).ToString();
-                    }
-                    else
-                    {
-                        vrcShipmentRuch.BoxSize = string.Empty;
-                    }
+                    vrcShipmentRuch.BoxSize = ((ERuchParcelDimensionType)vrcShipmentRuch.tb_cur_Parcel.FirstOrDefault().par_packagetype).ToString();
                 }
                 else
                 {

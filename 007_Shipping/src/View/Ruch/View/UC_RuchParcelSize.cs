@@ -108,8 +108,8 @@ namespace Shipping.View.Ruch.View
         private void frintPackageType_EditValueChanged(object sender, EventArgs e)
         {
             // Values are the maximum dimensions for each size, in centimetres as the info icon
-            // states. Only the locker sizes also set weight; A and B keep whatever weight is
-            // already entered.
+            // states. Only the locker sizes also set weight; Standard and Mini keep whatever weight
+            // is already entered.
             switch ((ERuchParcelDimensionType)Convert.ToInt32(frintPackageType.EditValue))
             {
                 // Clearing the size zeroes the dimensions and restores the parcel's own weight, or
@@ -120,31 +120,31 @@ namespace Shipping.View.Ruch.View
                     frdecHeight.EditValue = 0;
                     frdecWeight.EditValue = vrcParcel.par_weight ?? 0;
                     break;
-                case ERuchParcelDimensionType.S:
+                case ERuchParcelDimensionType.Standard:
                     frdecLength.EditValue = 20;
                     frdecWidth.EditValue = 30;
                     frdecHeight.EditValue = 50;
                     break;
-                case ERuchParcelDimensionType.M:
+                case ERuchParcelDimensionType.MINI:
                     frdecLength.EditValue = 20;
                     frdecWidth.EditValue = 20;
                     frdecHeight.EditValue = 30;
                     break;
                 // All three locker sizes share width 38, height 60 and weight 25; they differ only
                 // in length (8, 19, 41).
-                case ERuchParcelDimensionType.APM_A:
+                case ERuchParcelDimensionType.S:
                     frdecLength.EditValue = 8;
                     frdecWidth.EditValue = 38;
                     frdecHeight.EditValue = 60;
                     frdecWeight.EditValue = 25;
                     break;
-                case ERuchParcelDimensionType.APM_B:
+                case ERuchParcelDimensionType.M:
                     frdecLength.EditValue = 19;
                     frdecWidth.EditValue = 38;
                     frdecHeight.EditValue = 60;
                     frdecWeight.EditValue = 25;
                     break;
-                case ERuchParcelDimensionType.APM_C:
+                case ERuchParcelDimensionType.L:
                     frdecLength.EditValue = 41;
                     frdecWidth.EditValue = 38;
                     frdecHeight.EditValue = 60;

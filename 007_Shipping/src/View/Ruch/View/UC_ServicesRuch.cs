@@ -123,15 +123,15 @@ namespace Shipping.View.Ruch.View
             if (frtxtDefaultReceivingPointRuch.Tag != null)
             {
                 var vrlTypePackage = vrcPresenter.GetReceivingPointTypeByTag(Convert.ToString(frtxtDefaultReceivingPointRuch.Tag));
-                // APM and PKN points accept only sizes A, B and C; PSD and PPP accept only S and
-                // M. Other point types are not checked here.
+                // APM and PKN points accept only sizes S, M and L; PSD and PPP accept only Standard
+                // and Mini. Other point types are not checked here.
                 if (vrlTypePackage == ERuchDeliveryPointType.APM.ToString() || vrlTypePackage == ERuchDeliveryPointType.PKN.ToString())
                 {
                     // FirstOrDefault is called on the parcels of the shipment, and only the first
                     // parcel's package type is compared against the point type.
-                    if (vrcShipmentRuch.tb_cur_Parcel.FirstOrDefault().par_packagetype != (int)ClE_ParcelGabaryte.A &&
-                        vrcShipmentRuch.tb_cur_Parcel.FirstOrDefault().par_packagetype != (int)ClE_ParcelGabaryte.B &&
-                        vrcShipmentRuch.tb_cur_Parcel.FirstOrDefault().par_packagetype != (int)ClE_ParcelGabaryte.C)
+                    if (vrcShipmentRuch.tb_cur_Parcel.FirstOrDefault().par_packagetype != (int)ERuchParcelDimensionType.S &&
+                        vrcShipmentRuch.tb_cur_Parcel.FirstOrDefault().par_packagetype != (int)ERuchParcelDimensionType.M &&
+                        vrcShipmentRuch.tb_cur_Parcel.FirstOrDefault().par_packagetype != (int)ERuchParcelDimensionType.L)
                     {
                         vlpValidate = false;
                         SetError(frtxtDefaultReceivingPointRuch, "Sprawdź typ paczki dla wybranego typu punktu odbioru.", DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
@@ -139,8 +139,8 @@ namespace Shipping.View.Ruch.View
                 }
                 if (vrlTypePackage == ERuchDeliveryPointType.PSD.ToString() || vrlTypePackage == ERuchDeliveryPointType.PPP.ToString())
                 {
-                    if (vrcShipmentRuch.tb_cur_Parcel.FirstOrDefault().par_packagetype != (int)ClE_ParcelGabaryte.S &&
-                        vrcShipmentRuch.tb_cur_Parcel.FirstOrDefault().par_packagetype != (int)ClE_ParcelGabaryte.M)
+                    if (vrcShipmentRuch.tb_cur_Parcel.FirstOrDefault().par_packagetype != (int)ERuchParcelDimensionType.Standard &&
+                        vrcShipmentRuch.tb_cur_Parcel.FirstOrDefault().par_packagetype != (int)ERuchParcelDimensionType.MINI)
                     {
                         vlpValidate = false;
                         SetError(frtxtDefaultReceivingPointRuch, "Sprawdź typ paczki dla wybranego typu punktu odbioru.", DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);

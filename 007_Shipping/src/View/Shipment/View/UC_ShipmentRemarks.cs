@@ -51,9 +51,8 @@ namespace Shipping.View.Shipment.View
         /// </summary>
         public void SetContent(string vrpContent)
         {
-            // && binds before ||, so DPDPoland always takes the content, while DPDWorld takes it
-            // only when RewriteShipmentNoteFromDocumentGLS is on.
-            if (vrcCourier == ECourierType.DPD || vrcCourier == ECourierType.DPDWorld && ShippingCommon.Cl_Common.ShippingParameters.RewriteShipmentNoteFromDocumentGLS)
+            // Only DPD takes the content.
+            if (vrcCourier == ECourierType.DPD)
             {
                 if (!Notes.Contains(vrpContent))
                 {

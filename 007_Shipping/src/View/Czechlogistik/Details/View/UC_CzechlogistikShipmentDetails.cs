@@ -94,11 +94,11 @@ namespace Shipping.View.Czechlogistik.Details.View
          frintReceivingPoint.Tag = null;
 
          frintReceivingPoint.Enabled = 
-            _shipment.sh_par_type == (int)E_CZLParcelType.SYPOST_PACZKA ||
-            _shipment.sh_par_type == (int)E_CZLParcelType.SYPOST_PACZKA_AGD ||
-            _shipment.sh_par_type == (int)E_CZLParcelType.DALSZE_PACZKA_POMORZE ||
-            _shipment.sh_par_type == (int)E_CZLParcelType.ZSIN_PACZKA ||
-            _shipment.sh_par_type == (int)E_CZLParcelType.INNE_PACZKA_KUKEROWA;
+            _shipment.sh_par_type == (int)E_CZLParcelType.Funkurier ||
+            _shipment.sh_par_type == (int)E_CZLParcelType.CP ||
+            _shipment.sh_par_type == (int)E_CZLParcelType.sps ||
+            _shipment.sh_par_type == (int)E_CZLParcelType.SP ||
+            _shipment.sh_par_type == (int)E_CZLParcelType.mpl;
       }
 
       public void SetReceivingPoint()
@@ -180,14 +180,13 @@ namespace Shipping.View.Czechlogistik.Details.View
       {
          if (e.Button.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Plus)
          {
-            // Balikovnia is the fallback for every type not listed below, including
-            // SYPOST_PACZKA_AGD.
+            // Balikovnia is the fallback for every type not listed below, including CP.
             E_ReceivingPoint carrier = E_ReceivingPoint.ShipmentCZLBalikovnia;
 
-            if(_shipment.sh_par_type == (int)E_CZLParcelType.SYPOST_PACZKA){
+            if(_shipment.sh_par_type == (int)E_CZLParcelType.Funkurier){
                carrier = E_ReceivingPoint.ShipmentCZLFuncourier;
             }
-            else if (_shipment.sh_par_type == (int)E_CZLParcelType.ZSIN_PACZKA)
+            else if (_shipment.sh_par_type == (int)E_CZLParcelType.SP)
             {
                // Only the first parcel's package type picks the point list here: 3 selects
                // Balikox, 2 selects PostaNaPostu, and any other value warns and returns without
@@ -202,11 +201,11 @@ namespace Shipping.View.Czechlogistik.Details.View
                   return;
                }
             }
-            else if (_shipment.sh_par_type == (int)E_CZLParcelType.DALSZE_PACZKA_POMORZE)
+            else if (_shipment.sh_par_type == (int)E_CZLParcelType.sps)
             {
                carrier = E_ReceivingPoint.ShipmentCZLSPS;
             }
-            else if (_shipment.sh_par_type == (int)E_CZLParcelType.INNE_PACZKA_KUKEROWA)
+            else if (_shipment.sh_par_type == (int)E_CZLParcelType.mpl)
             {
                carrier = E_ReceivingPoint.ShipmentCZLMPL;
             }

@@ -49,7 +49,7 @@ namespace Shipping.View.ManyDocumentsInShipment.DeliveryPointChooser.View
                 return base.OnClosing();
 
             return Cl_Common.Messages.Question(Resources.NoDeliveryPointSelectedQuestion,
-                       E_WhitespaceCharacterType.Newline) && base.OnClosing();
+                       E_WhitespaceCharacterType.None) && base.OnClosing();
         }
 
         #region Properties

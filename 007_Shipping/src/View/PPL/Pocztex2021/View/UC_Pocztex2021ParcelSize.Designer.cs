@@ -58,15 +58,11 @@ namespace Shipping.View.PPL.Pocztex2021.View
                 .AddValidation(frdecWeight, () =>
                 {
                     return MaxWeightValidation();
-                }, "Dla paczek o rozmiarze S,M,L,XL, maksymalna waga wynosi 20kg. Dla rozmiaru 2XL jest to 50kg.", elmeTia.Controls.BaseForms.Utilities.ErrorProvider.E_ErrorType.Info, false);
+                }, "Dla paczek o rozmiarze S,M,L,XL, maksymalna waga wynosi 20kg. Dla rozmiaru 2XL jest to 50kg.", elmeTia.Controls.BaseForms.Utilities.ErrorProvider.E_ErrorType.Warning, false);
         }
 
         private bool MaxWeightValidation()
         {
-            if (vrcShipmentType == ShippingCommon.Utilities.E_PPLParcel.pokzwrot && Convert.ToInt32(frbyteSize.EditValue) == 1 && Convert.ToDecimal(frdecWeight.EditValue) > 20)
-            {
-                return true;
-            }
             if (Convert.ToInt32(frbyteSize.EditValue) == 2 && Convert.ToDecimal(frdecWeight.EditValue) > 20)
             {
                 return true;
