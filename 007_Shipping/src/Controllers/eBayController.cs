@@ -25,10 +25,12 @@ namespace Shipping.Controllers
 	public class EbayController : BaseApiController
 	{
 		private readonly IEbay Ebay;
+		private readonly string EbayApiBase;
 
-		public EbayController(IEbay eBay)
+		public EbayController(IEbay eBay, IConfiguration configuration)
 		{
 			Ebay = eBay;
+			EbayApiBase = configuration.GetValue<string>("Ebay:ApiBase");
 		}
 
 		[HttpGet]
@@ -286,7 +288,7 @@ namespace Shipping.Controllers
 
 							#region Rest Client Api
 
-							var restClient = new RestClient("https://api.ebay.com");
+							var restClient = new RestClient(EbayApiBase);
 							restClient.Authenticator = new OAuth2AuthorizationRequestHeaderAuthenticator(welnorexEbay.OAuthToken, "Bearer");
 
 							var request = new RestRequest(downloadResultFileAddress, Method.Get);
