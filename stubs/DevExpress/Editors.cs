@@ -419,6 +419,8 @@ namespace DevExpress.XtraEditors
     {
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemLookUpEdit(); }
         public new RepositoryItemLookUpEdit Properties { get { return (RepositoryItemLookUpEdit)base.Properties; } }
+        /// <summary>The bar manager whose menus the editor would use; the stand-in keeps it only.</summary>
+        public DevExpress.XtraBars.BarManager MenuManager { get; set; }
 
         protected internal override void ApplyProperties()
         {
