@@ -23,7 +23,7 @@ namespace Shipping.Administration
             this.frintPackageTypePEKAES.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("TypeName", "Opakowanie", 37, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Default, DevExpress.Data.ColumnSortOrder.None, DevExpress.Utils.DefaultBoolean.Default)});
             this.frintPackageTypePEKAES.Properties.NullText = "Wybierz rodzaj opakowania";
-            this.frintPackageTypePEKAES.ShipmentType = ShippingCommon.Utilities.E_PEKAESShipmentType.SelfAddress;
+            this.frintPackageTypePEKAES.ShipmentType = ShippingCommon.Utilities.E_PEKAESShipmentType.Lack;
             this.frintPackageTypePEKAES.Size = new System.Drawing.Size(139, 20);
             this.frintPackageTypePEKAES.TabIndex = 3;
             // 

@@ -472,11 +472,7 @@ namespace Shipping.Business
                 // are only logged as events and do not undo the saved status.
                 Model.Cl_Model.Instance.SaveChanges();
 
-                // Tracking addresses are not written to documents for BaseLinker shipments.
-                if (vrcShipment.CourierType != Application.Shared.Courier.Enumeration.ECourierType.BaseLinker)
-                {
-                    SaveTrackingInformation(vrlCourier, vrlOldStatus);
-                }
+                SaveTrackingInformation(vrlCourier, vrlOldStatus);
 
                 SetFlagOnDocument(vrlCourier);
             }
@@ -493,10 +489,10 @@ namespace Shipping.Business
             if (vrlCourier.OrderCourier())
             {
                 Model.Cl_Model.Instance.SaveChanges();
-                // For BaseLinker, the waybill is sent after the save when the global parameter or
-                // the argument asks for it. The async call is run synchronously on the caller's
-                // thread.
-                if (vrcShipment.CourierType == Application.Shared.Courier.Enumeration.ECourierType.BaseLinker && (ShippingCommon.Cl_Common.ShippingParameters.SendShipmentNumberAfterNotificationToBaseLinker || vrpSendWybillNumberToBaseLinker))
+                // The waybill is sent to BaseLinker after the save when the global parameter or the
+                // argument asks for it (BaseLinkerOperations skips shipments of no BaseLinker order).
+                // The async call is run synchronously on the caller's thread.
+                if (ShippingCommon.Cl_Common.ShippingParameters.SendShipmentNumberAfterNotificationToBaseLinker || vrpSendWybillNumberToBaseLinker)
                     Utilities.Async.AsyncHelper.RunSync(async () => await vrcBaseLinkerOperations.SendShipmentDataToBaseLinker(vrcShipment, vrlCourier.EventManager));
             }
 

@@ -119,7 +119,7 @@ namespace Shipping.View
 
             foreach (tb_cur_Parcel vrpParcel in vrcParcels.ParcelsDataSource)
             {
-                if (vrpParcel.par_type == (int)E_UPSType.Package)
+                if (vrpParcel.par_type == (int)E_UPSParcelType.Lack)
                 {
                     vrpErrorText.AppendLine("Należy podać typ paczki");
                     isValid = false;
@@ -169,7 +169,7 @@ namespace Shipping.View
 
                 // Express Pak parcels are size-checked only when the package type is tube. Any
                 // other parcel type falls through to the weight check in the else branch.
-                if (vrpParcel.par_type == (int)E_UPSType.UPSExpressPak)
+                if (vrpParcel.par_type == (int)E_UPSParcelType.UPS_Express)
                 {
                     if (vrpParcel.par_packagetype == ((int)Shipping.Utilities.UPS.E_UPSExpressPackageType.UPSTube))
                     {

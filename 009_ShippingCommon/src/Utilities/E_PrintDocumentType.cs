@@ -42,5 +42,19 @@ namespace ShippingCommon.Utilities
         [EnumName("PrintDocumentMM")]
         [Cl_EnumDesc("Wybór dokumentu źródłowego MM wydruku")]
         MM = 4,
+
+        /// <summary>
+        /// Faktura korygująca (dokument typu 21).
+        /// </summary>
+        [EnumName("PrintDocumentKFS")]
+        [Cl_EnumDesc("Wybór dokumentu źródłowego KFS wydruku.")]
+        RedInvoice = 5,
+
+        /// <summary>
+        /// Faktura uproszczona (dokument typu 16).
+        /// </summary>
+        [EnumName("PrintDocumentFU")]
+        [Cl_EnumDesc("Wybór dokumentu źródłowego faktury uproszczonej wydruku.")]
+        Simplified = 6,
     }
 }

@@ -47,5 +47,21 @@ namespace ShippingCommon.Utilities
         [EnumName("PrintPatternMM")]
         [Cl_EnumDesc("Wybór wzoru ZK wydruku.")]
         PrintPatternMM = 126,
+
+        /// <summary>
+        /// Wzór wydruku korekty (Cl_WorkPlaceBuilder drukuje nim faktury korygujące). Numery tych
+        /// dwóch wzorów nie występują w tym kodzie: wybór "domyślny dla stanowiska" (20000) nie
+        /// znajdzie dla nich wzoru i zostaje wzór 0.
+        /// </summary>
+        [EnumName("PrintPatternShipment")]
+        [Cl_EnumDesc("Wybór wzoru korekty wydruku.")]
+        Shipment = 200,
+
+        /// <summary>
+        /// Wzór wydruku faktury uproszczonej.
+        /// </summary>
+        [EnumName("PrintPatternFacture")]
+        [Cl_EnumDesc("Wybór wzoru faktury uproszczonej wydruku.")]
+        PrintFacture = 201,
     }
 }

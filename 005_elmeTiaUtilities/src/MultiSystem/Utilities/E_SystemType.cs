@@ -9,6 +9,15 @@ namespace elmeTia.Utilities.MultiSystem.Utilities
     {
         Subiekt = 1,
         Navireo = 2,
-        Nexo = 3
+        Nexo = 3,
+
+        /// <summary>
+        /// Editions the courier module's screens compare a licence's system with (Frm_Administration,
+        /// UC_AddressSettings). No licence of this program carries them (its licences name Subiekt
+        /// or Navireo), so those gates never open a GOLD-only option.
+        /// </summary>
+        BASIC = 101,
+        GOLD = 102,
+        inFakturka = 103
     }
 }
