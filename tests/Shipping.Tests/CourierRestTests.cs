@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Http;
+using System.Net.Http.Headers;
 using System.Reflection;
 using System.Threading.Tasks;
 using elmeTia.Utilities;
@@ -11,22 +13,23 @@ using elmeTia.Utilities.Parameter.Entity;
 using elmeTia.Utilities.Security;
 using elmeTia.Utilities.User;
 using Http.Gateway;
+using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Shipping.API.BaseLinker.Map;
 using Shipping.API.BaseLinker.Request;
 using Shipping.API.BaseLinker.Request.Enumeration;
 using Shipping.Application.Shared.BaseLinker.DTO.BaseLinker;
-using Shipping.Application.Shared.Courier.Enumeration;
 using Shipping.Context;
-using Shipping.CourierOperation;
+using Shipping.CourierOperation.CourierMethod.Allegro;
 using Shipping.CourierOperation.CourierMethod.CZL;
-using Shipping.CourierOperation.CourierMethod.InPost;
-using Shipping.CourierOperation.Operation.GroupedShipment;
-using Shipping.Couriers;
-using Shipping.Couriers.DTO.AllegroOne.Account;
+using Shipping.CourierOperation.CourierMethod.InPost.API;
+using Shipping.Couriers.DTO.AllegroOne.Shipment;
+using Shipping.Couriers.DTO.InPost.APIRequest.OrderCourier;
 using Shipping.DAL.Dtos.Entity;
 using Shipping.Utilities;
-using Shipping.Utilities.EventViewer;
+using Shipping.Utilities.Async;
+using Shipping.Utilities.Http;
+using Shipping.Utilities.Http.Enumeration;
 using ShippingCommon;
 using ShippingCommon.Parameters;
 using Xunit;
@@ -35,7 +38,9 @@ namespace Shipping.Tests
 {
     /// <summary>
     /// The REST couriers talk to a stand-in on 127.0.0.1:8089, the address the courier-module
-    /// settings hold; parameters live in memory as if tb_par_Parameter were empty.
+    /// settings hold; parameters live in memory as if tb_par_Parameter were empty. Each courier's
+    /// operation reads its account or writes its result through SQL Server, so each test starts
+    /// at the deepest code of that operation that needs no database.
     /// </summary>
     [Collection("Courier stand-in on port 8089")]
     public class CourierRestTests
@@ -83,104 +88,118 @@ namespace Shipping.Tests
                 .SetValue(vrlParameters, new Dictionary<ClE_Parameter, ClE_ParameterValue>());
             typeof(Cl_ShippingParameters).GetMethod("Init", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(vrlParameters, null);
             vrlParameters["pa_IsProductionEnviroment"] = false;
-            vrlParameters["pa_AllegroTestLink"] = "http://127.0.0.1:8089/allegro";
+            vrlParameters["pa_AllegroTestApiLink"] = "http://127.0.0.1:8089/allegro";
             vrlParameters[Cl_ParameterName.cnsBaseLinkerAddress] = "http://127.0.0.1:8089/baselinker";
             vrlParameters[Cl_ParameterName.cnsBaseLinkerAPIKey] = "BL-TOKEN";
             typeof(Cl_Common).GetField("vrsShippingParameters", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, vrlParameters);
         }
 
-        private static T WithAccount<T>(T vrpShipment, string vrpLogin, string vrpPassword, string vrpAdditionalParam1) where T : tb_cur_Shipment
-        {
-            vrpShipment.sh_CourierAccountId = 3;
-            typeof(tb_cur_Shipment).GetProperty("_account", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(vrpShipment,
-                new Cl_CourierAccountModel { Id = 3, Login = vrpLogin, Password = Cl_DataEncryption.EncryptText(vrpPassword), AdditionalParam1 = Cl_DataEncryption.EncryptText(vrpAdditionalParam1) });
-            return vrpShipment;
-        }
+        private static object CallPrivate(object vrpTarget, string vrpMethod, params object[] vrpArguments) =>
+            vrpTarget.GetType().GetMethod(vrpMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(vrpTarget, vrpArguments);
 
         [Fact]
-        public void InPost_status_check_asks_for_the_shipment_and_takes_the_tracking_number()
+        public void InPost_dispatch_order_posts_the_shipments_and_takes_the_order_id()
         {
-            using (var stub = new RestStub(c => (200, "{\"items\":[{\"id\":\"555\",\"status\":\"created\",\"parcels\":[{\"tracking_number\":\"680000111\"}]}]}")))
+            using (var stub = new RestStub(c => (201, "{\"id\":901,\"status\":\"new\",\"shipments\":[{\"id\":555,\"tracking_number\":\"680000111\"}]}")))
             {
-                var shipment = WithAccount(new tb_cur_ShipmentInPost { sh_id = 1, inp_InPostId = 555, sh_status = (int)E_ShipmentStatus.InPreparation }, "org-1", "", "tok-1");
-                shipment.tb_cur_Parcel.Add(new tb_cur_Parcel());
-
-                new Cl_InPostMethods(null).CheckShipmentsStatus(new[] { shipment }, false);
+                var answer = new Cl_InPostAPIMapper().DispatchOrders(new ClE_DispatchOrder { dispatch_point_id = 12, shipments = new[] { "555" } }, "org-1", "tok-1");
 
                 var call = stub.Calls.Single();
-                Assert.Equal("/inpost/v1/organizations/org-1/shipments?id=555", call.PathAndQuery);
+                Assert.Equal("POST /inpost/v1/organizations/org-1/dispatch_orders", call.Method + " " + call.PathAndQuery);
                 Assert.Equal("Bearer tok-1", call.Headers["Authorization"]);
-                Assert.Equal("680000111", shipment.tb_cur_Parcel.Single().par_waybillnumber);
-                Assert.Equal((int)E_ShipmentStatus.Notification, shipment.sh_status);
+                var order = JObject.Parse(call.Body);
+                Assert.Equal(12, (int)order["dispatch_point_id"]);
+                Assert.Equal("555", (string)order["shipments"].Single());
+                Assert.Equal(901, answer.id);
+                Assert.Equal("680000111", answer.shipments.Single().tracking_number);
             }
         }
 
         [Fact]
-        public void CZL_open_book_lookup_sends_the_account_keys_and_reads_the_book()
+        public void CZL_parcel_goes_into_the_book_with_the_account_keys_and_returns_the_tracking_number()
         {
-            using (var stub = new RestStub(c => (200, "{\"status\":\"200\",\"items\":[{\"nr\":\"B-7\"}]}")))
+            using (var stub = new RestStub(c => (200, "{\"status\":\"200\",\"trackingNr\":\"CZ0001\"}")))
             {
-                var books = new Cl_CZLMethods().GetAvailableBooksForCountry("CZ", "KEY", "TOKEN");
+                var shipment = new tb_cur_ShipmentCZL { sh_CourierAccountId = 3, sh_rec_name = "Jan", sh_rec_lastname = "Nowak", sh_rec_city = "Brno", czl_CarrierCode = "PPL" };
+                typeof(tb_cur_Shipment).GetProperty("_account", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(shipment,
+                    new Cl_CourierAccountModel { Id = 3, Login = "KEY", Password = Cl_DataEncryption.EncryptText("TOKEN") });
+                shipment.tb_cur_Parcel.Add(new tb_cur_Parcel { par_weight = 3, par_packagetype = 1 });
+                shipment.tb_cur_Parcel.Add(new tb_cur_Parcel { par_weight = 3, par_packagetype = 1 });
+
+                var waybill = CallPrivate(new Cl_CZLMethods(), "CreateParcel", shipment, "B-7");
 
                 var call = stub.Calls.Single();
-                Assert.Equal("GET", call.Method);
-                Assert.Equal("/czl/books?countryCode=CZ&open=True", call.PathAndQuery);
+                Assert.Equal("POST /czl/parcels", call.Method + " " + call.PathAndQuery);
                 Assert.Equal("KEY", call.Headers["CL-API-KEY"]);
                 Assert.Equal("TOKEN", call.Headers["CL-API-TOKEN"]);
-                Assert.Equal("B-7", books.items.Single().nr);
+                var parcel = JObject.Parse(call.Body);
+                Assert.Equal("B-7", (string)parcel["bookNr"]);
+                Assert.Equal("Jan Nowak", (string)parcel["recipientName"]);
+                Assert.Equal("parcel", (string)parcel["type"]);
+                Assert.Equal("2", (string)parcel["quantity"]);
+                Assert.Equal("3", (string)parcel["weight"]);
+                Assert.Equal("CZ0001", waybill);
             }
         }
 
         [Fact]
-        public void AllegroOne_device_authorization_posts_the_client_and_reads_the_user_code()
+        public void AllegroOne_create_command_puts_the_shipment_form_and_takes_the_command_id()
         {
-            using (var stub = new RestStub(c => (200, "{\"device_code\":\"DC\",\"user_code\":\"ABC-123\",\"interval\":5,\"expires_in\":3600}")))
+            using (var stub = new RestStub(c => (200, "{\"id\":\"cmd-1\"}")))
             {
-                var answer = new Cl_AllegroOne().DeviceAuthorization(new DeviceAuthorizationURIInputDTO { BasicAuthorization = "QmFzaWM=", ClientId = "client-9" });
+                var account = new tb_cur_AllegroAccount { saa_AccessToken = Cl_DataEncryption.EncryptText("tok-a"), saa_AddressCity = "Kraków", saa_AddressStreet = "Rynek", saa_AddressHouseNumber = "1", saa_AddressLocalNumber = "" };
+                var shipment = new tb_cur_ShipmentAllegroOne { aon_ServiceId = "svc-1", sh_rec_country = (int)E_Country.PL, sh_rec_city = "Gdańsk", sh_rec_street = "Długa", sh_rec_house = "5", sh_rec_flat = "2", sh_rec_firstname = "Ewa", sh_rec_lastname = "Lis" };
+                shipment.tb_cur_Parcel.Add(new tb_cur_Parcel { par_packagetype = 1, par_weight = 4, par_length = 30, par_width = 20, par_height = 10, par_value = 100 });
+                var methods = new Cl_AllegroMethods();
+
+                // Cl_AllegroMethods.Notification reads the account from tb_cur_AllegroAccount, then
+                // builds the form and puts it like this.
+                var form = (ShipmentInputDataRequest)CallPrivate(methods, "CreateShipmentForm", account, shipment, "");
+                ShipmentOutputDataResult answer;
+                using (var client = new HttpClient())
+                {
+                    client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", Cl_DataEncryption.DecryptText(account.saa_AccessToken));
+                    client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/vnd.allegro.public.v1+json"));
+                    answer = AsyncHelper.RunSync(() => new RequestManager().ExecutePutRequestAsync<ShipmentOutputDataResult>(client, EHttpRequestMediaType.AllegroJson,
+                        Cl_Common.ShippingParameters.AllegroApiTestLink + "/parcel-management/parcel-create-commands/" + shipment.aon_Uuid, JsonConvert.SerializeObject(form)));
+                }
 
                 var call = stub.Calls.Single();
-                Assert.Equal("POST", call.Method);
-                Assert.Equal("/allegro/auth/oauth/device", call.PathAndQuery);
-                Assert.Equal("Basic QmFzaWM=", call.Headers["Authorization"]);
-                Assert.Equal("client_id=client-9", call.Body);
-                Assert.Equal("ABC-123", answer.UserCode);
-                Assert.Equal(5, answer.Interval);
+                Assert.Equal("PUT /allegro/parcel-management/parcel-create-commands/" + shipment.aon_Uuid, call.Method + " " + call.PathAndQuery);
+                Assert.Equal("Bearer tok-a", call.Headers["Authorization"]);
+                var body = JObject.Parse(call.Body);
+                Assert.Equal("svc-1", (string)body["serviceId"]);
+                Assert.Equal("Długa 5/2", (string)body["receiver"]["address"]["street"]);
+                Assert.Equal("Ewa Lis", (string)body["receiver"]["name"]);
+                Assert.Equal("Kraków", (string)body["pickup"]["address"]["city"]);
+                Assert.Equal("PACKAGE", (string)body["items"].Single()["type"]);
+                Assert.Equal(4, (int)body["items"].Single()["weight"]["value"]);
+                Assert.Equal("cmd-1", answer.id);
             }
         }
 
         [Fact]
         public void BaseLinker_waybill_goes_out_as_createPackageManual_form()
         {
-            using (var stub = new RestStub(c => (200, "{\"status\":\"SUCCESS\",\"package_number\":\"W-1\"}")))
+            using (var stub = new RestStub(c => (200, "{\"status\":\"SUCCESS\",\"package_id\":4411,\"package_number\":\"W-1\"}")))
             {
+                // BaseLinkerManager.SendShipmentData reads these rows from SQL Server, then maps and
+                // posts each one like this.
                 var data = new RequestParameterMapper().MapShipmentDataToCreatePackageManualParameters(
                     new ClE_ShipmentBaseLinkerData { OrderIdentifier = "777", CourierSymbol = "inpost", WaybillNumber = "W-1" });
                 string form = new RequestFactory().GetRequestParameters(data, EBaseLinkerAPIMethods.CreatePackageManual);
 
-                var answer = new HttpRequestManager().ExecutePostRequestAsync<BaseLinkerOrderPackageStatusOutputDto>(Cl_Common.ShippingParameters.BaseLinkerAddress, form).Result;
+                var answer = AsyncHelper.RunSync(() => new HttpRequestManager().ExecutePostRequestAsync<BaseLinkerOrderPackageStatusOutputDto>(Cl_Common.ShippingParameters.BaseLinkerAddress, form));
 
                 var call = stub.Calls.Single();
-                Assert.Equal("/baselinker", call.PathAndQuery);
+                Assert.Equal("POST /baselinker", call.Method + " " + call.PathAndQuery);
                 Assert.StartsWith("token=BL-TOKEN&method=createPackageManual&parameters=", call.Body);
                 var parameters = JObject.Parse(call.Body.Substring(call.Body.IndexOf("parameters=") + 11));
                 Assert.Equal("777", (string)parameters["order_id"]);
+                Assert.Equal("inpost", (string)parameters["courier_code"]);
                 Assert.Equal("W-1", (string)parameters["package_number"]);
+                Assert.False(answer.ErrorOccured);
                 Assert.Equal("W-1", answer.PackageNumber);
-            }
-        }
-
-        [Fact]
-        public void Bulk_notification_turns_a_failing_courier_call_into_an_error_event()
-        {
-            using (var stub = new RestStub(c => (500, "{\"status\":\"500\",\"message\":\"down\"}")))
-            {
-                var shipment = WithAccount(new tb_cur_ShipmentCZL { sh_id = 9, sh_couriertype = (int)ECourierType.CZL, sh_fullnumber = "P/9" }, "KEY", "TOKEN", "");
-                var manager = new Cl_CourierBulkOperationsManager(new Cl_GroupedShipmentCreator());
-
-                manager.Notification(new tb_cur_Shipment[] { shipment });
-
-                Assert.Equal((int)E_ShipmentStatus.NotificationError, shipment.sh_status);
-                Assert.Contains(manager.GetEventManager().GetEventList(), x => x.EventType == E_EventType.Error && x.ObjectName == "P/9");
             }
         }
     }
