@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using Autofac;
 using elmeTia.Utilities;
 using elmeTia.Utilities.Parameter;
 using elmeTia.Utilities.Parameter.Entity;
@@ -11,9 +12,13 @@ using IssueManagementAPI.Components.BarcodeScanner.Filters;
 using IssueManagementAPI.Components.DocumentsUtilities;
 using IssueManagementAPI.Components.DocumentsUtilities.LinesLoader;
 using IssueManagementAPI.Components.DocumentsUtilities.LinesLoader.Entity;
+using IssueManagementAPI.Components.DocumentsUtilities.LinesLoader.Utilities;
+using IssueManagementAPI.Components.IssueManagement;
 using IssueManagementAPI.Components.IssueManagement.BufferManager;
+using IssueManagementAPI.Components.IssueManagement.ProductScanner;
 using IssueManagementAPI.Components.IssueManagement.SerialNumbersDuplicationChecker;
 using IssueManagementAPI.Components.Parameters;
+using IssueManagementAPI.InversionOfControl;
 using Moq;
 using Xunit;
 
@@ -21,16 +26,44 @@ namespace IssueManagementAPIComponents.Tests
 {
     public class IssueManagementTests
     {
+        // The parameters' defaults from Init, without the database load.
+        private static Cl_IssueManagementParameters Parameters()
+        {
+            Cl_ProgramProperties.User = new Cl_User(1, "Jan", "Test", "JT", "");
+            var vrlParameters = new Cl_IssueManagementParameters(24);
+            typeof(Cl_ParameterBase).GetField("vrcParameters", BindingFlags.NonPublic | BindingFlags.Instance)
+                .SetValue(vrlParameters, new Dictionary<ClE_Parameter, ClE_ParameterValue>());
+            typeof(Cl_IssueManagementParameters).GetMethod("Init", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(vrlParameters, null);
+            return vrlParameters;
+        }
+
+        [Fact]
+        public void The_container_joins_the_issue_management_without_touching_the_database()
+        {
+            var vrlParameters = Parameters();
+
+            using (var vrlScope = Cl_IssueManagementAPIContainerBuilder.GetContainer("Server=127.0.0.1,1;Database=none", vrlParameters, vrlParameters, 1).BeginLifetimeScope())
+            {
+                Assert.IsType<Cl_IssueManagement>(vrlScope.Resolve<I_IssueManagement>());
+            }
+        }
+
         [Fact]
         public void Scanned_barcode_picks_the_document_line_that_still_lacks_goods()
         {
+            // The document's lines: product 7 on two lines (one already complete) and product 9.
             var vrlDone = new ClE_Product { Id = 7, LineId = 1, Barcode = "5901234", Quantity = 2, Scanned = 2 };
             var vrlOpen = new ClE_Product { Id = 7, LineId = 2, Barcode = "5901234", Quantity = 3, Scanned = 1 };
+            var vrlOther = new ClE_Product { Id = 9, LineId = 3, Barcode = "5909999", Quantity = 1 };
             var vrlLinesLoader = new Mock<I_LinesLoader>();
-            vrlLinesLoader.Setup(l => l.GetProductsByBarcode("5901234")).Returns(new[] { vrlDone, vrlOpen });
+            vrlLinesLoader.Setup(l => l.GetProductsByBarcode("5901234")).Returns(new[] { new ClE_Product { Id = 7, Barcode = "5901234" } });
             var vrlDocumentsLoader = new Mock<I_DocumentsLoader>();
             vrlDocumentsLoader.Setup(d => d.LinesLoader).Returns(vrlLinesLoader.Object);
+            // Joined as the scanned-product finder joins it: the document's lines, then the lack filter.
+            var vrlDocumentProducts = new Cl_ProductsFilter();
+            vrlDocumentProducts.AddValidProducts(new[] { vrlDone, vrlOpen, vrlOther });
             var vrlFilter = new Cl_QueueFilter();
+            vrlFilter.AddFilter(vrlDocumentProducts);
             vrlFilter.AddFilter(new Cl_ProductLackFilter());
 
             var vrlScanned = new Cl_ProductLinesBarcodeScanner(vrlDocumentsLoader.Object, vrlFilter).GetScannedProduct(" 5901234 ").ToList();
@@ -43,11 +76,7 @@ namespace IssueManagementAPIComponents.Tests
         [Fact]
         public void Serial_number_already_in_the_buffer_is_refused()
         {
-            Cl_ProgramProperties.User = new Cl_User(1, "Jan", "Test", "JT", "");
-            var vrlParameters = new Cl_IssueManagementParameters(24);
-            typeof(Cl_ParameterBase).GetField("vrcParameters", BindingFlags.NonPublic | BindingFlags.Instance)
-                .SetValue(vrlParameters, new Dictionary<ClE_Parameter, ClE_ParameterValue>());
-            typeof(Cl_IssueManagementParameters).GetMethod("Init", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(vrlParameters, null);
+            var vrlParameters = Parameters();
             vrlParameters.SerialNumbersParameters.RepeatSerialNumbers = false;
             var vrlBuffer = new Mock<I_IssueBuffer>();
             vrlBuffer.Setup(b => b.SerialNumberBuffers).Returns(new[] { new ClE_SerialNumberBuffer { SerialNumber = "SN-001" } });
@@ -56,6 +85,19 @@ namespace IssueManagementAPIComponents.Tests
             vrlChecker.CheckSerialNumber("SN-002");
             var vrlException = Assert.Throws<Cl_SerialNumberException>(() => vrlChecker.CheckSerialNumber(" SN-001 "));
             Assert.Contains("SN-001", vrlException.Message);
+        }
+
+        [Fact]
+        public void Scanning_more_than_the_line_lacks_is_refused_when_cross_scan_is_blocked()
+        {
+            var vrlParameters = Parameters();
+            var vrlValidator = new Cl_ProductQuantityValidator(vrlParameters);
+            var vrlScanned = new Cl_ScannedProduct(new ClE_Product { Id = 7, Symbol = "TW-7", Quantity = 3, Scanned = 2 }, 2);
+
+            Assert.Equal(E_ProductStatus.TooMuch, vrlValidator.ScanProduct(vrlScanned));
+            vrlParameters.Main.BlockCrossScan = true;
+            var vrlException = Assert.Throws<Cl_TooMuchScannedException>(() => vrlValidator.ScanProduct(vrlScanned));
+            Assert.Contains("TW-7", vrlException.Message);
         }
     }
 }

@@ -283,6 +283,13 @@ namespace InsERT
         /// </summary>
         [DispId(199)]
         int[] DokumentyZrodlowe { [MethodImpl(MethodImplOptions.InternalCall), DispId(199)] get; }
+
+        /// <summary>
+        /// Reloads the customer's terms (prices, payment) into the document. Its DispId is not in
+        /// this repository: it must be taken from the ERP's type library.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void PobierzParametryKontrahenta();
     }
 }
 #pragma warning restore 1591

@@ -23,6 +23,8 @@ namespace elmeTia.Document.Business
                 .AddColumn(e => e.FullNumber, "dok_NrPelny").EndCreateColumn()
                 .AddColumn(e => e.PayerId, "dok_PlatnikId").EndCreateColumn()
                 .AddColumn(e => e.RecipientId, "dok_OdbiorcaId").EndCreateColumn()
+                .AddColumn(e => e.Date, "dok_DataWyst").EndCreateColumn()
+                .AddColumn(e => e.City, "dok_MscWyst").EndCreateColumn()
                 .AddColumn(e => e.AddressHistoryId, "dok_OdbiorcaAdreshId").EndCreateColumn()
                 .GetDynamicQuery();
         }

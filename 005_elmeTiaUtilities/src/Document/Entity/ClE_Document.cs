@@ -30,6 +30,16 @@ namespace elmeTia.Document.Entity
         /// </summary>
         public int AddressHistoryId { get; set; }
 
+        /// <summary>
+        /// dok_DataWyst
+        /// </summary>
+        public System.DateTime Date { get; set; }
+
+        /// <summary>
+        /// dok_MscWyst
+        /// </summary>
+        public string City { get; set; }
+
         public E_Type TypeEnum
         {
             get { return (E_Type)Type; }

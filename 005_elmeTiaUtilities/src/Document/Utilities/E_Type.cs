@@ -36,6 +36,25 @@ namespace elmeTia.Document.Utilities
         m,
         p,
         r,
-        z
+        z,
+        CompletionDocumentSalesOrder,
+        DemandRepair,
+        GIN,
+        GoodsIssueNote,
+        IssueRepair,
+        PassingNote,
+        PickingRepair,
+        Pto,
+        RepairOrder,
+        Sales,
+        SalesInterim,
+        WarehouseDocumentFVSprzedazyZaliczkowej,
+        WarehouseDocumentPrzesuniecieMiedzyMagazynami,
+        WarehouseDocumentWZ,
+        WarehouseShipment,
+        WarehouseTransfer,
+        WarehouseTransfert,
+        WorkOrderOrer,
+        fwSalesOrder
     }
 }

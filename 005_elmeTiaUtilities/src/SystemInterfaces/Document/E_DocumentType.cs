@@ -26,6 +26,23 @@ namespace elmeTia.SystemInterfaces.Document
         SalesInvoice,
         SalesOrder,
         ServiceOrder,
-        WarehouseExchangeOrder
+        WarehouseExchangeOrder,
+        BoSN,
+        CashDesk,
+        CustomerServiceSalesOrder,
+        DocumentSalesOrder,
+        FinancialDocument,
+        PurchaseDocument,
+        SI,
+        SO,
+        S_KonfigDef,
+        SalesDocument,
+        ServiceDocument,
+        WS,
+        WarehouseDocument,
+        ZA,
+        dtFWCashInvoice,
+        dtReleaseWZ,
+        dtSalesOrder
     }
 }

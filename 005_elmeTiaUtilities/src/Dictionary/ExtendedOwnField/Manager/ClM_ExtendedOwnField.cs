@@ -41,7 +41,7 @@ namespace elmeTia.Dictionary.ExtendedOwnField.Manager
             return vrlQuery.ExecuteScript(Cl_Connection.Connection);
         }
 
-        public ClE_ExtendedOwnField ExtendedFieldGet(int vrpId, E_ExtendedOwnFieldObjectType vrpObjectType, E_ExtendedOwnFieldType vrpFieldType)
+        public ClE_ExtendedOwnField ExtendedFieldGet(int vrpId, E_ExtendedOwnFieldObjectType vrpObjectType, E_ExtendedOwnFieldType vrpFieldType = E_ExtendedOwnFieldType.None)
         {
             return DynamicQueryBuilder.CreateLoadQuery().Where(x => x.Id, vrpId).ExecuteScript(Cl_Connection.Connection).SingleOrDefault();
         }

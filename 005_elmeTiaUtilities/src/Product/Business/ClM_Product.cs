@@ -1,0 +1,34 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dapper;
+using elmeTia.Product.Entity;
+using elmeTia.Product.Utilities;
+using elmeTia.Utilities;
+
+namespace elmeTia.Product.Business
+{
+    /// <summary>
+    /// Wczytuje towary (tw__Towar) i ich cechy (tw_CechaTw).
+    /// </summary>
+    public class ClM_Product
+    {
+        public IEnumerable<ClE_Product> GetProduct(Cl_ProductFilter vrpFilter)
+        {
+            return Cl_Connection.Connection.Query<ClE_Product>(
+                "select tw_Id as Id, tw_Nazwa as Name, tw_Pole1 as Field1, tw_JednMiary as UOM from tw__Towar where @ProductId = 0 or tw_Id = @ProductId",
+                new { vrpFilter.ProductId }).ToList();
+        }
+
+        /// <summary>
+        /// Wpisuje cechy do przekazanych towarów.
+        /// </summary>
+        public void LoadAttributesToProducts(IEnumerable<ClE_Product> vrpProducts)
+        {
+            foreach (ClE_Product vrlProduct in vrpProducts)
+            {
+                vrlProduct.Attributes = Cl_Connection.Connection.Query<ClE_ProdAttribute>(
+                    "select cht_IdCecha as Id from tw_CechaTw where cht_IdTowar = @Id", new { vrlProduct.Id }).ToList();
+            }
+        }
+    }
+}
