@@ -564,7 +564,7 @@ namespace Shipping.API.Validation
             var vrlIsDomesticShipment = vrlShipmentdpd.dpd_OrderType == 1;
             foreach (var item in vrpShipment.tb_cur_Parcel)
             {
-                vrlResult = ValidateParcelDimensionsDPD(item, vrlIsDomesticShipment);
+                vrlResult = JoinValidationResults(vrlResult, ValidateParcelDimensionsDPD(item, vrlIsDomesticShipment));
             }
 
             // The total weight of all pallets (package type 3) must stay at or below 700 kg. For
@@ -979,7 +979,7 @@ namespace Shipping.API.Validation
 
             foreach (var item in vrpShipment.tb_cur_Parcel)
             {
-                vrlResult = ValidateParcelDimensionsGLS(item, Convert.ToInt32(vrpShipment.sh_par_type), vrlIsDomesticShipment);
+                vrlResult = JoinValidationResults(vrlResult, ValidateParcelDimensionsGLS(item, Convert.ToInt32(vrpShipment.sh_par_type), vrlIsDomesticShipment));
             }
 
             // Delivery to a company or recipient, and recipient identification, both need first
@@ -1107,7 +1107,7 @@ namespace Shipping.API.Validation
             var vrlIsInternationalShipment = vrlinShipment.inp_OrderType == 2;
             foreach (var item in vrpShipment.tb_cur_Parcel)
             {
-                vrlResult = ValidateParcelDimensionsInPost(item, Convert.ToInt32(vrpShipment.sh_par_type), vrlIsInternationalShipment);
+                vrlResult = JoinValidationResults(vrlResult, ValidateParcelDimensionsInPost(item, Convert.ToInt32(vrpShipment.sh_par_type), vrlIsInternationalShipment));
             }
 
             vrlResult = JoinValidationResults(vrlResult, vrlEmptyParcelValidationResult);
@@ -1339,7 +1339,7 @@ namespace Shipping.API.Validation
             // Package type 5 parcels are left out of the dimension checks.
             foreach (tb_cur_Parcel item in vrlDHLShipment.tb_cur_Parcel.Where(x => x.par_packagetype != 5))
             {
-                vrlResult = ValidateParcelDimensionsDHL(item, vrpShipment);
+                vrlResult = JoinValidationResults(vrlResult, ValidateParcelDimensionsDHL(item, vrpShipment));
             }
 
             // Parcel type 4 allows at most one parcel. The count is cast to decimal only for the
@@ -1538,7 +1538,7 @@ namespace Shipping.API.Validation
 
             foreach (var vrlParcel in vrlUPSShipment.tb_cur_Parcel)
             {
-                vrlResult = ValidateParcelDimensionsUPS(vrlParcel, Convert.ToInt32(vrpShipment.sh_par_type));
+                vrlResult = JoinValidationResults(vrlResult, ValidateParcelDimensionsUPS(vrlParcel, Convert.ToInt32(vrpShipment.sh_par_type)));
             }
 
             var mobileValidationResult = ValidateMobilePhone(vrlUPSShipment);
@@ -1721,7 +1721,7 @@ namespace Shipping.API.Validation
             foreach (var vrlParcel in vrpShipment.tb_cur_Parcel)
             {
                 var vrlPackagetype = vrlParcel;
-                vrlResult = ValidateParcelDimensionPPL(vrlPackagetype, (int)vrpShipment.sh_par_type);
+                vrlResult = JoinValidationResults(vrlResult, ValidateParcelDimensionPPL(vrlPackagetype, (int)vrpShipment.sh_par_type));
 
                 // Parcel type 3 needs the content filled on every parcel.
                 if (vrpShipment.sh_par_type == 3 && string.IsNullOrEmpty(vrlParcel.par_content))
@@ -2233,7 +2233,7 @@ namespace Shipping.API.Validation
 
             foreach (var vrlParcel in vrpShipment.tb_cur_Parcel)
             {
-                vrlResult = ValidateParcelDimensionsPekaes(vrlParcel);
+                vrlResult = JoinValidationResults(vrlResult, ValidateParcelDimensionsPekaes(vrlParcel));
             }
             #endregion
 

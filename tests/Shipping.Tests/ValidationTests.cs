@@ -1,0 +1,102 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using elmeTia.Utilities;
+using elmeTia.Utilities.Parameter;
+using elmeTia.Utilities.Parameter.Entity;
+using elmeTia.Utilities.User;
+using Shipping.API.Validation;
+using Shipping.Application.Shared.Courier.Enumeration;
+using Shipping.Context;
+using Shipping.CourierOperation;
+using Shipping.CourierOperation.Operation.GroupedShipment;
+using Shipping.DAL.Dtos.Entity;
+using Shipping.Utilities;
+using Shipping.Utilities.DPD.Enumeration;
+using Shipping.Utilities.EventViewer;
+using ShippingCommon;
+using ShippingCommon.Parameters;
+using Xunit;
+
+namespace Shipping.Tests
+{
+    /// <summary>
+    /// Shipments are built in memory with their courier account already loaded; parameters live
+    /// in memory as if tb_par_Parameter were empty (shared static state, hence the courier tests'
+    /// collection). No database answers, so a courier's own look-ups fail.
+    /// </summary>
+    [Collection("Courier stand-in on port 8089")]
+    public class ValidationTests
+    {
+        public ValidationTests()
+        {
+            Cl_ProgramProperties.User = new Cl_User(1, "Jan", "Test", "JT", "");
+            Cl_Connection.ConnectionString = "Data Source=127.0.0.1,1;Initial Catalog=none;User ID=x;Password=y;Connect Timeout=1";
+            var vrlParameters = new Cl_ShippingParameters();
+            typeof(Cl_ParameterBase).GetField("vrcParameters", BindingFlags.NonPublic | BindingFlags.Instance)
+                .SetValue(vrlParameters, new Dictionary<ClE_Parameter, ClE_ParameterValue>());
+            typeof(Cl_ShippingParameters).GetMethod("Init", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(vrlParameters, null);
+            vrlParameters[Cl_ParameterName.cnsAllowToEmptyParcels] = true;
+            typeof(Cl_Common).GetField("vrsShippingParameters", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, vrlParameters);
+        }
+
+        private static T WithAccount<T>(T vrpShipment, ECourierType vrpCourier, bool vrpActive = true) where T : tb_cur_Shipment
+        {
+            vrpShipment.sh_couriertype = (int)vrpCourier;
+            vrpShipment.sh_CourierAccountId = 3;
+            typeof(tb_cur_Shipment).GetProperty("_account", BindingFlags.NonPublic | BindingFlags.Instance)
+                .SetValue(vrpShipment, new Cl_CourierAccountModel { Id = 3, IsActive = vrpActive });
+            return vrpShipment;
+        }
+
+        private static tb_cur_ShipmentDPD DPDShipment(params decimal[] vrpLengths)
+        {
+            var vrlShipment = WithAccount(new tb_cur_ShipmentDPD { sh_status = (int)E_ShipmentStatus.InPreparation, dpd_OrderType = (int)E_OrderTypeDPD.National, dpd_DeliveryPerionType = 1, sh_rec_city = "Kraków", sh_rec_postcode = "30-001" }, ECourierType.DPD);
+            foreach (decimal vrlLength in vrpLengths)
+                vrlShipment.tb_cur_Parcel.Add(new tb_cur_Parcel { par_type = 1, par_packagetype = 1, par_weight = 5, par_length = vrlLength, par_width = 30, par_height = 20 });
+            return vrlShipment;
+        }
+
+        [Fact]
+        public void DPD_shipment_with_an_oversized_parcel_is_refused_and_passes_once_mended()
+        {
+            var vrlShipment = DPDShipment(160, 40);
+            var vrlValidator = new Cl_ShipmentValidator();
+
+            var vrlResult = vrlValidator.ValidateShipment(vrlShipment);
+
+            Assert.True(vrlResult.IsError);
+            Assert.Equal("Długość najdłuższego boku paczki nie może przekraczać 150 cm.", vrlResult.MessageError);
+
+            vrlShipment.tb_cur_Parcel.First().par_length = 40;
+            Assert.False(vrlValidator.ValidateShipment(vrlShipment).IsError);
+        }
+
+        [Fact]
+        public void Shipment_without_status_or_with_an_inactive_account_is_stopped()
+        {
+            var vrlNoStatus = DPDShipment(40);
+            vrlNoStatus.sh_status = 0;
+            var vrlInactive = WithAccount(DPDShipment(40), ECourierType.DPD, false);
+
+            Assert.Equal("Nie można stworzyć przesyłki bez statusu. ", Assert.Throws<InvalidOperationException>(() => new Cl_ShipmentValidator().ValidateShipment(vrlNoStatus)).Message);
+            Assert.Equal("Wybrane konto przewoźnika jest nie aktywne.", Assert.Throws<InvalidOperationException>(() => new Cl_ShipmentValidator().ValidateShipment(vrlInactive)).Message);
+        }
+
+        [Fact]
+        public void Bulk_notification_whose_courier_call_fails_ends_as_an_error_event()
+        {
+            var vrlShipment = WithAccount(new tb_cur_ShipmentCZL { sh_id = 1, sh_fullnumber = "P/1", sh_status = (int)E_ShipmentStatus.InPreparation, sh_rec_country = 3 }, ECourierType.CZL);
+            vrlShipment.tb_cur_Parcel.Add(new tb_cur_Parcel { par_type = 1, par_weight = 2 });
+            var vrlManager = new Cl_CourierBulkOperationsManager(new Cl_GroupedShipmentCreator());
+
+            // The courier's call stops at its country look-up, which no database answers here.
+            vrlManager.Notification(new[] { vrlShipment });
+
+            var vrlError = Assert.Single(vrlManager.GetEventManager().GetEventList(), x => x.EventType == E_EventType.Error);
+            Assert.Equal("P/1", vrlError.ObjectName);
+            Assert.Equal((int)E_ShipmentStatus.NotificationError, vrlShipment.sh_status);
+        }
+    }
+}
