@@ -1,7 +1,10 @@
+using elmeTia.API.MainMenu;
+using elmeTia.Controls.ModulesFormManager.ModulesFactory;
 using elmeTia.Controls.ModulesFormManager.ModulesForm.Utilities;
 using elmeTia.Utilities;
 using elmeTia.Utilities.Utilities;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace ShippingCommon
 {
@@ -21,6 +24,15 @@ namespace ShippingCommon
 			// Both licences are offered, Navireo first and then Subiekt.
 			yield return new Cl_LicenseNavireo();
 			yield return new Cl_LicenseSubiekt();
+		}
+
+		/// <summary>
+		/// The menu builder lives in the courier module, which this library cannot reference: the
+		/// shell's MEF loader finds it in the program's folder.
+		/// </summary>
+		public override I_MenuBuilder GetMenuBuilder()
+		{
+			return Cl_ApplicationMainFactory.GetModulesFactory().GetMenuBuilderModulesLoader().GetMenuBuilders().Select(m => m.Module).FirstOrDefault();
 		}
 	}
 }
