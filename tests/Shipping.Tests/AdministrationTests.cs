@@ -1,56 +1,70 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Windows.Forms;
-using DevExpress.XtraEditors;
+using System.Reflection;
 using elmeTia.Controls.BaseForms.Utilities.ErrorProvider;
 using elmeTia.Controls.ModulesFormManager.ModulesForm.Presenter;
 using elmeTia.Controls.ModulesFormManager.ModulesLoader.Loader.DirectoryModulesLoader;
-using elmeTia.Utilities.License;
+using elmeTia.Utilities;
+using elmeTia.Utilities.Parameter;
+using elmeTia.Utilities.Parameter.Entity;
+using elmeTia.Utilities.User;
 using Shipping.Administration;
+using Shipping.Administration.Presenter;
+using Shipping.Application.Shared.Courier.Enumeration;
 using ShippingCommon;
-using Privileges;
+using ShippingCommon.Parameters;
 using Xunit;
+
+// The courier, validation and form tests all swap the process-wide parameters of Cl_Common.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Shipping.Tests
 {
+    [Collection("Forms")]
     public class AdministrationTests
     {
-        /// <summary>Licence file content granting only the first courier.</summary>
-        private class Cl_TestLicense : Cl_LicenseBase
+        /// <summary>
+        /// The ERP system is Navireo, for which the presenter's Sfera check needs no COM server; the
+        /// parameters live only in SQL Server, so they start empty and Init registers their defaults.
+        /// </summary>
+        internal static void UseNavireoWithDefaultParameters()
         {
-            public Cl_TestLicense() { vrcPrivliges = "1"; }
-
-            public override E_LicenseVerification Verification() => E_LicenseVerification.LicenseOK;
+            Cl_Common.Common.SetLicense(new Cl_LicenseNavireo());
+            Cl_ProgramProperties.User = new Cl_User(1, "Jan", "Test", "JT", "");
+            Cl_Connection.ConnectionString = "Data Source=127.0.0.1,1;Initial Catalog=none;User ID=x;Password=y;Connect Timeout=1";
+            var vrlParameters = new Cl_ShippingParameters();
+            typeof(Cl_ParameterBase).GetField("vrcParameters", BindingFlags.NonPublic | BindingFlags.Instance)
+                .SetValue(vrlParameters, new Dictionary<ClE_Parameter, ClE_ParameterValue>());
+            typeof(Cl_ShippingParameters).GetMethod("Init", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(vrlParameters, null);
+            typeof(Cl_Common).GetField("vrsShippingParameters", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, vrlParameters);
         }
 
-        private class Frm_AdministrationProbe : Frm_Administration
-        {
-            public Frm_AdministrationProbe() : base(Cl_Common.Common, new List<Cl_FoundModule<I_MainProgram>>()) { }
-
-            public I_BaseErrorProvider<Control> Validation() => CreateValidation();
-
-            public T Find<T>(string vrpName) where T : Control => (T)Controls.Find(vrpName, true).Single();
-        }
-
+        /// <summary>
+        /// The form's load, binder, whole-form validation and courier tabs read Cl_Common.Privileges,
+        /// that is the licence; the test starts past it, with the DPD payment settings the form holds
+        /// and the presenter that saves them.
+        /// </summary>
         [Fact]
-        public void Shipment_tracking_without_an_own_field_is_refused_until_one_is_entered()
+        public void Card_payment_without_a_form_is_refused_and_the_chosen_one_reaches_the_parameters()
         {
-            Cl_Common.Common.SetLicense(new Cl_LicenseSubiekt());
-            Cl_Common.Privileges = new Cl_Privileges(new Cl_TestLicense());
+            UseNavireoWithDefaultParameters();
 
-            using (var vrlForm = new Frm_AdministrationProbe())
+            using (var vrlForm = new Frm_Administration(Cl_Common.Common, new List<Cl_FoundModule<I_MainProgram>>()))
             {
-                vrlForm.Find<CheckEdit>("frbitShipmentTracking").Checked = true;
-                I_BaseErrorProvider<Control> vrlValidation = vrlForm.Validation();
-
+                var vrlPayment = (UC_PaymentSettings)vrlForm.Controls.Find("vruPaymentSettingsDPD", true).Single();
+                var vrlValidation = new Cl_ErrorProvider();
+                vrlPayment.CreateValidation(vrlValidation);
+                vrlPayment.IsPaymentCard = true;
                 vrlValidation.CheckErrors();
-                Assert.Contains(vrlValidation.GetAllControlsWithErrors(), x => x.Name == "frbitShipmentTracking");
+                Assert.Equal("frintCard", vrlValidation.GetAllControlsWithErrors().Single().Name);
 
-                // The own field chosen for orders reaches the presenter's check, which now lets the
-                // setting through.
-                vrlForm.Find<BaseEdit>("frtxtShipmentTrackingOwnFieldOnSO").EditValue = 5;
+                vrlPayment.PaymentCard = 3;
                 vrlValidation.CheckErrors();
-                Assert.DoesNotContain(vrlValidation.GetAllControlsWithErrors(), x => x.Name == "frbitShipmentTracking");
+                Assert.Empty(vrlValidation.GetAllControlsWithErrors());
+
+                ((ClP_Administration)vrlForm.PresenterBase).SavePaymentSettings(vrlPayment, ECourierType.DPD);
+                Assert.True(Cl_Common.ShippingParameters.IsPaymentCardGet(ECourierType.DPD));
+                Assert.Equal(3, Cl_Common.ShippingParameters.PaymentCardGet(ECourierType.DPD));
             }
         }
     }
