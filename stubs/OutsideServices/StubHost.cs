@@ -1,6 +1,6 @@
 // Local replacement host for the web API's outside services: one HTTP server on 127.0.0.1:5081 with
-// FedEx (/fedex), EasyPost (/easypost/v2), Stripe (/stripe), Zencart (/zencart) and eBay (/ebay), and
-// an SMTP server on 127.0.0.1:2525 that keeps what it receives. Started by the tests, or by hand:
+// FedEx (/fedex), EasyPost (/easypost/v2), Stripe (/stripe), Zencart (/zencart), eBay (/ebay) and Walmart
+// (/walmart), and an SMTP server on 127.0.0.1:2525 that keeps what it receives. Started by the tests, or by hand:
 // dotnet run --project stubs/OutsideServices
 namespace OutsideServices;
 
@@ -26,6 +26,7 @@ public static class StubHost
             Stripe.Map(app.MapGroup("/stripe"));
             Zencart.Map(app.MapGroup("/zencart"));
             Ebay.Map(app.MapGroup("/ebay"));
+            Walmart.Map(app.MapGroup("/walmart"));
             app.StartAsync().GetAwaiter().GetResult();
             Smtp.Start(2525);
             return _app = app;

@@ -12,7 +12,7 @@ namespace WebApi.Tests;
 /// error paths the code checks.
 /// </summary>
 [Collection("Api")]
-public class DatabaseTests
+public partial class DatabaseTests
 {
     private readonly ApiFactory _api;
     private readonly HttpClient _client;

@@ -16,7 +16,7 @@ namespace WebApi.Tests;
 /// test has its own company, user and shipping profile (with a from address).
 /// </summary>
 [Collection("Api")]
-public class OutsideServicesTests
+public partial class OutsideServicesTests
 {
     private static readonly HttpClient Stub = new() { BaseAddress = new Uri(StubHost.Url) };
     private readonly ApiFactory _api;

@@ -429,6 +429,7 @@ namespace Shipping.Services
                             if (finalresult != null)
                             {
                                 finalresult.isDefault = false;
+                                _dbContext.CreditCardInfo.Update(finalresult);
                             }
                         }
                     }
@@ -564,7 +565,7 @@ namespace Shipping.Services
                     var newstripeCustomer = await _stripe.CreateStripeCustomer(createcustomeroptions);
 
                     stripeuser.StripeCustomerId = newstripeCustomer.Id;
-
+                    _dbContext.Users.Update(stripeuser);
                     await _dbContext.SaveChangesAsync();
 
                     Stripe.PaymentMethodListOptions cardoptions = new Stripe.PaymentMethodListOptions()

@@ -93,6 +93,7 @@ namespace Shipping.Services
                     // drop out of later counts and closeouts too. The flags are only persisted by
                     // the SaveChangesAsync below, which runs only when a scan form comes back.
                     shipments.ForEach(x=> x.IsScanFormCreated = true);
+                    _context.OrderShipment.UpdateRange(shipments);
                     var scanForm = await prodclient.ScanForm.Create(_Shipment);
                     if (scanForm != null)
                     {

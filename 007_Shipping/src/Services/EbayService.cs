@@ -59,6 +59,7 @@ namespace Shipping.Services
                 return new BaseResponse { Success = false, ErrorCode = "ACCOUNT_NOT_FOUND", ErrorMessage = "eBay account not found!", Message = "" };
             welnorexEbay.WareHouseID = WareHouseID;
             welnorexEbay.ModifiedDate = DateTime.Now;
+            _context.WelnorexEbay.Update(welnorexEbay);
             return await Save("eBay warehouse updated!");
         }
 
@@ -75,6 +76,7 @@ namespace Shipping.Services
                 return new BaseResponse { Success = false, ErrorCode = "ACCOUNT_NOT_FOUND", ErrorMessage = "eBay account not found!", Message = "" };
             welnorexEbay.IsDeleted = true;
             welnorexEbay.IsActive = false;
+            _context.WelnorexEbay.Update(welnorexEbay);
             return await Save("eBay account deleted!");
         }
 
@@ -243,6 +245,7 @@ namespace Shipping.Services
                 if (response.IsSuccessStatusCode)
                 {
                     order.EbayShippedInd = true;
+                    _context.WelnoRexOrders.Update(order);
                     messages.Add(order.OrderId + " marked shipped");
                 }
                 else
@@ -279,6 +282,7 @@ namespace Shipping.Services
                 listing.Price = (double?)offer["pricingSummary"]?["price"]?["value"] ?? listing.Price;
                 listing.QtyOnMarketplace = (int?)offer["availableQuantity"] ?? listing.QtyOnMarketplace;
                 listing.ModifyDate = DateTime.Now;
+                _context.WelnorexListing.Update(listing);
                 updated++;
             }
             await _context.SaveChangesAsync();
@@ -305,6 +309,8 @@ namespace Shipping.Services
                 listing = new WelnorexListing { SellerSKU = sku, WelnorexSKU = sku, Marketplace = "eBay", SellerId = welnorexEbay.EbayUserName, CompanyId = welnorexEbay.CompanyID, StoreID = welnorexEbay.StoreId, WarehouseId = welnorexEbay.WareHouseID, InsertUserId = welnorexEbay.UserID, InsertDate = DateTime.Now, IsActive = true, Currency = "USD" };
                 await _context.WelnorexListing.AddAsync(listing);
             }
+            else
+                _context.WelnorexListing.Update(listing);
             listing.ListingTitle = title;
             listing.ListingNumber = itemId;
             listing.Price = (double)price;
