@@ -1,18 +1,12 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using elmeTia.Controls.BaseForms.Utilities.ErrorProvider;
 using elmeTia.Controls.ModulesFormManager.ModulesForm.Presenter;
 using elmeTia.Controls.ModulesFormManager.ModulesLoader.Loader.DirectoryModulesLoader;
-using elmeTia.Utilities;
-using elmeTia.Utilities.Parameter;
-using elmeTia.Utilities.Parameter.Entity;
-using elmeTia.Utilities.User;
 using Shipping.Administration;
 using Shipping.Administration.Presenter;
 using Shipping.Application.Shared.Courier.Enumeration;
 using ShippingCommon;
-using ShippingCommon.Parameters;
 using Xunit;
 
 // The courier, validation and form tests all swap the process-wide parameters of Cl_Common.
@@ -30,13 +24,7 @@ namespace Shipping.Tests
         internal static void UseNavireoWithDefaultParameters()
         {
             Cl_Common.Common.SetLicense(new Cl_LicenseNavireo());
-            Cl_ProgramProperties.User = new Cl_User(1, "Jan", "Test", "JT", "");
-            Cl_Connection.ConnectionString = "Data Source=127.0.0.1,1;Initial Catalog=none;User ID=x;Password=y;Connect Timeout=1";
-            var vrlParameters = new Cl_ShippingParameters();
-            typeof(Cl_ParameterBase).GetField("vrcParameters", BindingFlags.NonPublic | BindingFlags.Instance)
-                .SetValue(vrlParameters, new Dictionary<ClE_Parameter, ClE_ParameterValue>());
-            typeof(Cl_ShippingParameters).GetMethod("Init", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(vrlParameters, null);
-            typeof(Cl_Common).GetField("vrsShippingParameters", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, vrlParameters);
+            CourierRestTests.UseDefaultParameters();
         }
 
         /// <summary>

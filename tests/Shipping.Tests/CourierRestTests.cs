@@ -81,17 +81,27 @@ namespace Shipping.Tests
 
         public CourierRestTests()
         {
+            var vrlParameters = UseDefaultParameters();
+            vrlParameters["pa_IsProductionEnviroment"] = false;
+            vrlParameters["pa_AllegroTestApiLink"] = "http://127.0.0.1:8089/allegro";
+            vrlParameters[Cl_ParameterName.cnsBaseLinkerAddress] = "http://127.0.0.1:8089/baselinker";
+            vrlParameters[Cl_ParameterName.cnsBaseLinkerAPIKey] = "BL-TOKEN";
+        }
+
+        /// <summary>
+        /// The parameters live only in SQL Server, so they start empty and Init registers their
+        /// defaults; the returned parameters are the ones Cl_Common hands out.
+        /// </summary>
+        internal static Cl_ShippingParameters UseDefaultParameters()
+        {
             Cl_ProgramProperties.User = new Cl_User(1, "Jan", "Test", "JT", "");
             Cl_Connection.ConnectionString = "Data Source=127.0.0.1,1;Initial Catalog=none;User ID=x;Password=y;Connect Timeout=1";
             var vrlParameters = new Cl_ShippingParameters();
             typeof(Cl_ParameterBase).GetField("vrcParameters", BindingFlags.NonPublic | BindingFlags.Instance)
                 .SetValue(vrlParameters, new Dictionary<ClE_Parameter, ClE_ParameterValue>());
             typeof(Cl_ShippingParameters).GetMethod("Init", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(vrlParameters, null);
-            vrlParameters["pa_IsProductionEnviroment"] = false;
-            vrlParameters["pa_AllegroTestApiLink"] = "http://127.0.0.1:8089/allegro";
-            vrlParameters[Cl_ParameterName.cnsBaseLinkerAddress] = "http://127.0.0.1:8089/baselinker";
-            vrlParameters[Cl_ParameterName.cnsBaseLinkerAPIKey] = "BL-TOKEN";
             typeof(Cl_Common).GetField("vrsShippingParameters", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, vrlParameters);
+            return vrlParameters;
         }
 
         private static object CallPrivate(object vrpTarget, string vrpMethod, params object[] vrpArguments) =>

@@ -1,11 +1,6 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using elmeTia.Utilities;
-using elmeTia.Utilities.Parameter;
-using elmeTia.Utilities.Parameter.Entity;
-using elmeTia.Utilities.User;
 using Shipping.API.Validation;
 using Shipping.Application.Shared.Courier.Enumeration;
 using Shipping.Context;
@@ -31,14 +26,7 @@ namespace Shipping.Tests
     {
         public ValidationTests()
         {
-            Cl_ProgramProperties.User = new Cl_User(1, "Jan", "Test", "JT", "");
-            Cl_Connection.ConnectionString = "Data Source=127.0.0.1,1;Initial Catalog=none;User ID=x;Password=y;Connect Timeout=1";
-            var vrlParameters = new Cl_ShippingParameters();
-            typeof(Cl_ParameterBase).GetField("vrcParameters", BindingFlags.NonPublic | BindingFlags.Instance)
-                .SetValue(vrlParameters, new Dictionary<ClE_Parameter, ClE_ParameterValue>());
-            typeof(Cl_ShippingParameters).GetMethod("Init", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(vrlParameters, null);
-            vrlParameters[Cl_ParameterName.cnsAllowToEmptyParcels] = true;
-            typeof(Cl_Common).GetField("vrsShippingParameters", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, vrlParameters);
+            CourierRestTests.UseDefaultParameters()[Cl_ParameterName.cnsAllowToEmptyParcels] = true;
         }
 
         private static T WithAccount<T>(T vrpShipment, ECourierType vrpCourier, bool vrpActive = true) where T : tb_cur_Shipment
