@@ -25,11 +25,11 @@ namespace Shipping.View.PPL.OfficeOfOriginSelector
 
 		public IEnumerable<Cl_PPLWebService.buforType> GetSelectedPackagesCollections(Cl_PPLWebService.buforType[] vrpBuffList)
 		{
-			DataSource = vrpBuffList.Select(x => new ClE_PackagesCollectionByOfficeOfOrigin { Buffor = x, Selected = x.active }).ToList();
+			DataSource = vrpBuffList.Select(x => new ClE_PackagesCollectionByOfficeOfOrigin { Buffor = x }).ToList();
 			frchlPackagesCollections.Items.Clear();
 			foreach (ClE_PackagesCollectionByOfficeOfOrigin vrlItem in DataSource)
 			{
-				frchlPackagesCollections.Items.Add(vrlItem, vrlItem.Selected);
+				frchlPackagesCollections.Items.Add(vrlItem, vrlItem.Buffor.active);
 			}
 
 			if (ShowDialog() != DialogResult.OK)
@@ -37,12 +37,7 @@ namespace Shipping.View.PPL.OfficeOfOriginSelector
 				return new List<Cl_PPLWebService.buforType>();
 			}
 
-			foreach (ClE_PackagesCollectionByOfficeOfOrigin vrlItem in DataSource)
-			{
-				vrlItem.Selected = frchlPackagesCollections.CheckedItems.Contains(vrlItem);
-			}
-
-			return DataSource.Where(x => x.Selected).Select(x => x.Buffor).ToList();
+			return frchlPackagesCollections.CheckedItems.Cast<ClE_PackagesCollectionByOfficeOfOrigin>().Select(x => x.Buffor).ToList();
 		}
 
 		private void InitializeComponent()

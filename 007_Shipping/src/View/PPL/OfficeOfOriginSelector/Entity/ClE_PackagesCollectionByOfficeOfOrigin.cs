@@ -7,8 +7,6 @@ namespace Shipping.View.PPL.OfficeOfOriginSelector.Entity
 	{
 		public Cl_PPLWebService.buforType Buffor { get; set; }
 
-		public bool Selected { get; set; }
-
 		public override string ToString()
 		{
 			return string.Format("{0} - {1} ({2}, {3:d})", Buffor.idBufor, Buffor.opis, Buffor.urzadNadania, Buffor.dataNadania);
