@@ -24,10 +24,14 @@ namespace elmeTia.Product.Business
         /// </summary>
         public void LoadAttributesToProducts(IEnumerable<ClE_Product> vrpProducts)
         {
-            foreach (ClE_Product vrlProduct in vrpProducts)
+            List<ClE_Product> vrlProducts = vrpProducts.ToList();
+            ILookup<int, ClE_ProductAttributeLink> vrlLinks = Cl_Connection.Connection.Query<ClE_ProductAttributeLink>(
+                "select cht_IdTowar as ProductId, cht_IdCecha as AttributeId from tw_CechaTw where cht_IdTowar in @Ids",
+                new { Ids = vrlProducts.Select(x => x.Id).Distinct() }).ToLookup(x => x.ProductId);
+
+            foreach (ClE_Product vrlProduct in vrlProducts)
             {
-                vrlProduct.Attributes = Cl_Connection.Connection.Query<ClE_ProdAttribute>(
-                    "select cht_IdCecha as Id from tw_CechaTw where cht_IdTowar = @Id", new { vrlProduct.Id }).ToList();
+                vrlProduct.Attributes = vrlLinks[vrlProduct.Id].Select(x => new ClE_ProdAttribute { Id = x.AttributeId }).ToList();
             }
         }
     }
