@@ -5,7 +5,7 @@ using elmeTia.Controls.BaseForms.Presenter;
 using elmeTia.Controls.BaseForms.View;
 using Shipping.Context;
 using Shipping.View.ManyDocumentsInShipment.AddressChooser.Interface;
-using Shipping.View.ManyDocumentsInShipment.AddressChooser.Presenter;
+using Shipping.View.ManyDocumentsInShipment.DeliveryPointChooser.Presenter;
 
 namespace Shipping.View.ManyDocumentsInShipment.AddressChooser.View
 {
@@ -25,7 +25,7 @@ namespace Shipping.View.ManyDocumentsInShipment.AddressChooser.View
 
         protected override ClP_BaseList CreatePresenter()
         {
-            return new ClP_AddressList();
+            return new ClP_DeliveryPointList();
         }
 
         public ICollection<ClE_ShipmentAddress> DataSource

@@ -3,7 +3,7 @@ using DevExpress.XtraGrid.Columns;
 using elmeTia.Controls.BaseForms.Presenter;
 using elmeTia.Controls.BaseForms.View;
 using Shipping.Context;
-using Shipping.View.ManyDocumentsInShipment.RealizationDateChooser.Presenter;
+using Shipping.View.ManyDocumentsInShipment.DeliveryPointChooser.Presenter;
 
 namespace Shipping.View.ManyDocumentsInShipment.RealizationDateChooser.View
 {
@@ -23,7 +23,7 @@ namespace Shipping.View.ManyDocumentsInShipment.RealizationDateChooser.View
 
         protected override ClP_BaseList CreatePresenter()
         {
-            return new ClP_RealizationDateList();
+            return new ClP_DeliveryPointList();
         }
 
         public ICollection<ClE_DocumentData> DataSource
