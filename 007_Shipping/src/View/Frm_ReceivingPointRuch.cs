@@ -4,7 +4,6 @@ using elmeTia.Controls.BaseForms.Interface;
 using elmeTia.Controls.BaseForms.Presenter;
 using elmeTia.Controls.BaseForms.View;
 using Shipping.Context;
-using Shipping.View.Ruch.Presenter;
 
 namespace Shipping.View
 {
@@ -40,7 +39,7 @@ namespace Shipping.View
 
         protected override ClP_BaseList CreatePresenter()
         {
-            return new ClP_ReceivingPointRuchList(this);
+            return new Shipping.Presenter.ClP_ReceivingPointRuchList(this);
         }
 
         public ICollection<ReceivingPointRuch> DataSource
