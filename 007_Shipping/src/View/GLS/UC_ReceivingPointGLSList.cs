@@ -1,12 +1,10 @@
-using System;
 using System.Collections.Generic;
 using DevExpress.XtraGrid.Columns;
-using elmeTia.Controls.BaseForms.Interface;
 using elmeTia.Controls.BaseForms.Presenter;
 using elmeTia.Controls.BaseForms.View;
 using Shipping.Cl_GLSWebService;
-using Shipping.Couriers;
-using Shipping.Utilities;
+using Shipping.Interface;
+using Shipping.Presenter;
 
 namespace Shipping.View.GLS
 {
@@ -16,9 +14,9 @@ namespace Shipping.View.GLS
     }
 
     /// <summary>
-    /// GLS parcel shops in Poland, read from the courier service.
+    /// GLS parcel shops in Poland, read from the courier service by the list's presenter.
     /// </summary>
-    internal class UC_ReceivingPointGLSList : UC_BaseList, I_BaseList<cParcelShop>
+    internal class UC_ReceivingPointGLSList : UC_BaseList, I_ReceivingPointGLSList
     {
         public UC_ReceivingPointGLSList(E_ReceivingPointGLSListMode vrpMode)
         {
@@ -29,43 +27,17 @@ namespace Shipping.View.GLS
             });
         }
 
+        public int AccountId { get; set; }
+
         protected override ClP_BaseList CreatePresenter()
         {
             return new ClP_ReceivingPointGLSList(this);
         }
 
-        public ICollection<cParcelShop> DataSource
+        public List<cParcelShop> DataSource
         {
-            get { return MainBindingSource.DataSource as ICollection<cParcelShop>; }
+            get { return MainBindingSource.DataSource as List<cParcelShop>; }
             set { MainBindingSource.DataSource = value; }
-        }
-    }
-
-    internal class ClP_ReceivingPointGLSList : ClP_BaseListGeneric<cParcelShop>
-    {
-        public ClP_ReceivingPointGLSList(I_BaseList<cParcelShop> vrpView)
-            : base(vrpView)
-        {
-        }
-
-        public override bool Add()
-        {
-            throw new NotSupportedException();
-        }
-
-        public override bool Edit(cParcelShop vrpChoosedObject)
-        {
-            throw new NotSupportedException();
-        }
-
-        public override bool Remove(cParcelShop vrpChoosedObject)
-        {
-            throw new NotSupportedException();
-        }
-
-        protected override void LoadDataSource()
-        {
-            vrcView.DataSource = new Cl_GLS().GetParcelShopsForCountry(E_Country.PL);
         }
     }
 }
