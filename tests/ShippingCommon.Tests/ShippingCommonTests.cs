@@ -121,6 +121,26 @@ namespace ShippingCommon.Tests
             Assert.Null(vrlProgram.GetCommonObject().CurrentLicense);
         }
 
+        /// <summary>The common object is one for the whole program: the licence set here is taken back after.</summary>
+        [Fact]
+        public void Session_of_the_program_carries_the_seat_count_of_the_accepted_licence()
+        {
+            Cl_ProgramProperties.User = new Cl_User(1, "Jan", "Test", "JT", "");
+            var vrlProgram = new Cl_ProgramInformation();
+            I_Common vrlCommon = vrlProgram.GetCommonObject();
+            vrlCommon.SetLicense(new Cl_LicenseSubiekt());
+            vrlCommon.SetLicenseInfo(new Cl_LicenseInfo { NumberOfLicenses = 3 });
+            try
+            {
+                Assert.Equal(3, ((elmeTia.Utilities.Session.Cl_Session)vrlProgram.GetSession()).LicenseCount);
+            }
+            finally
+            {
+                vrlCommon.SetLicense(null);
+                vrlCommon.SetLicenseInfo(null);
+            }
+        }
+
         private class Cl_ProgramGetter : I_MainProgramGetterModule
         {
             public event EventHandler ModuleExecuted { add { } remove { } }

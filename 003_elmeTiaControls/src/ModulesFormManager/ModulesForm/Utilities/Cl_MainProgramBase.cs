@@ -29,10 +29,13 @@ namespace elmeTia.Controls.ModulesFormManager.ModulesForm.Utilities
 
         public Cl_MainProgramBase()
         {
-            // The session is built from the current license's program id, so creating it also
-            // forces the common object into existence.
+            // The session is built from the current license's program id and carries the seat count
+            // of the accepted licence, so creating it also forces the common object into existence.
             vrcSession = new Lazy<I_Session>(
                     () => new elmeTia.Utilities.Session.Cl_Session(GetCommonObject().CurrentLicense.ProgramId)
+                    {
+                        LicenseCount = GetCommonObject().CurrentLicenseInfo.NumberOfLicenses
+                    }
                 );
             // Created lazily on first use, so CreateCommon runs at most once and never during this
             // constructor.
