@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using elmeTia.Controls.BaseForms.Utilities.ErrorProvider;
 using elmeTia.Controls.ModulesFormManager.ModulesForm.Presenter;
 using elmeTia.Controls.ModulesFormManager.ModulesLoader.Loader.DirectoryModulesLoader;
@@ -53,6 +54,23 @@ namespace Shipping.Tests
                 ((ClP_Administration)vrlForm.PresenterBase).SavePaymentSettings(vrlPayment, ECourierType.DPD);
                 Assert.True(Cl_Common.ShippingParameters.IsPaymentCardGet(ECourierType.DPD));
                 Assert.Equal(3, Cl_Common.ShippingParameters.PaymentCardGet(ECourierType.DPD));
+            }
+        }
+
+        /// <summary>
+        /// Navireo has no Sfera here, so no Plus option is found: the form's load (which needs SQL
+        /// Server for its dictionaries before it gets there) leaves the Plus-gated options disabled.
+        /// </summary>
+        [Fact]
+        public void Without_a_Plus_option_the_gated_options_are_disabled()
+        {
+            UseNavireoWithDefaultParameters();
+
+            using (var vrlForm = new Frm_Administration(Cl_Common.Common, new List<Cl_FoundModule<I_MainProgram>>()))
+            {
+                typeof(Frm_Administration).GetMethod("EnableControlsIfPlus", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(vrlForm, null);
+                Assert.False(vrlForm.Controls.Find("frbitDocumentFlag", true).Single().Enabled);
+                Assert.False(vrlForm.Controls.Find("frbitRewriteShipmentTrackingToSO", true).Single().Enabled);
             }
         }
     }

@@ -420,15 +420,15 @@ namespace Shipping.Administration
 
         private void EnableControlsIfPlus()
         {
-            // On a BASIC licence document flags need a red or green Plus option, and rewriting
-            // tracking to SO needs any Plus option.
-            if (Cl_Common.Common.CurrentLicense.System == elmeTia.Utilities.MultiSystem.Utilities.E_SystemType.BASIC &&
+            // Below the GOLD edition (every licence of this program) document flags need a red or
+            // green Plus option, and rewriting tracking to SO needs any Plus option.
+            if (Cl_Common.Common.CurrentLicense.System != elmeTia.Utilities.MultiSystem.Utilities.E_SystemType.GOLD &&
                 !Presenter.CheckIfRedOrGreenPlus()) 
             {
                 frbitDocumentFlag.Enabled = false;
             }
 
-            if (Cl_Common.Common.CurrentLicense.System == elmeTia.Utilities.MultiSystem.Utilities.E_SystemType.BASIC &&
+            if (Cl_Common.Common.CurrentLicense.System != elmeTia.Utilities.MultiSystem.Utilities.E_SystemType.GOLD &&
                 !Presenter.CheckIfAnyPlus())
             {
                 frbitRewriteShipmentTrackingToSO.Enabled = false;
@@ -449,9 +449,9 @@ namespace Shipping.Administration
 
         private void SetOwnFieldsControls(ClM_Dictionary vrpDict)
         {
-            // BASIC licences get a resized address control and info texts saying own fields and
-            // flags need an extra option.
-            if (Cl_Common.Common.CurrentLicense.System == elmeTia.Utilities.MultiSystem.Utilities.E_SystemType.BASIC)
+            // Licences below GOLD (every licence of this program) get a resized address control and
+            // info texts saying own fields and flags need an extra option.
+            if (Cl_Common.Common.CurrentLicense.System != elmeTia.Utilities.MultiSystem.Utilities.E_SystemType.GOLD)
             {
                 int controlWidth = vruAddressSettings.Size.Width;
                 vruAddressSettings.Size = new Size(controlWidth, 153);
@@ -463,7 +463,7 @@ namespace Shipping.Administration
                 vriDefaultBoxMachineOwnFields.InfoText += Environment.NewLine + Resources.OwnFieldsInfo;
             }
 
-            if (Cl_Common.Common.CurrentLicense.System == elmeTia.Utilities.MultiSystem.Utilities.E_SystemType.BASIC &&
+            if (Cl_Common.Common.CurrentLicense.System != elmeTia.Utilities.MultiSystem.Utilities.E_SystemType.GOLD &&
                 !Presenter.CheckIfAnyPlus())
             {
                 btnEditShipmentOwnFields.Enabled = false;

@@ -14,7 +14,8 @@ namespace elmeTia.Utilities.MultiSystem.Utilities
         /// <summary>
         /// Editions the courier module's screens compare a licence's system with (Frm_Administration,
         /// UC_AddressSettings). No licence of this program carries them (its licences name Subiekt
-        /// or Navireo), so those gates never open a GOLD-only option.
+        /// or Navireo): it stands below GOLD, so the Plus-option gates apply to it and no GOLD-only
+        /// option opens.
         /// </summary>
         BASIC = 101,
         GOLD = 102,
