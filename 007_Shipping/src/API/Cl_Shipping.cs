@@ -243,7 +243,7 @@ namespace Shipping.API
                 vrlShipment = SetDeclaredValueData(vrlShipment, vrlDocuments);
                 vrlShipment = FillAddress(vrlShipment, vrlDocuments, vrpShipmentData.AddressHistoryId, vrpShipmentData.AdditionalAddressId, vrpShipmentData.Address);
                 vrlShipment.sh_rec_mail = MatchParcelEmail(vrlShipment.sh_rec_mail);
-                // Status New keeps CheckIfShipmentWasNotified false until a courier notification
+                // Status InPreparation keeps CheckIfShipmentWasNotified false until a courier notification
                 // changes it.
                 vrlShipment.sh_status = (int)E_ShipmentStatus.InPreparation;
                 vrlShipment = AddDocumentLink(vrlShipment, vrlDocuments, vrlSecondaryDocuments);
@@ -1078,8 +1078,8 @@ namespace Shipping.API
         /// <returns></returns>
         private bool CheckIfShipmentWasNotified(tb_cur_Shipment vrlShipment)
         {
-            // Only Notified and InPreparation count as notified. New, Canceled, null and every
-            // other status give false.
+            // Only Notification counts as notified: InPreparation (a new shipment), Deleted, null and
+            // every other status give false.
             if (vrlShipment == null)
             {
                 return false;

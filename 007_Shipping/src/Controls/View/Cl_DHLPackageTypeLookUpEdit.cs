@@ -35,9 +35,7 @@ namespace Shipping.Controls.View
         /// <param name="vrpParcelType"></param>
         public void SetValue(int? vrpParcelType)
         {
-            // A value not present in the current, possibly filtered, list is cleared to null
-            // instead of being kept, so a type removed by SetAvailablePackageTypes is never shown
-            // as selected.
+            // A value not present in the current list is cleared to null instead of being kept.
             if (vrpParcelType != null && base.DataSource.Any(x => x.TypeValue == vrpParcelType))
                 this.EditValue = vrpParcelType.Value;
             else

@@ -162,7 +162,7 @@ namespace Shipping.Administration.View.CourierAccounts.View
 
     private void SetAdditionalFieldsName()
     {
-      // AdditionalField1 is enabled only for the listed couriers. DpdPL appears twice, which
+      // AdditionalField1 is enabled only for the listed couriers. DPD appears twice, which
       // changes nothing.
       lblAdditionalField1.Enabled = frtxtAdditionalField1.Enabled = _account.CourierType == Shipping.Application.Shared.Courier.Enumeration.ECourierType.UPS
                                                              || _account.CourierType == Shipping.Application.Shared.Courier.Enumeration.ECourierType.DPD
