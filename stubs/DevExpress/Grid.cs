@@ -210,14 +210,16 @@ namespace DevExpress.XtraGrid.Columns
     {
         private bool vrcVisible;
         private int vrcVisibleIndex = -1;
+        private string vrcCaption;
 
-        public string Caption { get; set; }
+        /// <summary>A change of caption, visibility or place re-shows the view's columns.</summary>
+        public string Caption { get { return vrcCaption; } set { if (vrcCaption == value) return; vrcCaption = value; View?.ColumnsChanged(); } }
         public string FieldName { get; set; } = string.Empty;
         public string Name { get; set; }
         public int Width { get; set; } = 75;
         public int MinWidth { get; set; }
-        public bool Visible { get { return vrcVisible; } set { vrcVisible = value; if (value && vrcVisibleIndex < 0) vrcVisibleIndex = int.MaxValue; if (!value) vrcVisibleIndex = -1; } }
-        public int VisibleIndex { get { return vrcVisibleIndex; } set { vrcVisibleIndex = value; vrcVisible = value >= 0; } }
+        public bool Visible { get { return vrcVisible; } set { if (vrcVisible == value) return; vrcVisible = value; if (value && vrcVisibleIndex < 0) vrcVisibleIndex = int.MaxValue; if (!value) vrcVisibleIndex = -1; View?.ColumnsChanged(); } }
+        public int VisibleIndex { get { return vrcVisibleIndex; } set { if (vrcVisibleIndex == value) return; vrcVisibleIndex = value; vrcVisible = value >= 0; View?.ColumnsChanged(); } }
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();

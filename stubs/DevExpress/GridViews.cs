@@ -123,8 +123,11 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         private GridControl vrcGridControl;
 
-        void ISupportInitialize.BeginInit() { }
-        void ISupportInitialize.EndInit() { }
+        internal bool Initializing;
+
+        void ISupportInitialize.BeginInit() { Initializing = true; }
+        void ISupportInitialize.EndInit() { Initializing = false; OnEndInit(); }
+        protected virtual void OnEndInit() { }
 
         public string Name { get; set; }
         public virtual GridControl GridControl
@@ -285,7 +288,9 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal GridColumn ColumnOf(DataGridViewColumn vrpColumn) { return vrpColumn?.Tag as GridColumn; }
 
-        internal void ColumnsChanged() { if (Attached && !vrcBinding) Bind(vrcDataSource); }
+        /// <summary>Re-shows the columns (at once, or at the designer's EndInit once it has set them up).</summary>
+        internal void ColumnsChanged() { if (Attached && !vrcBinding && !Initializing) Bind(vrcDataSource); }
+        protected override void OnEndInit() { ColumnsChanged(); }
 
         /// <summary>Shows the rows of the data source with this view's columns (all public fields when it has none).</summary>
         internal void Bind(object vrpDataSource)
@@ -527,6 +532,8 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             var r = new StreamReader(vrpStream);
             string l;
+            bool vrlInit = Initializing;
+            Initializing = true;
             while ((l = r.ReadLine()) != null)
             {
                 var p = l.Split('\t');
@@ -536,6 +543,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (bool.TryParse(p[1], out v) && int.TryParse(p[2], out i)) c.VisibleIndex = v ? i : -1;
                 if (int.TryParse(p[3], out wd)) c.Width = wd;
             }
+            Initializing = vrlInit;
             ColumnsChanged();
         }
     }
