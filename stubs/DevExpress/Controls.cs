@@ -378,10 +378,13 @@ namespace DevExpress.XtraEditors.DXErrorProvider
 {
     public enum ErrorType { None, Default, Information, Warning, Critical, User1 }
 
-    /// <summary>Error marks next to controls (WinForms ErrorProvider); it remembers which controls have an error.</summary>
+    /// <summary>Error marks (WinForms ErrorProvider); it remembers which controls have an error. An editor shows its mark
+    /// inside its right edge, as the suite draws it, with the text as the mark's tooltip; other controls get the mark beside them.</summary>
     public class DXErrorProvider : ErrorProvider
     {
+        private static readonly ToolTip vrcToolTips = new ToolTip { ShowAlways = true };
         private readonly Dictionary<Control, ErrorType> vrcErrors = new Dictionary<Control, ErrorType>();
+        private readonly Dictionary<Control, PictureBox> vrcMarks = new Dictionary<Control, PictureBox>();
 
         public DXErrorProvider() { }
         public DXErrorProvider(IContainer vrpContainer) : base(vrpContainer) { }
@@ -392,7 +395,18 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         public void SetError(Control vrpControl, string vrpText, ErrorType vrpErrorType)
         {
             if (string.IsNullOrEmpty(vrpText) || vrpErrorType == ErrorType.None) vrcErrors.Remove(vrpControl); else vrcErrors[vrpControl] = vrpErrorType;
-            base.SetError(vrpControl, vrcErrors.ContainsKey(vrpControl) ? vrpText : string.Empty);
+            var vrlText = vrcErrors.ContainsKey(vrpControl) ? vrpText : string.Empty;
+            if (vrpControl is BaseEdit) ShowMark(vrpControl, vrlText, vrpErrorType); else base.SetError(vrpControl, vrlText);
+        }
+
+        private void ShowMark(Control vrpEdit, string vrpText, ErrorType vrpErrorType)
+        {
+            PictureBox m;
+            vrcMarks.TryGetValue(vrpEdit, out m);
+            if (vrpText.Length == 0) { if (m != null) { vrcMarks.Remove(vrpEdit); m.Dispose(); } return; }
+            if (m == null) { m = new PictureBox { Dock = DockStyle.Right, Width = 18, SizeMode = PictureBoxSizeMode.Zoom }; vrcMarks[vrpEdit] = m; vrpEdit.Controls.Add(m); }
+            m.Image = (vrpErrorType == ErrorType.Warning ? SystemIcons.Warning : vrpErrorType == ErrorType.Information ? SystemIcons.Information : Icon).ToBitmap();
+            vrcToolTips.SetToolTip(m, vrpText);
         }
 
         public void SetErrorType(Control vrpControl, ErrorType vrpErrorType) { if (vrcErrors.ContainsKey(vrpControl)) vrcErrors[vrpControl] = vrpErrorType; }
@@ -404,8 +418,7 @@ namespace DevExpress.XtraEditors.DXErrorProvider
 
         public void ClearErrors()
         {
-            foreach (var c in vrcErrors.Keys.ToList()) base.SetError(c, string.Empty);
-            vrcErrors.Clear();
+            foreach (var c in vrcErrors.Keys.ToList()) SetError(c, null);
         }
     }
 }
