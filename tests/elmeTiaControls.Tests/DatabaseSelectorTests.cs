@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using elmeTia.Controls.ModulesFormManager.DatabaseSelector.CompanySelector.Utilities;
+using elmeTia.Controls.ModulesFormManager.DatabaseSelector.CompanySelector.View;
+using elmeTia.Controls.ModulesFormManager.DatabaseSelector.View;
+using elmeTia.Controls.Touch.View;
+using elmeTia.Utilities.MultiSystem.Utilities;
+using Xunit;
+
+namespace elmeTiaControls.Tests
+{
+    public class DatabaseSelectorTests
+    {
+        private static T Find<T>(Control vrpParent, string vrpName) where T : Control => (T)vrpParent.Controls.Find(vrpName, true).Single();
+
+        // The forms are not disposed: the selector's font loaders throw on Dispose while their fonts are missing.
+        private static UC_DatabaseSelector ShowSelector()
+        {
+            var vrlSelector = new UC_DatabaseSelector();
+            var vrlForm = new Form { ClientSize = new Size(500, 300) };
+            vrlForm.Controls.Add(vrlSelector);
+            vrlForm.Show();
+            Application.DoEvents();
+            return vrlSelector;
+        }
+
+        [Fact]
+        public void Company_selector_shows_the_databases_under_the_designer_columns_and_a_chosen_one_gives_the_connection()
+        {
+            var vrlSelector = ShowSelector();
+            bool vrlSelected = false;
+            vrlSelector.DatabaseSelected += (s, e) => vrlSelected = true;
+            var vrlCompanies = (UC_CompanySelector)vrlSelector.CompanySelector;
+            vrlCompanies.DataSource = new List<Cl_DatabaseViewModel> { new Cl_DatabaseViewModel("FIRMA_A", "Subiekt GT", E_SystemType.Subiekt), new Cl_DatabaseViewModel("FIRMA_B", "Navireo", E_SystemType.Navireo) };
+            Application.DoEvents();
+
+            var vrlGrid = Find<GridControl>(vrlCompanies, "grcDatabases");
+            var vrlRows = vrlGrid.Controls.OfType<DataGridView>().Single();
+            var vrlColumns = vrlRows.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+            Assert.Equal(new[] { "Podmiot", "System" }, vrlColumns.Select(c => c.HeaderText));
+            Assert.Equal(new[] { "FIRMA_A", "FIRMA_B" }, vrlRows.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[vrlColumns[0].Index].FormattedValue));
+
+            ((GridView)vrlGrid.MainView).FocusedRowHandle = 1;
+            Find<Cl_TileGroupRobotoComponent>(vrlCompanies, "btnChoose").OnTileClick(EventArgs.Empty);
+
+            Assert.Equal("FIRMA_B", vrlCompanies.SelectedCompany.Name);
+            Assert.True(vrlSelected);
+            Assert.Contains("FIRMA_B", vrlSelector.ConnectionString);
+        }
+
+        [Fact]
+        public void Empty_server_is_marked_inside_the_Serwer_field()
+        {
+            var vrlSelector = ShowSelector();
+            Find<Cl_TileGroupRobotoComponent>(vrlSelector, "btnConnect").OnTileClick(EventArgs.Empty);
+            Application.DoEvents();
+
+            var vrlServer = Find<Control>(vrlSelector, "frtxtServer");
+            var vrlMark = vrlServer.Controls.OfType<PictureBox>().Single();
+            Assert.True(vrlMark.Visible && vrlMark.Width > 0 && vrlServer.ClientRectangle.Contains(vrlMark.Bounds));
+        }
+    }
+}
