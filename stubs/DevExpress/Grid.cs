@@ -38,6 +38,13 @@ namespace DevExpress.XtraGrid
     }
     public delegate void ViewFocusEventHandler(object sender, ViewFocusEventArgs e);
 
+    /// <summary>The views of a grid, each held once (a designer adds the main view again after setting it).</summary>
+    public class ViewCollection : List<BaseView>
+    {
+        public new void Add(BaseView vrpView) { if (!Contains(vrpView)) base.Add(vrpView); }
+        public new void AddRange(IEnumerable<BaseView> vrpViews) { foreach (var v in vrpViews) Add(v); }
+    }
+
     /// <summary>A grid: a DataGridView that shows the rows of DataSource as its MainView (a GridView) describes them.</summary>
     public class GridControl : Control, ISupportInitialize
     {
@@ -74,7 +81,7 @@ namespace DevExpress.XtraGrid
         void ISupportInitialize.EndInit() { if (vrcMainView == null) MainView = new GridView(); }
 
         internal const int InvalidRowHandle = int.MinValue + 1;
-        public List<BaseView> ViewCollection { get; } = new List<BaseView>();
+        public ViewCollection ViewCollection { get; } = new ViewCollection();
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public GridLevelNode LevelTree { get; } = new GridLevelNode();
         public string DataMember { get; set; }
