@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -37,9 +38,13 @@ namespace elmeTiaControls.Tests
             vrlSelector.DatabaseSelected += (s, e) => vrlSelected = true;
             var vrlCompanies = (UC_CompanySelector)vrlSelector.CompanySelector;
             vrlCompanies.DataSource = new List<Cl_DatabaseViewModel> { new Cl_DatabaseViewModel("FIRMA_A", "Subiekt GT", E_SystemType.Subiekt), new Cl_DatabaseViewModel("FIRMA_B", "Navireo", E_SystemType.Navireo) };
+            vrlCompanies.Visible = true;
             Application.DoEvents();
 
             var vrlGrid = Find<GridControl>(vrlCompanies, "grcDatabases");
+            var vrlWatch = Stopwatch.StartNew();
+            while (!vrlGrid.Enabled && vrlWatch.ElapsedMilliseconds < 5000) Application.DoEvents();
+            Assert.True(vrlGrid.Enabled);
             var vrlRows = vrlGrid.Controls.OfType<DataGridView>().Single();
             var vrlColumns = vrlRows.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
             Assert.Equal(new[] { "Podmiot", "System" }, vrlColumns.Select(c => c.HeaderText));
