@@ -38,6 +38,13 @@ namespace DevExpress.XtraGrid
     }
     public delegate void ViewFocusEventHandler(object sender, ViewFocusEventArgs e);
 
+    /// <summary>The views of a grid, each held once (a designer adds the main view again after setting it).</summary>
+    public class ViewCollection : List<BaseView>
+    {
+        public new void Add(BaseView vrpView) { if (!Contains(vrpView)) base.Add(vrpView); }
+        public new void AddRange(IEnumerable<BaseView> vrpViews) { foreach (var v in vrpViews) Add(v); }
+    }
+
     /// <summary>A grid: a DataGridView that shows the rows of DataSource as its MainView (a GridView) describes them.</summary>
     public class GridControl : Control, ISupportInitialize
     {
@@ -74,7 +81,7 @@ namespace DevExpress.XtraGrid
         void ISupportInitialize.EndInit() { if (vrcMainView == null) MainView = new GridView(); }
 
         internal const int InvalidRowHandle = int.MinValue + 1;
-        public List<BaseView> ViewCollection { get; } = new List<BaseView>();
+        public ViewCollection ViewCollection { get; } = new ViewCollection();
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public GridLevelNode LevelTree { get; } = new GridLevelNode();
         public string DataMember { get; set; }
@@ -210,14 +217,16 @@ namespace DevExpress.XtraGrid.Columns
     {
         private bool vrcVisible;
         private int vrcVisibleIndex = -1;
+        private string vrcCaption;
 
-        public string Caption { get; set; }
+        /// <summary>A change of caption, visibility or place re-shows the view's columns.</summary>
+        public string Caption { get { return vrcCaption; } set { if (vrcCaption == value) return; vrcCaption = value; View?.ColumnsChanged(); } }
         public string FieldName { get; set; } = string.Empty;
         public string Name { get; set; }
         public int Width { get; set; } = 75;
         public int MinWidth { get; set; }
-        public bool Visible { get { return vrcVisible; } set { vrcVisible = value; if (value && vrcVisibleIndex < 0) vrcVisibleIndex = int.MaxValue; if (!value) vrcVisibleIndex = -1; } }
-        public int VisibleIndex { get { return vrcVisibleIndex; } set { vrcVisibleIndex = value; vrcVisible = value >= 0; } }
+        public bool Visible { get { return vrcVisible; } set { if (vrcVisible == value) return; vrcVisible = value; if (value && vrcVisibleIndex < 0) vrcVisibleIndex = int.MaxValue; if (!value) vrcVisibleIndex = -1; View?.ColumnsChanged(); } }
+        public int VisibleIndex { get { return vrcVisibleIndex; } set { if (vrcVisibleIndex == value) return; vrcVisibleIndex = value; vrcVisible = value >= 0; View?.ColumnsChanged(); } }
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
