@@ -193,7 +193,7 @@ namespace Shipping.Services
                         {
                             RS.WelnorexRateShopId = mod.Id;
                             RS.UserId = mod.UserId;
-                            RS.CompanyID = item.CompanyID;
+                            RS.CompanyID = mod.CompanyId;
                             RS.SeqNo = item.SeqNo;
                             RS.WeightLimitFrom = item.WeightLimitFrom;
                             RS.WeightLimitTo = item.WeightLimitTo;

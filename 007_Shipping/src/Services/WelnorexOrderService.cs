@@ -143,7 +143,6 @@ namespace Shipping.Services
                 }
                 catch (Exception ex)
                 {
-                    await transaction.RollbackAsync();
                     _logger.Log(LogLevel.Error, $"Exception: {ex.ToString()} {Environment.NewLine} Request: {Newtonsoft.Json.JsonConvert.SerializeObject(Order)} IP Address: {_commSvc.GetIp().Result}");
                     return new WelnoRexOrdersResponse() { Success = false, ErrorMessage = ex.Message, ErrorCode = "ADD_ORD_EXC" };
                 }
@@ -153,7 +152,7 @@ namespace Shipping.Services
         public async Task<bool> UpdateQtyToShip(int CompanyID, string ItemSKU)
         {
             int OrderItemCount = 0;
-            var Avaliable =  await _context.WelnorexCurrentQuantity.FirstOrDefaultAsync(w => w.CompanyID == CompanyID && w.SKU == ItemSKU && w.IsDeleted == false);
+            var Avaliable =  await _context.WelnorexCurrentQuantity.AsTracking().FirstOrDefaultAsync(w => w.CompanyID == CompanyID && w.SKU == ItemSKU && w.IsDeleted == false);
             if (Avaliable != null)
             {
                 OrderItemCount = _context.OrderItems

@@ -606,7 +606,6 @@ namespace Shipping.Services
                             UpdateQuan.Quantity = UpdateQuan.Quantity + lst.Quantity;
                             _context.WelnorexQuantity.Update(UpdateQuan);
                             await _context.SaveChangesAsync();
-                            await transaction.CommitAsync();
                             var quanCurrent = false;
                             foreach (var cur in addCurrentQuantity)
                             {
@@ -648,13 +647,12 @@ namespace Shipping.Services
 
                             if (addCurrentQuantity.Count > 0)
                             {
-                                await _context.WelnorexQuantity.AddRangeAsync(addCurrentQuantity);
+                                await _context.WelnorexQuantity.AddAsync(addQuan);
                             }
 
 
                             await _context.SaveChangesAsync();
 
-                            await transaction.CommitAsync();
 
                             var curQty = false;
                             foreach (var cur in addCurrentQuantity)
@@ -664,7 +662,7 @@ namespace Shipping.Services
                             }
                         }
                     }
-
+                    await transaction.CommitAsync();
                     return new QuantityResponse
                     { Success = true, ErrorMessage = "", Message = "Row Added!", ErrorCode = "" };
                 }

@@ -780,7 +780,7 @@ namespace Shipping.Services
                                 + m.OrderReport.FulfillmentData.Address.StateOrRegion
                                 + m.OrderReport.FulfillmentData.Address.CountryCode,
                             GiftNote = "",
-                            OrderNote = m.OrderReport.CustomerOrderInfo[0].Value,
+                            OrderNote = m.OrderReport.CustomerOrderInfo.FirstOrDefault()?.Value,
                             PrivateNote = "",
                             RecipientName = m.OrderReport.FulfillmentData.Address.Name,
                             CompanyName = m.OrderReport.FulfillmentData.Address.Company,
