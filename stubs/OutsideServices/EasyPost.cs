@@ -1,8 +1,10 @@
 // Local replacement for the EasyPost API (USPS): addresses, shipments with rates computed from the
-// parcel weight and the two ZIP codes, buying a label, refunds, batches, scan forms, carrier accounts,
-// end shippers and referral customers. Objects are kept in memory by id; JSON is snake_case.
+// parcel weight and the two ZIP codes, buying a label (at once when the shipment names its service),
+// refunds, batches, scan forms, carrier accounts, end shippers and referral customers, and the labels
+// (a PDF of the tracking codes of a shipment or batch). Objects are kept in memory by id; JSON is snake_case.
 using System.Collections.Concurrent;
 using System.Globalization;
+using System.Text;
 using System.Text.Json.Nodes;
 
 namespace OutsideServices;
@@ -16,7 +18,11 @@ public static class EasyPost
     public static void Map(RouteGroupBuilder g)
     {
         g.AddEndpointFilter(async (ctx, next) =>
-            ctx.HttpContext.Request.Headers.Authorization.ToString().StartsWith("Basic ") ? await next(ctx) : Error(401, "APIKEY.REQUIRED", "An API key is required."));
+            ctx.HttpContext.Request.Headers.Authorization.ToString().StartsWith("Basic ") || ctx.HttpContext.Request.Path.Value.Contains("/labels/")
+                ? await next(ctx) : Error(401, "APIKEY.REQUIRED", "An API key is required."));
+        g.MapGet("/labels/{file}", (string file) => Store.TryGetValue(Path.GetFileNameWithoutExtension(file), out var obj)
+            ? Results.File(Pdf((obj["shipments"]?.AsArray().Select(s => (string)s["tracking_code"]) ?? new[] { (string)obj["tracking_code"] }).ToList()), "application/pdf")
+            : Error(404, "NOT_FOUND", "Label not found."));
         g.MapPost("/addresses", (JsonObject body) => Save("adr", Address(body["address"]?.AsObject())));
         g.MapPost("/shipments", (JsonObject body) => CreateShipment(body["shipment"]?.AsObject()));
         g.MapGet("/shipments", () => Results.Json(new JsonObject { ["shipments"] = new JsonArray(Store.Where(s => s.Key.StartsWith("shp_")).Select(s => (JsonNode)s.Value.DeepClone()).ToArray()), ["has_more"] = false }));
@@ -32,6 +38,7 @@ public static class EasyPost
             return Save("batch", new JsonObject
             {
                 ["state"] = "created", ["num_shipments"] = ids.Count,
+                ["status"] = new JsonObject { ["postage_purchased"] = ids.Count(id => Store.GetValueOrDefault(id)?["postage_label"] != null) },
                 ["shipments"] = new JsonArray(ids.Select(id => (JsonNode)new JsonObject { ["id"] = id, ["batch_status"] = "postage_purchased", ["tracking_code"] = (string)Store.GetValueOrDefault(id)?["tracking_code"] }).ToArray()),
             });
         });
@@ -100,7 +107,15 @@ public static class EasyPost
                 ["list_rate"] = price, ["retail_rate"] = price, ["currency"] = "USD", ["delivery_days"] = v.Days, ["shipment_id"] = (string)shipment["id"], ["carrier_account_id"] = account,
             };
         }).ToArray());
-        return Results.Json(result);
+        string service = (string)s["service"];
+        if (string.IsNullOrEmpty(service)) return Results.Json(result);
+        var chosen = shipment["rates"].AsArray().FirstOrDefault(r => string.Equals((string)r["service"], service, StringComparison.OrdinalIgnoreCase));
+        if (chosen == null)
+        {
+            Store.TryRemove((string)shipment["id"], out _);
+            return Error(422, "SHIPMENT.POSTAGE.FAILURE", $"No USPS rate for service {service}.");
+        }
+        return Buy((string)shipment["id"], (string)chosen["id"]);
     }
 
     private static IResult Buy(string id, string rateId)
@@ -126,6 +141,24 @@ public static class EasyPost
         ["tracking_codes"] = new JsonArray(shipmentIds.Select(id => (JsonNode)(string)Store.GetValueOrDefault(id)?["tracking_code"]).ToArray()),
         ["form_url"] = $"{StubHost.Url}/easypost/v2/scan_forms.pdf",
     };
+
+    /// <summary>A one-page PDF with one tracking code a line.</summary>
+    private static byte[] Pdf(List<string> lines)
+    {
+        string text = "BT /F1 10 Tf 20 400 Td 14 TL " + string.Join(" ", lines.Select(l => $"({l}) '")) + " ET";
+        var objects = new[]
+        {
+            "<</Type/Catalog/Pages 2 0 R>>", "<</Type/Pages/Kids[3 0 R]/Count 1>>",
+            "<</Type/Page/Parent 2 0 R/MediaBox[0 0 288 432]/Contents 4 0 R/Resources<</Font<</F1 5 0 R>>>>>>",
+            $"<</Length {text.Length}>>stream\n{text}\nendstream", "<</Type/Font/Subtype/Type1/BaseFont/Helvetica>>",
+        };
+        var pdf = new StringBuilder("%PDF-1.4\n");
+        var offsets = objects.Select((o, i) => { int at = pdf.Length; pdf.Append($"{i + 1} 0 obj{o}endobj\n"); return at; }).ToList();
+        int xref = pdf.Length;
+        pdf.Append($"xref\n0 {objects.Length + 1}\n0000000000 65535 f \n").Append(string.Concat(offsets.Select(o => $"{o:D10} 00000 n \n")));
+        pdf.Append($"trailer<</Size {objects.Length + 1}/Root 1 0 R>>\nstartxref\n{xref}\n%%EOF\n");
+        return Encoding.ASCII.GetBytes(pdf.ToString());
+    }
 
     private static int Digits(string zip) => int.TryParse(new string(zip.Where(char.IsDigit).Take(3).ToArray()), out var n) ? n : 0;
 }

@@ -2,8 +2,10 @@
 // and their shipping fulfillments, offers and bulk price/quantity updates, inventory feed tasks, and
 // the Trading API call GetMyeBaySelling (the active list is the offers).
 // Tokens are tied to the user of the authorization code; offers keep what an update pushed; orders
-// are what a test put in with POST /ebay/test/orders.
+// are what a test put in with POST /ebay/test/orders. A task's result file is a zipped active
+// inventory report of the offers of the task's user.
 using System.Collections.Concurrent;
+using System.IO.Compression;
 using System.Text.Json.Nodes;
 using System.Xml.Linq;
 
@@ -80,13 +82,32 @@ public static class Ebay
                 return new { statusCode = 200, sku, offerId, errors = new[] { new { errorId = 0, message = "" } }.Take(0).ToArray() };
             })),
         }));
-        api.MapPost("/sell/feed/v1/inventory_task", (JsonObject body) =>
+        api.MapPost("/sell/feed/v1/inventory_task", (JsonObject body, HttpRequest r) =>
         {
-            var task = new JsonObject { ["taskId"] = "task-" + Interlocked.Increment(ref _counter), ["feedType"] = (string)body?["feedType"], ["status"] = "COMPLETED", ["creationDate"] = DateTime.UtcNow };
+            var task = new JsonObject { ["taskId"] = "task-" + Interlocked.Increment(ref _counter), ["feedType"] = (string)body?["feedType"], ["status"] = "COMPLETED", ["creationDate"] = DateTime.UtcNow, ["user"] = User(r) };
             Tasks.Enqueue(task);
             return Results.Accepted("/sell/feed/v1/inventory_task/" + task["taskId"]);
         });
-        api.MapGet("/sell/feed/v1/inventory_task", (string feed_type) => Results.Json(new { tasks = Tasks.Where(t => (string)t["feedType"] == feed_type), total = Tasks.Count(t => (string)t["feedType"] == feed_type) }));
+        api.MapGet("/sell/feed/v1/inventory_task", (string feed_type, HttpRequest r) =>
+        {
+            var tasks = Tasks.Where(t => (string)t["feedType"] == feed_type && (string)t["user"] == User(r)).Reverse().ToList();
+            return Results.Json(new { tasks, total = tasks.Count });
+        });
+        api.MapGet("/sell/feed/v1/task/{taskId}/download_result_file", (string taskId, HttpRequest r) =>
+        {
+            var task = Tasks.FirstOrDefault(t => (string)t["taskId"] == taskId && (string)t["user"] == User(r));
+            if (task == null) return Error(404, 160022, "The task was not found.");
+            XNamespace ns = "urn:ebay:apis:eBLBaseComponents";
+            var report = new XDocument(new XDeclaration("1.0", "UTF-8", null), new XElement(ns + "BulkDataExchangeResponses", new XElement(ns + "ActiveInventoryReport",
+                Offers.Values.Where(o => (string)o["user"] == User(r)).Select(o => new XElement(ns + "SKUDetails", new XElement(ns + "SKU", (string)o["sku"]),
+                    new XElement(ns + "Price", (string)o["pricingSummary"]?["price"]?["value"] ?? "0"), new XElement(ns + "Quantity", o["availableQuantity"]?.ToString() ?? "0"),
+                    new XElement(ns + "ItemID", Math.Abs(((string)o["offerId"]).GetHashCode())))))));
+            var zip = new MemoryStream();
+            using (var archive = new ZipArchive(zip, ZipArchiveMode.Create, true))
+            using (var writer = new StreamWriter(archive.CreateEntry(taskId + ".xml").Open()))
+                writer.Write(report.Declaration + "\n" + report.Root);
+            return Results.File(zip.ToArray(), "application/zip", taskId + ".zip");
+        });
     }
 
     private static string User(HttpRequest r) => TokenUsers[r.Headers.Authorization.ToString().Replace("Bearer ", "")];

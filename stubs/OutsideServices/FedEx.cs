@@ -1,6 +1,9 @@
 // Local replacement for the FedEx REST API (OAuth token, address and postal code validation, rate
 // quotes, freight quotes, shipments, ground end of day). Answers are computed from each request:
-// rates from package weights and the distance between the two postal codes, tracking numbers from a counter.
+// rates from package weights and the distance between the two postal codes, tracking numbers from a counter;
+// end of day closes (or reprints) the manifest of the ground shipments made on the account.
+using System.Collections.Concurrent;
+using System.Text;
 using System.Text.Json.Nodes;
 
 namespace OutsideServices;
@@ -9,6 +12,8 @@ public static class FedEx
 {
     private static int _counter = 794000000;
     private static readonly string[] Services = { "FEDEX_GROUND", "FEDEX_2_DAY", "PRIORITY_OVERNIGHT" };
+    /// <summary>Tracking number -> account, ship date and whether an end of day closed it.</summary>
+    private static readonly ConcurrentDictionary<string, (string Account, string Date, bool Closed)> Shipped = new();
 
     public static void Map(RouteGroupBuilder g)
     {
@@ -46,10 +51,7 @@ public static class FedEx
         g.MapPost("/rate/v1/freight/rates/quotes", (JsonObject body, HttpRequest r) => Authorized(r) ?? Quote(body));
         g.MapPost("/ship/v1/shipments", (JsonObject body, HttpRequest r) => Authorized(r) ?? Ship(body));
         g.MapPost("/ship/v1/freight/shipments", (JsonObject body, HttpRequest r) => Authorized(r) ?? Ship(body));
-        g.MapPost("/ship/v1/endofday/", (JsonObject body, HttpRequest r) => Authorized(r) ?? Results.Json(new
-        {
-            output = new { pickupConfirmationCode = "EOD" + Interlocked.Increment(ref _counter), closeDate = (string)body["closeDate"] ?? DateTime.UtcNow.ToString("yyyy-MM-dd") }
-        }));
+        g.MapPut("/ship/v1/endofday/", (JsonObject body, HttpRequest r) => Authorized(r) ?? EndOfDay(body));
     }
 
     private static IResult Authorized(HttpRequest r) =>
@@ -61,7 +63,7 @@ public static class FedEx
 
     private static IResult Quote(JsonObject body)
     {
-        var shipment = body["requestedShipment"];
+        var shipment = body["requestedShipment"] ?? body["freightRequestedShipment"];
         string from = shipment?["shipper"]?["address"]?["postalCode"]?.ToString();
         string to = shipment?["recipient"]?["address"]?["postalCode"]?.ToString();
         if (string.IsNullOrEmpty(from) || string.IsNullOrEmpty(to))
@@ -89,6 +91,7 @@ public static class FedEx
         if (packages == null || packages.Count == 0)
             return Error(400, "PACKAGE.REQUIRED", "At least one package is required.");
         var pieces = packages.Select(_ => Interlocked.Increment(ref _counter).ToString()).ToList();
+        pieces.ForEach(t => Shipped[t] = ((string)body["accountNumber"]?["value"], DateTime.Now.ToString("yyyy-MM-dd"), false));
         return Results.Json(new
         {
             transactionId = Guid.NewGuid().ToString(),
@@ -108,6 +111,35 @@ public static class FedEx
                         }),
                     },
                 },
+            },
+        });
+    }
+
+    /// <summary>
+    /// GCDR closes the account's open shipments; RGCDR reprints the closed ones of the close date or
+    /// of one tracking number. Each requested document type is a text manifest of them (base64).
+    /// </summary>
+    private static IResult EndOfDay(JsonObject body)
+    {
+        string account = (string)body["accountNumber"]?["value"], date = (string)body["closeDate"], tracking = (string)body["trackingNumber"];
+        if (string.IsNullOrEmpty(account)) return Error(400, "ACCOUNTNUMBER.REQUIRED", "Account number is required.");
+        bool reprint = (string)body["closeReqType"] == "RGCDR", byTracking = (string)body["reprintOption"] == "BY_TRACKING_NUMBER";
+        var pieces = Shipped.Where(p => p.Value.Account == account && (reprint ? p.Value.Closed && (byTracking ? p.Key == tracking : p.Value.Date == date) : !p.Value.Closed))
+            .Select(p => p.Key).OrderBy(t => t).ToList();
+        if (reprint && pieces.Count == 0) return Error(400, "ENDOFDAY.REPRINT.NOTFOUND", "No closed shipments match the reprint.");
+        pieces.ForEach(t => Shipped[t] = Shipped[t] with { Closed = true });
+        string manifest = $"FedEx Ground manifest\naccount {account}\nclose date {date}\n{pieces.Count} shipment(s)\n" + string.Join("\n", pieces);
+        var types = body["closeDocumentSpecification"]?["closeDocumentTypes"]?.AsArray().Select(t => (string)t).ToList() ?? new() { "MANIFEST" };
+        return Results.Json(new
+        {
+            transactionId = Guid.NewGuid().ToString(),
+            output = new
+            {
+                closeDocuments = types.Select(type => new
+                {
+                    type, shippingCycle = date, shippingDocumentDisposition = "RETURNED", resolution = 200, copiesToPrint = 1,
+                    parts = new[] { new { documentPartSequenceNumber = 1, image = Convert.ToBase64String(Encoding.UTF8.GetBytes(manifest)) } },
+                }),
             },
         });
     }

@@ -275,6 +275,8 @@ namespace Shipping.Services
                         // save.
                         await _context.OrderShipment.AddRangeAsync(_OrderShipmentList);
                         await _context.BatchHistory.AddAsync(_BatchHistory);
+                        _context.WelnoRexOrders.UpdateRange(_orders);
+                        _context.WelnorexUSPS.Update(_uspsAccount);
 
                         int ret = await _context.SaveChangesAsync();
                         // When zero rows are written, nothing is committed and the method falls

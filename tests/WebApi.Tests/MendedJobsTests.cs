@@ -1,0 +1,182 @@
+using System.Net;
+using System.Net.Http.Headers;
+using System.Net.Http.Json;
+using System.Text;
+using System.Text.Json;
+using OutsideServices;
+using Shipping.Models;
+using Shipping.Models.eBay;
+using Shipping.Models.Lookups;
+using Xunit;
+
+namespace WebApi.Tests;
+
+/// <summary>
+/// The jobs of issue 22 that failed when tried over HTTP: receiving a PO of several lines, CSV orders
+/// sharing a SKU, a Zencart order with no comment, a rate-shop line added by an update, and the
+/// outside-service calls the stand-ins did not answer (FedEx end of day and LTL quote, USPS batch,
+/// Zencart listing push, eBay task listings). Each test has its own company, user and profile.
+/// </summary>
+[Collection("Api")]
+public class MendedJobsTests
+{
+    private static readonly HttpClient Stub = new() { BaseAddress = new Uri(StubHost.Url) };
+    private readonly ApiFactory _api;
+    private readonly HttpClient _client;
+    private readonly int _co, _user;
+    private readonly ShippingProfile _profile;
+
+    public MendedJobsTests(ApiFactory api)
+    {
+        StubHost.Start();
+        _api = api;
+        _client = api.CreateClient();
+        _co = Add(new Company { CompanyName = "Mended jobs", CreatedDate = DateTime.Now, IsActive = true }).Result.CompanyId;
+        _user = Add(new User { CompanyId = _co, FirstName = "Mia", LastName = "Mender", Email = "mia@localhost", CreatedDate = DateTime.Now, IsActive = true }).Result.UserId;
+        _profile = Add(new ShippingProfile { CompanyID = _co, ProfileName = "Dock", FromStreet = "1 Main St", FromCity = "Memphis", FromStateShort = "TN", FromZipCode = "38017", FromCountryShort = "US", IsActive = true, CreatedDate = DateTime.Now }).Result;
+    }
+
+    private async Task<JsonElement> Ok(string url, object body)
+    {
+        var response = await _client.PostAsJsonAsync(url, body);
+        var text = await response.Content.ReadAsStringAsync();
+        Assert.True(response.StatusCode == HttpStatusCode.OK, $"{response.StatusCode}: {text}");
+        return JsonDocument.Parse(text).RootElement;
+    }
+
+    private Task<T> Add<T>(T entity) where T : class => _api.Db(db => { db.Add(entity); return entity; });
+
+    private Task<WelnoRexOrders> AddOrder(int shipmentMethod = 0) => Add(new WelnoRexOrders
+    {
+        CompanyId = _co, UserId = _user, OrderId = "M-" + Guid.NewGuid().ToString("N")[..8], OrderDate = DateTime.Now, ShipmentMethod = shipmentMethod,
+        RecipientName = "Ann Buyer", StreetAddress1 = "350 5th Ave", City = "New York", StateShort = "NY", ZipCode = "10118", CountryShort = "US",
+        Phone = "2125550100", Email = "ann@localhost", ParcelWeight = 16, ParcelLength = 10, ParcelWidth = 8, ParcelDepth = 4, TotalPalletWeight = "400", HandlingUnits = "2", insertDate = DateTime.Now, isActive = true,
+    });
+
+    [Fact]
+    public async Task ReceiveInventoryOfTwoLinesSavesEachOnce()
+    {
+        foreach (var sku in new[] { "RI-A", "RI-B" })
+            await Add(new ProductInfo { CompanyID = _co, SKU = sku, itemTitle = sku, isActive = true, AsOfDate = DateTime.Now });
+        await Ok("/api/WelnorexQuantity/AddReceiveInventory", new { companyID = _co, userID = _user, warehouseID = 1, poNumber = "PO-RI", riList = new[] { new { sku = "RI-A", quantity = 3 }, new { sku = "RI-B", quantity = 5 } } });
+        Assert.Equal(new[] { ("RI-A", 3), ("RI-B", 5) }, await _api.Db(db => db.WelnorexQuantity.Where(q => q.CompanyID == _co && q.PONumber == "PO-RI").OrderBy(q => q.SKU).AsEnumerable().Select(q => (q.SKU, q.Quantity)).ToArray()));
+    }
+
+    [Fact]
+    public async Task CsvOrdersSharingASkuBothCountInTheStock()
+    {
+        await Add(new WelnorexCurrentQuantity { CompanyID = _co, UserID = _user, SKU = "BK-1", QtyOnHand = 10, QtyAvailable = 10 });
+        var columns = typeof(CSVWelnorexOrders).GetProperties().Select(p => p.Name).ToList();
+        string Row(string orderId, int qty) => string.Join(",", columns.Select(c => c switch
+        {
+            "OrderId" => orderId, "OrderDate" => "2026-12-01", "Qty" => qty.ToString(), "ItemName" => "BK-1", "ShipToName" => "Cy Buyer", "ShipToCity" => "Dayton", "ShipToState" => "OH", "ShipToZipCode" => "45402", "ShipToCountry" => "US", _ => "",
+        }));
+        var csv = string.Join("\n", string.Join(",", columns), Row("BK-A", 2), Row("BK-B", 1)) + "\n";
+        var response = await _client.PostAsync($"/api/WelnorexOrders/SaveBulkOrderByCSV?CompanyId={_co}&UserId={_user}", new MultipartFormDataContent { { new StringContent(csv), "file", "orders.csv" } });
+        var results = JsonDocument.Parse(await response.Content.ReadAsStringAsync()).RootElement.EnumerateArray().ToList();
+        Assert.True(results.Count == 2 && results.All(r => r.GetProperty("success").GetBoolean()), string.Join(" ", results));
+        Assert.Equal((3, 7), await _api.Db(db => db.WelnorexCurrentQuantity.Where(q => q.CompanyID == _co && q.SKU == "BK-1").AsEnumerable().Select(q => (q.QtyToShip, q.QtyAvailable)).Single()));
+    }
+
+    [Fact]
+    public async Task ZencartOrderWithoutCommentIsDownloaded()
+    {
+        string alias = "ZN" + _co;
+        var zencart = await Add(new WelnorexZencart { CompanyID = _co, UserID = _user, StoreAlias = alias, Username = "admin", Password = "secret", StoreURL = StubHost.Url + "/zencart/teapplix.php", StartStatus = 7, EndStatus = 8 });
+        foreach (var (id, comment) in new (int, string)[] { (7001, "Ring twice"), (7002, null) })
+            (await Stub.PostAsJsonAsync("/zencart/test/orders", new
+            {
+                status_code = "7", OrderID = id, OrderDate = "2026-12-01T10:00:00", OrderPostedDate = "2026-12-01T10:00:00",
+                CustomerOrderInfo = comment == null ? Array.Empty<object>() : new object[] { new { Type = "comment", Value = comment } },
+                BillingData = new { BuyerEmailAddress = "zoe@localhost", BuyerName = "Zoe", BuyerPhoneNumber = "5550100" },
+                FulfillmentData = new { Address = new { Name = "Zoe", AddressFieldOne = "2 Elm St", City = "Austin", StateOrRegion = "TX", PostalCode = "73301", CountryCode = "US" } },
+                Item = new[] { new { OrderItemCode = 1, ProductID = 7, SKU = "ZC-CUP", Title = "Cup", Quantity = 1, ItemPrice = new { Component = new { Type = "Principal", Amount = 9.5 } } } },
+                Totals = new { Shipping = 4.0, Total = 13.5 },
+            }, new JsonSerializerOptions())).EnsureSuccessStatusCode();
+        var body = await Ok("/api/Zencart/SyncOrders", new { companyID = _co, userID = _user, zencartID = new[] { zencart.ID } });
+        Assert.Equal("2 order(s) downloaded!", body.GetProperty("message")[0].GetString());
+        Assert.Equal(new[] { null, "Ring twice" }, await _api.Db(db => db.WelnoRexOrders.Where(o => o.CompanyId == _co).OrderBy(o => o.OrderNote).Select(o => o.OrderNote).ToArray()));
+    }
+
+    [Fact]
+    public async Task RateShopLineAddedByAnUpdateBelongsToTheCompany()
+    {
+        var line = new { id = 0, seqNo = 1, shipMethodId = 1, weightUnitId = 1, shipProfileIds = new[] { _profile.ShippingProfileID } };
+        await Ok("/api/RateShop/AddRateShopShippingMethod", new { companyId = _co, userId = _user, name = "Updated rule", maxDeliveryDays = 3, insertedBy = "t", rateShopShipping = new[] { line } });
+        var (rateShop, first) = await _api.Db(db => db.RateShopShippingMethod.Where(m => m.CompanyID == _co).Select(m => new { m.WelnorexRateShopId, m.Id }).AsEnumerable().Select(m => (m.WelnorexRateShopId, m.Id)).Single());
+        await Ok("/api/RateShop/UpdateRateShopShippingMethod", new { id = rateShop, companyId = _co, userId = _user, name = "Updated rule", maxDeliveryDays = 3, isActive = true, rateShopShipping = new[] { line with { id = first }, line with { seqNo = 2, shipMethodId = 2 } } });
+        var added = await _api.Db(db => db.RateShopShippingMethod.Single(m => m.WelnorexRateShopId == rateShop && m.SeqNo == 2));
+        Assert.Equal(_co, added.CompanyID);
+        var response = await _client.DeleteAsync($"/api/RateShop/DeleteShippingmethod?Id={added.Id}&CompanyId={_co}");
+        Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+    }
+
+    [Fact]
+    public async Task FedExEndOfDayKeepsTheManifestOfTheAccount()
+    {
+        var fedEx = await Add(new Shipping.Models.FedEx { CompanyID = _co, FedExAccountNumber = "5100" + _co, PostalCode = "38017", CountryShort = "US" });
+        var body = await Ok("/api/EOD/FedExGroundEndOfDayClose", new { fedExId = fedEx.ID, userId = _user, companyId = _co });
+        Assert.True(body.GetProperty("success").GetBoolean(), body.ToString());
+        var image = await _api.Db(db => db.EODHistory.Single(h => h.CompanyId == _co).FedExImage);
+        Assert.Contains("account 5100" + _co, Encoding.UTF8.GetString(Convert.FromBase64String(image)));
+    }
+
+    [Fact]
+    public async Task FedExLtlQuoteIsRated()
+    {
+        var method = await Add(new FedExShippingMethods { ID = 100000 + _co, Description = "FedEx Freight Priority", ShippingType = "LTL", Enumerator = "FEDEX_FREIGHT_PRIORITY" });
+        var fedEx = await Add(new Shipping.Models.FedEx { CompanyID = _co, FedExAccountNumber = "5200" + _co, PostalCode = "38017", CountryShort = "US" });
+        var order = await AddOrder(method.ID);
+        var body = await Ok("/api/FedEx/GetFedExLTLRateandTransit", new { companyId = _co, orderId = order.ID, shippingProfileID = _profile.ShippingProfileID, fedExId = fedEx.ID });
+        Assert.True(body.GetProperty("success").GetBoolean(), body.ToString());
+        var detail = body.GetProperty("successResponse").GetProperty("output").GetProperty("rateReplyDetails")[0];
+        Assert.Equal("FEDEX_FREIGHT_PRIORITY", detail.GetProperty("serviceType").GetString());
+    }
+
+    [Fact]
+    public async Task UspsBatchBuysTheLabelsOfItsOrders()
+    {
+        await _api.Db(db => db.OrderShipmentStatus.Any(s => s.Title == "unknown") ? null : db.Add(new OrderShipmentStatus { Title = "unknown", Active = true }));
+        var method = await Add(new ShipmentMethod { Description = "USPS Priority", shipmentCompany = "USPS", ShipmentLevel = "Priority", isActive = true });
+        var usps = await Add(new WelnorexUSPS { CompanyID = _co, UserID = _user, ShippingProfileID = _profile.ShippingProfileID, IsActive = true, AvailablePostage = 100, PostageLimit = 500, CarrierAccountID = "ca_local", CreatedDate = DateTime.Now, ModifiedDate = DateTime.Now });
+        var order = await AddOrder(method.ID);
+        var body = await Ok("/api/WelnorexOrders/BatchPrinting", new { companyId = _co, userId = _user, shippingProfileID = _profile.ShippingProfileID, orderIds = new[] { order.ID } });
+        Assert.True(body.GetProperty("success").GetBoolean(), body.ToString());
+        var saved = await _api.Db(db => db.WelnoRexOrders.Single(o => o.ID == order.ID));
+        Assert.StartsWith("9400", saved.TrackingNo);
+        Assert.Equal(1, await _api.Db(db => db.BatchHistory.Single(b => b.CompanyId == _co).LabelsPurchased));
+        Assert.True(await _api.Db(db => db.WelnorexUSPS.Single(u => u.ID == usps.ID).AvailablePostage) < 100);
+    }
+
+    [Fact]
+    public async Task ZencartListingQuantityAndPriceReachTheStore()
+    {
+        int number = 1000 + _co % 20000;
+        string sku = "ZL-" + _co;
+        var zencart = await Add(new WelnorexZencart { CompanyID = _co, UserID = _user, StoreAlias = "ZL" + _co, Username = "admin", Password = "secret", StoreURL = StubHost.Url + "/zencart/teapplix.php" });
+        (await Stub.PostAsJsonAsync("/zencart/test/listings", new { products_id = number, products_type = 1, products_quantity = 1, products_model = sku, products_image = "cup.png", products_name = "Cup", products_description = "Cup", products_price = 5.0, products_weight = 1.0, products_status = 1, products_date_added = "2026-12-01 10:00:00" })).EnsureSuccessStatusCode();
+        var listing = await Add(new WelnorexListing { CompanyId = _co, zencartID = zencart.ID, ListingNumber = number, SellerSKU = sku, WelnorexSKU = sku, Marketplace = "Zencart (All)", IsActive = true, InsertDate = DateTime.Now });
+        await Add(new WelnorexCurrentQuantity { CompanyID = _co, UserID = _user, SKU = sku, QtyOnHand = 4, QtyAvailable = 4 });
+        await Ok("/api/WelnorexListing/BulkSyncQuantity", new { companyID = _co, listingID = new[] { listing.Id } });
+        await Ok("/api/WelnorexListing/UpdateListingPrice", new { companyID = _co, listing = new[] { new { listingID = listing.Id, newPrice = 6.5 } } });
+        await Ok("/api/Zencart/Downloadlisting", new { companyID = _co, userID = _user, zencartID = new[] { zencart.ID } });
+        Assert.Equal((4, 6.5), await _api.Db(db => db.WelnorexListing.Where(l => l.Id == listing.Id).AsEnumerable().Select(l => (l.QtyOnMarketplace, l.Price)).Single()));
+    }
+
+    [Fact]
+    public async Task EbayTaskListingsAreDownloaded()
+    {
+        var login = new HttpRequestMessage(HttpMethod.Post, "/ebay/identity/v1/oauth2/token")
+        {
+            Content = new FormUrlEncodedContent(new Dictionary<string, string> { ["grant_type"] = "authorization_code", ["code"] = "task" + _co }),
+        };
+        login.Headers.Authorization = new AuthenticationHeaderValue("Basic", Convert.ToBase64String(Encoding.UTF8.GetBytes("app:cert")));
+        var token = JsonDocument.Parse(await (await Stub.SendAsync(login)).Content.ReadAsStringAsync()).RootElement.GetProperty("access_token").GetString();
+        await Add(new WelnorexEbay { UserID = _user, CompanyID = _co, StoreId = 1, EbayUserName = "task" + _co, OAuthToken = token, OAuthTokenExpiry = DateTime.Now.AddHours(2), OAuthRefreshToken = "r", OAuthRefreshTokenExpiry = DateTime.Now.AddYears(1) });
+        string sku = "ET-" + _co;
+        await Ok("/api/Ebay/UpdatePriceAndQuantity", new { userID = _user, ebayUserName = "task" + _co, listingPriceQuantity = new[] { new { sku, offerId = "offer-" + sku, price = 12.5, quantity = 7 } } });
+        var response = await _client.GetStringAsync($"/api/Ebay/GetData/{_user},task{_co},DownLoadTaskListings");
+        Assert.Contains("1 listing(s) downloaded!", response);
+        Assert.Equal((7, 12.5), await _api.Db(db => db.WelnorexListing.Where(l => l.CompanyId == _co && l.SellerSKU == sku).AsEnumerable().Select(l => (l.QtyOnMarketplace, l.Price)).Single()));
+    }
+}
