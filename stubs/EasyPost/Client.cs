@@ -20,6 +20,7 @@ namespace EasyPost
         {
             ContractResolver = new DefaultContractResolver { NamingStrategy = new SnakeCaseNamingStrategy() },
             NullValueHandling = NullValueHandling.Ignore,
+            ObjectCreationHandling = ObjectCreationHandling.Replace,
         };
 
         private static readonly HttpClient Http = new HttpClient();

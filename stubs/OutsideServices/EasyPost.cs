@@ -150,7 +150,7 @@ public static class EasyPost
         {
             "<</Type/Catalog/Pages 2 0 R>>", "<</Type/Pages/Kids[3 0 R]/Count 1>>",
             "<</Type/Page/Parent 2 0 R/MediaBox[0 0 288 432]/Contents 4 0 R/Resources<</Font<</F1 5 0 R>>>>>>",
-            $"<</Length {text.Length}>>stream\n{text}\nendstream", "<</Type/Font/Subtype/Type1/BaseFont/Helvetica>>",
+            $"<</Length {text.Length}>>stream\n{text}\nendstream\n", "<</Type/Font/Subtype/Type1/BaseFont/Helvetica>>",
         };
         var pdf = new StringBuilder("%PDF-1.4\n");
         var offsets = objects.Select((o, i) => { int at = pdf.Length; pdf.Append($"{i + 1} 0 obj{o}endobj\n"); return at; }).ToList();

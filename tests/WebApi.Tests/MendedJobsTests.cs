@@ -145,6 +145,7 @@ public class MendedJobsTests
         var saved = await _api.Db(db => db.WelnoRexOrders.Single(o => o.ID == order.ID));
         Assert.StartsWith("9400", saved.TrackingNo);
         Assert.Equal(1, await _api.Db(db => db.BatchHistory.Single(b => b.CompanyId == _co).LabelsPurchased));
+        Assert.Equal(saved.TrackingNo, await _api.Db(db => db.BatchHistoryDetail.Single(d => d.CompanyId == _co).TrackingCode));
         Assert.True(await _api.Db(db => db.WelnorexUSPS.Single(u => u.ID == usps.ID).AvailablePostage) < 100);
     }
 
