@@ -1,13 +1,16 @@
+using System.Linq;
 using System.Reflection;
 using elmeTia.Controls.BaseForms.Interface;
 using elmeTia.Controls.BaseLookUp.Presenter;
+using elmeTia.Utilities.User.Business;
 using elmeTia.Utilities.User.Utilities;
 
 namespace elmeTia.Controls.User.elmeTiaUser.Presenter
 {
     /// <summary>
-    /// Lookup of login users by full name; the selected value is the user id. The users are set
-    /// by the owner of the control through DataSource.
+    /// Lookup of users by full name; the selected value is the user id. It loads the framework's
+    /// active users (whose ids the user menus are saved under) unless its owner has already given
+    /// it users, as the login does with the ERP's users.
     /// </summary>
     internal class ClP_UserLookUpEdit : ClP_BaseLookUp<I_LoginUser>
     {
@@ -18,6 +21,8 @@ namespace elmeTia.Controls.User.elmeTiaUser.Presenter
 
         public override void LoadDataSource()
         {
+            if (this.vrcView.DataSource == null)
+                this.vrcView.DataSource = new ClM_ElmeTiaUser().ActiveUsersLoad().ToList<I_LoginUser>();
         }
 
         protected internal override PropertyInfo DisplayMember => GetProperty(x => x.FullName);

@@ -1,0 +1,67 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using elmeTia.API.MainMenu;
+using elmeTia.API.MainMenu.BaseObjects;
+using elmeTia.Controls.Login.Entity;
+using elmeTia.Controls.ModulesFormManager.Configuration.MainMenuManager.View;
+using elmeTia.Controls.ModulesFormManager.Configuration.View;
+using elmeTia.Controls.ModulesFormManager.Splash.View;
+using elmeTia.Utilities;
+using elmeTia.Utilities.License;
+using elmeTia.Utilities.Session.Interface;
+using elmeTia.Utilities.Utilities;
+using Xunit;
+
+namespace elmeTiaControls.Tests
+{
+    /// <summary>Mono's drawing is not safe for windows of several threads at once: this window's background load runs alone.</summary>
+    [CollectionDefinition("Alone", DisableParallelization = true)]
+    public class Cl_AloneCollection { }
+
+    [Collection("Alone")]
+    public class ConfigurationTests
+    {
+        private class Cl_Common : I_Common
+        {
+            public string ProgramName => "Przesyłki kurierskie";
+            public void SetLicense(I_LicenseDetails vrpLicense) { }
+            public void SetLicenseInfo(Cl_LicenseInfo vrpLicenseInfo) { }
+            public void SetProgramIcon(Image vrpProgramIcon) { }
+            public void SetSession(I_Session vrpSession) { }
+            public bool IsVisibleInInHub => true;
+            public I_LicenseDetails CurrentLicense => null;
+            public Cl_LicenseInfo CurrentLicenseInfo => null;
+            public Image ProgramIcon => null;
+            public string ProgramVersion => "2.48.1";
+            public I_Session Session => null;
+            public void Dispose() { }
+        }
+
+        [Fact]
+        public void The_menu_tab_lists_all_users_first_and_then_the_given_users()
+        {
+            var vrlMenus = new I_ProgramMenu[] { new Cl_ProgramMenu("Przesyłki kurierskie", new I_MenuGroupContainer[0], null) };
+            using (var vrlForm = new Frm_Configuration(new Cl_Common(), vrlMenus))
+            {
+                vrlForm.SetCustomUsers(new[] { new ClE_User { Id = 5, FullName = "Kowalski Jan" } });
+                var vrlTab = (UC_ModuleUserMenuManager)vrlForm.Controls.Find("vruModuleUserMenuManager", true).Single();
+                vrlForm.Show();
+                var vrlWatch = Stopwatch.StartNew();
+                while ((vrlTab.IsLoading || vrlTab.Users == null) && vrlWatch.ElapsedMilliseconds < 10000)
+                    Application.DoEvents();
+
+                Assert.Equal(new[] { -1, 5 }, vrlTab.Users.Select(u => u.Id).ToArray());
+                Assert.Equal(-1, vrlTab.SelectedUser.Id);
+            }
+        }
+
+        [Fact]
+        public void The_splash_error_panel_releases_its_shipped_font_when_disposed()
+        {
+            new UC_Error().Dispose();
+        }
+    }
+}
