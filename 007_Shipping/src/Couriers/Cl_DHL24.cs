@@ -174,10 +174,10 @@ namespace Shipping.Couriers
                         shipmentId = vrcShipment.dhl_shipmentid
                     };
 
-                    // The parcel type picks the endpoint. The service-point product (SP) goes to
-                    // the service-point service, every other DHL product to the DHL24 service. No
-                    // type (None) gets no label.
-                    if (vrcShipment.sh_par_type != (int)E_DHLParcel.None && vrcShipment.sh_par_type != (int)E_DHLParcel.SP)
+                    // The parcel type picks the endpoint, as at registration: the point products
+                    // (LM, SP) go to the service-point service, every other DHL product to the
+                    // DHL24 service. No type (None) gets no label.
+                    if (vrcShipment.sh_par_type != (int)E_DHLParcel.None && vrcShipment.sh_par_type != (int)E_DHLParcel.LM && vrcShipment.sh_par_type != (int)E_DHLParcel.SP)
                     {
                         using (var vrlClient = new Cl_DHLWebService.DHL24WebapiService())
                         {
@@ -226,7 +226,7 @@ namespace Shipping.Couriers
                             }
                         }
                     }
-                    else if (vrcShipment.sh_par_type == (int)E_DHLParcel.SP)
+                    else if (vrcShipment.sh_par_type == (int)E_DHLParcel.LM || vrcShipment.sh_par_type == (int)E_DHLParcel.SP)
                     {
                         // Same flow as above, but this service returns a single label structure
                         // whose content field is `labelContent`.
@@ -305,7 +305,7 @@ namespace Shipping.Couriers
         }
 
         /// <summary>
-        /// A pickup can be booked only for a shipment in ShipmentCreated that already has a DHL
+        /// A pickup can be booked only for a shipment in Accepted (registered) that already has a DHL
         /// shipment id. On success the status moves to CourierOrdered, which is the only status
         /// `Send` accepts.
         /// </summary>
@@ -315,7 +315,7 @@ namespace Shipping.Couriers
 
             try
             {
-                if (vrcShipment.sh_status == (int)E_ShipmentStatus.Notification
+                if (vrcShipment.sh_status == (int)E_ShipmentStatus.Accepted
                     && !string.IsNullOrEmpty(vrcShipment.dhl_shipmentid))
                 {
                     // The pickup date comes from the shipment date, so a missing date stops the
@@ -348,7 +348,7 @@ namespace Shipping.Couriers
                     vrlResult = true;
 
                     // The status is changed only after the booking call returns, so a failed
-                    // booking leaves the shipment in ShipmentCreated.
+                    // booking leaves the shipment in Accepted.
                     vrcShipment.sh_status = (int)E_ShipmentStatus.CourierOrdered;
                     vrcEventManager.AddEvent(
                         new ClE_Event
@@ -496,7 +496,7 @@ namespace Shipping.Couriers
                         vrlDhlOrderId = vrcShipment.dhl_orderid;
                     }
 
-                    if (vrcShipment.sh_par_type != (int)E_DHLParcel.None && vrcShipment.sh_par_type != (int)E_DHLParcel.SP)
+                    if (vrcShipment.sh_par_type != (int)E_DHLParcel.None && vrcShipment.sh_par_type != (int)E_DHLParcel.LM && vrcShipment.sh_par_type != (int)E_DHLParcel.SP)
                     {
                         Cl_DHLWebService.DeleteShipmentRequest vrlRequest = new Cl_DHLWebService.DeleteShipmentRequest()
                         {
@@ -528,7 +528,7 @@ namespace Shipping.Couriers
                             }
                         }
                     }
-                    else if (vrcShipment.sh_par_type == (int)E_DHLParcel.SP)
+                    else if (vrcShipment.sh_par_type == (int)E_DHLParcel.LM || vrcShipment.sh_par_type == (int)E_DHLParcel.SP)
                     {
                         using (var vrlClient = new Cl_DHLPointWebService.ServicePointMethodsService())
                         {

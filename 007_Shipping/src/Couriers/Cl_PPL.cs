@@ -68,8 +68,8 @@ namespace Shipping.Couriers
             bool vlpSucceded = false;
             try
             {
-                // Shipments with status Sent are refused before any web service call.
-                if (vrcShipment.sh_status == (Int16)E_ShipmentStatus.Sent)
+                // Delivered shipments are refused before any web service call.
+                if (vrcShipment.sh_status == (Int16)E_ShipmentStatus.Delivered)
                     SetEvent(E_EventType.Error, Properties.Resources.cnsActionNotAvaliable, Properties.Resources.cnsOperationCheckStatus);
                 else
                     vlpSucceded = vrcMethods.CheckPackageStatus(vrcShipment, vrcEventManager, null);
@@ -94,7 +94,7 @@ namespace Shipping.Couriers
 
             try
             {
-                if (vrcShipment.sh_status == (Int16)E_ShipmentStatus.Sent)
+                if (vrcShipment.sh_status == (Int16)E_ShipmentStatus.Delivered)
                     SetEvent(E_EventType.Error, Properties.Resources.cnsActionNotAvaliable, Properties.Resources.cnsOperationDownloadLabel);
                 else if (ShippingCommon.Cl_Common.ShippingParameters.PPLAddressLabelDirectory == String.Empty)
                     SetEvent(E_EventType.Error, Properties.Resources.cnsNoImportPath, Properties.Resources.cnsOperationDownloadLabel);

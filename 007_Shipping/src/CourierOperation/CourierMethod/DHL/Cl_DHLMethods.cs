@@ -188,15 +188,16 @@ namespace Shipping.CourierOperation.CourierMethod.DHL
                     throw new InvalidOperationException("Brak poprawnej daty nadania.");
                 }
 
-                // The express types go through the DHL24 service. Standard and service-point types
-                // go through the parcel-point service. Any other type fails.
-                if (shipment.sh_par_type == (int)E_DHLParcel.DHL12 ||
-                    shipment.sh_par_type == (int)E_DHLParcel.DHL09)
+                // The point products LM and SP (parcel-machine accounts) go through the parcel-point
+                // service, where their labels and deletion go too; every other DHL product (AH,
+                // 09, 12, PI) through the DHL24 service. No product fails.
+                if (shipment.sh_par_type == (int)E_DHLParcel.AH || shipment.sh_par_type == (int)E_DHLParcel.DHL09 ||
+                    shipment.sh_par_type == (int)E_DHLParcel.DHL12 || shipment.sh_par_type == (int)E_DHLParcel.PI)
                 {
                     ShipmentFullData vrlShipment = FillShipmentFullData(shipment, vrpShipmentDate);
                     wasNotified = NotifyDHL24(shipment, wasNotified, vrlShipment);
                 }
-                else if (shipment.sh_par_type == (int)E_DHLParcel.AH || shipment.sh_par_type == (int)E_DHLParcel.SP)
+                else if (shipment.sh_par_type == (int)E_DHLParcel.LM || shipment.sh_par_type == (int)E_DHLParcel.SP)
                 {
                     CreateShipmentStructure vrlShipment = FillShipmentStructure(shipment, vrpShipmentDate);
                     wasNotified = NotifyServicePoint(shipment, wasNotified, vrlShipment);
@@ -269,7 +270,7 @@ namespace Shipping.CourierOperation.CourierMethod.DHL
                 shipment.dhl_shipmentdate = Convert.ToDateTime(vrlShipmentStructure.shipmentData.shipmentInfo.shipmentDate);
                 shipment.dhl_shipmentid = response.shipmentNumber;
                 shipment.sh_waybillnumber = response.shipmentNumber;
-                shipment.sh_status = (Int16)E_ShipmentStatus.Notification;
+                shipment.sh_status = (Int16)E_ShipmentStatus.Accepted;
                 _courierEventManager.AddEvent(Resources.cnsStatusChanged, shipment.sh_fullnumber, Resources.cnsOperationCheckStatus, shipment.StatusEnum, E_EventType.Message);
                 vrlNotified = true;
                 // A failure while saving document information does not undo the notification. It
@@ -477,7 +478,7 @@ namespace Shipping.CourierOperation.CourierMethod.DHL
                     // request.
                     shipment.dhl_shipmentid = vrlNotification[0].shipmentId;
                     shipment.sh_waybillnumber = vrlNotification[0].shipmentId;
-                    shipment.sh_status = (Int16)E_ShipmentStatus.Notification;
+                    shipment.sh_status = (Int16)E_ShipmentStatus.Accepted;
                     _courierEventManager.AddEvent(Resources.cnsStatusChanged, shipment.sh_fullnumber, Resources.cnsOperationCheckStatus, shipment.StatusEnum, E_EventType.Message);
                     vrlNotified = true;
 
@@ -756,6 +757,8 @@ namespace Shipping.CourierOperation.CourierMethod.DHL
                     break;
 
                 case EDHLParcelDimensionType.Over31:
+                case EDHLParcelDimensionType.Pallet:
+                case EDHLParcelDimensionType.Logs:
                     type = _dhlHelper.PieceTypePallet;
                     break;
                 case EDHLParcelDimensionType.Envelope:

@@ -272,9 +272,9 @@ namespace Shipping.CourierOperation.CourierMethod.GLS
         {
             bool notificationSucceeded = false; //wartość zwracana, potwierdzająca lub zaprzeczająca rezultatu
 
-            // Notification is allowed only for accepted shipments or for shipments whose last
-            // action failed, so a failed notification can be retried.
-            if (shipment.sh_status == (Int32)E_ShipmentStatus.Accepted || shipment.sh_status == (Int32)E_ShipmentStatus.Error)
+            // Notification is allowed only for accepted shipments or for shipments whose
+            // notification failed, so a failed notification can be retried.
+            if (shipment.sh_status == (Int32)E_ShipmentStatus.Accepted || shipment.sh_status == (Int32)E_ShipmentStatus.NotificationError)
             {
                 // A shipment without parcels is rejected before any web service call. This
                 // exception is thrown outside the try and reaches the caller.
@@ -295,7 +295,7 @@ namespace Shipping.CourierOperation.CourierMethod.GLS
                         // The ID returned by the preparing-box insert becomes gls_ShipmentNumber.
                         // OrderCourierBulk later sends that number when booking the pickup.
                         shipment.gls_ShipmentNumber = clKey.id;
-                        shipment.sh_status = (Int32)E_ShipmentStatus.Notification;
+                        shipment.sh_status = (Int32)E_ShipmentStatus.Accepted;
                         this.vrcCourierEventManager.AddEvent(Properties.Resources.cnsOperationSucceded, shipment.sh_fullnumber, 
                             Properties.Resources.cnsOperationNotification, shipment.StatusEnum, E_EventType.Message);
                         notificationSucceeded = true; //zmiana potwierdzenia na true
@@ -355,7 +355,7 @@ namespace Shipping.CourierOperation.CourierMethod.GLS
             {
                 // Only failure is saved here. On success the new status and shipment number stay
                 // pending until the caller saves.
-                shipment.sh_status = (Int32)E_ShipmentStatus.Error;
+                shipment.sh_status = (Int32)E_ShipmentStatus.NotificationError;
                 Cl_Model.Instance.SaveChanges();
             }
 
