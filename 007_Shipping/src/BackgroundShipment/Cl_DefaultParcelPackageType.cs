@@ -6,8 +6,7 @@ using Shipping.Application.Shared.Courier.Enumeration;
 namespace Shipping.BackgroundShipment
 {
     /// <summary>
-    /// Default parcel and package types of a courier from the shipping parameters. InPost has no
-    /// default package type here.
+    /// Default parcel and package types of a courier from the shipping parameters.
     /// </summary>
     public class Cl_DefaultParcelPackageType
     {
@@ -18,11 +17,6 @@ namespace Shipping.BackgroundShipment
 
         public short? GetDefaultPackageType(ECourierType vrpCourierType)
         {
-            if (vrpCourierType == ECourierType.InPost)
-            {
-                return null;
-            }
-
             return (short?)new Cl_DefaultPackageGetter().GetDefaultPackage(vrpCourierType);
         }
 

@@ -393,8 +393,8 @@ namespace Shipping.View
         private bool ValidateDPD(StringBuilder vrpErrorText)
         {
             bool isValid = true;
-            // A parcel still set to the plain Parcel type means no packaging was chosen.
-            if (this.Shipment.tb_cur_Parcel.Any(x => x.par_packagetype == (int)E_DPDPackageType.Standard))
+            // A parcel still without a package type (Lack) means no packaging was chosen.
+            if (this.Shipment.tb_cur_Parcel.Any(x => x.par_packagetype == (int)E_DPDPackageType.Lack))
             {
                 Cl_Common.Messages.Error("Należy wybrać rodzaj opakowania");
 
@@ -403,9 +403,9 @@ namespace Shipping.View
 
             if (this.Shipment.tb_cur_Parcel.Any(x => x.par_packagetype == (int)E_DPDPackageType.Palette))
             {
-                // Pallets pass only when the order type is Domestic, and only then are the pallet
-                // limits checked. The cast assumes Shipment is a tb_cur_ShipmentDPD.
-                if (Convert.ToInt32((this.Shipment as tb_cur_ShipmentDPD).dpd_OrderType) != (int)E_OrderTypeDPD.National)
+                // Pallets pass only when the order type is International, and only then are the
+                // pallet limits checked. The cast assumes Shipment is a tb_cur_ShipmentDPD.
+                if (Convert.ToInt32((this.Shipment as tb_cur_ShipmentDPD).dpd_OrderType) != (int)E_OrderTypeDPD.International)
                 {
                     Cl_Common.Messages.Error("Wybór palety możliwy jest tylko przy przesyłce międzynarodowej.");
 

@@ -229,9 +229,9 @@ namespace Shipping.View
         /// </summary>
         private void OrderCourier()
         {
-            // A courier can be ordered only for a saved shipment in the Completed status. Sending
-            // requires CourierOrdered, so the actions have to run in that order.
-            if (this.Shipment != null && this.Shipment.sh_id != 0 && this.Shipment.sh_status == (int)E_ShipmentStatus.Delivered)
+            // A courier can be ordered only for a saved shipment in the Accepted (registered)
+            // status. Sending requires CourierOrdered, so the actions have to run in that order.
+            if (this.Shipment != null && this.Shipment.sh_id != 0 && this.Shipment.sh_status == (int)E_ShipmentStatus.Accepted)
             {
                 Cl_ShipmentOperations lrlCloseShipment = new Cl_ShipmentOperations(this.Shipment);
                 Utilities.EventViewer.Cl_EventManager lrlMessages = lrlCloseShipment.OrderCourier(true);

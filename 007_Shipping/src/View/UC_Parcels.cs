@@ -156,8 +156,8 @@ namespace Shipping.View
                     // The package type is reset to the new courier's default on every parcel
                     // before it is copied.
                     parcel.par_packagetype = getDefaultPackageType.GetDefaultPackageType(vrpCourierType);
-                    // InPost has no default in Cl_DefaultParcelPackageType, so it gets package
-                    // type 5 explicitly.
+                    // An InPost parcel with no default package type in the parameters gets
+                    // package type 5 explicitly.
                     if(parcel.par_packagetype is null && vrpCourierType == ECourierType.InPost)
                         parcel.par_packagetype = 5;//ParcelZasilek
 
