@@ -6,6 +6,8 @@ namespace Shipping.View.GLS
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
+            this.epvError = new DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider(this.components);
             this.frbitReturnDocument = new DevExpress.XtraEditors.CheckEdit();
             this.frbitDeliveryConfirmation = new DevExpress.XtraEditors.CheckEdit();
             this.frbitRecipientIdentification = new DevExpress.XtraEditors.CheckEdit();
@@ -134,6 +136,7 @@ namespace Shipping.View.GLS
             this.Controls.Add(this.frbitPickUpInGLSBranch);
             this.Controls.Add(this.frbitParcelReturn);
             this.Name = "UC_ShipmentServicesGLS";
+            this.epvError.ContainerControl = this;
             this.Size = new System.Drawing.Size(410, 250);
             ((System.ComponentModel.ISupportInitialize)(this.frbitReturnDocument.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.frbitDeliveryConfirmation.Properties)).EndInit();
@@ -158,5 +161,6 @@ namespace Shipping.View.GLS
         private DevExpress.XtraEditors.CheckEdit frbitParcelReturn;
         private DevExpress.XtraEditors.SimpleButton btnIDENT;
         private DevExpress.XtraEditors.SimpleButton btnDAW;
+        private DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider epvError;
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.DXErrorProvider;
 using Shipping.Context;
 using Shipping.Interface;
 using Shipping.Utilities.GLS;
@@ -89,9 +90,28 @@ namespace Shipping.View.GLS
             vrcShipment.gls_ParcelReturn = frbitParcelReturn.Checked;
         }
 
+        /// <summary>
+        /// GLS delivers by 10:00 or by 12:00, not both; the IDENT service sends the document number
+        /// entered in its details window.
+        /// </summary>
         public bool ValidateForm()
         {
-            return true;
+            epvError.ClearErrors();
+            bool vrlResult = true;
+
+            if (frbitDeliveryTo10.Checked && frbitDeliveryTo12.Checked)
+            {
+                epvError.SetError(frbitDeliveryTo12, Properties.Resources.GLSIncorrectCombinationOfServices, ErrorType.Critical);
+                vrlResult = false;
+            }
+
+            if (frbitRecipientIdentification.Checked && string.IsNullOrWhiteSpace(vrcShipment.gls_RecipientIdentificationDocumentNumber))
+            {
+                epvError.SetError(frbitRecipientIdentification, Properties.Resources.GLSNoIDNumberIDENTService, ErrorType.Critical);
+                vrlResult = false;
+            }
+
+            return vrlResult;
         }
 
         public List<tb_dic_Dictionary> DictionaryDataSource { get; set; }

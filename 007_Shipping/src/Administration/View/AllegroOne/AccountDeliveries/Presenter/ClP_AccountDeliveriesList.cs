@@ -1,4 +1,6 @@
 using elmeTia.Controls.BaseForms.Presenter;
+using Shipping.Administration.View.AllegroOne.AccountDeliveries.Model;
+using Shipping.Administration.View.AllegroOne.AccountDeliveries.View;
 using System;
 using System.Collections.Generic;
 
@@ -10,6 +12,13 @@ namespace Shipping.Administration.View.AllegroOne.AccountDeliveries.Presenter
     /// </summary>
     public class ClP_AccountDeliveriesList : ClP_BaseList
     {
+        private readonly UC_AccountDeliveriesList vrcView;
+
+        public ClP_AccountDeliveriesList(UC_AccountDeliveriesList vrpView)
+        {
+            vrcView = vrpView;
+        }
+
         public override bool Add()
         {
             throw new NotSupportedException();
@@ -25,13 +34,22 @@ namespace Shipping.Administration.View.AllegroOne.AccountDeliveries.Presenter
             throw new NotSupportedException();
         }
 
+        /// <summary>
+        /// The rows are the ones Frm_Account gave the view; before it does, the list is empty, not
+        /// null.
+        /// </summary>
         protected override void LoadDataSource()
         {
+            if (vrcView.DataSource == null)
+            {
+                vrcView.DataSource = new List<DeliveryModel>();
+            }
         }
 
         protected override IEnumerable<object> GetDataSource()
         {
-            throw new NotSupportedException();
+            LoadDataSource();
+            return vrcView.DataSource;
         }
     }
 }

@@ -18,7 +18,7 @@ namespace Shipping.Administration.View.AllegroOne.AccountDeliveries.View
 
         protected override ClP_BaseList CreatePresenter()
         {
-            return new ClP_AccountDeliveriesList();
+            return new ClP_AccountDeliveriesList(this);
         }
 
         public ICollection<DeliveryModel> DataSource { get => MainBindingSource.DataSource as ICollection<DeliveryModel>; set => MainBindingSource.DataSource = value; }
