@@ -52,7 +52,7 @@ namespace Shipping.Tests
             private readonly HttpListener vrcListener = new HttpListener();
             public List<Call> Calls { get; } = new List<Call>();
 
-            public RestStub(Func<Call, (int status, string body)> vrpAnswer)
+            public RestStub(Func<Call, (int status, string body)> vrpAnswer, string vrpContentType = "application/json")
             {
                 vrcListener.Prefixes.Add("http://127.0.0.1:8089/");
                 vrcListener.Start();
@@ -69,7 +69,7 @@ namespace Shipping.Tests
                         var (vrlStatus, vrlBody) = vrpAnswer(vrlCall);
                         byte[] vrlBytes = System.Text.Encoding.UTF8.GetBytes(vrlBody);
                         vrlContext.Response.StatusCode = vrlStatus;
-                        vrlContext.Response.ContentType = "application/json";
+                        vrlContext.Response.ContentType = vrpContentType;
                         vrlContext.Response.OutputStream.Write(vrlBytes, 0, vrlBytes.Length);
                         vrlContext.Response.Close();
                     }

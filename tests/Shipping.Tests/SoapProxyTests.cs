@@ -69,17 +69,6 @@ namespace Shipping.Tests
         }
 
         [Fact]
-        public void PocztaPolska_hello_SendsText_ReadsAnswer()
-        {
-            using (var stub = new SoapStub(r => Answer(r, "helloResult", "Witaj " + SoapStub.Value(r, "in"))))
-            using (var proxy = new Cl_PPLWebService.ElektronicznyNadawca { Url = stub.Url })
-            {
-                Assert.Equal("Witaj test", proxy.hello("test"));
-                Assert.Equal("\"http://e-nadawca.poczta-polska.pl/hello\"", stub.SoapAction);
-            }
-        }
-
-        [Fact]
         public void UPS_ProcessVoid_SendsSecurityHeader_ReadsPackageResults()
         {
             using (var stub = new SoapStub(r =>

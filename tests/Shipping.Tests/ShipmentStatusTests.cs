@@ -1,0 +1,274 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
+using System.Data.Entity.Infrastructure.Interception;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Text;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using Shipping.Application.Shared.Courier.Enumeration;
+using Shipping.Context;
+using Shipping.CourierOperation.CourierMethod.DHL;
+using Shipping.CourierOperation.CourierMethod.GLS;
+using Shipping.Couriers;
+using Shipping.Panels.Document.Interface;
+using Shipping.Panels.Document.Presenter;
+using Shipping.Panels.Document.View;
+using Shipping.Shipment;
+using Shipping.Print.DispatchConfirmation;
+using Shipping.Utilities;
+using Shipping.Utilities.EventViewer;
+using Shipping.Utilities.DPD.Enumeration;
+using Shipping.Utilities.GLS;
+using Shipping.View;
+using ShippingCommon.Utilities;
+using Xunit;
+
+namespace Shipping.Tests
+{
+    /// <summary>
+    /// A registered DHL and GLS shipment, the shipment form's DPD check and the documents panel's
+    /// create item, with the parameters in memory and the SOAP services on 127.0.0.1:8089, where
+    /// the courier-module settings point.
+    /// </summary>
+    [Collection("Courier stand-in on port 8089")]
+    public class ShipmentStatusTests
+    {
+        private static readonly XNamespace Soap = "http://schemas.xmlsoap.org/soap/envelope/";
+        private static readonly XNamespace Gls = "https://adeplus.gls-poland.com/adeplus/pm1/ade_webapi2.php?wsdl";
+
+        /// <summary>
+        /// The response of the called operation: GLS wraps its result in "return", DHL in
+        /// "&lt;operation&gt;Result".
+        /// </summary>
+        private static (int, string) SoapAnswer(CourierRestTests.RestStub.Call vrpCall, params object[] vrpContent)
+        {
+            XElement vrlOperation = SoapStub.Body(XDocument.Parse(vrpCall.Body));
+            XNamespace ns = vrlOperation.Name.Namespace;
+            string vrlResult = ns == Gls ? "return" : vrlOperation.Name.LocalName + "Result";
+            return (200, new XElement(Soap + "Envelope", new XElement(Soap + "Body",
+                new XElement(ns + (vrlOperation.Name.LocalName + "Response"), new XElement(ns + vrlResult, vrpContent)))).ToString());
+        }
+
+        /// <summary>
+        /// Answers every message box the action shows at once, as a user would, so a refusal or a
+        /// logged error ends the action instead of waiting.
+        /// </summary>
+        private static void AnswerMessages(Action vrpAction)
+        {
+            using (var vrlTimer = new Timer { Interval = 100 })
+            {
+                vrlTimer.Tick += (s, e) => { foreach (var vrlForm in System.Windows.Forms.Application.OpenForms.OfType<Form>().Where(x => x.Modal).ToList()) vrlForm.Close(); };
+                vrlTimer.Start();
+                vrpAction();
+            }
+        }
+
+        /// <summary>
+        /// Runs the action with SQL Server answered by the interceptor and its messages answered.
+        /// </summary>
+        private static NoDatabase WithoutDatabase(Action vrpAction)
+        {
+            var vrlDatabase = new NoDatabase();
+            DbInterception.Add(vrlDatabase);
+            try
+            {
+                AnswerMessages(vrpAction);
+            }
+            finally
+            {
+                DbInterception.Remove(vrlDatabase);
+            }
+            return vrlDatabase;
+        }
+
+        /// <summary>
+        /// A courier object holding the shipment and an event list, without the dictionaries and
+        /// weight categories its constructor reads from SQL Server.
+        /// </summary>
+        private static T PastConstructor<T>(tb_cur_Shipment vrpShipment) where T : Cl_BaseCourier
+        {
+            var vrlCourier = (T)FormatterServices.GetUninitializedObject(typeof(T));
+            typeof(T).GetField("vrcShipment", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(vrlCourier, vrpShipment);
+            typeof(Cl_BaseCourier).GetField("vrcEventManager", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(vrlCourier, new Cl_EventManager());
+            return vrlCourier;
+        }
+
+        private static string Operation(CourierRestTests.RestStub.Call vrpCall) => SoapStub.Body(XDocument.Parse(vrpCall.Body)).Name.LocalName;
+
+        /// <summary>
+        /// Cl_DHLMethods.Notification reads the account from SQL Server to fill the request, then
+        /// sends it like this. The label (past the courier's constructor, which reads its
+        /// dictionaries) and the pickup pass their status checks and stop where they read the
+        /// account.
+        /// </summary>
+        [Fact]
+        public void DHL_point_shipment_registered_is_accepted_and_can_take_its_label_and_pickup()
+        {
+            CourierRestTests.UseDefaultParameters();
+            using (var stub = new CourierRestTests.RestStub(c => SoapAnswer(c, new XElement("shipmentNumber", "DHL-77")), "text/xml"))
+            {
+                var shipment = new tb_cur_ShipmentDHL { sh_couriertype = (int)ECourierType.DHL, sh_par_type = (short)E_DHLParcel.SP, sh_status = (int)E_ShipmentStatus.InPreparation, sh_CourierAccountId = 4, dhl_shipmentdate = DateTime.Today };
+                var request = new Cl_DHLPointWebService.CreateShipmentStructure { shipmentData = new Cl_DHLPointWebService.ShipmentStructure { shipmentInfo = new Cl_DHLPointWebService.ShipmentInfoStructure { serviceType = "SERVICE_POINT", shipmentDate = DateTime.Today.ToString("yyyy-MM-dd") } } };
+
+                var notified = typeof(Cl_DHLMethods).GetMethod("NotifyServicePoint", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(new Cl_DHLMethods(), new object[] { shipment, false, request });
+
+                Assert.True((bool)notified);
+                Assert.Equal("createShipment", Operation(stub.Calls.Single()));
+                Assert.Equal("DHL-77", shipment.dhl_shipmentid);
+                Assert.Equal((int)E_ShipmentStatus.Accepted, shipment.sh_status);
+                var courier = PastConstructor<Cl_DHL24>(shipment);
+                courier.DownloadLabels();
+                Assert.DoesNotContain(courier.EventManager.GetEventList(), x => x.Message == Properties.Resources.cnsOperationNotAvaliable);
+                Assert.NotNull(Record.Exception(() => new Cl_DHLMethods().OrderCourierBulk(new[] { shipment })));
+            }
+        }
+
+        /// <summary>
+        /// The session of the account is the cached one; a failed registration is retried, as
+        /// Cl_GLSMethods.Notification allows (the country lookup, which needs SQL Server, is logged
+        /// and left out), and the shipment then takes its label from the preparing box and its
+        /// pickup.
+        /// </summary>
+        [Fact]
+        public void GLS_shipment_registered_is_accepted_and_takes_its_label_and_pickup()
+        {
+            var parameters = CourierRestTests.UseDefaultParameters();
+            parameters["pa_GLSLabelDirectory"] = System.IO.Path.GetTempPath();
+            parameters["pa_GLSLabelType"] = (int)E_GLSLabelType.OneLabelOnA4Pdf;
+            Cl_GLSSession.AccountId = 6;
+            Cl_GLSSession.SessionId = "S-6";
+            using (var stub = new CourierRestTests.RestStub(c => SoapAnswer(c, new XElement(Gls + "id", 501), new XElement(Gls + "labels", Convert.ToBase64String(Encoding.ASCII.GetBytes("PDF")))), "text/xml"))
+            {
+                var shipment = new tb_cur_ShipmentGLS { sh_couriertype = (int)ECourierType.GLS, sh_status = (int)E_ShipmentStatus.NotificationError, sh_CourierAccountId = 6, sh_rec_firstname = "Jan", sh_rec_lastname = "Nowak", sh_rec_mail = "", sh_note = "", gls_Desc = "", gls_PostingDate = DateTime.Today };
+                shipment.tb_cur_Parcel.Add(new tb_cur_Parcel { par_weight = 2 });
+
+                bool notified = false;
+                AnswerMessages(() => notified = new Cl_GLSMethods(new Cl_DispatchConfirmationPrinter()).Notification(shipment));
+                Assert.True(notified);
+                Assert.Equal((int)E_ShipmentStatus.Accepted, shipment.sh_status);
+                Assert.Equal(501L, shipment.gls_ShipmentNumber);
+
+                AnswerMessages(() =>
+                {
+                    PastConstructor<Cl_GLS>(shipment).DownloadLabels();
+                    new Cl_GLSMethods(new Cl_DispatchConfirmationPrinter()).OrderCourierBulk(new[] { shipment });
+                });
+
+                var calls = stub.Calls.Select(Operation).ToList();
+                Assert.Equal(new[] { "adePreparingBox_Insert", "adePreparingBox_GetConsignLabels", "adePickup_Create" }, calls.Take(3));
+                Assert.Equal("501", SoapStub.Value(XDocument.Parse(stub.Calls[2].Body).Root, "items"));
+            }
+        }
+
+        /// <summary>
+        /// The form's constructor reads the licence; the test starts past it with the DPD check the
+        /// form runs when saving.
+        /// </summary>
+        [Fact]
+        public void DPD_standard_parcel_is_accepted_by_the_shipment_form()
+        {
+            var form = (Frm_Shipment)FormatterServices.GetUninitializedObject(typeof(Frm_Shipment));
+            form.Shipment = new tb_cur_ShipmentDPD { sh_couriertype = (int)ECourierType.DPD, dpd_OrderType = (int)E_OrderTypeDPD.National };
+            form.Shipment.tb_cur_Parcel.Add(new tb_cur_Parcel { par_packagetype = (int)E_DPDPackageType.Standard, par_weight = 5 });
+
+            bool accepted = false;
+            AnswerMessages(() => accepted = (bool)typeof(Frm_Shipment).GetMethod("ValidateDPD", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { new StringBuilder() }));
+
+            Assert.True(accepted);
+        }
+
+        /// <summary>
+        /// The creator checks the licence when it is built; the test starts past it, where the
+        /// creator reads the shipping status of each document handed to it from SQL Server, which
+        /// here has no rows.
+        /// </summary>
+        [Fact]
+        public void Documents_panel_create_item_hands_the_selected_documents_to_the_shipment_creator()
+        {
+            CourierRestTests.UseDefaultParameters();
+            using (var panel = new UC_DocumentPanel())
+            {
+                panel.BindingContext = new BindingContext();
+                panel.DataSource = new List<ShipmentsDocumentLink> { new ShipmentsDocumentLink { documentid = 11 }, new ShipmentsDocumentLink { documentid = 12 }, new ShipmentsDocumentLink { documentid = 13 } };
+                var rows = (GridView)((GridControl)panel.Controls.Find("grcDocuments", true).Single()).MainView;
+                rows.SelectRow(0);
+                rows.SelectRow(2);
+
+                var database = WithoutDatabase(new PastTheLicence(panel).CreateMenu().SelectMany(x => x.MenuItems).Single(x => x.ItemName == "Utwórz przesyłkę").ClickAction);
+
+                Assert.Equal(new object[] { 11, 13 }, database.DocumentIds);
+            }
+        }
+
+        private sealed class PastTheLicence : ClP_DocumentPanel
+        {
+            public PastTheLicence(I_DocumentPanel vrpView) : base(vrpView) { }
+
+            protected override Cl_ShipmentCreator CreateShipmentCreator() => (Cl_ShipmentCreator)FormatterServices.GetUninitializedObject(typeof(Cl_ShipmentCreator));
+        }
+
+        /// <summary>
+        /// SQL Server for the shipping context: the connection counts as open without a server and
+        /// every read returns no rows; the ids the document-status reads ask for are kept.
+        /// </summary>
+        private sealed class NoDatabase : IDbConnectionInterceptor, IDbCommandInterceptor
+        {
+            public List<object> DocumentIds { get; } = new List<object>();
+
+            public void ReaderExecuting(DbCommand command, DbCommandInterceptionContext<DbDataReader> interceptionContext)
+            {
+                if (command.CommandText.Contains("[tb_cur_DocumentStatus]"))
+                    DocumentIds.Add(command.Parameters[0].Value);
+                interceptionContext.Result = new DataTable().CreateDataReader();
+            }
+
+            public void Opening(DbConnection connection, DbConnectionInterceptionContext interceptionContext) => Change(connection, interceptionContext, ConnectionState.Closed, ConnectionState.Open);
+            public void Closing(DbConnection connection, DbConnectionInterceptionContext interceptionContext) => Change(connection, interceptionContext, ConnectionState.Open, ConnectionState.Closed);
+
+            /// <summary>
+            /// The context follows its connection through StateChange, which the server would raise.
+            /// </summary>
+            private void Change(DbConnection vrpConnection, DbConnectionInterceptionContext vrpContext, ConnectionState vrpFrom, ConnectionState vrpTo)
+            {
+                vrpContext.SuppressExecution();
+                vrcState = vrpTo;
+                typeof(DbConnection).GetMethod("OnStateChange", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(vrpConnection, new object[] { new StateChangeEventArgs(vrpFrom, vrpTo) });
+            }
+
+            private ConnectionState vrcState = ConnectionState.Closed;
+            public void StateGetting(DbConnection connection, DbConnectionInterceptionContext<ConnectionState> interceptionContext) => interceptionContext.Result = vrcState;
+            public void ReaderExecuted(DbCommand command, DbCommandInterceptionContext<DbDataReader> interceptionContext) { }
+            public void NonQueryExecuting(DbCommand command, DbCommandInterceptionContext<int> interceptionContext) { }
+            public void NonQueryExecuted(DbCommand command, DbCommandInterceptionContext<int> interceptionContext) { }
+            public void ScalarExecuting(DbCommand command, DbCommandInterceptionContext<object> interceptionContext) { }
+            public void ScalarExecuted(DbCommand command, DbCommandInterceptionContext<object> interceptionContext) { }
+            public void BeganTransaction(DbConnection connection, BeginTransactionInterceptionContext interceptionContext) { }
+            public void BeginningTransaction(DbConnection connection, BeginTransactionInterceptionContext interceptionContext) { }
+            public void Closed(DbConnection connection, DbConnectionInterceptionContext interceptionContext) { }
+            public void ConnectionStringGetting(DbConnection connection, DbConnectionInterceptionContext<string> interceptionContext) { }
+            public void ConnectionStringGot(DbConnection connection, DbConnectionInterceptionContext<string> interceptionContext) { }
+            public void ConnectionStringSet(DbConnection connection, DbConnectionPropertyInterceptionContext<string> interceptionContext) { }
+            public void ConnectionStringSetting(DbConnection connection, DbConnectionPropertyInterceptionContext<string> interceptionContext) { }
+            public void ConnectionTimeoutGetting(DbConnection connection, DbConnectionInterceptionContext<int> interceptionContext) { }
+            public void ConnectionTimeoutGot(DbConnection connection, DbConnectionInterceptionContext<int> interceptionContext) { }
+            public void DatabaseGetting(DbConnection connection, DbConnectionInterceptionContext<string> interceptionContext) { }
+            public void DatabaseGot(DbConnection connection, DbConnectionInterceptionContext<string> interceptionContext) { }
+            public void DataSourceGetting(DbConnection connection, DbConnectionInterceptionContext<string> interceptionContext) { }
+            public void DataSourceGot(DbConnection connection, DbConnectionInterceptionContext<string> interceptionContext) { }
+            public void Disposing(DbConnection connection, DbConnectionInterceptionContext interceptionContext) { }
+            public void Disposed(DbConnection connection, DbConnectionInterceptionContext interceptionContext) { }
+            public void EnlistingTransaction(DbConnection connection, EnlistTransactionInterceptionContext interceptionContext) { }
+            public void EnlistedTransaction(DbConnection connection, EnlistTransactionInterceptionContext interceptionContext) { }
+            public void Opened(DbConnection connection, DbConnectionInterceptionContext interceptionContext) { }
+            public void ServerVersionGetting(DbConnection connection, DbConnectionInterceptionContext<string> interceptionContext) { }
+            public void ServerVersionGot(DbConnection connection, DbConnectionInterceptionContext<string> interceptionContext) { }
+            public void StateGot(DbConnection connection, DbConnectionInterceptionContext<ConnectionState> interceptionContext) { }
+        }
+    }
+}
