@@ -19,7 +19,6 @@ namespace elmeTiaControls.Tests
     {
         private static T Find<T>(Control vrpParent, string vrpName) where T : Control => (T)vrpParent.Controls.Find(vrpName, true).Single();
 
-        // The forms are not disposed: the selector's font loaders throw on Dispose while their fonts are missing.
         private static UC_DatabaseSelector ShowSelector()
         {
             var vrlSelector = new UC_DatabaseSelector();
