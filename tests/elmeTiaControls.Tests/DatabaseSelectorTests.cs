@@ -21,6 +21,8 @@ namespace elmeTiaControls.Tests
 
         private static UC_DatabaseSelector ShowSelector()
         {
+            // Mono draws the shipped fonts with errors (README); an unhandled paint error would close the form.
+            Application.ThreadException += (s, e) => { };
             var vrlSelector = new UC_DatabaseSelector();
             var vrlForm = new Form { ClientSize = new Size(500, 300) };
             vrlForm.Controls.Add(vrlSelector);
