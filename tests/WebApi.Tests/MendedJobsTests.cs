@@ -131,6 +131,7 @@ public class MendedJobsTests
         Assert.True(body.GetProperty("success").GetBoolean(), body.ToString());
         var detail = body.GetProperty("successResponse").GetProperty("output").GetProperty("rateReplyDetails")[0];
         Assert.Equal("FEDEX_FREIGHT_PRIORITY", detail.GetProperty("serviceType").GetString());
+        Assert.True(detail.GetProperty("ratedShipmentDetails")[0].GetProperty("totalNetCharge").GetDouble() > 0);
     }
 
     [Fact]

@@ -52,9 +52,15 @@ namespace Shipping.Responses
     }
 
     /// <summary>
-    /// One rated LTL shipment.
+    /// One rated LTL shipment: its charges (as in RatedShipmentDetails) and their legs.
     /// </summary>
     public class FedExLTLRRatedShipmentDetail
     {
+        public string rateType { get; set; }
+        public double totalBaseCharge { get; set; }
+        public double totalNetCharge { get; set; }
+        public double totalNetFedExCharge { get; set; }
+        public string currency { get; set; }
+        public System.Collections.Generic.List<FedExLTLRShipmentLegRateDetail> shipmentLegRateDetails { get; set; }
     }
 }
