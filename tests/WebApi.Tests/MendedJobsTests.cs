@@ -15,44 +15,10 @@ namespace WebApi.Tests;
 /// The jobs of issue 22 that failed when tried over HTTP: receiving a PO of several lines, CSV orders
 /// sharing a SKU, a Zencart order with no comment, a rate-shop line added by an update, and the
 /// outside-service calls the stand-ins did not answer (FedEx end of day and LTL quote, USPS batch,
-/// Zencart listing push, eBay task listings). Each test has its own company, user and profile.
+/// Zencart listing push, eBay task listings). They share the fixture of OutsideServicesTests.
 /// </summary>
-[Collection("Api")]
-public class MendedJobsTests
+public partial class OutsideServicesTests
 {
-    private static readonly HttpClient Stub = new() { BaseAddress = new Uri(StubHost.Url) };
-    private readonly ApiFactory _api;
-    private readonly HttpClient _client;
-    private readonly int _co, _user;
-    private readonly ShippingProfile _profile;
-
-    public MendedJobsTests(ApiFactory api)
-    {
-        StubHost.Start();
-        _api = api;
-        _client = api.CreateClient();
-        _co = Add(new Company { CompanyName = "Mended jobs", CreatedDate = DateTime.Now, IsActive = true }).Result.CompanyId;
-        _user = Add(new User { CompanyId = _co, FirstName = "Mia", LastName = "Mender", Email = "mia@localhost", CreatedDate = DateTime.Now, IsActive = true }).Result.UserId;
-        _profile = Add(new ShippingProfile { CompanyID = _co, ProfileName = "Dock", FromStreet = "1 Main St", FromCity = "Memphis", FromStateShort = "TN", FromZipCode = "38017", FromCountryShort = "US", IsActive = true, CreatedDate = DateTime.Now }).Result;
-    }
-
-    private async Task<JsonElement> Ok(string url, object body)
-    {
-        var response = await _client.PostAsJsonAsync(url, body);
-        var text = await response.Content.ReadAsStringAsync();
-        Assert.True(response.StatusCode == HttpStatusCode.OK, $"{response.StatusCode}: {text}");
-        return JsonDocument.Parse(text).RootElement;
-    }
-
-    private Task<T> Add<T>(T entity) where T : class => _api.Db(db => { db.Add(entity); return entity; });
-
-    private Task<WelnoRexOrders> AddOrder(int shipmentMethod = 0) => Add(new WelnoRexOrders
-    {
-        CompanyId = _co, UserId = _user, OrderId = "M-" + Guid.NewGuid().ToString("N")[..8], OrderDate = DateTime.Now, ShipmentMethod = shipmentMethod,
-        RecipientName = "Ann Buyer", StreetAddress1 = "350 5th Ave", City = "New York", StateShort = "NY", ZipCode = "10118", CountryShort = "US",
-        Phone = "2125550100", Email = "ann@localhost", ParcelWeight = 16, ParcelLength = 10, ParcelWidth = 8, ParcelDepth = 4, TotalPalletWeight = "400", HandlingUnits = "2", insertDate = DateTime.Now, isActive = true,
-    });
-
     [Fact]
     public async Task ReceiveInventoryOfTwoLinesSavesEachOnce()
     {

@@ -49,11 +49,11 @@ public partial class OutsideServicesTests
 
     private Task<T> Add<T>(T entity) where T : class => _api.Db(db => { db.Add(entity); return entity; });
 
-    private Task<WelnoRexOrders> AddOrder() => Add(new WelnoRexOrders
+    private Task<WelnoRexOrders> AddOrder(int shipmentMethod = 0) => Add(new WelnoRexOrders
     {
-        CompanyId = _co, UserId = _user, OrderId = "T-" + Guid.NewGuid().ToString("N")[..8], OrderDate = DateTime.Now,
+        CompanyId = _co, UserId = _user, OrderId = "T-" + Guid.NewGuid().ToString("N")[..8], OrderDate = DateTime.Now, ShipmentMethod = shipmentMethod,
         RecipientName = "Ann Buyer", StreetAddress1 = "350 5th Ave", City = "New York", StateShort = "NY", ZipCode = "10118", CountryShort = "US",
-        Phone = "2125550100", Email = "ann@localhost", ParcelWeight = 16, ParcelLength = 10, ParcelWidth = 8, ParcelDepth = 4, insertDate = DateTime.Now, isActive = true,
+        Phone = "2125550100", Email = "ann@localhost", ParcelWeight = 16, ParcelLength = 10, ParcelWidth = 8, ParcelDepth = 4, TotalPalletWeight = "400", HandlingUnits = "2", insertDate = DateTime.Now, isActive = true,
     });
 
     [Fact]
