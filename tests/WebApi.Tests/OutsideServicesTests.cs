@@ -78,12 +78,6 @@ public partial class OutsideServicesTests
     [Fact]
     public async Task UspsBuysALabel()
     {
-        await _api.Db(db =>
-        {
-            if (!db.WelnorexConfiguration.Any(c => c.ID == 1)) db.Add(new WelnorexConfiguration { ID = 1, USPSProdKey = "EZAK_local" });
-            if (!db.OrderShipmentStatus.Any(s => s.Title == "unknown")) db.Add(new OrderShipmentStatus { Title = "unknown", Active = true });
-            return 0;
-        });
         await Add(new WelnorexUSPS { CompanyID = _co, UserID = _user, ShippingProfileID = _profile.ShippingProfileID, IsActive = true, AvailablePostage = 100, PostageLimit = 500, CarrierAccountID = "ca_local", EndShipperID = "es_local", CreatedDate = DateTime.Now, ModifiedDate = DateTime.Now });
         var order = await AddOrder();
         var request = new { companyID = _co, orderID = order.ID, shippingProfileID = _profile.ShippingProfileID };

@@ -80,8 +80,6 @@ public partial class OutsideServicesTests
     public async Task UspsScanFormFlagsTheShipments()
     {
         await UspsBuysALabel();
-        // The carrier of the order is chosen before the purchase in the program; the label test leaves it open.
-        await _api.Db(db => { db.OrderShipment.Where(s => s.CompanyId == _co).ToList().ForEach(s => { s.CarrierCode = 2; db.Update(s); }); return 0; });
         var body = await Ok($"/api/EOD/CreateUSPSScanForm?UserId={_user}&CompanyId={_co}", new { });
         Assert.True(body.GetProperty("success").GetBoolean(), body.ToString());
         Assert.True(await _api.Db(db => db.OrderShipment.Where(s => s.CompanyId == _co).All(s => s.IsScanFormCreated == true)));

@@ -13,8 +13,8 @@ namespace WebApi.Tests;
 
 /// <summary>
 /// The web API as Program.cs joins it, in memory, on the MariaDB database loaded by
-/// setup-mariadb.sh, with a fresh company (user, default warehouse 1, shipping profile) and the
-/// reference rows the code expects (carriers 1 and 2, post type 1, shipment and scan statuses).
+/// setup-mariadb.sh (with the reference rows of schema.sql), and a fresh company (user, default
+/// warehouse 1, shipping profile).
 /// </summary>
 public class ApiFactory : WebApplicationFactory<Program>
 {
@@ -25,13 +25,6 @@ public class ApiFactory : WebApplicationFactory<Program>
     {
         using var scope = Services.CreateScope();
         var db = scope.ServiceProvider.GetRequiredService<ShipmentContext>();
-        if (!db.Carrier.Any())
-        {
-            db.Carrier.AddRange(new Carrier { ID = 1, Description = "FedEx", isActive = true }, new Carrier { ID = 2, Description = "USPS", isActive = true });
-            db.PostType.Add(new PostType { ID = 1, Description = "Add", isActive = true });
-            db.OrderShipmentStatus.Add(new OrderShipmentStatus { Id = 1, Title = "Purchased", Active = true });
-            db.ScanandPrintStatus.Add(new ScanandPrintStatus { Id = 1, Name = "Done", IsActive = true });
-        }
         var company = new Company { CompanyName = "Test company", CreatedDate = DateTime.Now, IsActive = true };
         db.Company.Add(company);
         db.SaveChanges();

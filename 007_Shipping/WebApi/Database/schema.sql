@@ -2169,3 +2169,53 @@ BEGIN
 END //
 
 DELIMITER ;
+
+-- ---------------------------------------------------------------------------
+-- Reference rows the services read by a fixed id or name.
+-- ---------------------------------------------------------------------------
+SET NAMES utf8mb4;
+-- Carrier codes of OrderShipment: FedEx labels are 1 (ShippingProvider.Lanrato), USPS labels
+-- and the USPS scan form are 2.
+INSERT INTO Carrier (ID, Description, isActive) VALUES (1, 'FedEx', 1), (2, 'USPS', 1);
+-- WelnorexQuantity.PostTypeID: 1 the initial quantity, 2 a credit, 3 a debit.
+INSERT INTO PostType (ID, Description, isActive) VALUES (1, 'Initial Quantity', 1), (2, 'Credit', 1), (3, 'Debit', 1);
+-- A bought USPS label takes the status whose Title is the shipment's status ("unknown" when
+-- bought); a FedEx label leaves StatusId 0, which is the same status.
+SET SESSION sql_mode = CONCAT(@@SESSION.sql_mode, ',NO_AUTO_VALUE_ON_ZERO');
+INSERT INTO OrderShipmentStatus (Id, Title, Active) VALUES (0, 'unknown', 1);
+-- Batch label runs (USPS and FedEx) start with scan-and-print status 1.
+INSERT INTO ScanandPrintStatus (Id, Name, IsActive) VALUES (1, 'New', 1);
+-- The label printer's name is the label size; 4X6 is the size the code falls back to.
+INSERT INTO DefaultLabelPrinter (Id, Name, Active) VALUES (1, '4X6', 1);
+-- Row 1 holds the EasyPost key and the Stripe publishable key (the stand-ins take any key).
+INSERT INTO WelnorexConfiguration (ID, StripePublishKey, USPSProdKey) VALUES (1, 'pk_test_local', 'local');
+-- The eBay application: its consent page, keys and redirect name (the stand-in on this machine).
+INSERT INTO WelnorexEbayConfig (ID, ProdAuthUrl, ProdAppID, ProdCertID, ProdRedirectURLName)
+VALUES (1, 'http://127.0.0.1:5081/ebay/oauth2/authorize?client_id=local&response_type=code&redirect_uri=local', 'local', 'local', 'local');
+-- FedEx services whose Description the rate request compares (FedExService.6.cs); their ids
+-- are above 100, as an order's FedEx ShipmentMethod is. Enumerator is FedEx's service type.
+INSERT INTO FedExShippingMethods (ID, Description, ShippingType, Enumerator) VALUES
+(101, 'FedEx Ground®', 'FedEx', 'FEDEX_GROUND'),
+(102, 'FedEx First Overnight®', 'FedEx', 'FIRST_OVERNIGHT'),
+(103, 'FedEx Priority Overnight®', 'FedEx', 'PRIORITY_OVERNIGHT'),
+(104, 'FedEx Standard Overnight®', 'FedEx', 'STANDARD_OVERNIGHT'),
+(105, 'FedEx 2Day®', 'FedEx', 'FEDEX_2_DAY'),
+(106, 'FedEx 2Day® A.M.', 'FedEx', 'FEDEX_2_DAY_AM'),
+(107, 'FedEx Express Saver®', 'FedEx', 'FEDEX_EXPRESS_SAVER'),
+(108, 'FedEx First Overnight® Extra Hours', 'FedEx', 'FIRST_OVERNIGHT_EXTRA_HOURS'),
+(109, 'FedEx Priority Overnight® Extra Hours', 'FedEx', 'PRIORITY_OVERNIGHT_EXTRA_HOURS'),
+(110, 'FedEx Standard Overnight® Extra Hours', 'FedEx', 'STANDARD_OVERNIGHT_EXTRA_HOURS'),
+(111, 'FedEx Home Delivery®', 'FedEx', 'GROUND_HOME_DELIVERY'),
+(112, 'FedEx Ground® Economy', 'FedEx', 'SMART_POST'),
+(113, 'FedEx First Overnight® Envelope', 'FedEx', 'FIRST_OVERNIGHT'),
+(114, 'FedEx Priority Overnight® Envelope', 'FedEx', 'PRIORITY_OVERNIGHT'),
+(115, 'FedEx Standard Overnight® Envelope', 'FedEx', 'STANDARD_OVERNIGHT'),
+(116, 'FedEx 2Day® Envelope', 'FedEx', 'FEDEX_2_DAY'),
+(117, 'FedEx 2Day® A.M. Envelope', 'FedEx', 'FEDEX_2_DAY_AM'),
+(118, 'FedEx Express Saver® Envelope', 'FedEx', 'FEDEX_EXPRESS_SAVER'),
+(119, 'FedEx International Ground Consolidation', 'FedEx', 'FEDEX_GROUND'),
+(120, 'FedEx International Priority®', 'FedEx', 'FEDEX_INTERNATIONAL_PRIORITY'),
+(121, 'FedEx International First®', 'FedEx', 'INTERNATIONAL_FIRST'),
+(122, 'FedEx International Economy®', 'FedEx', 'INTERNATIONAL_ECONOMY'),
+(123, 'FedEx International Connect Plus', 'FedEx', 'FEDEX_INTERNATIONAL_CONNECT_PLUS'),
+(124, 'FedEx International Priority Express', 'FedEx', 'FEDEX_INTERNATIONAL_PRIORITY_EXPRESS');

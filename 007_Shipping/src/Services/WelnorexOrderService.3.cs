@@ -627,7 +627,7 @@ namespace Shipping.Services
                         ParcelId = shipment.Parcel.Id ?? string.Empty,
                         ShipmentCreatedAt = shipment.CreatedAt,
                         PurchasingDate = DateTime.UtcNow,
-                        CarrierCode = _order.CarrierCode != 0 ? _order.CarrierCode : null,
+                        CarrierCode = _order.CarrierCode != 0 ? _order.CarrierCode : 2,
                         IsScanFormCreated = false,
                         StatusId = _context.OrderShipmentStatus.FirstOrDefault(x => x.Title == shipment.Status).Id,
                         OrderShipmentTrackings = new List<OrderShipmentTracking>()
