@@ -469,6 +469,7 @@ namespace Shipping.Services
                                 CompanyId = Request.CompanyId,
                                 UserId = Request.UserId,
                                 CarrierCode = (int)ShippingProvider.Lanrato,
+                                ShipmentId = "", TrackingId = "", SelectedRateId = "", PostageLabelId = "", PostageLabelUrl = "", ParcelId = "",
                                 PurchasingDate = DateTime.Now,
                                 ShipmentCreatedAt = Convert.ToDateTime(responseObj.output.transactionShipments.First().shipDatestamp),
                                 TrackingCode = responseObj.output.transactionShipments.First().masterTrackingNumber ?? "",
