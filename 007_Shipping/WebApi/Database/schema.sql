@@ -2122,6 +2122,8 @@ END //
 -- pi (their products), dg, scq, cmp, u, c, w, pt. The procedure runs its own query with those
 -- aliases followed by that clause, and returns one row per order with the columns both callers
 -- read. The orders have no DeliverBy column: the latest estimated delivery date stands for it.
+-- A list filter (city, state, ZIP, ...) whose condition is neither Like nor None comes as an
+-- empty group "(  )": it filters nothing.
 CREATE PROCEDURE SearchOrders(IN prm_whereClause LONGTEXT)
 BEGIN
     SET @searchOrders = CONCAT('SELECT DISTINCT odr.ID AS Id, odr.OrderId, odr.CompanyId,
@@ -2157,7 +2159,7 @@ BEGIN
     LEFT JOIN WelnorexBillingPayment pt ON pt.ID = odr.PaymentType
     LEFT JOIN ShipmentMethod sm ON sm.ID = odr.ShipmentMethod
     LEFT JOIN OrderQueue q ON q.ID = odr.OrderQueueId
-    LEFT JOIN WelnorexMarketplaces mp ON mp.ID = odr.ActionId ', prm_whereClause);
+    LEFT JOIN WelnorexMarketplaces mp ON mp.ID = odr.ActionId ', REPLACE(prm_whereClause, '(  )', '(TRUE)'));
     PREPARE searchOrders FROM @searchOrders;
     EXECUTE searchOrders;
     DEALLOCATE PREPARE searchOrders;
