@@ -23,11 +23,13 @@ namespace Shipping.Services
         private readonly ShipmentContext _context;
         private readonly ILogger<UserService> _logger;
         private readonly ICommonService _commSvc;
-        public ZencartService(ShipmentContext ShipmentContext, ILogger<UserService> logger, ICommonService commonSvc)
+        private readonly string ZENCARTURL;
+        public ZencartService(ShipmentContext ShipmentContext, ILogger<UserService> logger, ICommonService commonSvc, IConfiguration config)
         {
             _context = ShipmentContext;
             _logger = logger;
             _commSvc = commonSvc;
+            ZENCARTURL = config.GetValue<string>("Zencart:StoreURL");
         }
 
         #region Zencart Methods
@@ -305,7 +307,7 @@ namespace Shipping.Services
                 //create the Web request object...
                 string methodName = "download-listings";
                 string strpost = "";
-                string URL = "https://store.example/test/zcadmin/teapplix.php?action=download-listings&username=admin&password=YOUR_PASSWORD";
+                string URL = ZENCARTURL + "?action=download-listings&username=admin&password=YOUR_PASSWORD";
                 WebRequest webRequest = WebRequest.Create(URL);
                 //change the web request object to HttpWebRequest to access its properties..
                 HttpWebRequest httpWebRequest = (HttpWebRequest)webRequest;
@@ -313,7 +315,7 @@ namespace Shipping.Services
                 httpWebRequest.Method = "POST";
                 httpWebRequest.ContentType = "text/xml";
                 //add an audit header to the web request..
-                httpWebRequest.Headers.Add("SOAPAction: " + "https://store.example/test/zcadmin/teapplix.php?action=download-listings&username=admin&password=YOUR_PASSWORD");
+                httpWebRequest.Headers.Add("SOAPAction: " + URL);
                 //open the request stream and write the soap string into it..
                 Stream stream = httpWebRequest.GetRequestStream();
                 StreamWriter streamWriter = new StreamWriter(stream);
