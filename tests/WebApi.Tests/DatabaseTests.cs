@@ -283,8 +283,12 @@ public partial class DatabaseTests
     [Fact]
     public async Task OnboardingChecks()
     {
-        await Ok(Get($"/api/Common/CheckCarrierAccounts?CompanyID={_co}"));
-        await Ok(Get($"/api/Common/CheckMarketPlaces?CompanyID={_co}"));
+        var co = (await _api.Db(db => db.Company.Add(new Company { CompanyName = "Onboarding", CreatedDate = DateTime.Now, IsActive = true }).Entity)).CompanyId;
+        await _api.Db(db => { db.AddRange(new WelnorexUSPS { CompanyID = co, IsActive = true }, new WelnorexZencart { CompanyID = co, StoreAlias = "Z" }); return 0; });
+        var carriers = await Ok(Get($"/api/Common/CheckCarrierAccounts?CompanyID={co}"));
+        Assert.Equal((true, false), (carriers.GetProperty("isUSPSAcc").GetBoolean(), carriers.GetProperty("isFedExAcc").GetBoolean()));
+        var markets = await Ok(Get($"/api/Common/CheckMarketPlaces?CompanyID={co}"));
+        Assert.Equal((true, false), (markets.GetProperty("isZencartAcc").GetBoolean(), markets.GetProperty("isWalmartAcc").GetBoolean()));
     }
 
     [Fact]
@@ -304,14 +308,26 @@ public partial class DatabaseTests
     }
 
     [Fact]
-    public async Task ItemCategories() => await Ok(Get("/api/ItemRegistrations"));
+    public async Task ItemCategories()
+    {
+        await _api.Db(db => db.PlanSetups.Add(new PlanSetup { Name = "Category 42", CreatedDate = DateTime.Now }));
+        Assert.NotEqual(0, IdOf(await Ok(Get("/api/ItemRegistrations")), "name", "Category 42", "planID"));
+    }
 
     [Fact]
     public async Task HistoriesOfBatchesAndEndOfDay()
     {
-        await Ok(Post("/api/BatchHistory/BatchHistory", new { companyId = _co }));
-        await Ok(Post("/api/EOD/EODHistory", new { companyId = _co }));
-        await Ok(Get($"/api/EOD/ShipmentCount?CompanyId={_co}"));
+        var order = await AddOrder("ORD-H");
+        await _api.Db(db =>
+        {
+            db.AddRange(new BatchHistory { BatchId = "B-42", ScanandPrintStatusId = 1, ShippingProfileId = _api.ProfileId, UserId = _api.UserId, CompanyId = _co, BatchCreatedAt = DateTime.Now.AddMinutes(-5) },
+                new EODHistory { ScanformId = "SF-42", Provider = "USPS", DateUploaded = DateTime.Now.AddMinutes(-5), UserId = _api.UserId, CompanyId = _co, CreationDate = DateTime.Now },
+                new OrderShipment { OrderId = order, CompanyId = _co, CarrierCode = 2, ShipmentCreatedAt = DateTime.Now, PurchasingDate = DateTime.Now, ShipmentId = "", TrackingId = "", TrackingCode = "", SelectedRateId = "", PostageLabelId = "", PostageLabelUrl = "", ParcelId = "" });
+            return 0;
+        });
+        Has("B-42", await Ok(Post("/api/BatchHistory/BatchHistory", new { companyId = _co })));
+        Has("SF-42", await Ok(Post("/api/EOD/EODHistory", new { companyId = _co })));
+        Assert.Equal("1", (await Ok(Get($"/api/EOD/ShipmentCount?CompanyId={_co}"))).GetString());
     }
 
     [Fact]
@@ -409,7 +425,7 @@ public partial class DatabaseTests
     public async Task PrinterSettings()
     {
         var (type, scan, printer, dpi, packing) = await _api.Db(db => (db.PrinterType.Add(new PrinterType { Name = "Thermal", Active = true }).Entity, db.ScanAndPrint.Add(new ScanAndPrint { Name = "On", Active = true }).Entity,
-            db.DefaultLabelPrinter.Add(new DefaultLabelPrinter { Name = "Zebra", Active = true }).Entity, db.DefaultLabelDPI.Add(new DefaultLabelDPI { Name = "203", Active = true }).Entity, db.PSPackingList.Add(new PSPackingList { Name = "None", Active = true }).Entity));
+            db.DefaultLabelPrinter.Single(p => p.Name == "4X6"), db.DefaultLabelDPI.Add(new DefaultLabelDPI { Name = "203", Active = true }).Entity, db.PSPackingList.Add(new PSPackingList { Name = "None", Active = true }).Entity));
         var settings = new { companyId = _co, userId = _api.UserId, shippingProfileID = _api.ProfileId, printerTypeId = type.Id, scanAndPrintId = scan.Id, defaultLabelPrinterId = printer.Id, defaultLabelDPIId = dpi.Id, packingListId = packing.Id, sku = "SKU-1" };
         await Ok(Post("/api/PrintersandScales/SavePrintersAndScales", settings));
         await Ok(Post("/api/PrintersandScales/SavePrintersAndScales", settings with { sku = "SKU-2" }));
@@ -480,7 +496,9 @@ public partial class DatabaseTests
     public async Task Reports()
     {
         await AddOrder("ORD-R");
-        foreach (var report in new[] { "AllOrderShipmentCSV", "GenericShipmentXLS", "GenericShipmentCSV", "InventoryReportCSV", "TotalSalesReportCSV", "PostageReport", "OrderReportCSV", "OrderReportXLS" })
+        foreach (var report in new[] { "GenericShipmentXLS", "GenericShipmentCSV", "InventoryReportCSV", "TotalSalesReportCSV", "PostageReport", "OrderReportXLS" })
             await Ok(Get($"/api/Reports/{report}?companyId={_co}"));
+        foreach (var report in new[] { "AllOrderShipmentCSV", "OrderReportCSV" })
+            Has("ORD-R", await Ok(Get($"/api/Reports/{report}?companyId={_co}")));
     }
 }

@@ -5,7 +5,6 @@ using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.Extensions.DependencyInjection;
 using Shipping.Models;
-using Shipping.Models.Lookups;
 using Shipping.Utilities;
 using Xunit;
 

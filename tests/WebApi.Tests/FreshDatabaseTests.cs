@@ -1,0 +1,88 @@
+using System.Net;
+using System.Net.Http.Json;
+using System.Text.Json;
+using OutsideServices;
+using Shipping.Models;
+using Xunit;
+
+namespace WebApi.Tests;
+
+/// <summary>
+/// Jobs that need only the reference rows of schema.sql (FedEx rates from its service rows, the
+/// eBay application's settings), the order search by city with the default condition, and the
+/// Zencart listing access on this machine.
+/// </summary>
+[Collection("Api")]
+public class FreshDatabaseTests
+{
+    private readonly ApiFactory _api;
+    private readonly HttpClient _client;
+    private readonly int _co, _user;
+    private readonly ShippingProfile _profile;
+
+    public FreshDatabaseTests(ApiFactory api)
+    {
+        StubHost.Start();
+        _api = api;
+        _client = api.CreateClient();
+        _co = Add(new Company { CompanyName = "Fresh database", CreatedDate = DateTime.Now, IsActive = true }).Result.CompanyId;
+        _user = Add(new User { CompanyId = _co, FirstName = "Fay", LastName = "Fresh", Email = "fay@localhost", CreatedDate = DateTime.Now, IsActive = true }).Result.UserId;
+        _profile = Add(new ShippingProfile { CompanyID = _co, ProfileName = "Dock", FromStreet = "1 Main St", FromCity = "Memphis", FromStateShort = "TN", FromZipCode = "38017", FromCountryShort = "US", IsActive = true, CreatedDate = DateTime.Now }).Result;
+    }
+
+    private Task<T> Add<T>(T entity) where T : class => _api.Db(db => { db.Add(entity); return entity; });
+
+    private async Task<JsonElement> Ok(string url, object body)
+    {
+        var response = await _client.PostAsJsonAsync(url, body);
+        var text = await response.Content.ReadAsStringAsync();
+        Assert.True(response.StatusCode == HttpStatusCode.OK, $"{response.StatusCode}: {text}");
+        return JsonDocument.Parse(text).RootElement;
+    }
+
+    /// <summary>A FedEx account and an order of one item sent with the FedEx service named.</summary>
+    private async Task<(int FedEx, WelnoRexOrders Order)> FedExOrder(string service)
+    {
+        var fedEx = await Add(new Shipping.Models.FedEx { CompanyID = _co, FedExAccountNumber = "740561073", PostalCode = "38017", CountryShort = "US" });
+        int method = await _api.Db(db => db.FedExShippingMethods.Single(m => m.Description == service).ID);
+        var order = await Add(new WelnoRexOrders
+        {
+            CompanyId = _co, UserId = _user, OrderId = "F-" + Guid.NewGuid().ToString("N")[..8], OrderDate = DateTime.Now, ShipmentMethod = method, RecipientName = "Ann Buyer", StreetAddress1 = "350 5th Ave",
+            City = "New York", StateShort = "NY", ZipCode = "10118", CountryShort = "US", Phone = "2125550100", weightUnit = "LB", ParcelWeight = 16, ParcelLength = 10, ParcelWidth = 8, ParcelDepth = 4, insertDate = DateTime.Now, isActive = true,
+        });
+        await Add(new OrderItems { WelnoRexOrderID = order.ID, CompanyId = _co, ItemName = "SKU-1", SKU = "SKU-1", Quantity = 1 });
+        return (fedEx.ID, order);
+    }
+
+    [Fact]
+    public async Task FedExRatesTheServiceOfTheOrder()
+    {
+        var (fedEx, order) = await FedExOrder("FedEx 2Day®");
+        var body = await Ok("/api/FedEx/GetFedExRateandTransit", new { companyId = _co, orderId = order.ID, shippingProfileID = _profile.ShippingProfileID, fedExId = fedEx });
+        Assert.True(body.GetProperty("success").GetBoolean(), body.ToString());
+        Assert.Equal("FEDEX_2_DAY", body.GetProperty("successResponse").GetProperty("output").GetProperty("rateReplyDetails")[0].GetProperty("serviceType").GetString());
+    }
+
+    [Fact]
+    public async Task EbayAccountIsConnected()
+    {
+        var body = await Ok("/api/Ebay/PostOAuthUserToken", new { code = "shop" + _co, userId = _user, companyId = _co });
+        Assert.Equal("user-shop" + _co, Assert.Single(body.EnumerateArray()).GetProperty("EbayUserName").GetString());
+    }
+
+    [Fact]
+    public async Task OrdersAreSearchedByCityWithTheDefaultCondition()
+    {
+        var (_, order) = await FedExOrder("FedEx Ground®");
+        var body = await Ok("/api/WelnorexOrders/SearchOrders", new { companyId = _co, city = "New York", age = new { }, shippingPrice = new { } });
+        Assert.Contains(order.OrderId, body.ToString());
+    }
+
+    [Fact]
+    public async Task ZencartListingsAreAskedOfTheStoreOnThisMachine()
+    {
+        var response = await _client.GetAsync("/api/Zencart/ZenCart");
+        // Without an answer from the store the service returns nothing (204).
+        Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+    }
+}
