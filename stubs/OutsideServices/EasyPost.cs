@@ -143,7 +143,7 @@ public static class EasyPost
     };
 
     /// <summary>A one-page PDF with one tracking code a line.</summary>
-    private static byte[] Pdf(List<string> lines)
+    internal static byte[] Pdf(List<string> lines)
     {
         string text = "BT /F1 10 Tf 20 400 Td 14 TL " + string.Join(" ", lines.Select(l => $"({l}) '")) + " ET";
         var objects = new[]

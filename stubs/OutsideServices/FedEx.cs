@@ -1,5 +1,5 @@
 // Local replacement for the FedEx REST API (OAuth token, address and postal code validation, rate
-// quotes, freight quotes, shipments, ground end of day). Answers are computed from each request:
+// quotes, freight quotes, shipments and their label PDFs, ground end of day). Answers are computed from each request:
 // rates from package weights and the distance between the two postal codes, tracking numbers from a counter;
 // end of day closes (or reprints) the manifest of the ground shipments made on the account.
 using System.Collections.Concurrent;
@@ -52,6 +52,8 @@ public static class FedEx
         g.MapPost("/ship/v1/shipments", (JsonObject body, HttpRequest r) => Authorized(r) ?? Ship(body));
         g.MapPost("/ship/v1/freight/shipments", (JsonObject body, HttpRequest r) => Authorized(r) ?? Ship(body));
         g.MapPut("/ship/v1/endofday/", (JsonObject body, HttpRequest r) => Authorized(r) ?? EndOfDay(body));
+        g.MapGet("/labels/{file}", (string file) => Shipped.ContainsKey(Path.GetFileNameWithoutExtension(file))
+            ? Results.File(EasyPost.Pdf(new List<string> { "FedEx " + Path.GetFileNameWithoutExtension(file) }), "application/pdf") : Results.NotFound());
     }
 
     private static IResult Authorized(HttpRequest r) =>

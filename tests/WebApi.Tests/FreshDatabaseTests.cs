@@ -10,36 +10,11 @@ namespace WebApi.Tests;
 /// <summary>
 /// Jobs that need only the reference rows of schema.sql (FedEx rates from its service rows, the
 /// eBay application's settings), the order search by city with the default condition, and the
-/// Zencart listing access on this machine.
+/// Zencart listing access on this machine, and FedEx batch labels merged from the label URLs. They
+/// share the fixture of OutsideServicesTests.
 /// </summary>
-[Collection("Api")]
-public class FreshDatabaseTests
+public partial class OutsideServicesTests
 {
-    private readonly ApiFactory _api;
-    private readonly HttpClient _client;
-    private readonly int _co, _user;
-    private readonly ShippingProfile _profile;
-
-    public FreshDatabaseTests(ApiFactory api)
-    {
-        StubHost.Start();
-        _api = api;
-        _client = api.CreateClient();
-        _co = Add(new Company { CompanyName = "Fresh database", CreatedDate = DateTime.Now, IsActive = true }).Result.CompanyId;
-        _user = Add(new User { CompanyId = _co, FirstName = "Fay", LastName = "Fresh", Email = "fay@localhost", CreatedDate = DateTime.Now, IsActive = true }).Result.UserId;
-        _profile = Add(new ShippingProfile { CompanyID = _co, ProfileName = "Dock", FromStreet = "1 Main St", FromCity = "Memphis", FromStateShort = "TN", FromZipCode = "38017", FromCountryShort = "US", IsActive = true, CreatedDate = DateTime.Now }).Result;
-    }
-
-    private Task<T> Add<T>(T entity) where T : class => _api.Db(db => { db.Add(entity); return entity; });
-
-    private async Task<JsonElement> Ok(string url, object body)
-    {
-        var response = await _client.PostAsJsonAsync(url, body);
-        var text = await response.Content.ReadAsStringAsync();
-        Assert.True(response.StatusCode == HttpStatusCode.OK, $"{response.StatusCode}: {text}");
-        return JsonDocument.Parse(text).RootElement;
-    }
-
     /// <summary>A FedEx account and an order of one item sent with the FedEx service named.</summary>
     private async Task<(int FedEx, WelnoRexOrders Order)> FedExOrder(string service)
     {
@@ -61,6 +36,16 @@ public class FreshDatabaseTests
         var body = await Ok("/api/FedEx/GetFedExRateandTransit", new { companyId = _co, orderId = order.ID, shippingProfileID = _profile.ShippingProfileID, fedExId = fedEx });
         Assert.True(body.GetProperty("success").GetBoolean(), body.ToString());
         Assert.Equal("FEDEX_2_DAY", body.GetProperty("successResponse").GetProperty("output").GetProperty("rateReplyDetails")[0].GetProperty("serviceType").GetString());
+    }
+
+    [Fact]
+    public async Task FedExBatchLabelsAreSavedAndMergedIntoTheBatchPdf()
+    {
+        var (fedEx, order) = await FedExOrder("FedEx Ground®");
+        var body = await Ok("/api/FedEx/CreateShipment", new { userId = _user, companyId = _co, orderIds = new[] { order.ID }, shippingProfileID = _profile.ShippingProfileID, fedExId = fedEx, batchHistory = true });
+        Assert.True(body.GetProperty("success").GetBoolean(), body.ToString());
+        var batch = await _api.Db(db => db.BatchHistory.Single(b => b.CompanyId == _co));
+        Assert.StartsWith("%PDF", File.ReadAllText(batch.LabelUrl + ".pdf"));
     }
 
     [Fact]

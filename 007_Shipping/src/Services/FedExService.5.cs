@@ -17,6 +17,19 @@ namespace Shipping.Services
 {
     public partial class FedExService : IFedExService
     {
+        private static readonly HttpClient LabelClient = new HttpClient();
+
+        /// <summary>
+        /// A label PDF from the URL FedEx answers with, or from a file, as the PDF reader of the
+        /// merge took either.
+        /// </summary>
+        private static async Task<Stream> OpenLabel(string vrpSource)
+        {
+            if (vrpSource.StartsWith("http://") || vrpSource.StartsWith("https://"))
+                return new MemoryStream(await LabelClient.GetByteArrayAsync(vrpSource));
+            return File.OpenRead(vrpSource);
+        }
+
         public async Task<FedExShipmentFullSchemaResponseMaster> CreateShipment(FedExBatchShipmentRequest Request)
         {
             // Every database write in the batch goes through this transaction. It is committed
@@ -550,9 +563,9 @@ namespace Shipping.Services
                     // Upload shipment labels to server
                     if (Request.BatchHistory)
                     {
-                        // Each FedExUrl is opened directly as a PDF source. A value joined from
-                        // several URLs with "~", or an empty string, is not a single readable
-                        // path.
+                        // Each FedExUrl is read as a PDF source (a URL or a file). A value joined
+                        // from several URLs with "~", or an empty string, is not a single readable
+                        // source.
                         List<string> listofurl = _ListOrderShipment.Select(x => x.FedExUrl).ToList();
                         if (listofurl != null && listofurl.Count > 0)
                         {
@@ -563,7 +576,7 @@ namespace Shipping.Services
                                 {
                                     foreach (var pdfUrl in listofurl)
                                     {
-                                        using (PdfDocument sourcePdf = PdfReader.Open(pdfUrl, PdfDocumentOpenMode.Import))
+                                        using (PdfDocument sourcePdf = PdfReader.Open(await OpenLabel(pdfUrl), PdfDocumentOpenMode.Import))
                                         {
                                             // Page indexes start at 0, so the loop runs to the
                                             // page count exclusive.
@@ -603,7 +616,7 @@ namespace Shipping.Services
                             {
                                 using (PdfDocument mergedPdf = new PdfDocument())
                                 {
-                                    using (PdfDocument sourcePdf = PdfReader.Open(_shipmenturl, PdfDocumentOpenMode.Import))
+                                    using (PdfDocument sourcePdf = PdfReader.Open(await OpenLabel(_shipmenturl), PdfDocumentOpenMode.Import))
                                     {
                                         for (int i = 0; i < sourcePdf.PageCount; i++)
                                         {
