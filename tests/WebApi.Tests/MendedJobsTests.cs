@@ -134,13 +134,7 @@ public partial class OutsideServicesTests
     [Fact]
     public async Task EbayTaskListingsAreDownloaded()
     {
-        var login = new HttpRequestMessage(HttpMethod.Post, "/ebay/identity/v1/oauth2/token")
-        {
-            Content = new FormUrlEncodedContent(new Dictionary<string, string> { ["grant_type"] = "authorization_code", ["code"] = "task" + _co }),
-        };
-        login.Headers.Authorization = new AuthenticationHeaderValue("Basic", Convert.ToBase64String(Encoding.UTF8.GetBytes("app:cert")));
-        var token = JsonDocument.Parse(await (await Stub.SendAsync(login)).Content.ReadAsStringAsync()).RootElement.GetProperty("access_token").GetString();
-        await Add(new WelnorexEbay { UserID = _user, CompanyID = _co, StoreId = 1, EbayUserName = "task" + _co, OAuthToken = token, OAuthTokenExpiry = DateTime.Now.AddHours(2), OAuthRefreshToken = "r", OAuthRefreshTokenExpiry = DateTime.Now.AddYears(1) });
+        await EbayAccount("task" + _co);
         string sku = "ET-" + _co;
         await Ok("/api/Ebay/UpdatePriceAndQuantity", new { userID = _user, ebayUserName = "task" + _co, listingPriceQuantity = new[] { new { sku, offerId = "offer-" + sku, price = 12.5, quantity = 7 } } });
         var response = await _client.GetStringAsync($"/api/Ebay/GetData/{_user},task{_co},DownLoadTaskListings");

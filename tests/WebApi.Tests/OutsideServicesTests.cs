@@ -119,21 +119,27 @@ public partial class OutsideServicesTests
         Assert.Equal("Austin", await _api.Db(db => db.WelnoRexOrders.Single(o => o.OrderId == alias + "-5001" && o.CompanyId == _co).City));
     }
 
-    [Fact]
-    public async Task EbayListingIsPushed()
+    /// <summary>An eBay account of the test's user, with a token the eBay stand-in gave for the code.</summary>
+    private async Task<WelnorexEbay> EbayAccount(string code)
     {
         var login = new HttpRequestMessage(HttpMethod.Post, "/ebay/identity/v1/oauth2/token")
         {
-            Content = new FormUrlEncodedContent(new Dictionary<string, string> { ["grant_type"] = "authorization_code", ["code"] = "seller" + _co }),
+            Content = new FormUrlEncodedContent(new Dictionary<string, string> { ["grant_type"] = "authorization_code", ["code"] = code }),
         };
         login.Headers.Authorization = new AuthenticationHeaderValue("Basic", Convert.ToBase64String(Encoding.UTF8.GetBytes("app:cert")));
         var token = JsonDocument.Parse(await (await Stub.SendAsync(login)).Content.ReadAsStringAsync()).RootElement.GetProperty("access_token").GetString();
-        var ebay = await Add(new WelnorexEbay { UserID = _user, CompanyID = _co, StoreId = 1, EbayUserName = "seller" + _co, OAuthToken = token, OAuthTokenExpiry = DateTime.Now.AddHours(2), OAuthRefreshToken = "r", OAuthRefreshTokenExpiry = DateTime.Now.AddYears(1) });
+        return await Add(new WelnorexEbay { UserID = _user, CompanyID = _co, StoreId = 1, EbayUserName = code, OAuthToken = token, OAuthTokenExpiry = DateTime.Now.AddHours(2), OAuthRefreshToken = "r", OAuthRefreshTokenExpiry = DateTime.Now.AddYears(1) });
+    }
+
+    [Fact]
+    public async Task EbayListingIsPushed()
+    {
+        var ebay = await EbayAccount("seller" + _co);
         string sku = "EB-" + _co;
         var body = await Ok("/api/Ebay/UpdatePriceAndQuantity", new { userID = _user, ebayUserName = ebay.EbayUserName, listingPriceQuantity = new[] { new { sku, offerId = "offer-" + sku, price = 12.5, quantity = 7 } } });
         Assert.Equal(200, body[0].GetProperty("statusCode").GetInt32());
         var offers = new HttpRequestMessage(HttpMethod.Get, "/ebay/sell/inventory/v1/offer?sku=" + sku);
-        offers.Headers.Authorization = new AuthenticationHeaderValue("Bearer", token);
+        offers.Headers.Authorization = new AuthenticationHeaderValue("Bearer", ebay.OAuthToken);
         var offer = JsonDocument.Parse(await (await Stub.SendAsync(offers)).Content.ReadAsStringAsync()).RootElement.GetProperty("offers")[0];
         Assert.Equal(7, offer.GetProperty("availableQuantity").GetInt32());
         Assert.Equal("12.5", offer.GetProperty("pricingSummary").GetProperty("price").GetProperty("value").GetString());
