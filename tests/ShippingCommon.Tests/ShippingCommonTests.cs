@@ -25,6 +25,9 @@ using ShippingCommon.Parameters;
 using ShippingCommon.Utilities;
 using Xunit;
 
+// Mono's windowing is not safe for controls of several threads at once: all tests run on one thread.
+[assembly: CollectionBehavior(MaxParallelThreads = 1)]
+
 namespace ShippingCommon.Tests
 {
     public class ShippingParametersTests

@@ -15,13 +15,11 @@ using elmeTia.Utilities.Session.Interface;
 using elmeTia.Utilities.Utilities;
 using Xunit;
 
+// Mono's windowing is not safe for controls of several threads at once: all tests run on one thread.
+[assembly: CollectionBehavior(MaxParallelThreads = 1)]
+
 namespace elmeTiaControls.Tests
 {
-    /// <summary>Mono's drawing is not safe for windows of several threads at once: this window's background load runs alone.</summary>
-    [CollectionDefinition("Alone", DisableParallelization = true)]
-    public class Cl_AloneCollection { }
-
-    [Collection("Alone")]
     public class ConfigurationTests
     {
         private class Cl_Common : I_Common

@@ -19,6 +19,8 @@ namespace elmeTiaControls.Tests
     {
         private static T Find<T>(Control vrpParent, string vrpName) where T : Control => (T)vrpParent.Controls.Find(vrpName, true).Single();
 
+        private static IEnumerable<Control> AllControls(Control vrpParent) => vrpParent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c)));
+
         private static UC_DatabaseSelector ShowSelector()
         {
             // Mono draws the shipped fonts with errors (README); an unhandled paint error would close the form.
@@ -26,6 +28,10 @@ namespace elmeTiaControls.Tests
             var vrlSelector = new UC_DatabaseSelector();
             var vrlForm = new Form { ClientSize = new Size(500, 300) };
             vrlForm.Controls.Add(vrlSelector);
+            // Mono measures those fonts with a garbage height: a tile's button that sizes itself grows past what X11
+            // can draw, and its paint fails without end, so the tiles' buttons keep the tile's size.
+            foreach (var vrlTile in AllControls(vrlSelector).OfType<Cl_TileGroupRobotoComponent>())
+                vrlTile.Controls.OfType<Button>().Single().AutoSize = false;
             vrlForm.Show();
             Application.DoEvents();
             return vrlSelector;
