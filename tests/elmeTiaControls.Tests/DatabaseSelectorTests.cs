@@ -15,27 +15,33 @@ using Xunit;
 
 namespace elmeTiaControls.Tests
 {
-    public class DatabaseSelectorTests
+    public class DatabaseSelectorTests : IDisposable
     {
+        private readonly Form vrcForm = new Form { ClientSize = new Size(500, 300) };
+
         private static T Find<T>(Control vrpParent, string vrpName) where T : Control => (T)vrpParent.Controls.Find(vrpName, true).Single();
 
         private static IEnumerable<Control> AllControls(Control vrpParent) => vrpParent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c)));
 
-        private static UC_DatabaseSelector ShowSelector()
+        private UC_DatabaseSelector ShowSelector()
         {
             // Mono draws the shipped fonts with errors (README); an unhandled paint error would close the form.
             Application.ThreadException += (s, e) => { };
             var vrlSelector = new UC_DatabaseSelector();
-            var vrlForm = new Form { ClientSize = new Size(500, 300) };
-            vrlForm.Controls.Add(vrlSelector);
-            // Mono measures those fonts with a garbage height: a tile's button that sizes itself grows past what X11
-            // can draw, and its paint fails without end, so the tiles' buttons keep the tile's size.
-            foreach (var vrlTile in AllControls(vrlSelector).OfType<Cl_TileGroupRobotoComponent>())
-                vrlTile.Controls.OfType<Button>().Single().AutoSize = false;
-            vrlForm.Show();
+            vrcForm.Controls.Add(vrlSelector);
+            // Mono can't measure those fonts, and a control whose paint fails is replaced by one that fails again
+            // without end: where Mono can't measure a font, the control gets the sans-serif fallback the tiles use.
+            foreach (var vrlControl in new Control[] { vrlSelector }.Concat(AllControls(vrlSelector)))
+            {
+                try { vrlControl.Font.GetHeight(); }
+                catch (ArgumentException) { vrlControl.Font = new Font(FontFamily.GenericSansSerif, vrlControl.Font.Size, vrlControl.Font.Style); }
+            }
+            vrcForm.Show();
             Application.DoEvents();
             return vrlSelector;
         }
+
+        public void Dispose() => vrcForm.Dispose();
 
         [Fact]
         public void Company_selector_shows_the_databases_under_the_designer_columns_and_a_chosen_one_gives_the_connection()
