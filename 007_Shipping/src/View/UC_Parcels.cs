@@ -156,8 +156,8 @@ namespace Shipping.View
                     // The package type is reset to the new courier's default on every parcel
                     // before it is copied.
                     parcel.par_packagetype = getDefaultPackageType.GetDefaultPackageType(vrpCourierType);
-                    // An InPost parcel with no default package type in the parameters gets
-                    // package type 5 explicitly.
+                    // Never taken: InPost always has a default (its parameter, 0 when it is not
+                    // set), so an InPost parcel with no default set gets package type 0.
                     if(parcel.par_packagetype is null && vrpCourierType == ECourierType.InPost)
                         parcel.par_packagetype = 5;//ParcelZasilek
 

@@ -111,6 +111,7 @@ public class Cl_LicenseModule : Cl_BaseModule
 
                 this.IncrementProgress();
 
+                this.vrcCommon.SetLicenseInfo(licenseInfo);
                 this.vrcLicenseChecker.SaveProgramRegistrationAndLicense(licenseInfo);
 
                 // The program id is saved so the next start finds this licence without asking.
