@@ -176,7 +176,7 @@ namespace Shipping.Administration.ShippingSettings
 					vrcViews.Add(new Shipping.View.PEKAES.View.UC_ShipmentCorrespondenceDataPEKAES(vrcShipment as tb_cur_ShipmentPekaes, true));
 					vrcViews.Add(new Shipping.View.PEKAES.View.UC_ServicesPEKAES(vrcShipment as tb_cur_ShipmentPekaes));
 				}
-				else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.GLS)
+				else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.Ruch)
 				{
 					vrcViews.Add(new Shipping.View.Ruch.View.UC_ServicesRuch(vrcShipment as tb_cur_ShipmentRuch, true));
 				}
