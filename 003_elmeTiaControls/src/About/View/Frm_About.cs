@@ -133,6 +133,7 @@ namespace elmeTia.Controls.About.View
             this.lblLicenseVatNumberLabel.Font = new Font(vrpFontFamily, this.lblLicenseVatNumberLabel.Font.SizeInPoints);
             this.lblLicenseNameLabel.Font = new Font(vrpFontFamily, this.lblLicenseNameLabel.Font.SizeInPoints);
             this.lblCopyright.Font = new Font(vrpFontFamily, this.lblCopyright.Font.SizeInPoints);
+            this.lblCopyright.Font.GetHeight();
         }
 
         /// <summary>
@@ -152,6 +153,7 @@ namespace elmeTia.Controls.About.View
             this.lblLicense.Font = new Font(vrpFontFamily, this.lblLicense.Font.SizeInPoints);
             this.lblLicenseVatNumber.Font = new Font(vrpFontFamily, this.lblLicenseVatNumber.Font.SizeInPoints);
             this.lblLicenseName.Font = new Font(vrpFontFamily, this.lblLicenseName.Font.SizeInPoints);
+            this.lblLicenseName.Font.GetHeight();
         }
 
         /// <summary>

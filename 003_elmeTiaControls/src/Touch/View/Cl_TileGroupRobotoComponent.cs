@@ -29,6 +29,7 @@ namespace elmeTia.Controls.Touch.View
                 // If the font cannot be built with ArgumentException, the generic sans-serif
                 // family is used at the same 10 pt.
                 this.frtxtText.Font = new Font(vrcFontLoader.LoadFont(), 10F);
+                this.frtxtText.Font.GetHeight();
             }
             catch (ArgumentException)
             {

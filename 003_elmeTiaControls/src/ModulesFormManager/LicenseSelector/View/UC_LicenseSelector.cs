@@ -23,6 +23,7 @@ namespace elmeTia.Controls.ModulesFormManager.LicenseSelector.View
             try
             {
                 label1.Font = new Font(vrcFontLoader.LoadFont(), label1.Font.SizeInPoints);
+                label1.Font.GetHeight();
             }
             catch (ArgumentException)
             {

@@ -123,6 +123,7 @@ namespace elmeTia.Controls.ModulesFormManager.Splash.View
 
             lblLicenseText.Font = new Font(vrpFontFamily, lblLicenseText.Font.SizeInPoints);
             lblVatText.Font = new Font(vrpFontFamily, lblVatText.Font.SizeInPoints);
+            lblVatText.Font.GetHeight();
         }
 
         public void SetBoldFontFamily(FontFamily vrpFontFamily)
@@ -133,6 +134,7 @@ namespace elmeTia.Controls.ModulesFormManager.Splash.View
 
             lblVat.Font = new Font(vrpFontFamily, lblVat.Font.SizeInPoints);
             lblLicense.Font = new Font(vrpFontFamily, lblLicense.Font.SizeInPoints);
+            lblLicense.Font.GetHeight();
         }
 
         /// <summary>

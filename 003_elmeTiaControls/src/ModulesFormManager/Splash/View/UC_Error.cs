@@ -19,6 +19,7 @@ namespace elmeTia.Controls.ModulesFormManager.Splash.View
             try
             {
 				this.frtxtText.Font = new System.Drawing.Font(this.vrcFontLoader.LoadFont(), this.frtxtText.Font.SizeInPoints);
+				this.frtxtText.Font.GetHeight();
             }
             catch (ArgumentException)
             {

@@ -67,6 +67,7 @@ namespace elmeTia.Controls.ModulesFormManager.DatabaseSelector.ServerSelector.Vi
         // If the bold font cannot be loaded (ArgumentException), the labels fall back to the
         // generic sans-serif family and keep their size.
         SetBoldFontFamily(vrcBoldFontLoader.LoadFont());
+        lblServer.Font.GetHeight();
       }
       catch (ArgumentException)
       {
