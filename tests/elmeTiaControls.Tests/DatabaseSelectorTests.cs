@@ -8,6 +8,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using elmeTia.Controls.ModulesFormManager.DatabaseSelector.CompanySelector.Utilities;
 using elmeTia.Controls.ModulesFormManager.DatabaseSelector.CompanySelector.View;
+using elmeTia.Controls.ModulesFormManager.DatabaseSelector.ServerSelector.View;
 using elmeTia.Controls.ModulesFormManager.DatabaseSelector.View;
 using elmeTia.Controls.Touch.View;
 using elmeTia.Utilities.MultiSystem.Utilities;
@@ -25,17 +26,8 @@ namespace elmeTiaControls.Tests
 
         private UC_DatabaseSelector ShowSelector()
         {
-            // Mono draws the shipped fonts with errors (README); an unhandled paint error would close the form.
-            Application.ThreadException += (s, e) => { };
             var vrlSelector = new UC_DatabaseSelector();
             vrcForm.Controls.Add(vrlSelector);
-            // Mono can't measure those fonts, and a control whose paint fails is replaced by one that fails again
-            // without end: where Mono can't measure a font, the control gets the sans-serif fallback the tiles use.
-            foreach (var vrlControl in new Control[] { vrlSelector }.Concat(AllControls(vrlSelector)))
-            {
-                try { vrlControl.Font.GetHeight(); }
-                catch (ArgumentException) { vrlControl.Font = new Font(FontFamily.GenericSansSerif, vrlControl.Font.Size, vrlControl.Font.Style); }
-            }
             vrcForm.Show();
             Application.DoEvents();
             return vrlSelector;
@@ -69,6 +61,22 @@ namespace elmeTiaControls.Tests
             Assert.Equal("FIRMA_B", vrlCompanies.SelectedCompany.Name);
             Assert.True(vrlSelected);
             Assert.Contains("FIRMA_B", vrlSelector.ConnectionString);
+        }
+
+        [Fact]
+        public void Tiles_and_labels_in_the_shipped_fonts_can_be_measured_and_WYJDZ_takes_a_click()
+        {
+            var vrlSelector = ShowSelector();
+            var vrlServer = Find<UC_ServerSelector>(vrlSelector, "vruServerSelector");
+            var vrlButtons = AllControls(vrlSelector).OfType<Cl_TileGroupRobotoComponent>().Select(t => t.Controls.OfType<Button>().Single());
+            var vrlLabels = new[] { "lblServer", "lblUser", "lblPassword" }.Select(n => Find<Control>(vrlServer, n));
+            Assert.All(vrlButtons.Concat(vrlLabels), c => c.Font.GetHeight());
+
+            bool vrlClicked = false;
+            var vrlExit = Find<Cl_TileGroupRobotoComponent>(vrlServer, "btnExit");
+            vrlExit.TileClick += (t, e) => vrlClicked = true;
+            vrlExit.Controls.OfType<Button>().Single().PerformClick();
+            Assert.True(vrlClicked);
         }
 
         [Fact]
