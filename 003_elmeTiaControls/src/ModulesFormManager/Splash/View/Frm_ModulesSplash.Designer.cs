@@ -157,7 +157,7 @@ namespace elmeTia.Controls.ModulesFormManager.Splash.View
             this.lblProgramName.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(66)))), ((int)(((byte)(66)))), ((int)(((byte)(66)))));
             this.lblProgramName.Location = new System.Drawing.Point(212, 49);
             this.lblProgramName.Name = "lblProgramName";
-            this.lblProgramName.Size = new System.Drawing.Size(338, 24);
+            this.lblProgramName.Size = new System.Drawing.Size(338, 28);
             this.lblProgramName.TabIndex = 1;
             this.lblProgramName.Text = "Nazwa programu";
             this.lblProgramName.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -243,7 +243,7 @@ namespace elmeTia.Controls.ModulesFormManager.Splash.View
             this.lblProgramGroup.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(66)))), ((int)(((byte)(66)))), ((int)(((byte)(66)))));
             this.lblProgramGroup.Location = new System.Drawing.Point(215, 32);
             this.lblProgramGroup.Name = "lblProgramGroup";
-            this.lblProgramGroup.Size = new System.Drawing.Size(150, 12);
+            this.lblProgramGroup.Size = new System.Drawing.Size(150, 14);
             this.lblProgramGroup.TabIndex = 10;
             this.lblProgramGroup.Text = "inDodatki NAV";
             this.lblProgramGroup.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
