@@ -130,10 +130,9 @@ namespace Shipping.Tests
         }
 
         /// <summary>
-        /// The session of the account is the cached one; a failed registration is retried, as
-        /// Cl_GLSMethods.Notification allows (the country lookup, which needs SQL Server, is logged
-        /// and left out), and the shipment then takes its label from the preparing box and its
-        /// pickup.
+        /// The session of the account is the cached one; a new shipment is registered (the country
+        /// lookup, which needs SQL Server, is logged and left out), and then takes its label from
+        /// the preparing box and its pickup.
         /// </summary>
         [Fact]
         public void GLS_shipment_registered_is_accepted_and_takes_its_label_and_pickup()
@@ -145,7 +144,7 @@ namespace Shipping.Tests
             Cl_GLSSession.SessionId = "S-6";
             using (var stub = new CourierRestTests.RestStub(c => SoapAnswer(c, new XElement(Gls + "id", 501), new XElement(Gls + "labels", Convert.ToBase64String(Encoding.ASCII.GetBytes("PDF")))), "text/xml"))
             {
-                var shipment = new tb_cur_ShipmentGLS { sh_couriertype = (int)ECourierType.GLS, sh_status = (int)E_ShipmentStatus.NotificationError, sh_CourierAccountId = 6, sh_rec_firstname = "Jan", sh_rec_lastname = "Nowak", sh_rec_mail = "", sh_note = "", gls_Desc = "", gls_PostingDate = DateTime.Today };
+                var shipment = new tb_cur_ShipmentGLS { sh_couriertype = (int)ECourierType.GLS, sh_status = (int)E_ShipmentStatus.InPreparation, sh_CourierAccountId = 6, sh_rec_firstname = "Jan", sh_rec_lastname = "Nowak", sh_rec_mail = "", sh_note = "", gls_Desc = "", gls_PostingDate = DateTime.Today };
                 shipment.tb_cur_Parcel.Add(new tb_cur_Parcel { par_weight = 2 });
 
                 bool notified = false;

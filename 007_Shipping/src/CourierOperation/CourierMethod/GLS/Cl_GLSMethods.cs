@@ -272,9 +272,9 @@ namespace Shipping.CourierOperation.CourierMethod.GLS
         {
             bool notificationSucceeded = false; //wartość zwracana, potwierdzająca lub zaprzeczająca rezultatu
 
-            // Notification is allowed only for accepted shipments or for shipments whose
+            // Notification is allowed only for shipments in preparation or for shipments whose
             // notification failed, so a failed notification can be retried.
-            if (shipment.sh_status == (Int32)E_ShipmentStatus.Accepted || shipment.sh_status == (Int32)E_ShipmentStatus.NotificationError)
+            if (shipment.sh_status == (Int32)E_ShipmentStatus.InPreparation || shipment.sh_status == (Int32)E_ShipmentStatus.NotificationError)
             {
                 // A shipment without parcels is rejected before any web service call. This
                 // exception is thrown outside the try and reaches the caller.
