@@ -1,6 +1,9 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using elmeTia.Controls.BaseForms.Utilities.ErrorProvider;
 using elmeTia.Controls.ModulesFormManager.ModulesForm.Presenter;
 using elmeTia.Controls.ModulesFormManager.ModulesLoader.Loader.DirectoryModulesLoader;
@@ -58,8 +61,11 @@ namespace Shipping.Tests
         }
 
         /// <summary>
-        /// Navireo has no Sfera here, so no Plus option is found: the form's load (which needs SQL
-        /// Server for its dictionaries before it gets there) leaves the Plus-gated options disabled.
+        /// Navireo has no Sfera here, so no Plus option is found. The form's load (which needs SQL
+        /// Server for its dictionaries before it gets there) sets the own-field controls, which end
+        /// on the shipment-information choices of SQL Server's dictionary, left out here, and then
+        /// the Plus-gated options. The tracking own field of ZK, as the parameters fill it, has
+        /// enabled the option of rewriting the link.
         /// </summary>
         [Fact]
         public void Without_a_Plus_option_the_gated_options_are_disabled()
@@ -68,9 +74,18 @@ namespace Shipping.Tests
 
             using (var vrlForm = new Frm_Administration(Cl_Common.Common, new List<Cl_FoundModule<I_MainProgram>>()))
             {
+                Control Find(string vrpName) => vrlForm.Controls.Find(vrpName, true).Single();
+                ((LookUpEdit)Find("frtxtShipmentTrackingOwnFieldOnSO")).EditValue = "Link";
+                Assert.True(Find("frbitRewriteShipmentTrackingToSO").Enabled);
+
+                var vrlMissingDictionary = Record.Exception(() => typeof(Frm_Administration).GetMethod("SetOwnFieldsControls", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(vrlForm, new object[] { null }));
+                Assert.IsType<NullReferenceException>(vrlMissingDictionary.InnerException);
                 typeof(Frm_Administration).GetMethod("EnableControlsIfPlus", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(vrlForm, null);
-                Assert.False(vrlForm.Controls.Find("frbitDocumentFlag", true).Single().Enabled);
-                Assert.False(vrlForm.Controls.Find("frbitRewriteShipmentTrackingToSO", true).Single().Enabled);
+
+                Assert.Equal(153, Find("vruAddressSettings").Height);
+                Assert.False(Find("frbitShipmentTracking").Enabled);
+                Assert.False(Find("frbitDocumentFlag").Enabled);
+                Assert.False(Find("frbitRewriteShipmentTrackingToSO").Enabled);
             }
         }
     }
