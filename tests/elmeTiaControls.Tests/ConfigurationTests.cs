@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using elmeTia.API.MainMenu;
 using elmeTia.API.MainMenu.BaseObjects;
@@ -10,6 +12,7 @@ using elmeTia.Controls.ModulesFormManager.Configuration.MainMenuManager.View;
 using elmeTia.Controls.ModulesFormManager.Configuration.View;
 using elmeTia.Controls.ModulesFormManager.Splash.View;
 using elmeTia.Utilities;
+using elmeTia.Utilities.FontLoader;
 using elmeTia.Utilities.License;
 using elmeTia.Utilities.Session.Interface;
 using elmeTia.Utilities.Utilities;
@@ -56,10 +59,21 @@ namespace elmeTiaControls.Tests
             }
         }
 
+        /// <summary>
+        /// The shipped fonts are loaded once for the process and counted per user.
+        /// </summary>
         [Fact]
         public void The_splash_error_panel_releases_its_shipped_font_when_disposed()
         {
-            new UC_Error().Dispose();
+            var vrlUsers = (Dictionary<string, int>)typeof(Cl_FontLoader).GetField("vrsCountLoadedFonts", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            int Users() => vrlUsers.TryGetValue("Roboto_Regular", out int vrlCount) ? vrlCount : 0;
+            int vrlBefore = Users();
+
+            var vrlPanel = new UC_Error();
+            Assert.Equal(vrlBefore + 1, Users());
+            vrlPanel.Dispose();
+
+            Assert.Equal(vrlBefore, Users());
         }
     }
 }
