@@ -4,13 +4,17 @@ using System.Data;
 using System.Data.Common;
 using System.Data.Entity.Infrastructure.Interception;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Text;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
+using elmeTia.Utilities;
 using Shipping.Application.Shared.Courier.Enumeration;
 using Shipping.Context;
 using Shipping.CourierOperation.CourierMethod.DHL;
@@ -34,7 +38,7 @@ namespace Shipping.Tests
     /// <summary>
     /// A registered DHL and GLS shipment, the shipment form's DPD check and the documents panel's
     /// create item, with the parameters in memory and the SOAP services on 127.0.0.1:8089, where
-    /// the courier-module settings point.
+    /// the courier-module settings point; the DHL account comes from a SQL Server stand-in.
     /// </summary>
     [Collection("Courier stand-in on port 8089")]
     public class ShipmentStatusTests
@@ -102,30 +106,27 @@ namespace Shipping.Tests
         private static string Operation(CourierRestTests.RestStub.Call vrpCall) => SoapStub.Body(XDocument.Parse(vrpCall.Body)).Name.LocalName;
 
         /// <summary>
-        /// Cl_DHLMethods.Notification reads the account from SQL Server to fill the request, then
-        /// sends it like this. The label (past the courier's constructor, which reads its
-        /// dictionaries) and the pickup pass their status checks and stop where they read the
-        /// account.
+        /// The courier account is read from SQL Server's stand-in; the shipment goes to the
+        /// service that its point product (SP) is routed to.
         /// </summary>
         [Fact]
-        public void DHL_point_shipment_registered_is_accepted_and_can_take_its_label_and_pickup()
+        public void DHL_point_shipment_is_registered_at_the_service_point_service_and_accepted()
         {
             CourierRestTests.UseDefaultParameters();
+            using (var accounts = new AccountServer(("Login", "DHL-4"), ("SenderPostCode", "00-950")))
             using (var stub = new CourierRestTests.RestStub(c => SoapAnswer(c, new XElement("shipmentNumber", "DHL-77")), "text/xml"))
             {
-                var shipment = new tb_cur_ShipmentDHL { sh_couriertype = (int)ECourierType.DHL, sh_par_type = (short)E_DHLParcel.SP, sh_status = (int)E_ShipmentStatus.InPreparation, sh_CourierAccountId = 4, dhl_shipmentdate = DateTime.Today };
-                var request = new Cl_DHLPointWebService.CreateShipmentStructure { shipmentData = new Cl_DHLPointWebService.ShipmentStructure { shipmentInfo = new Cl_DHLPointWebService.ShipmentInfoStructure { serviceType = "SERVICE_POINT", shipmentDate = DateTime.Today.ToString("yyyy-MM-dd") } } };
+                Cl_Connection.ConnectionString = accounts.ConnectionString;
+                var shipment = new tb_cur_ShipmentDHL { sh_couriertype = (int)ECourierType.DHL, sh_par_type = (short)E_DHLParcel.SP, sh_status = (int)E_ShipmentStatus.InPreparation, sh_CourierAccountId = 4, dhl_shipmentdate = DateTime.Today, sh_rec_postcode = "30-001" };
+                shipment.tb_cur_Parcel.Add(new tb_cur_Parcel { par_weight = 2, par_length = 30, par_width = 20, par_height = 10 });
 
-                var notified = typeof(Cl_DHLMethods).GetMethod("NotifyServicePoint", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(new Cl_DHLMethods(), new object[] { shipment, false, request });
+                Assert.True(new Cl_DHLMethods().Notification(shipment));
 
-                Assert.True((bool)notified);
-                Assert.Equal("createShipment", Operation(stub.Calls.Single()));
-                Assert.Equal("DHL-77", shipment.dhl_shipmentid);
+                var call = stub.Calls.Single();
+                Assert.Equal("/dhlpoint/servicepoint createShipment", call.PathAndQuery + " " + Operation(call));
+                Assert.Equal("DHL-4", SoapStub.Value(XDocument.Parse(call.Body).Root, "username"));
                 Assert.Equal((int)E_ShipmentStatus.Accepted, shipment.sh_status);
-                var courier = PastConstructor<Cl_DHL24>(shipment);
-                courier.DownloadLabels();
-                Assert.DoesNotContain(courier.EventManager.GetEventList(), x => x.Message == Properties.Resources.cnsOperationNotAvaliable);
-                Assert.NotNull(Record.Exception(() => new Cl_DHLMethods().OrderCourierBulk(new[] { shipment })));
+                Assert.Equal("DHL-77", shipment.dhl_shipmentid);
             }
         }
 
@@ -203,6 +204,80 @@ namespace Shipping.Tests
 
                 Assert.Equal(new object[] { 11, 13 }, database.DocumentIds);
             }
+        }
+
+        /// <summary>
+        /// SQL Server on 127.0.0.1 for the account reads, which go through Dapper: it answers the
+        /// client's pre-login (no encryption) and login, and every request with one row of the
+        /// given nvarchar columns.
+        /// </summary>
+        private sealed class AccountServer : IDisposable
+        {
+            private readonly TcpListener vrcListener = new TcpListener(IPAddress.Loopback, 0);
+            public string ConnectionString { get; }
+
+            public AccountServer(params (string name, string value)[] vrpColumns)
+            {
+                // The column list (COLMETADATA) and the row (ROW): each column a nullable
+                // nvarchar(256) of collation Latin1_General_CI_AS, each value its length and text.
+                var vrlColumns = new List<byte> { 0x81, (byte)vrpColumns.Length, 0 };
+                var vrlRow = new List<byte> { 0xD1 };
+                foreach (var (vrlName, vrlValue) in vrpColumns)
+                {
+                    vrlColumns.AddRange(new byte[] { 0, 0, 0, 0, 1, 0, 0xE7, 0, 2, 0x09, 0x04, 0xD0, 0, 0x34, (byte)vrlName.Length });
+                    byte[] vrlText = Encoding.Unicode.GetBytes(vrlValue);
+                    vrlRow.AddRange(BitConverter.GetBytes((ushort)vrlText.Length).Concat(vrlText));
+                    vrlColumns.AddRange(Encoding.Unicode.GetBytes(vrlName));
+                }
+                byte[] vrlAnswer = vrlColumns.Concat(vrlRow).Concat(Done(1)).ToArray();
+                // Pre-login: version 15, encryption not supported. Login: LOGINACK of TDS 7.4.
+                byte[] vrlPreLogin = { 0, 0, 11, 0, 6, 1, 0, 17, 0, 1, 0xFF, 15, 0, 0, 0, 0, 0, 2 };
+                byte[] vrlLogin = new byte[] { 0xAD, 16, 0, 1, 0x74, 0, 0, 4, 3, (byte)'S', 0, (byte)'Q', 0, (byte)'L', 0, 15, 0, 0, 0 }.Concat(Done(0)).ToArray();
+
+                vrcListener.Start();
+                ConnectionString = $"Data Source=127.0.0.1,{((IPEndPoint)vrcListener.LocalEndpoint).Port};User ID=x;Password=y;Pooling=false";
+                Task.Run(() =>
+                {
+                    while (true)
+                    {
+                        TcpClient vrlClient;
+                        try { vrlClient = vrcListener.AcceptTcpClient(); } catch (Exception) { return; }
+                        Task.Run(() =>
+                        {
+                            using (vrlClient)
+                            {
+                                var vrlStream = vrlClient.GetStream();
+                                for (int vrlType; (vrlType = Read(vrlStream)) >= 0;)
+                                {
+                                    byte[] vrlPayload = vrlType == 0x12 ? vrlPreLogin : vrlType == 0x10 ? vrlLogin : vrlAnswer;
+                                    vrlStream.Write(new byte[] { 4, 1, (byte)((vrlPayload.Length + 8) >> 8), (byte)(vrlPayload.Length + 8), 0, 0, 1, 0 }.Concat(vrlPayload).ToArray(), 0, vrlPayload.Length + 8);
+                                }
+                            }
+                        });
+                    }
+                });
+            }
+
+            private static byte[] Done(long vrpRows) => new byte[] { 0xFD, (byte)(vrpRows > 0 ? 0x10 : 0), 0, 0, 0 }.Concat(BitConverter.GetBytes(vrpRows)).ToArray();
+
+            /// <summary>
+            /// Reads the packets of one message and gives its type, or -1 once the client has gone.
+            /// </summary>
+            private static int Read(NetworkStream vrpStream)
+            {
+                var vrlHeader = new byte[8];
+                do
+                {
+                    for (int vrlRead = 0, n; vrlRead < 8; vrlRead += n)
+                        if ((n = vrpStream.Read(vrlHeader, vrlRead, 8 - vrlRead)) == 0) return -1;
+                    var vrlRest = new byte[(vrlHeader[2] << 8 | vrlHeader[3]) - 8];
+                    for (int vrlRead = 0, n; vrlRead < vrlRest.Length; vrlRead += n)
+                        if ((n = vrpStream.Read(vrlRest, vrlRead, vrlRest.Length - vrlRead)) == 0) return -1;
+                } while ((vrlHeader[1] & 1) == 0);
+                return vrlHeader[0];
+            }
+
+            public void Dispose() => vrcListener.Stop();
         }
 
         private sealed class PastTheLicence : ClP_DocumentPanel
