@@ -424,12 +424,16 @@ public partial class DatabaseTests
     [Fact]
     public async Task PrinterSettings()
     {
-        var (type, scan, printer, dpi, packing) = await _api.Db(db => (db.PrinterType.Add(new PrinterType { Name = "Thermal", Active = true }).Entity, db.ScanAndPrint.Add(new ScanAndPrint { Name = "On", Active = true }).Entity,
-            db.DefaultLabelPrinter.Single(p => p.Name == "4X6"), db.DefaultLabelDPI.Add(new DefaultLabelDPI { Name = "203", Active = true }).Entity, db.PSPackingList.Add(new PSPackingList { Name = "None", Active = true }).Entity));
-        var settings = new { companyId = _co, userId = _api.UserId, shippingProfileID = _api.ProfileId, printerTypeId = type.Id, scanAndPrintId = scan.Id, defaultLabelPrinterId = printer.Id, defaultLabelDPIId = dpi.Id, packingListId = packing.Id, sku = "SKU-1" };
-        await Ok(Post("/api/PrintersandScales/SavePrintersAndScales", settings));
-        await Ok(Post("/api/PrintersandScales/SavePrintersAndScales", settings with { sku = "SKU-2" }));
-        Has("SKU-2", await Ok(Post("/api/PrintersandScales/GetPrintersAndScales", new { companyId = _co, userId = _api.UserId, shippingProfileID = _api.ProfileId })));
+        // The choices are the schema's rows, as the settings screen lists them.
+        async Task<int> Choice(string list, string name) => IdOf(await Ok(Get($"/api/LookUps/{list}")), "name", name);
+        var settings = new { companyId = _co, userId = _api.UserId, shippingProfileID = _api.ProfileId, printerTypeId = await Choice("GetPsPrinterType", "Thermal"), scanAndPrintId = await Choice("GetPsScanAndPrint", "On"),
+            defaultLabelPrinterId = await Choice("GetPsDefaultLabelPrinter", "4X6"), defaultLabelDPIId = await Choice("GetPsDefaultLabelDPI", "203"), packingListId = await Choice("GetPSPackingList", "None"), sku = "SKU-1" };
+        // The first save adds the settings, the second updates them.
+        foreach (var sku in new[] { "SKU-1", "SKU-2" })
+            Assert.True((await Ok(Post("/api/PrintersandScales/SavePrintersAndScales", settings with { sku = sku }))).GetProperty("success").GetBoolean());
+        var saved = await Ok(Post("/api/PrintersandScales/GetPrintersAndScales", new { companyId = _co, userId = _api.UserId, shippingProfileID = _api.ProfileId }));
+        Assert.NotNull(Find(saved, "sku", "SKU-2"));
+        Assert.NotNull(Find(saved, "name", "203"));
         Assert.Equal(HttpStatusCode.BadRequest, (await Post("/api/PrintersandScales/SavePrintersAndScales", new { companyId = _co })).Status);
     }
 

@@ -103,10 +103,9 @@ public partial class OutsideServicesTests
     [Fact]
     public async Task UspsBatchBuysTheLabelsOfItsOrders()
     {
-        await _api.Db(db => db.OrderShipmentStatus.Any(s => s.Title == "unknown") ? null : db.Add(new OrderShipmentStatus { Title = "unknown", Active = true }));
-        var method = await Add(new ShipmentMethod { Description = "USPS Priority", shipmentCompany = "USPS", ShipmentLevel = "Priority", isActive = true });
+        int method = await _api.Db(db => db.ShipmentMethod.Single(m => m.Description == "USPS Priority").ID);
         var usps = await Add(new WelnorexUSPS { CompanyID = _co, UserID = _user, ShippingProfileID = _profile.ShippingProfileID, IsActive = true, AvailablePostage = 100, PostageLimit = 500, CarrierAccountID = "ca_local", CreatedDate = DateTime.Now, ModifiedDate = DateTime.Now });
-        var order = await AddOrder(method.ID);
+        var order = await AddOrder(method);
         var body = await Ok("/api/WelnorexOrders/BatchPrinting", new { companyId = _co, userId = _user, shippingProfileID = _profile.ShippingProfileID, orderIds = new[] { order.ID } });
         Assert.True(body.GetProperty("success").GetBoolean(), body.ToString());
         var saved = await _api.Db(db => db.WelnoRexOrders.Single(o => o.ID == order.ID));

@@ -2189,6 +2189,23 @@ INSERT INTO OrderShipmentStatus (Id, Title, Active) VALUES (0, 'unknown', 1);
 INSERT INTO ScanandPrintStatus (Id, Name, IsActive) VALUES (1, 'New', 1);
 -- The label printer's name is the label size; 4X6 is the size the code falls back to.
 INSERT INTO DefaultLabelPrinter (Id, Name, Active) VALUES (1, '4X6', 1);
+-- The choices of the printer settings, whose four keys are NOT NULL (no route adds them).
+INSERT INTO PrinterType (Id, Name, Active) VALUES (1, 'Thermal', 1);
+INSERT INTO ScanAndPrint (Id, Name, Active) VALUES (1, 'On', 1);
+INSERT INTO DefaultLabelDPI (Id, Name, Active) VALUES (1, '203', 1);
+INSERT INTO PSPackingList (Id, Name, Active) VALUES (1, 'None', 1);
+-- USPS methods (ids up to 100): rates by method pick the service by Priority, First or Express
+-- in the Description, batch printing sends ShipmentLevel as the EasyPost service.
+INSERT INTO ShipmentMethod (ID, Description, shipmentCompany, ShipmentLevel, isActive) VALUES
+(1, 'USPS Priority', 'USPS', 'Priority', 1), (2, 'USPS First', 'USPS', 'First', 1), (3, 'USPS Express', 'USPS', 'Express', 1);
+-- A new company's default warehouse has type 1 (Enums.WarehouseType.Warehouse) and quantity
+-- algorithm 1.
+INSERT INTO WarehouseType (Id, Name) VALUES (1, 'Warehouse');
+INSERT INTO QuantityAlgorithm (Id, Name) VALUES (1, 'Default');
+-- Package units: weight 1 pound and ounce, 2 KG; dimensions 1 inch, 2 centimetre (the FedEx
+-- freight quote sends the Description as FedEx's unit).
+INSERT INTO WeightUnit (ID, Description, isActive) VALUES (1, 'LB', 1), (2, 'KG', 1);
+INSERT INTO DimensionUnit (ID, Description, isActive) VALUES (1, 'IN', 1), (2, 'CM', 1);
 -- Row 1 holds the EasyPost key and the Stripe publishable key (the stand-ins take any key).
 INSERT INTO WelnorexConfiguration (ID, StripePublishKey, USPSProdKey) VALUES (1, 'pk_test_local', 'local');
 -- The eBay application: its consent page, keys and redirect name (the stand-in on this machine).
