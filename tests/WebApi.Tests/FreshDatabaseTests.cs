@@ -46,6 +46,11 @@ public partial class OutsideServicesTests
         Assert.True(body.GetProperty("success").GetBoolean(), body.ToString());
         var batch = await _api.Db(db => db.BatchHistory.Single(b => b.CompanyId == _co));
         Assert.StartsWith("%PDF", File.ReadAllText(batch.LabelUrl + ".pdf"));
+        var tracking = body.GetProperty("response")[0].GetProperty("output").GetProperty("transactionShipments")[0].GetProperty("masterTrackingNumber").GetString();
+        Assert.Equal((tracking, OrderShipmentStatus.Shipped), await _api.Db(db => db.WelnoRexOrders.Where(o => o.ID == order.ID).AsEnumerable().Select(o => (o.TrackingNo, o.ShipmentStatusID)).Single()));
+        // A shipped order is no longer picked up by a second batch.
+        var again = await Ok("/api/FedEx/CreateShipment", new { userId = _user, companyId = _co, orderIds = new[] { order.ID }, shippingProfileID = _profile.ShippingProfileID, fedExId = fedEx, batchHistory = true });
+        Assert.Equal("ORDER_NOT_EXIST", again.GetProperty("errorCode").GetString());
     }
 
     [Fact]

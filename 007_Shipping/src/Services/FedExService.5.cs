@@ -471,6 +471,7 @@ namespace Shipping.Services
                             item.BuyShipmentDate = DateTime.UtcNow;
                             item.ShipmentStatusID = (int)OrderShipmentStatus.Shipped;
                             item.ShipmentStatus = "Shipped";
+                            _context.WelnoRexOrders.Update(item);
 
                             // Only the first piece's documents are read. All of their URLs are
                             // joined with "~" into FedExUrl.
