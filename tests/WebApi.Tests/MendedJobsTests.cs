@@ -20,12 +20,15 @@ namespace WebApi.Tests;
 public partial class OutsideServicesTests
 {
     [Fact]
-    public async Task ReceiveInventoryOfTwoLinesSavesEachOnce()
+    public async Task ReceiveInventoryOfThreeLinesSavesAndCountsEachOnce()
     {
-        foreach (var sku in new[] { "RI-A", "RI-B" })
-            await Add(new ProductInfo { CompanyID = _co, SKU = sku, itemTitle = sku, isActive = true, AsOfDate = DateTime.Now });
-        await Ok("/api/WelnorexQuantity/AddReceiveInventory", new { companyID = _co, userID = _user, warehouseID = 1, poNumber = "PO-RI", riList = new[] { new { sku = "RI-A", quantity = 3 }, new { sku = "RI-B", quantity = 5 } } });
-        Assert.Equal(new[] { ("RI-A", 3), ("RI-B", 5) }, await _api.Db(db => db.WelnorexQuantity.Where(q => q.CompanyID == _co && q.PONumber == "PO-RI").OrderBy(q => q.SKU).AsEnumerable().Select(q => (q.SKU, q.Quantity)).ToArray()));
+        var lines = new[] { new { sku = "RI-A", quantity = 3 }, new { sku = "RI-B", quantity = 5 }, new { sku = "RI-C", quantity = 2 } };
+        foreach (var line in lines)
+            await Add(new ProductInfo { CompanyID = _co, SKU = line.sku, itemTitle = line.sku, isActive = true, AsOfDate = DateTime.Now });
+        await Ok("/api/WelnorexQuantity/AddReceiveInventory", new { companyID = _co, userID = _user, warehouseID = 1, poNumber = "PO-RI", riList = lines });
+        var listed = await Ok("/api/WelnorexQuantity/GetPOList", new { companyID = _co, pOnumber = "PO-RI" });
+        Assert.Equal(lines.Select(l => (l.sku, l.quantity)), listed.EnumerateArray().Select(l => (l.GetProperty("sku").GetString(), l.GetProperty("quantity").GetInt32())));
+        Assert.Equal(lines.Select(l => (l.sku, l.quantity)), await _api.Db(db => db.WelnorexCurrentQuantity.Where(q => q.CompanyID == _co && !q.IsDeleted).OrderBy(q => q.SKU).AsEnumerable().Select(q => (q.SKU, q.QtyOnHand)).ToArray()));
     }
 
     [Fact]

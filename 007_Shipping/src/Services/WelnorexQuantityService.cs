@@ -654,12 +654,7 @@ namespace Shipping.Services
                             await _context.SaveChangesAsync();
 
 
-                            var curQty = false;
-                            foreach (var cur in addCurrentQuantity)
-                            {
-                                var QuantCurrent = await CurrentQuantity(cur);
-                                curQty = QuantCurrent;
-                            }
+                            var curQty = await CurrentQuantity(addQuan);
                         }
                     }
                     await transaction.CommitAsync();
