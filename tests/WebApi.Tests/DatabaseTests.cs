@@ -499,10 +499,24 @@ public partial class DatabaseTests
     [Fact]
     public async Task Reports()
     {
-        await AddOrder("ORD-R");
-        foreach (var report in new[] { "GenericShipmentXLS", "GenericShipmentCSV", "InventoryReportCSV", "TotalSalesReportCSV", "PostageReport", "OrderReportXLS" })
-            await Ok(Get($"/api/Reports/{report}?companyId={_co}"));
-        foreach (var report in new[] { "AllOrderShipmentCSV", "OrderReportCSV" })
-            Has("ORD-R", await Ok(Get($"/api/Reports/{report}?companyId={_co}")));
+        // A company of its own, so that each report computes from these rows alone.
+        var co = (await _api.Db(db => db.Company.Add(new Company { CompanyName = "Reports", CreatedDate = DateTime.Now, IsActive = true }).Entity)).CompanyId;
+        var orders = await _api.Db(db => new[] { ("R-NEW", 0), ("R-SHIPPED", 1) }.Select(o => db.WelnoRexOrders.Add(new WelnoRexOrders { CompanyId = co, OrderId = o.Item1, ShipmentStatusID = o.Item2, OrderDate = DateTime.Now, insertDate = DateTime.Now, isActive = true }).Entity).ToList());
+        await _api.Db(db =>
+        {
+            db.AddRange(new OrderItems { WelnoRexOrderID = orders[0].ID, CompanyId = co, ItemName = "R-1", SKU = "R-1", Quantity = 2, SubTotal = 10 }, new OrderItems { WelnoRexOrderID = orders[1].ID, CompanyId = co, ItemName = "R-1", SKU = "R-1", Quantity = 3, SubTotal = 15 },
+                new WelnorexCurrentQuantity { CompanyID = co, WarehouseID = 4, SKU = "R-1", QtyOnHand = 9, QtyToShip = 2, QtyAvailable = 7 }, new StripePaymentHistory { CompanyID = co, Amount = 20 },
+                new WelnorexUSPS { CompanyID = co, AvailablePostage = 10, PostageLimit = 100, IsActive = true }, new WelnorexUSPS { CompanyID = co, AvailablePostage = 5.5, PostageLimit = 50, IsActive = true });
+            return 0;
+        });
+        Task<string> Report(string query) => _client.GetStringAsync($"/api/Reports/{query}&companyId={co}");
+        // Report type 1 and the status filter keep the shipped order only.
+        foreach (var (query, ids) in new[] { ("AllOrderShipmentCSV?reportType=0", "R-NEW R-SHIPPED"), ("AllOrderShipmentCSV?reportType=1", "R-SHIPPED"), ("OrderReportCSV?shipStatusshipped=1", "R-SHIPPED") })
+            Assert.Equal(ids, string.Join(" ", (await Report(query)).Split('\n').Skip(1).Where(l => l.Length > 0).Select(l => l.Split(',')[0].Trim('"'))));
+        Assert.Contains("\"4\",\"R-1\",\"9\",\"2\",\"7\"", await Report("InventoryReportCSV?warehouseId=4"));
+        Assert.StartsWith("\"R-1\",\"5\",\"25", (await Report("TotalSalesReportCSV?SalesReportType=SKU")).Split('\n')[1]);
+        Assert.Equal("{\"availablePostage\":15.5,\"postageLimit\":150,\"postagePaid\":20}", await Report("PostageReport?"));
+        using var sheet = new ClosedXML.Excel.XLWorkbook(new MemoryStream(await _client.GetByteArrayAsync($"/api/Reports/OrderReportXLS?companyId={co}")));
+        Assert.Equal(new[] { "OrderId", "R-NEW", "R-SHIPPED" }, sheet.Worksheet(1).Column(1).CellsUsed().Select(c => c.GetString()));
     }
 }

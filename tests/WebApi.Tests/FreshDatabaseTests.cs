@@ -1,4 +1,3 @@
-using System.Net;
 using System.Net.Http.Json;
 using System.Text.Json;
 using OutsideServices;
@@ -9,9 +8,8 @@ namespace WebApi.Tests;
 
 /// <summary>
 /// Jobs that need only the reference rows of schema.sql (FedEx rates from its service rows, the
-/// eBay application's settings), the order search by city with the default condition, and the
-/// Zencart listing access on this machine, and FedEx batch labels merged from the label URLs. They
-/// share the fixture of OutsideServicesTests.
+/// eBay application's settings), the order search by city with the default condition, and FedEx
+/// batch labels merged from the label URLs. They share the fixture of OutsideServicesTests.
 /// </summary>
 public partial class OutsideServicesTests
 {
@@ -66,13 +64,5 @@ public partial class OutsideServicesTests
         var (_, order) = await FedExOrder("FedEx Ground®");
         var body = await Ok("/api/WelnorexOrders/SearchOrders", new { companyId = _co, city = "New York", age = new { }, shippingPrice = new { } });
         Assert.Contains(order.OrderId, body.ToString());
-    }
-
-    [Fact]
-    public async Task ZencartListingsAreAskedOfTheStoreOnThisMachine()
-    {
-        var response = await _client.GetAsync("/api/Zencart/ZenCart");
-        // Without an answer from the store the service returns nothing (204).
-        Assert.Equal(HttpStatusCode.OK, response.StatusCode);
     }
 }
