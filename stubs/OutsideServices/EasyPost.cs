@@ -129,7 +129,7 @@ public static class EasyPost
             string tracking = "9400" + Interlocked.Increment(ref _counter).ToString("D18");
             shipment["selected_rate"] = rate.DeepClone();
             shipment["tracking_code"] = tracking;
-            shipment["postage_label"] = new JsonObject { ["id"] = "pl_" + tracking, ["label_url"] = $"{StubHost.Url}/easypost/v2/labels/{id}.png", ["label_file_type"] = "image/png", ["label_date"] = DateTime.UtcNow };
+            shipment["postage_label"] = new JsonObject { ["id"] = "pl_" + tracking, ["label_url"] = $"{StubHost.Url}/easypost/v2/labels/{id}.pdf", ["label_file_type"] = "application/pdf", ["label_date"] = DateTime.UtcNow };
             shipment["tracker"] = new JsonObject { ["id"] = "trk_" + tracking, ["tracking_code"] = tracking, ["status"] = "pre_transit", ["carrier"] = "USPS", ["public_url"] = $"{StubHost.Url}/easypost/v2/trackers/{tracking}" };
             shipment["fees"] = new JsonArray(new JsonObject { ["type"] = "PostageFee", ["amount"] = (string)rate["rate"], ["charged"] = true, ["refunded"] = false });
         });

@@ -23,11 +23,11 @@ namespace Shipping.Services
         /// A label PDF from the URL FedEx answers with, or from a file, as the PDF reader of the
         /// merge took either.
         /// </summary>
-        private static async Task<Stream> OpenLabel(string vrpSource)
+        private static async Task<Stream> OpenLabel(string source)
         {
-            if (vrpSource.StartsWith("http://") || vrpSource.StartsWith("https://"))
-                return new MemoryStream(await LabelClient.GetByteArrayAsync(vrpSource));
-            return File.OpenRead(vrpSource);
+            if (source.StartsWith("http://") || source.StartsWith("https://"))
+                return new MemoryStream(await LabelClient.GetByteArrayAsync(source));
+            return File.OpenRead(source);
         }
 
         public async Task<FedExShipmentFullSchemaResponseMaster> CreateShipment(FedExBatchShipmentRequest Request)
@@ -483,7 +483,12 @@ namespace Shipping.Services
                                 CompanyId = Request.CompanyId,
                                 UserId = Request.UserId,
                                 CarrierCode = (int)ShippingProvider.Lanrato,
-                                ShipmentId = "", TrackingId = "", SelectedRateId = "", PostageLabelId = "", PostageLabelUrl = "", ParcelId = "",
+                                ShipmentId = "",
+                                TrackingId = "",
+                                SelectedRateId = "",
+                                PostageLabelId = "",
+                                PostageLabelUrl = "",
+                                ParcelId = "",
                                 PurchasingDate = DateTime.Now,
                                 ShipmentCreatedAt = Convert.ToDateTime(responseObj.output.transactionShipments.First().shipDatestamp),
                                 TrackingCode = responseObj.output.transactionShipments.First().masterTrackingNumber ?? "",

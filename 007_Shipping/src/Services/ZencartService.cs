@@ -23,13 +23,13 @@ namespace Shipping.Services
         private readonly ShipmentContext _context;
         private readonly ILogger<UserService> _logger;
         private readonly ICommonService _commSvc;
-        private readonly string ZENCARTURL;
+        private readonly string _storeUrl;
         public ZencartService(ShipmentContext ShipmentContext, ILogger<UserService> logger, ICommonService commonSvc, IConfiguration config)
         {
             _context = ShipmentContext;
             _logger = logger;
             _commSvc = commonSvc;
-            ZENCARTURL = config.GetValue<string>("Zencart:StoreURL");
+            _storeUrl = config.GetValue<string>("Zencart:StoreURL");
         }
 
         #region Zencart Methods
@@ -307,7 +307,7 @@ namespace Shipping.Services
                 //create the Web request object...
                 string methodName = "download-listings";
                 string strpost = "";
-                string URL = ZENCARTURL + "?action=download-listings&username=admin&password=YOUR_PASSWORD";
+                string URL = _storeUrl + "?action=download-listings&username=admin&password=YOUR_PASSWORD";
                 WebRequest webRequest = WebRequest.Create(URL);
                 //change the web request object to HttpWebRequest to access its properties..
                 HttpWebRequest httpWebRequest = (HttpWebRequest)webRequest;
