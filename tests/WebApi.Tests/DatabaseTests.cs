@@ -424,12 +424,16 @@ public partial class DatabaseTests
     [Fact]
     public async Task PrinterSettings()
     {
-        var (type, scan, printer, dpi, packing) = await _api.Db(db => (db.PrinterType.Add(new PrinterType { Name = "Thermal", Active = true }).Entity, db.ScanAndPrint.Add(new ScanAndPrint { Name = "On", Active = true }).Entity,
-            db.DefaultLabelPrinter.Single(p => p.Name == "4X6"), db.DefaultLabelDPI.Add(new DefaultLabelDPI { Name = "203", Active = true }).Entity, db.PSPackingList.Add(new PSPackingList { Name = "None", Active = true }).Entity));
-        var settings = new { companyId = _co, userId = _api.UserId, shippingProfileID = _api.ProfileId, printerTypeId = type.Id, scanAndPrintId = scan.Id, defaultLabelPrinterId = printer.Id, defaultLabelDPIId = dpi.Id, packingListId = packing.Id, sku = "SKU-1" };
-        await Ok(Post("/api/PrintersandScales/SavePrintersAndScales", settings));
-        await Ok(Post("/api/PrintersandScales/SavePrintersAndScales", settings with { sku = "SKU-2" }));
-        Has("SKU-2", await Ok(Post("/api/PrintersandScales/GetPrintersAndScales", new { companyId = _co, userId = _api.UserId, shippingProfileID = _api.ProfileId })));
+        // The choices are the schema's rows, as the settings screen lists them.
+        async Task<int> Choice(string list, string name) => IdOf(await Ok(Get($"/api/LookUps/{list}")), "name", name);
+        var settings = new { companyId = _co, userId = _api.UserId, shippingProfileID = _api.ProfileId, printerTypeId = await Choice("GetPsPrinterType", "Thermal"), scanAndPrintId = await Choice("GetPsScanAndPrint", "On"),
+            defaultLabelPrinterId = await Choice("GetPsDefaultLabelPrinter", "4X6"), defaultLabelDPIId = await Choice("GetPsDefaultLabelDPI", "203"), packingListId = await Choice("GetPSPackingList", "None"), sku = "SKU-1" };
+        // The first save adds the settings, the second updates them.
+        foreach (var sku in new[] { "SKU-1", "SKU-2" })
+            Assert.True((await Ok(Post("/api/PrintersandScales/SavePrintersAndScales", settings with { sku = sku }))).GetProperty("success").GetBoolean());
+        var saved = await Ok(Post("/api/PrintersandScales/GetPrintersAndScales", new { companyId = _co, userId = _api.UserId, shippingProfileID = _api.ProfileId }));
+        Assert.NotNull(Find(saved, "sku", "SKU-2"));
+        Assert.NotNull(Find(saved, "name", "203"));
         Assert.Equal(HttpStatusCode.BadRequest, (await Post("/api/PrintersandScales/SavePrintersAndScales", new { companyId = _co })).Status);
     }
 
@@ -495,10 +499,24 @@ public partial class DatabaseTests
     [Fact]
     public async Task Reports()
     {
-        await AddOrder("ORD-R");
-        foreach (var report in new[] { "GenericShipmentXLS", "GenericShipmentCSV", "InventoryReportCSV", "TotalSalesReportCSV", "PostageReport", "OrderReportXLS" })
-            await Ok(Get($"/api/Reports/{report}?companyId={_co}"));
-        foreach (var report in new[] { "AllOrderShipmentCSV", "OrderReportCSV" })
-            Has("ORD-R", await Ok(Get($"/api/Reports/{report}?companyId={_co}")));
+        // A company of its own, so that each report computes from these rows alone.
+        var co = (await _api.Db(db => db.Company.Add(new Company { CompanyName = "Reports", CreatedDate = DateTime.Now, IsActive = true }).Entity)).CompanyId;
+        var orders = await _api.Db(db => new[] { ("R-NEW", 0), ("R-SHIPPED", 1) }.Select(o => db.WelnoRexOrders.Add(new WelnoRexOrders { CompanyId = co, OrderId = o.Item1, ShipmentStatusID = o.Item2, OrderDate = DateTime.Now, insertDate = DateTime.Now, isActive = true }).Entity).ToList());
+        await _api.Db(db =>
+        {
+            db.AddRange(new OrderItems { WelnoRexOrderID = orders[0].ID, CompanyId = co, ItemName = "R-1", SKU = "R-1", Quantity = 2, SubTotal = 10 }, new OrderItems { WelnoRexOrderID = orders[1].ID, CompanyId = co, ItemName = "R-1", SKU = "R-1", Quantity = 3, SubTotal = 15 },
+                new WelnorexCurrentQuantity { CompanyID = co, WarehouseID = 4, SKU = "R-1", QtyOnHand = 9, QtyToShip = 2, QtyAvailable = 7 }, new StripePaymentHistory { CompanyID = co, Amount = 20 },
+                new WelnorexUSPS { CompanyID = co, AvailablePostage = 10, PostageLimit = 100, IsActive = true }, new WelnorexUSPS { CompanyID = co, AvailablePostage = 5.5, PostageLimit = 50, IsActive = true });
+            return 0;
+        });
+        Task<string> Report(string query) => _client.GetStringAsync($"/api/Reports/{query}&companyId={co}");
+        // Report type 1 and the status filter keep the shipped order only.
+        foreach (var (query, ids) in new[] { ("AllOrderShipmentCSV?reportType=0", "R-NEW R-SHIPPED"), ("AllOrderShipmentCSV?reportType=1", "R-SHIPPED"), ("OrderReportCSV?shipStatusshipped=1", "R-SHIPPED") })
+            Assert.Equal(ids, string.Join(" ", (await Report(query)).Split('\n').Skip(1).Where(l => l.Length > 0).Select(l => l.Split(',')[0].Trim('"'))));
+        Assert.Contains("\"4\",\"R-1\",\"9\",\"2\",\"7\"", await Report("InventoryReportCSV?warehouseId=4"));
+        Assert.StartsWith("\"R-1\",\"5\",\"25", (await Report("TotalSalesReportCSV?SalesReportType=SKU")).Split('\n')[1]);
+        Assert.Equal("{\"availablePostage\":15.5,\"postageLimit\":150,\"postagePaid\":20}", await Report("PostageReport?"));
+        using var sheet = new ClosedXML.Excel.XLWorkbook(new MemoryStream(await _client.GetByteArrayAsync($"/api/Reports/OrderReportXLS?companyId={co}")));
+        Assert.Equal(new[] { "OrderId", "R-NEW", "R-SHIPPED" }, sheet.Worksheet(1).Column(1).CellsUsed().Select(c => c.GetString()));
     }
 }

@@ -1,4 +1,3 @@
-using System.Net;
 using System.Net.Http.Json;
 using System.Text.Json;
 using OutsideServices;
@@ -9,9 +8,8 @@ namespace WebApi.Tests;
 
 /// <summary>
 /// Jobs that need only the reference rows of schema.sql (FedEx rates from its service rows, the
-/// eBay application's settings), the order search by city with the default condition, and the
-/// Zencart listing access on this machine, and FedEx batch labels merged from the label URLs. They
-/// share the fixture of OutsideServicesTests.
+/// eBay application's settings), the order search by city with the default condition, and FedEx
+/// batch labels merged from the label URLs. They share the fixture of OutsideServicesTests.
 /// </summary>
 public partial class OutsideServicesTests
 {
@@ -46,6 +44,11 @@ public partial class OutsideServicesTests
         Assert.True(body.GetProperty("success").GetBoolean(), body.ToString());
         var batch = await _api.Db(db => db.BatchHistory.Single(b => b.CompanyId == _co));
         Assert.StartsWith("%PDF", File.ReadAllText(batch.LabelUrl + ".pdf"));
+        var tracking = body.GetProperty("response")[0].GetProperty("output").GetProperty("transactionShipments")[0].GetProperty("masterTrackingNumber").GetString();
+        Assert.Equal((tracking, OrderShipmentStatus.Shipped), await _api.Db(db => db.WelnoRexOrders.Where(o => o.ID == order.ID).AsEnumerable().Select(o => (o.TrackingNo, o.ShipmentStatusID)).Single()));
+        // A shipped order is no longer picked up by a second batch.
+        var again = await Ok("/api/FedEx/CreateShipment", new { userId = _user, companyId = _co, orderIds = new[] { order.ID }, shippingProfileID = _profile.ShippingProfileID, fedExId = fedEx, batchHistory = true });
+        Assert.Equal("ORDER_NOT_EXIST", again.GetProperty("errorCode").GetString());
     }
 
     [Fact]
@@ -61,13 +64,5 @@ public partial class OutsideServicesTests
         var (_, order) = await FedExOrder("FedEx Ground®");
         var body = await Ok("/api/WelnorexOrders/SearchOrders", new { companyId = _co, city = "New York", age = new { }, shippingPrice = new { } });
         Assert.Contains(order.OrderId, body.ToString());
-    }
-
-    [Fact]
-    public async Task ZencartListingsAreAskedOfTheStoreOnThisMachine()
-    {
-        var response = await _client.GetAsync("/api/Zencart/ZenCart");
-        // Without an answer from the store the service returns nothing (204).
-        Assert.Equal(HttpStatusCode.OK, response.StatusCode);
     }
 }

@@ -20,12 +20,15 @@ namespace WebApi.Tests;
 public partial class OutsideServicesTests
 {
     [Fact]
-    public async Task ReceiveInventoryOfTwoLinesSavesEachOnce()
+    public async Task ReceiveInventoryOfThreeLinesSavesAndCountsEachOnce()
     {
-        foreach (var sku in new[] { "RI-A", "RI-B" })
-            await Add(new ProductInfo { CompanyID = _co, SKU = sku, itemTitle = sku, isActive = true, AsOfDate = DateTime.Now });
-        await Ok("/api/WelnorexQuantity/AddReceiveInventory", new { companyID = _co, userID = _user, warehouseID = 1, poNumber = "PO-RI", riList = new[] { new { sku = "RI-A", quantity = 3 }, new { sku = "RI-B", quantity = 5 } } });
-        Assert.Equal(new[] { ("RI-A", 3), ("RI-B", 5) }, await _api.Db(db => db.WelnorexQuantity.Where(q => q.CompanyID == _co && q.PONumber == "PO-RI").OrderBy(q => q.SKU).AsEnumerable().Select(q => (q.SKU, q.Quantity)).ToArray()));
+        var lines = new[] { new { sku = "RI-A", quantity = 3 }, new { sku = "RI-B", quantity = 5 }, new { sku = "RI-C", quantity = 2 } };
+        foreach (var line in lines)
+            await Add(new ProductInfo { CompanyID = _co, SKU = line.sku, itemTitle = line.sku, isActive = true, AsOfDate = DateTime.Now });
+        await Ok("/api/WelnorexQuantity/AddReceiveInventory", new { companyID = _co, userID = _user, warehouseID = 1, poNumber = "PO-RI", riList = lines });
+        var listed = await Ok("/api/WelnorexQuantity/GetPOList", new { companyID = _co, pOnumber = "PO-RI" });
+        Assert.Equal(lines.Select(l => (l.sku, l.quantity)), listed.EnumerateArray().Select(l => (l.GetProperty("sku").GetString(), l.GetProperty("quantity").GetInt32())));
+        Assert.Equal(lines.Select(l => (l.sku, l.quantity)), await _api.Db(db => db.WelnorexCurrentQuantity.Where(q => q.CompanyID == _co && !q.IsDeleted).OrderBy(q => q.SKU).AsEnumerable().Select(q => (q.SKU, q.QtyOnHand)).ToArray()));
     }
 
     [Fact]
@@ -103,10 +106,9 @@ public partial class OutsideServicesTests
     [Fact]
     public async Task UspsBatchBuysTheLabelsOfItsOrders()
     {
-        await _api.Db(db => db.OrderShipmentStatus.Any(s => s.Title == "unknown") ? null : db.Add(new OrderShipmentStatus { Title = "unknown", Active = true }));
-        var method = await Add(new ShipmentMethod { Description = "USPS Priority", shipmentCompany = "USPS", ShipmentLevel = "Priority", isActive = true });
+        int method = await _api.Db(db => db.ShipmentMethod.Single(m => m.Description == "USPS Priority").ID);
         var usps = await Add(new WelnorexUSPS { CompanyID = _co, UserID = _user, ShippingProfileID = _profile.ShippingProfileID, IsActive = true, AvailablePostage = 100, PostageLimit = 500, CarrierAccountID = "ca_local", CreatedDate = DateTime.Now, ModifiedDate = DateTime.Now });
-        var order = await AddOrder(method.ID);
+        var order = await AddOrder(method);
         var body = await Ok("/api/WelnorexOrders/BatchPrinting", new { companyId = _co, userId = _user, shippingProfileID = _profile.ShippingProfileID, orderIds = new[] { order.ID } });
         Assert.True(body.GetProperty("success").GetBoolean(), body.ToString());
         var saved = await _api.Db(db => db.WelnoRexOrders.Single(o => o.ID == order.ID));
