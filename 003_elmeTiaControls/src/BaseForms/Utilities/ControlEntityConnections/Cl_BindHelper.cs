@@ -52,8 +52,8 @@ namespace elmeTia.Controls.BaseForms.Utilities.ControlEntityConnections
 
                 else if (vrpControl is Cl_DictionaryEnumLookUpEdit)
                 {
-                    // Non-numeric text clears the selection; a null value throws on ToString.
-                    var vrdResult = Int32.TryParse(vrpValue.ToString(), out var value);
+                    // Non-numeric text and a null value clear the selection.
+                    var vrdResult = Int32.TryParse(vrpValue?.ToString(), out var value);
 
                     if (vrdResult)
                     {
@@ -70,7 +70,7 @@ namespace elmeTia.Controls.BaseForms.Utilities.ControlEntityConnections
                 {
                     // Exact type match, so subclasses of these editors fall through to later
                     // branches.
-                    vrpControl.Text = vrpValue.ToString();
+                    vrpControl.Text = vrpValue?.ToString() ?? string.Empty;
                 }
                 else if (vrpControl is ColorEdit)
                 {
@@ -123,7 +123,7 @@ namespace elmeTia.Controls.BaseForms.Utilities.ControlEntityConnections
                 {
                     // With value 0, the lookup is cleared unless the control is an
                     // I_ZeroEditValueLookup, where 0 is a real key.
-                    var result = int.TryParse(vrpValue.ToString(), out var value);
+                    var result = int.TryParse(vrpValue?.ToString(), out var value);
                     if (result)
                     {
                         if(value == 0 && !(vrpControl is I_ZeroEditValueLookup))
