@@ -99,10 +99,9 @@ namespace elmeTia.Controls.BaseForms.Utilities.ControlEntityConnections
                 else
                     vlValue = EntityProperty.GetValue(vrpEntity, null);
 
-                // A null property value leaves the control's current content unchanged, so a
-                // cleared property does not clear the field.
-                if (vlValue != null)
-                    new Cl_BindHelper().SetValueToControl(Control, vlValue);
+                // A null property value is passed on as well, so a cleared property clears the
+                // field; Cl_BindHelper leaves only a check box and panel data as they were.
+                new Cl_BindHelper().SetValueToControl(Control, vlValue);
             }
         }
     }
