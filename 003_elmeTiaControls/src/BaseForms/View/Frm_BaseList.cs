@@ -462,6 +462,14 @@ namespace elmeTia.Controls.BaseForms.View
             }
 
             vrcTabControl.TabPages.Add(CreateTabPage(vrpName, vrpList));
+
+            if(vrcChoose)
+            {
+                vrpList.ButtonEditVisibility = vrpList.ButtonDeleteVisibility = false;
+                vrpList.RemoveDoubleClickEvent();
+                vrpList.grcGridControl.MouseDoubleClick += vruList_MouseDoubleClick;
+                vrpList.GridControl.KeyDown += Grid_KeyDown;
+            }
         }
 
         #region Properties
