@@ -343,27 +343,39 @@ public partial class UC_BaseList : UC_Base, I_AllowChangeProperties
             if (vrcLoadDataSource == false)
             {
                 grcGridControl.BeginUpdate();
-                vrcPresenter.GetDataSource();
-                grvGridView.RefreshData();
-                // EndUpdate is marshalled to the UI thread because the presenter may have
-                // triggered the reload from another thread. BeginUpdate above runs on the calling
-                // thread, so every BeginUpdate must be matched by one EndUpdate or the grid stays
-                // frozen.
-                grcGridControl.InvokeOnUiThreadIfRequired(() =>
+                try
                 {
-                    grcGridControl.EndUpdate();
-                });
+                    vrcPresenter.GetDataSource();
+                    grvGridView.RefreshData();
+                }
+                finally
+                {
+                    // EndUpdate is marshalled to the UI thread because the presenter may have
+                    // triggered the reload from another thread. BeginUpdate above runs on the
+                    // calling thread, so every BeginUpdate must be matched by one EndUpdate, even
+                    // when the presenter throws, or the grid stays frozen.
+                    grcGridControl.InvokeOnUiThreadIfRequired(() =>
+                    {
+                        grcGridControl.EndUpdate();
+                    });
+                }
             }
             else
             {
                 grcGridControl.BeginUpdate();
-                vrcPresenter.BeforeLoad();
-                vrcPresenter.LoadDataSource();
-                vrcPresenter.AfterLoad();
-                grcGridControl.InvokeOnUiThreadIfRequired(() =>
+                try
                 {
-                    grcGridControl.EndUpdate();
-                });
+                    vrcPresenter.BeforeLoad();
+                    vrcPresenter.LoadDataSource();
+                    vrcPresenter.AfterLoad();
+                }
+                finally
+                {
+                    grcGridControl.InvokeOnUiThreadIfRequired(() =>
+                    {
+                        grcGridControl.EndUpdate();
+                    });
+                }
             }
             grvGridView.FocusedRowHandle = focusedRowHandle;
             // Restoring the saved handle and top index after the reload keeps the user's focus and
@@ -460,9 +472,9 @@ public partial class UC_BaseList : UC_Base, I_AllowChangeProperties
             if (GridView.OptionsSelection.MultiSelectMode == GridMultiSelectMode.CheckBoxRowSelect)
             {
                 // In checkbox mode every row matching any of the objects is checked, not just the
-                // first. This loop uses RowCount rather than DataRowCount and walks vrpObjects
+                // first. This loop uses DataRowCount and walks vrpObjects
                 // once per row, so the cost is rows times objects.
-                for (int i = 0; i < GridView.RowCount; i++)
+                for (int i = 0; i < GridView.DataRowCount; i++)
                 {
                     foreach (T vrpObject in vrpObjects)
                     {
