@@ -37,6 +37,11 @@ namespace elmeTia.Controls.BaseInstinctLookUp.Presenter
         private List<GridColumn> vrcColumns;
 
         /// <summary>
+        /// Tekst, dla którego wyświetlono ostatnie wyniki
+        /// </summary>
+        private string vrcShownInputText;
+
+        /// <summary>
         /// Interfejs widoku
         /// </summary>
         protected I_BaseInstinctLookUp<T> vrcView;
@@ -173,12 +178,14 @@ namespace elmeTia.Controls.BaseInstinctLookUp.Presenter
                     {
                         // A null EditorText counts as empty here. Example: results for "ab" that
                         // arrive after the user typed "abc" are thrown away and the list is
-                        // cleared; only the run matching the current text fills it.
+                        // cleared unless results for "abc" are already shown; only the run
+                        // matching the current text fills it.
                         if ((e.Result as Cl_WorkerResults<T>).InputText == (vrcView.EditorText ?? string.Empty))
                         {
                             vrcView.MainDataSource = (e.Result as Cl_WorkerResults<T>).ResultsList;
+                            vrcShownInputText = (e.Result as Cl_WorkerResults<T>).InputText;
                         }
-                        else
+                        else if (vrcShownInputText != (vrcView.EditorText ?? string.Empty))
                         {
                             vrcView.MainDataSource = null;
                         }
