@@ -17,7 +17,7 @@ namespace elmeTia.Controls.BaseInstinctLookUp.Utilities
         /// <summary>
         /// Nazwa edytora
         /// </summary>
-        internal const string vrcEditorTypeName = "BaseInstinctLookUpProperties";
+        internal static readonly string vrcEditorTypeName = "BaseInstinctLookUpProperties_" + typeof(T).FullName;
 
         /// <summary>
         /// Metoda tworzenia obiektu klasy RepositoryItemBaseLookUpEdit
