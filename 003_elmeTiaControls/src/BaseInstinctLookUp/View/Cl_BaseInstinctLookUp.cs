@@ -114,10 +114,10 @@ namespace elmeTia.Controls.BaseInstinctLookUp.View
             T vrlVal = vrcPresenter.LoadSelectedValue(vrpValue);
             vrcSelectedRow = vrlVal;
             var vrlProperty = vrcPresenter.GetIdProperty();
-            vrcIsSelected = true;
+            vrcIsSelected = vrlVal != null;
             this.InvokeOnUiThreadIfRequired(() =>
             {
-                EditValue = vrlProperty.GetValue(vrlVal, null);
+                EditValue = vrlVal != null ? vrlProperty.GetValue(vrlVal, null) : null;
             });
         }
 
@@ -505,18 +505,21 @@ namespace elmeTia.Controls.BaseInstinctLookUp.View
         #region Dispose
 
         /// <summary>
-        /// The presenter, grid, popup and timer are released first, before the standard Dispose
-        /// path.
+        /// The presenter, grid, popup and timer are released in Dispose(bool), before the base
+        /// Dispose path.
         /// </summary>
         void IDisposable.Dispose()
         {
-            DisposeControl();
             Dispose();
             GC.SuppressFinalize(this);
         }
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                DisposeControl();
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
