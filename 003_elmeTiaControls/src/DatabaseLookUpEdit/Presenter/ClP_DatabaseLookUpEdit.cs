@@ -43,6 +43,10 @@ namespace elmeTia.Controls.DatabaseLookUpEdit.Presenter
                         Name = vrpDatabaseName
                     });
                 }
+                else
+                {
+                    vrpDatabaseName = View.DataSource.First(x => x.Name.Trim().ToLower() == vrpDatabaseName.Trim().ToLower()).Name;
+                }
             }
             else
             {
