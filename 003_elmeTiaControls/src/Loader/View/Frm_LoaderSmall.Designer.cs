@@ -1,4 +1,5 @@
 using elmeTia.Controls.Loader.Interface;
+using elmeTia.Utilities;
 
 namespace elmeTia.Controls.Loader.View
 {
@@ -33,7 +34,10 @@ namespace elmeTia.Controls.Loader.View
 			set
 			{
 			   
-				pnlProgressPanel.Description = value;
+				pnlProgressPanel.InvokeOnUiThreadIfRequired(() =>
+				{
+					pnlProgressPanel.Description = value;
+				});
 			   
 			}
 		}
