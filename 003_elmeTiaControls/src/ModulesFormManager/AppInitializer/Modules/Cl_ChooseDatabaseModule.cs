@@ -75,6 +75,7 @@ public class Cl_ChooseDatabaseModule : Cl_BaseModule, I_ChooseDatabaseModule
 
             this.ExecuteSubmodules();
             this.IncrementProgress();
+            this.DatabaseSelected = true;
 
             this.AfterModuleExecuted();
         }
