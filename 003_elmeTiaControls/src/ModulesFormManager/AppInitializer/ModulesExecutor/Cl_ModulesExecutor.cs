@@ -50,6 +50,7 @@ namespace elmeTia.Controls.ModulesFormManager.AppInitializer.ModulesExecutor
         public void ExecuteModulesSync(IEnumerable<I_StartAppModule> vrpModules, bool vrpShowProgress)
         {
             vrcAsync = false;
+            BreakSyncExecutingModules = false;
 
             InitModules(vrpModules, vrpShowProgress);
 
@@ -67,8 +68,8 @@ namespace elmeTia.Controls.ModulesFormManager.AppInitializer.ModulesExecutor
                 }
             }
 
-            // BreakSyncExecutingModules is never reset, so after a break every later synchronous
-            // run stops after its first module and never reports completion.
+            // BreakSyncExecutingModules is reset at the start of each synchronous run, so a break
+            // only stops the run in which it was requested.
             if (BreakSyncExecutingModules)
             {
                 // Przerwano wykonywanie metody
