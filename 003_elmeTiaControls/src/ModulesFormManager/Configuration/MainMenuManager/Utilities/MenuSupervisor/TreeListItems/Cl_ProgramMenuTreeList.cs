@@ -11,6 +11,7 @@ namespace elmeTia.Controls.ModulesFormManager.Configuration.MainMenuManager.Util
     {
         private int vrcOrder;
         private int vrcOriginalOrder;
+        private bool vrcOrderAssigned;
         private readonly string vrcOriginalName;
         private readonly bool vrcOriginalAvailable;
         private readonly bool vrcOriginalDefault;
@@ -18,6 +19,7 @@ namespace elmeTia.Controls.ModulesFormManager.Configuration.MainMenuManager.Util
 
         private string vrcDescription = string.Empty;
         private string vrcOriginalDescription = string.Empty;
+        private bool vrcDescriptionAssigned;
 
         public Cl_ProgramMenuTreeList(string vrpName, bool vrpAvailableForUser, bool vrpDefault)
         {
@@ -37,11 +39,11 @@ namespace elmeTia.Controls.ModulesFormManager.Configuration.MainMenuManager.Util
             get { return this.vrcOrder; }
             set
             {
-                // The first non-zero assignment becomes the original, since zero is the unset
-                // marker; a row first given order 0 records the next value as original.
-                if (this.vrcOrder == 0)
+                // The first assignment becomes the original, whatever its value.
+                if (!this.vrcOrderAssigned)
                 {
                     this.vrcOriginalOrder = value;
+                    this.vrcOrderAssigned = true;
                 }
                 this.vrcOrder = value;
             }
@@ -54,11 +56,11 @@ namespace elmeTia.Controls.ModulesFormManager.Configuration.MainMenuManager.Util
             get { return vrcDescription; }
             set
             {
-                // The original is captured while the description is still empty, so setting it to
-                // empty later lets the next assignment overwrite the original.
-                if (vrcDescription == string.Empty)
+                // The original is captured on the first assignment only.
+                if (!vrcDescriptionAssigned)
                 {
                     vrcOriginalDescription = value;
+                    vrcDescriptionAssigned = true;
                 }
                 vrcDescription = value;
             }
