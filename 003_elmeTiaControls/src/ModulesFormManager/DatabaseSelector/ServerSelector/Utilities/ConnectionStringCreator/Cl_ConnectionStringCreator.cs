@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.Common;
 using System.Text;
 
 namespace elmeTia.Controls.ModulesFormManager.DatabaseSelector.ServerSelector.Utilities.ConnectionStringCreator
@@ -9,14 +10,14 @@ namespace elmeTia.Controls.ModulesFormManager.DatabaseSelector.ServerSelector.Ut
     #region I_ConnectionStringCreator Members
 
     /// <summary>
-    /// Values are appended as they are, without quoting, so a ';' or '=' in the server, user or
-    /// password changes how the string is read.
+    /// The server, user and password are quoted when they contain ';' or begin or end with a
+    /// space or a quote, so they are read back as written; other values are written as they are.
     /// </summary>
     public string CreateConnectionString(I_ServerInfo vrpServerInfo, I_ConnectionParameters vrpConnectionParameters)
     {
       var connectionString = new StringBuilder();
       connectionString.Append("Data Source=");
-      connectionString.Append(vrpServerInfo.Server);
+      connectionString.Append(QuoteValue(vrpServerInfo.Server));
 
       // Only the exact empty string skips Initial Catalog. A null Database still writes the key
       // with an empty value.
@@ -32,9 +33,9 @@ namespace elmeTia.Controls.ModulesFormManager.DatabaseSelector.ServerSelector.Ut
       else
       {
         connectionString.Append(";Persist Security Info=True;User ID=");
-        connectionString.Append(vrpServerInfo.User);
+        connectionString.Append(QuoteValue(vrpServerInfo.User));
         connectionString.Append(";Password=");
-        connectionString.Append(vrpServerInfo.Pass);
+        connectionString.Append(QuoteValue(vrpServerInfo.Pass));
       }
 
       // bool.ToString gives "True" or "False", and GetServerConnection reads either back with
@@ -45,18 +46,17 @@ namespace elmeTia.Controls.ModulesFormManager.DatabaseSelector.ServerSelector.Ut
     }
 
     /// <summary>
-    /// Parses simple key=value pairs. A segment without '=' makes container[1] throw. A trailing
-    /// ';' gives an empty segment and also throws. A repeated key throws in Add. Values that
-    /// contain '=' are cut at the first '='.
+    /// Parses key=value pairs, including quoted values that contain ';' or '='. A repeated key
+    /// keeps its last value.
     /// </summary>
     public Cl_ServerConnectionContainer GetServerConnection(string vrpConnectionString)
     {
       var dictionary = new Dictionary<string, string>();
-      foreach (string el in vrpConnectionString.Split(';'))
+      var parsed = new DbConnectionStringBuilder { ConnectionString = vrpConnectionString };
+      foreach (string key in parsed.Keys)
       {
-        string[] container = el.Split('=');
         // Keys are lower-cased so the lookups below ignore case; values keep their case.
-        dictionary.Add(container[0].ToLower(), container[1]);
+        dictionary[key.ToLower()] = Convert.ToString(parsed[key]);
       }
 
       var serverInfo = new Cl_ServerInfo();
@@ -110,6 +110,15 @@ namespace elmeTia.Controls.ModulesFormManager.DatabaseSelector.ServerSelector.Ut
       }
 
       return new Cl_ServerConnectionContainer(serverInfo, connectionParameters);
+    }
+
+    private static string QuoteValue(string value)
+    {
+      if (string.IsNullOrEmpty(value) || (value.IndexOf(';') < 0 && value.Trim().Trim('\'', '"') == value))
+      {
+        return value;
+      }
+      return "\"" + value.Replace("\"", "\"\"") + "\"";
     }
     #endregion
   }
