@@ -248,7 +248,7 @@ namespace elmeTia.Controls.ModulesFormManager.DatabaseSelector.ServerSelector.Vi
 
     public IEnumerable<string> LastConnections {
       // Read back from the combo items, so it holds exactly what the setter last put there.
-      get => frtxtServer.Properties.Items.Cast<DevExpress.XtraEditors.Controls.ComboBoxItem>().Select(c => c.Value.ToString());
+      get => frtxtServer.Properties.Items.Cast<object>().Select(c => c.ToString()).ToList();
       set
       {
         frtxtServer.InvokeOnUiThreadIfRequired(() =>
