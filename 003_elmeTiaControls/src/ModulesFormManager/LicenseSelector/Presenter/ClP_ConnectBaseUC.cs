@@ -101,7 +101,8 @@ namespace elmeTia.Controls.ModulesFormManager.LicenseSelector.Presenter
             if (Control.ModifierKeys != (Keys.Shift | Keys.Control))
             {
                 // The field is assigned before Execute runs this callback, and the callback and
-                // the script handlers read it. The field is cleared after Execute returns.
+                // the script handlers read it. It and the row of the running script are cleared
+                // after Execute returns.
                 vrcScriptsLoader = new Cl_Summary(vrcCommon, loader =>
                 {
                     try
@@ -131,6 +132,7 @@ namespace elmeTia.Controls.ModulesFormManager.LicenseSelector.Presenter
                 vrcScriptsLoader.CanGenerateReport = false;
                 vrcScriptsLoader.Execute();
                 vrcScriptsLoader = null;
+                vrcExecutingProgressInfo = null;
             }
         }
 
@@ -164,6 +166,10 @@ namespace elmeTia.Controls.ModulesFormManager.LicenseSelector.Presenter
         /// </summary>
         private void ExceptionOccured(string vrpMessage)
         {
+            if (vrcExecutingProgressInfo == null)
+            {
+                vrcExecutingProgressInfo = vrcScriptsLoader.GenerateProgressInfo(string.Empty, vrpMessage);
+            }
             vrcExecutingProgressInfo.Message = vrpMessage;
             vrcScriptsLoader.EndProgressInfo(vrcExecutingProgressInfo, E_SummaryInfoType.Error);
             vrcScriptsLoader.IncrementProgress();
