@@ -30,7 +30,7 @@ namespace elmeTia.Controls.PeriodEdit.Utilities
         public static void Register()
         {            
             DevExpress.XtraEditors.Registrator.EditorRegistrationInfo.Default.Editors.Add(
-                new DevExpress.XtraEditors.Registrator.EditorClassInfo(vrcEditorTypeName, typeof(Cl_PeriodEditAccountingProperties),
+                new DevExpress.XtraEditors.Registrator.EditorClassInfo(vrcEditorTypeName, typeof(View.Cl_PeriodEditAccounting),
                 typeof(Cl_PeriodEditAccountingProperties), typeof(DevExpress.XtraEditors.ViewInfo.LookUpEditViewInfo),
                 new DevExpress.XtraEditors.Drawing.ButtonEditPainter(), true));
         }
