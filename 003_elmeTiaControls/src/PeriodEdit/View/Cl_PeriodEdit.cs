@@ -230,8 +230,8 @@ namespace elmeTia.Controls.PeriodEdit.View
                             base.OnEditValueChanging(e);
                             // EditValue still holds the old value here, because the change event
                             // fires before the value is committed, so listeners receive the
-                            // previous type id.
-                            RunPeriodEditValueChangedEvent((int?)EditValue);
+                            // new type id from the change arguments.
+                            RunPeriodEditValueChangedEvent(vrcNewValue);
                         }
                         else
                         {
@@ -373,9 +373,13 @@ namespace elmeTia.Controls.PeriodEdit.View
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public int Year => vrcYear;
 
+        /// <summary>
+        /// vrpValue is the saved text of the elements from GetControlData, stored without a root
+        /// as Cl_BindHelper stores it, so it is parsed inside one.
+        /// </summary>
         public void RestoreControlData(string vrpValue)
         {
-            XElement vrcXValue = XElement.Load(vrpValue);
+            XElement vrcXValue = XElement.Parse("<baseroot>" + vrpValue + "</baseroot>");
             RestoreControlData(vrcXValue);
         }
 
