@@ -45,6 +45,7 @@ namespace elmeTia.Controls.Privilege.Presenter
             // therefore a no-op on the first load and on the first load only.
             vrcUserRoleMerger = new Cl_UserRoleMerger(vrcCommon, vrlUsers);
             vrcUserRoleMerger.Load();
+            RefreshUsers();
         }
 
         /// <see cref="ClP_BaseGrantor.Save"/>
