@@ -113,16 +113,18 @@ namespace elmeTia.Controls.Privilege.Utilities
 
         // ToList runs the lookups before the loop reassigns the loaded sequence, so each removal
         // is matched against the state as it was when saving began.
+        IEnumerable<T> vrlLoadedUserPrivileges = vrcLoadedUserPrivileges;
+
         foreach (T vrlRemovedUserPrivilege in GetLoadedPrivilegesFromRemoved().ToList())
           if (vrlRemovedUserPrivilege != null)
           {
             // Entries pending removal that were never loaded map to null and are skipped, so
             // nothing is written for them.
-            vrcLoadedUserPrivileges = vrcLoadedUserPrivileges.Except(new[] { vrlRemovedUserPrivilege });
+            vrlLoadedUserPrivileges = vrlLoadedUserPrivileges.Except(new[] { vrlRemovedUserPrivilege });
             Remove(vrlRemovedUserPrivilege);
           }
 
-        vrcLoadedUserPrivileges = vrcLoadedUserPrivileges.Union(vrlNewUserPrivileges);
+        vrcLoadedUserPrivileges = vrlLoadedUserPrivileges.Union(vrlNewUserPrivileges);
 
         vrcAddedUserPrivileges.Clear();
         vrcRemovedUserPrivilege.Clear();
