@@ -25,6 +25,7 @@ namespace elmeTia.Controls.SelectDatabase.View
             vruConnect.SqlFileExecutionCustomEvent = vrpCustomActionEvent;
             vruConnect.LicenseTypes = vrpLicenseTypes;
             vruConnect.Initializer = vrpInitializer;
+            vruConnect.ScriptsFolder = vrpScriptsPath;
         }//------------------------------------------------------------------------------
 
         //-----------------------------------------------------------------------
