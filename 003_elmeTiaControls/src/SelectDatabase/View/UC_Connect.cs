@@ -155,7 +155,7 @@ namespace elmeTia.Controls.SelectDatabase.View
 
             set
             {
-                if (this.vrcInitializer != null)
+                if (value != null)
                 {
                     this.vrcInitializer = value;
                 }
