@@ -80,7 +80,7 @@ namespace elmeTia.Controls.SelectDatabase.View
 
             set
             {
-                if (this.vrcInitializer != null)
+                if (value != null)
                 {
                     this.vrcInitializer = value;
                 }
