@@ -214,7 +214,7 @@ namespace DevExpress.XtraEditors.Controls
     public class ImageComboBoxItemCollection : ComboBoxItemCollection
     {
         /// <summary>Adds an item for each value of the enum type (its name as the description).</summary>
-        public void Add(Type vrpEnumType)
+        public void AddEnum(Type vrpEnumType)
         {
             foreach (var v in Enum.GetValues(vrpEnumType)) Add(new ImageComboBoxItem(Enum.GetName(vrpEnumType, v), v, -1));
         }

@@ -41,7 +41,7 @@ namespace elmeTia.Controls.Summary.View
             AddItemsToRepositoryItem(vr_Item, ImageCollection);
             // Items built from the enum type are added after the numbered items, and the loop
             // below rewrites every item, both kinds included.
-            vr_Item.Items.Add(typeof(E_SummaryInfoType));
+            vr_Item.Items.AddEnum(typeof(E_SummaryInfoType));
 
             foreach (ImageComboBoxItem vr_TmpImageComboboxItem in vr_Item.Items)
             {
