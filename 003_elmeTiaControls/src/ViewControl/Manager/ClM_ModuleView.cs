@@ -77,7 +77,7 @@ namespace elmeTia.Controls.ViewControl.Manager
 
 			SqlParameter vlParameterId = new SqlParameter("@mv_id", System.Data.SqlDbType.Int)
 			{
-				Direction = System.Data.ParameterDirection.Input,
+				Direction = System.Data.ParameterDirection.InputOutput,
 			};
 
 			SqlParameter vlParameterModuleId = new SqlParameter("@mv_md_id", System.Data.SqlDbType.Int)
