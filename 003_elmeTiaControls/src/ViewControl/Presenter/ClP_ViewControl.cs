@@ -3,6 +3,7 @@ using System;
 using System.Threading;
 using System.Windows.Forms;
 using elmeTia.Controls.Utilities;
+using elmeTia.Utilities;
 using elmeTia.Controls.ViewControl.Interface;
 using elmeTia.Controls.ViewControl.Utilities;
 using System.Collections.Generic;
@@ -221,16 +222,30 @@ namespace elmeTia.Controls.ViewControl.Presenter
                             }
                             gridContainer.CreateMenus();
 
-                            vrcGridContainers.Add(gridContainer);
+                            vrcGridContainers = new List<Cl_GridContainer>(vrcGridContainers) { gridContainer };
                         }                        
                     }
                     IsEnabled = true;
                 }
                 catch (Exception ex)
                 {
-                    // The exception is stored rather than thrown, so a failing background load
-                    // does not end the process. IsEnabled then stays false.
+                    // The exception is stored and shown as a warning on the UI thread, so a
+                    // failing background load does not end the process. The control is then
+                    // enabled without stored layouts rather than left waiting.
                     ThrowedException = ex;
+                    IsEnabled = true;
+                    try
+                    {
+                        var control = vrcView as Control;
+                        if (control != null && !vrcView.IsControlDisposed)
+                        {
+                            control.BeginInvoke(new MethodInvoker(() => Cl_Message.Messages.Warning(ex.Message, E_WhitespaceCharacterType.None)));
+                        }
+                    }
+                    catch (InvalidOperationException)
+                    {
+
+                    }
                 }
             }
         }
