@@ -495,7 +495,7 @@ namespace elmeTia.Controls.ViewControl.Utilities {
 		/// </summary>
 		/// <param name="vrpView">Widok</param>
 		public void RemoveView(ClE_View vrpView) {
-			// Only the menu link is removed; the item and its entry in vrcButtonsViews are kept.
+			// The menu link and the entry in vrcButtonsViews are removed; the item itself is kept.
 			if (!vrpView.Default && vrcButtonsViews.ContainsValue(vrpView)) {
 				var vrlItem = vrcButtonsViews.Single(c => c.Value == vrpView).Key;
                 BarItemLink fileItem = null;
@@ -506,6 +506,7 @@ namespace elmeTia.Controls.ViewControl.Utilities {
                     }
                 }
                 mciViewsSub.RemoveLink(fileItem);
+                vrcButtonsViews.Remove(vrlItem);
             }
 		}
 	}
