@@ -22,10 +22,9 @@ namespace elmeTia.Controls.ViewControl.Utilities {
                 (vrpGrid as I_ViewControl).IsRestored = true;
                 using (var vrlMemoryStreeam = new MemoryStream()) {    
                     (vrpGrid as PivotGridControl).SaveLayoutToStream(vrlMemoryStreeam, vrcOptions);
-                    // GetBuffer returns the whole internal buffer, which can extend past the
-                    // written data with trailing zero bytes; RestoreGridData strips those before
-                    // parsing.
-                    return vrlMemoryStreeam.GetBuffer();
+                    // ToArray returns only the written data, without the buffer's trailing
+                    // zero bytes.
+                    return vrlMemoryStreeam.ToArray();
                 }
             }
             finally {
