@@ -47,8 +47,11 @@ namespace elmeTia.Controls.ViewControl.Utilities
         }
         private void HandleDestroyedEvent(object sender, EventArgs e)
         {
+            // A handle destroyed only to be recreated leaves the presenter and bar in use.
+            var control = sender as Control;
+            if (control != null && control.RecreatingHandle) return;
             // IsControlDisposed guards against disposing the presenter and bar twice when the
-            // handle is destroyed more than once, for example on handle recreation.
+            // handle is destroyed more than once.
             if (!this.vrcMainViewControl.IsControlDisposed)
             {
                 this.vrcMainViewControl.Presenter.Dispose();
