@@ -110,9 +110,9 @@ namespace elmeTia.Controls.ViewForm.Business {
 
             //vf_id
             SqlParameter param1 = new SqlParameter("@vf_id", SqlDbType.Int);
-                // The parameter is Input, so after the call its Value is still the Id that was
-                // sent; the line below writes that same value back.
-                param1.Direction = ParameterDirection.Input;
+                // The parameter is InputOutput, so after the call its Value holds the Id returned
+                // by the procedure; the line below writes that value back.
+                param1.Direction = ParameterDirection.InputOutput;
 
             //vf_formname
             SqlParameter param2 = new SqlParameter("@vf_formname", SqlDbType.VarChar);
@@ -165,7 +165,7 @@ namespace elmeTia.Controls.ViewForm.Business {
 
             //Execute command
             command.ExecuteNonQuery();
-            // With edit false the entity keeps Id 0, so a later save sends another insert.
+            // With edit false the entity takes the Id returned for the new row.
             vrpViewForm.Id = System.Convert.ToInt32(param1.Value);
         }
     }
