@@ -156,8 +156,8 @@ namespace elmeTia.FilesLibrary.Business
 
         /// <summary>
         /// Saves the file body and its link in one transaction, so a failed step rolls back the
-        /// whole save. Inner methods catch their own errors and only warn, so a failure in them
-        /// does not reach the rollback and the transaction still commits.
+        /// whole save. SaveFile and SaveObjectFile pass their errors on to the rollback here;
+        /// DeleteFiles catches its own errors and only warns.
         /// </summary>
         public static void Save(SqlConnection vrpConnection, ClE_ObjectFile vrpObject)
         {
@@ -200,11 +200,17 @@ namespace elmeTia.FilesLibrary.Business
                 catch(SqlException vrcException)
                 {
                   vrcTransaction.Rollback();
+                  // The body saved in this call is rolled back too, so a later save stores it
+                  // again instead of linking to the discarded id.
+                  if (vrcFileId > 0)
+                      vrpObject.FileId = 0;
                   Cl_Message.Messages.Warning(vrcException.Message);
                 }
                 catch(Exception vrcException)
                 {
                   vrcTransaction.Rollback();
+                  if (vrcFileId > 0)
+                      vrpObject.FileId = 0;
                   Cl_Message.Messages.Warning(vrcException.Message);
                 }
             }
@@ -377,15 +383,15 @@ namespace elmeTia.FilesLibrary.Business
              // place.
              vrpObject.Id = Convert.ToInt32(vrcId.Value);
             }
-            catch (Exception vrpException)
+            catch (Exception)
             {
-              Cl_Message.Messages.Warning(vrpException.Message);
+              throw;
             }
         }
 
         /// <summary>
-        /// Returns the new file id, or 0 when the call fails, so Save then treats the object as
-        /// having no file.
+        /// Returns the new file id; when the call fails the error is passed on to Save, which
+        /// rolls back.
         /// </summary>
         private static int SaveFile(SqlConnection vrpConnection, SqlTransaction vrpTransaction, ClE_File vrpFile)
         {
@@ -440,9 +446,9 @@ namespace elmeTia.FilesLibrary.Business
              vrcCommand.ExecuteNonQuery();
              vrpFile.Id = Convert.ToInt32(vrcId.Value);
             }
-            catch (Exception vrpException)
+            catch (Exception)
             {
-              Cl_Message.Messages.Warning(vrpException.Message);
+              throw;
             }
 
             return vrpFile.Id;
