@@ -183,8 +183,12 @@ namespace elmeTia.FilesLibrary.FileRepository.Business
                 .Where(x => x.FileId, vrpOldRepoFileId)
                 .ExecuteScript(vrpConnection))
             {
-                // No check is made for an existing link between the new file and the same object,
-                // so duplicates can appear. Later SingleOrDefault lookups would then throw.
+                // An active link that would duplicate an existing active link between the new file
+                // and the same object is moved as inactive.
+                if (repoObjectFile.Active && GetRepoObjectFileId(vrpConnection, vrpNewRepoFileId, repoObjectFile.ObjectId, repoObjectFile.ObjectType, repoObjectFile.ProgramId) != 0)
+                {
+                    repoObjectFile.Active = false;
+                }
                 repoObjectFile.FileId = vrpNewRepoFileId;
                 // Each row is saved separately on the given connection, so a failure partway
                 // leaves the links split between both files.
