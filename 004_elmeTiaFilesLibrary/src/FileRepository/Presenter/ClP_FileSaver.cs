@@ -128,9 +128,10 @@ namespace elmeTia.FilesLibrary.FileRepository.Presenter
                 }
             }
             catch (Exception vrlException) {
-                // Errors are logged and not rethrown, so the caller cannot tell a failed save from
+                // Errors are logged and rethrown, so the caller can tell a failed save from
                 // a successful one.
                 Cl_Log.Log.HandleException(vrlException);
+                throw;
             }
         }
 
