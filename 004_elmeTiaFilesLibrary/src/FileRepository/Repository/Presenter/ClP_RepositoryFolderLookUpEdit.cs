@@ -48,7 +48,7 @@ namespace elmeTia.FilesLibrary.FileRepository.Repository.Presenter
         {
             // Case-insensitive substring match in the current culture, for example "dok" matches
             // "Dokumenty".
-            return CultureInfo.CurrentCulture.CompareInfo.IndexOf(vrpMainText, vrpInput, CompareOptions.IgnoreCase) >= 0;
+            return CultureInfo.CurrentCulture.CompareInfo.IndexOf(vrpMainText ?? string.Empty, vrpInput, CompareOptions.IgnoreCase) >= 0;
         }
 
         /// <summary>
