@@ -182,9 +182,11 @@ namespace elmeTia.FilesLibrary.View
         try
         {
           var localFile = new FileInfo(fileOpen.FileName);
-          frtxtFileName.Text = localFile.Name;
+          var image = AddFile(fileOpen.FileName);
+          if (!ReferenceEquals(image, frmFilePreview.Image))
+            frtxtFileName.Text = localFile.Name;
 
-          frmFilePreview.Image = AddFile(fileOpen.FileName);
+          frmFilePreview.Image = image;
         }
         catch (Exception ex)
         {
