@@ -221,9 +221,10 @@ namespace elmeTia.Utilities.DynamicQueryCreator.Queries
                     }
                     else
                     {
-                        // Non-numeric values are sent as strings, so a Guid or DateTime is
-                        // compared as text and converted by the server.
-                        var vrlValue = vrlIsNumeric ? vrlKeyValuePairPropertyInfo.Value : vrlKeyValuePairPropertyInfo.Value.ToString();
+                        // Other non-numeric values are sent as strings, so a Guid is compared as
+                        // text and converted by the server. A DateTime is sent as is; an enum
+                        // counts as numeric through its underlying type.
+                        var vrlValue = vrlIsNumeric || vrlKeyValuePairPropertyInfo.Value is DateTime ? vrlKeyValuePairPropertyInfo.Value : vrlKeyValuePairPropertyInfo.Value.ToString();
                         vrlQuery.AppendFormat("({0} = {1}) AND ", vrlColumn.Name, this.AddParameter(vrpCommand, vrlParameterIndex++, vrlValue));
                     }
                 }
@@ -251,7 +252,7 @@ namespace elmeTia.Utilities.DynamicQueryCreator.Queries
                     }
 
                     var vrlIsNumeric = vrlNumericTypeChecker.IsNumericType(vrlColumn.Property.PropertyType);
-                    var vrlValues = string.Join(",", vrlKeyValuePairPropertyInfo.Value.Select(c => this.AddParameter(vrpCommand, vrlParameterIndex++, vrlIsNumeric || c == null ? c : c.ToString())));
+                    var vrlValues = string.Join(",", vrlKeyValuePairPropertyInfo.Value.Select(c => this.AddParameter(vrpCommand, vrlParameterIndex++, vrlIsNumeric || c == null || c is DateTime ? c : c.ToString())));
 
                     vrlQuery.AppendFormat("({0} IN ({1})) AND ", vrlColumn.Name, vrlValues);
                 }
@@ -277,9 +278,10 @@ namespace elmeTia.Utilities.DynamicQueryCreator.Queries
                     }
 
                     var vrlIsNumeric = vrlNumericTypeChecker.IsNumericType(vrlColumn.Property.PropertyType);
-                    var vrlValues = string.Join(",", vrlKeyValuePairPropertyInfo.Value.Select(c => this.AddParameter(vrpCommand, vrlParameterIndex++, vrlIsNumeric || c == null ? c : c.ToString())));
+                    var vrlNonNullValues = vrlKeyValuePairPropertyInfo.Value.Where(c => c != null).ToList();
+                    var vrlValues = string.Join(",", vrlNonNullValues.Select(c => this.AddParameter(vrpCommand, vrlParameterIndex++, vrlIsNumeric || c is DateTime ? c : c.ToString())));
 
-                    vrlQuery.AppendFormat("({0} NOT IN ({1})) AND ", vrlColumn.Name, vrlValues);
+                    vrlQuery.AppendFormat(vrlNonNullValues.Any() ? "({0} NOT IN ({1})) AND " : "({0} IS NOT NULL) AND ", vrlColumn.Name, vrlValues);
                 }
             }
 
