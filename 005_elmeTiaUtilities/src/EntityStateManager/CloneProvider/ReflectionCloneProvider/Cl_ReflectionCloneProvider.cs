@@ -75,7 +75,9 @@ namespace elmeTia.Utilities.EntityStateManager.CloneProvider.ReflectionCloneProv
                         }
                         else
                         {
-                            property.SetValue(vrpDestinationObject, RestoreObject(destinationProperty, sourceProperty), null);
+                            // A byte array has no writeable properties to restore into, so the
+                            // saved copy itself is put back.
+                            property.SetValue(vrpDestinationObject, destinationProperty == null || sourceProperty is byte[] ? sourceProperty : RestoreObject(destinationProperty, sourceProperty), null);
                         }
                     }
                 }
@@ -147,11 +149,11 @@ namespace elmeTia.Utilities.EntityStateManager.CloneProvider.ReflectionCloneProv
 
         private static object CreateInstance(object vrpObject, Type vrpObjectType)
         {
-            // Arrays have no parameterless constructor, so a byte array gets a new zeroed array of
-            // the same length.
+            // Arrays have no parameterless constructor, so a byte array is copied into a new array
+            // of the same length.
             if(vrpObject is byte[])
             {
-                return new byte[(vrpObject as byte[]).Length];
+                return (vrpObject as byte[]).Clone();
             }
 
             return Activator.CreateInstance(vrpObjectType);
@@ -162,14 +164,15 @@ namespace elmeTia.Utilities.EntityStateManager.CloneProvider.ReflectionCloneProv
             // The collection type needs a parameterless constructor. Items are added through its
             // public Add method.
             object clonedCollection = Activator.CreateInstance(vrpCollection.GetType());
+            vrcObjectDictionary.Remove(vrpCollection);
             foreach (var item in vrpCollection)
             {
                 object clonedObject = Clone(item);
                 vrcCollectionManager.AddObjectToCollection(clonedCollection, clonedObject);
 
                 // The map for a collection is created on first use. Add throws if the same item
-                // appears twice, or if the same collection is cloned again before a restore has
-                // consumed its entries.
+                // appears twice; an earlier map for the same collection is dropped before cloning
+                // so a new clone replaces it.
                 if (!vrcObjectDictionary.ContainsKey(vrpCollection))
                 {
                     vrcObjectDictionary.Add(vrpCollection, new Dictionary<object, object>());
@@ -223,6 +226,7 @@ namespace elmeTia.Utilities.EntityStateManager.CloneProvider.ReflectionCloneProv
                     {
                         vrcCollectionManager.AddObjectToCollection(vrpDestinationCollection, item.Value);
                     }
+                    vrcObjectDictionary[vrpDestinationCollection].Clear();
                 }
 
                 vrcCollectionManager.RemoveFromCollection(vrpDestinationCollection, objectsToRemove);
