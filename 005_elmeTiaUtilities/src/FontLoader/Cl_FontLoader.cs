@@ -17,6 +17,7 @@ namespace elmeTia.Utilities.FontLoader
         private readonly object _syncObject = new object();
         private static readonly Dictionary<string, PrivateFontCollection> vrsFontCollections = new Dictionary<string, PrivateFontCollection>();
         private static readonly Dictionary<string, int> vrsCountLoadedFonts = new Dictionary<string, int>();
+        private static readonly Dictionary<string, IntPtr> vrsFontMemory = new Dictionary<string, IntPtr>();
 
         private bool vrcDisposed;
 
@@ -39,8 +40,8 @@ namespace elmeTia.Utilities.FontLoader
                         byte[] lrlFont = (byte[])r.Value;
 
                         int lrlLength = lrlFont.Length;
-                        // AddMemoryFont needs unmanaged memory, so the bytes are copied into it
-                        // and the block is freed right after the font is added.
+                        // AddMemoryFont needs unmanaged memory, so the bytes are copied into it,
+                        // and the block is kept until the collection is disposed.
                         IntPtr lrlData = Marshal.AllocCoTaskMem(lrlLength);
 
                         Marshal.Copy(lrlFont, 0, lrlData, lrlLength);
@@ -48,7 +49,7 @@ namespace elmeTia.Utilities.FontLoader
                         PrivateFontCollection lrlFonts = new PrivateFontCollection();
                         lrlFonts.AddMemoryFont(lrlData, lrlLength);
 
-                        Marshal.FreeCoTaskMem(lrlData);
+                        vrsFontMemory.Add(vrpFontName, lrlData);
                         vrsFontCollections.Add(vrpFontName, lrlFonts);
                         vrsCountLoadedFonts.Add(vrpFontName, 1);
                         return lrlFonts.Families[0];
@@ -77,6 +78,8 @@ namespace elmeTia.Utilities.FontLoader
                         vrsCountLoadedFonts.Remove(vrpFontName);
                         vrsFontCollections[vrpFontName].Dispose();
                         vrsFontCollections.Remove(vrpFontName);
+                        Marshal.FreeCoTaskMem(vrsFontMemory[vrpFontName]);
+                        vrsFontMemory.Remove(vrpFontName);
                     }
 
                     vrcDisposed = true;
