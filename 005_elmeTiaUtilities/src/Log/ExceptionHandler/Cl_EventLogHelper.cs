@@ -49,7 +49,7 @@ namespace elmeTia.Utilities.Log.ExceptionHandler
             {
                 // On ArgumentException the source is created again under the log name with a
                 // leading dot.
-                CreateEventSource(vrpSource, "." + vrpLogName);
+                System.Diagnostics.EventLog.CreateEventSource(vrpSource, "." + vrpLogName);
             }
         }
     }
