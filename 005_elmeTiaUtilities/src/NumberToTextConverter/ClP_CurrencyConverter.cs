@@ -48,7 +48,7 @@ namespace elmeTia.Utilities.NumberToTextConverter
 
             var vrlRightDigitLength = vrpNumber.GetDigitLength();
             var vrlTen = (int)Math.Pow(10, vrlRightDigitLength);
-            var vrlRightDigit = (int)(vrlTen * vrpNumber) % vrlTen;
+            var vrlRightDigit = (int)(vrlTen * (vrpNumber - vrlLeftDigit)) % vrlTen;
 
             yield return ConvertCurrency(vrpCurrencyCode, vrlLeftDigit, vrpTextRepresentationOfCurrencyCode);
             yield return ConvertCurrency(vrpCurrencyCode, vrlRightDigit, vrpTextRepresentationOfCurrencyCode);
