@@ -13,7 +13,7 @@ namespace elmeTia.Utilities.NumberToTextConverter.DigitConverter
 
             if (vrlRightDigitLength > 0)
             {
-                var vrlRightDigit = (int)(vrlTen * vrpNumber) % vrlTen;
+                var vrlRightDigit = (int)((vrlTen * vrpNumber) % vrlTen);
 
                 string vrcResult = string.Format("{0}/{1}", vrlRightDigit, vrlTen);
 
