@@ -12,7 +12,7 @@ namespace elmeTia.Utilities.NumberToTextConverter.DigitConverter
 
             var vrlTen = (int)Math.Pow(10, vrlRightDigitLength);
 
-            var vrlRightDigit = (int)(vrlTen * vrpNumber) % vrlTen;
+            var vrlRightDigit = (int)((vrlTen * vrpNumber) % vrlTen);
 
             var vrlConverter = new Cl_NumberToTextConverter();
             var vrcResult = vrlConverter.Convert(vrlRightDigit, vrpRepresentationOfNumbers);
