@@ -322,8 +322,8 @@ namespace elmeTia.Utilities.Parameter {
         // Ustawiam wartości parametrów.
         paIdParameter.Value = vrpParameter.Id;
         paNameParameter.Value = vrpParameter.Name;
-        paValueParameter.Value = vrpParameter.Value;
-        paDescriptionParameter.Value = vrpParameter.Description;
+        paValueParameter.Value = vrpParameter.Value ?? DBNull.Value;
+        paDescriptionParameter.Value = (object)vrpParameter.Description ?? DBNull.Value;
         paPrIdParameter.Value = vrpParameter.PrId;
         // The update procedure receives the last modifier, while the insert procedure receives the
         // creator through the same two parameters.
@@ -384,8 +384,8 @@ namespace elmeTia.Utilities.Parameter {
       // Ustawiam wartości parametrów.
       paIdParameter.Value = vrpParameter.Id;
       paNameParameter.Value = vrpParameter.Name;
-      paValueParameter.Value = vrpParameter.Value;
-      paDescriptionParameter.Value = vrpParameter.Description;
+      paValueParameter.Value = vrpParameter.Value ?? DBNull.Value;
+      paDescriptionParameter.Value = (object)vrpParameter.Description ?? DBNull.Value;
       paPrIdParameter.Value = vrpParameter.PrId;
       uzIdParameter.Value = vrpParameter.UserIdUpdate;
       uzNameParameter.Value = vrpParameter.UserNameUpdate;
@@ -430,8 +430,8 @@ namespace elmeTia.Utilities.Parameter {
         // Ustawiam wartości parametrów.
         paIdParameter.Value = vrpParameter.Id;
         paNameParameter.Value = vrpParameter.Name;
-        paValueParameter.Value = vrpParameter.Value;
-        paDescriptionParameter.Value = vrpParameter.Description;
+        paValueParameter.Value = vrpParameter.Value ?? DBNull.Value;
+        paDescriptionParameter.Value = (object)vrpParameter.Description ?? DBNull.Value;
         paPrIdParameter.Value = vrpParameter.PrId;
         uzIdParameter.Value = vrpParameter.UserIdInsert;
         uzNameParameter.Value = vrpParameter.UserNameInsert;
@@ -480,8 +480,8 @@ namespace elmeTia.Utilities.Parameter {
       // Ustawiam wartości parametrów.
       paIdParameter.Value = vrpParameter.Id;
       paNameParameter.Value = vrpParameter.Name;
-      paValueParameter.Value = vrpParameter.Value;
-      paDescriptionParameter.Value = vrpParameter.Description;
+      paValueParameter.Value = vrpParameter.Value ?? DBNull.Value;
+      paDescriptionParameter.Value = (object)vrpParameter.Description ?? DBNull.Value;
       paPrIdParameter.Value = vrpParameter.PrId;
       uzIdParameter.Value = vrpParameter.UserIdInsert;
       uzNameParameter.Value = vrpParameter.UserNameInsert;
