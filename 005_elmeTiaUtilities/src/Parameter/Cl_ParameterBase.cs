@@ -173,6 +173,12 @@ namespace elmeTia.Utilities.Parameter
 					vrcParameters[vrlDefinition.Key] = CreateDefaultValue(vrlDefinition.Key);
 				}
 			}
+			// A definition of the same name stored under another type is dropped, so only the
+			// declared type is kept.
+			foreach (var vrlOtherType in vrcParameters.Keys.Where(k => k.Name == vrpParamName && k.TypeEnum != vrpType).ToList())
+			{
+				vrcParameters.Remove(vrlOtherType);
+			}
 			// A name initialised twice is added twice; only membership matters to the removal.
 			vrcInitializedParameters.Add(vrpParamName);
 		}
