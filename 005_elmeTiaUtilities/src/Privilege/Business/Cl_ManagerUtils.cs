@@ -82,8 +82,8 @@ namespace elmeTia.Utilities.Privilege.Business
 
                 vrlUserIdParam.Value = Cl_ProgramProperties.User.Id;
                 vrlUserNameParam.Value = Cl_ProgramProperties.User.FullName;
-                // Both branches send this fixed date rather than the current time.
-                vrlDateParam.Value = new DateTime(2100, 1, 1);
+                // Both branches send the current time.
+                vrlDateParam.Value = DateTime.Now;
 
 
                 vrpCommand.Parameters.Add(vrlUserIdParam);
@@ -118,7 +118,7 @@ namespace elmeTia.Utilities.Privilege.Business
 
                 vrlUserIdParam.Value = Cl_ProgramProperties.User.Id;
                 vrlUserNameParam.Value = Cl_ProgramProperties.User.FullName;
-                vrlDateParam.Value = new DateTime(2100, 1, 1);
+                vrlDateParam.Value = DateTime.Now;
 
                 vrpCommand.Parameters.Add(vrlUserIdParam);
                 vrpCommand.Parameters.Add(vrlUserNameParam);
