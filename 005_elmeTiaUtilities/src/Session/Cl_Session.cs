@@ -130,7 +130,8 @@ namespace elmeTia.Utilities.Session
             // Reached only after the session was saved or refreshed. A licence failure leaves the
             // flag false and the timer stopped.
             IsSessionStarted = true;
-            vrcTimer.Start();
+            if (vrcTimer != null)
+                vrcTimer.Start();
 
         }
         private void SaveSession()
@@ -146,7 +147,8 @@ namespace elmeTia.Utilities.Session
         /// </summary>
         private void CloseSession()
         {
-            vrcTimer.Dispose();
+            if (vrcTimer != null)
+                vrcTimer.Dispose();
 
             lock (vrcSyncObject)
             {
@@ -249,9 +251,9 @@ namespace elmeTia.Utilities.Session
                     if (vrlList == null)
                     {
                         vrlList = new Cl_Blockade(vrcProgramId, vrpObjectId, vrpObjectType, vrcGuid, vrcUserId, vrcUserName, vrcConnection);
-                        vrcBlocades.Add(vrlList);
-
                         vrlList.Block();
+
+                        vrcBlocades.Add(vrlList);
                     }
                 }
                 vrlScope.Complete();
