@@ -57,10 +57,10 @@ namespace elmeTia.Utilities.Sphere
                     DbUserPassword = vrlMatch.Groups["haslo"].Value;
                 }
 
-                // Mixed authentication is chosen only when the exact text "persist security
-                // info=true" appears, in any case. Otherwise Windows authentication is used, even
-                // if a user id and password are present.
-                if (vrcConnectionString.ToLower().Contains("persist security info=true"))
+                // Mixed authentication is chosen when the exact text "persist security
+                // info=true" appears, in any case, or when a user id is present. Otherwise
+                // Windows authentication is used.
+                if (vrcConnectionString.ToLower().Contains("persist security info=true") || !string.IsNullOrEmpty(DbUser))
                     Authentication = AutentykacjaEnum.gtaAutentykacjaMieszana;
                 else
                     Authentication = AutentykacjaEnum.gtaAutentykacjaWindows;
