@@ -82,7 +82,15 @@ namespace elmeTia.Utilities.Sphere
                 {
                     if (vrcSubiekt != null)
                     {
-                        vrcSubiekt.Zakoncz();
+                        try
+                        {
+                            vrcSubiekt.Zakoncz();
+                        }
+                        catch (Exception vrlE)
+                        {
+                            Cl_EventLogHandler vrlHandler = new Cl_EventLogHandler(new Cl_ProgramName());
+                            vrlHandler.HandleException(vrlE);
+                        }
                         Cl_ComObjectManager.ReleaseObject(vrcSubiekt);
                     }
 
