@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using elmeTia.Product.Business;
 using elmeTia.Product.Utilities;
@@ -142,9 +143,9 @@ namespace IssueManagementAPI.Components.BarcodeScanner
                 return 1;
             }
 
-            // Strips "code#" and turns '.' into ',' before parsing with the current culture.
-            // "5902#2.5" becomes "2,5".
-            Decimal vrlQuantity = Decimal.Parse(vrpProductFromOwnField.OwnField.Replace(vrpProductFromOwnField.OwnFieldBarcode + "#", "").Replace('.', ','));
+            // Strips "code#" and turns ',' into '.' before parsing with the invariant culture.
+            // "5902#2,5" becomes "2.5".
+            Decimal vrlQuantity = Decimal.Parse(vrpProductFromOwnField.OwnField.Replace(vrpProductFromOwnField.OwnFieldBarcode + "#", "").Replace(',', '.'), CultureInfo.InvariantCulture);
             
             // Fractional quantities are rejected unless real-number completion is enabled in the
             // main parameters.
