@@ -62,7 +62,7 @@ namespace IssueManagementAPI.Components.DocumentsUtilities.Manager.Helpers
             List<int> vrlDocumentsWithHistory = new List<int>();
             // Rows with the deepest ancestor chain come first, so a document that shows up on
             // several rows is handled through its longest chain before the shorter ones.
-            var vrlDocumentWitchHaveRelatedDocumentOrderByDescending = vrlDocument.OrderByDescending(x => x.ParentOfParentOfParentId).ToArray();
+            var vrlDocumentWitchHaveRelatedDocumentOrderByDescending = vrlDocument.OrderByDescending(x => (x.ParentDocumentId != 0 ? 1 : 0) + (x.ParentOfParentDocumentId != 0 ? 1 : 0) + (x.ParentOfParentOfParentId != 0 ? 1 : 0)).ThenByDescending(x => x.ParentOfParentOfParentId).ToArray();
 
             for (int i = 0; i < vrlDocumentWitchHaveRelatedDocumentOrderByDescending.Count(); i++)
             {
