@@ -167,6 +167,7 @@ namespace IssueManagementAPI.Components.IssueManagement.BufferManager
             {
                 if (vrcUnitOfWork.Contains(vrlBuffer))
                     vrcUnitOfWork.BufferRepository.Delete(vrlBuffer);
+                vrcBuffer.Remove(vrlBuffer);
                 vrcHistoryBuffer.Remove(vrlBuffer);
             }
 
