@@ -45,11 +45,12 @@ namespace IssueManagementAPI.Components.IssueManagement
             if (isDocumentIdIsSaved)
                 throw new InvalidOperationException($@"Dokument {vrpDocument.FullNumber} został już zakończony");
 
+            ClE_Document loRelatedDocument = vrpDocument;
             try
             {
                 // The blocker and the loader work on the related document, while the flag change
                 // uses the document found for the one passed in.
-                var loRelatedDocument = this.vrcDocumentFinder.GetRelatedDocument(vrpDocument);
+                loRelatedDocument = this.vrcDocumentFinder.GetRelatedDocument(vrpDocument);
                 this.vrcActionAfterStartCompletion.ExecuteActionAfterStartCompletion(loRelatedDocument);
 
                 this.vrcCompletionBlocker.BlockCompletion(loRelatedDocument.Id, vrpIdentifier, vrpUser);
@@ -65,10 +66,11 @@ namespace IssueManagementAPI.Components.IssueManagement
             }
             catch (InvalidOperationException vrlException)
             {
-                // On other InvalidOperationExceptions the flag and lock are undone using the
-                // passed document's Id; any other exception type is not rolled back.
+                // On other InvalidOperationExceptions the flag is undone using the passed document
+                // and the lock using the related document's Id; any other exception type is not
+                // rolled back.
                 this.vrcFlagChanger.CancelCompletion(vrpDocument);
-                this.vrcCompletionBlocker.UnblockCompletion(vrpDocument.Id);
+                this.vrcCompletionBlocker.UnblockCompletion(loRelatedDocument.Id);
                 throw vrlException;
             }
 
