@@ -163,9 +163,9 @@ namespace IssueManagementAPI.Components.IssueManagement.DocumentOperations.Docum
         {
             try
             {
-                // The share is rounded to 2 places, so 333.33 of 1000.00 gives 0.33, and the
-                // rewritten amount may drift by up to half a percent of the gross value.
-                vrpCashPercent = Decimal.Round(Convert.ToDecimal(vrpDocument.DocumentField["PlatnoscGotowkaKwota"]) / Convert.ToDecimal(vrpDocument.DocumentField["WartoscBrutto"]), 2, MidpointRounding.AwayFromZero);
+                // The share is kept unrounded, so 333.33 of 1000.00 is scaled to the new gross
+                // value without drift beyond the final rounding of the amount.
+                vrpCashPercent = Convert.ToDecimal(vrpDocument.DocumentField["PlatnoscGotowkaKwota"]) / Convert.ToDecimal(vrpDocument.DocumentField["WartoscBrutto"]);
             }
             catch
             { }
@@ -175,7 +175,7 @@ namespace IssueManagementAPI.Components.IssueManagement.DocumentOperations.Docum
         {
             try
             {
-                vrpCardPercent = Decimal.Round(Convert.ToDecimal(vrpDocument.DocumentField["PlatnoscKartaKwota"]) / Convert.ToDecimal(vrpDocument.DocumentField["WartoscBrutto"]), 2, MidpointRounding.AwayFromZero);
+                vrpCardPercent = Convert.ToDecimal(vrpDocument.DocumentField["PlatnoscKartaKwota"]) / Convert.ToDecimal(vrpDocument.DocumentField["WartoscBrutto"]);
             }
             catch
             { }
@@ -202,7 +202,7 @@ namespace IssueManagementAPI.Components.IssueManagement.DocumentOperations.Docum
                     }
                 }
 
-                vrpTradeCreditPercent = Decimal.Round(Convert.ToDecimal(vrpDocument.DocumentField["PlatnoscKredytKwota"]) / Convert.ToDecimal(vrpDocument.DocumentField["WartoscBrutto"]), 2, MidpointRounding.AwayFromZero);
+                vrpTradeCreditPercent = Convert.ToDecimal(vrpDocument.DocumentField["PlatnoscKredytKwota"]) / Convert.ToDecimal(vrpDocument.DocumentField["WartoscBrutto"]);
             }
             catch
             { }
@@ -212,7 +212,7 @@ namespace IssueManagementAPI.Components.IssueManagement.DocumentOperations.Docum
         {
             try
             {
-                vrpTransferPercent = Decimal.Round(Convert.ToDecimal(vrpDocument.DocumentField["PlatnoscPrzelewKwota"]) / Convert.ToDecimal(vrpDocument.DocumentField["WartoscBrutto"]), 2, MidpointRounding.AwayFromZero);
+                vrpTransferPercent = Convert.ToDecimal(vrpDocument.DocumentField["PlatnoscPrzelewKwota"]) / Convert.ToDecimal(vrpDocument.DocumentField["WartoscBrutto"]);
             }
             catch
             { }
@@ -223,7 +223,7 @@ namespace IssueManagementAPI.Components.IssueManagement.DocumentOperations.Docum
             try
             {
                 vrpCreditId = Convert.ToInt32(vrpDocument.DocumentField["PlatnoscRatyId"]);
-                vrpCreditPercent = Decimal.Round(Convert.ToDecimal(vrpDocument.DocumentField["PlatnoscRatyKwota"]) / Convert.ToDecimal(vrpDocument.DocumentField["WartoscBrutto"]), 2, MidpointRounding.AwayFromZero);
+                vrpCreditPercent = Convert.ToDecimal(vrpDocument.DocumentField["PlatnoscRatyKwota"]) / Convert.ToDecimal(vrpDocument.DocumentField["WartoscBrutto"]);
             }
             catch
             { }
