@@ -41,7 +41,7 @@ namespace IssueManagementAPI.Components.IssueManagement.DocumentOperations.Exten
 
             // An id of 0 means no field is configured, so null is returned and no query runs.
             if (vrlExtendedFieldId != 0)
-                return this.vrlExtendedFieldManager.ExtendedFieldGet(vrcConnectionString, vrlExtendedFieldId).Name;
+                return this.vrlExtendedFieldManager.ExtendedFieldGet(vrcConnectionString, vrlExtendedFieldId)?.Name;
 
             return null;
         }
