@@ -54,7 +54,10 @@ namespace IssueManagementAPI.Components.IssueManagement.SystemDocument
             {
                 this.vrcDocumentSaver.TrySaveDocument(this.vrcFactory, loCreatedDocument, vrpSimulation);
                 // Linking happens after save because it needs the Id assigned on save.
-                this.SetDocumentsData(loCreatedDocument.Id, vrpSourceDocument.Id);
+                if (!vrpSimulation)
+                {
+                    this.SetDocumentsData(loCreatedDocument.Id, vrpSourceDocument.Id);
+                }
             }
 
             return loCreatedDocument;
