@@ -42,7 +42,7 @@ namespace IssueManagementAPI.Components.ScriptsExecuter
                     vrlSqlCommand.CommandTimeout = 900;
                     vrlSqlCommand.CommandType = System.Data.CommandType.Text;
 
-                    using (TransactionScope vrlScope = new TransactionScope())
+                    using (TransactionScope vrlScope = new TransactionScope(TransactionScopeOption.Required, TransactionManager.MaximumTimeout))
                     {
                         // The connection opens inside the scope so it enlists in the ambient
                         // transaction.
