@@ -61,12 +61,17 @@ namespace Shipping.API.BaseLinker
                     throw new InvalidOperationException("Przesyłka nie została zaawizowana lub kurier nie został zamówiony");
                 }
 
-                if (vrcShipmentValidator.CheckIfShipmentWasSentToBaselinker(vrlContext, vrpShimpnetData.ShipmentId))
+                var vrlShipmentBaseLinkerData = vrlContext.ShipmentBaseLinkerDataGet(vrpShimpnetData.ShipmentId).Distinct().ToList();
+
+                // Packages recorded by a send that stopped part way are not posted again, and that
+                // send can be finished; a shipment with none left counts as sent.
+                var vrlSentPackages = vrlContext.tb_cur_ShipmentBaseLinker.Where(x => x.ShipmentId == vrpShimpnetData.ShipmentId).ToList();
+                vrlShipmentBaseLinkerData?.RemoveAll(s => vrlSentPackages.Any(x => x.WaybillNumber == s.WaybillNumber && x.BaseLinkerOrderId.ToString() == s.OrderIdentifier));
+                if (vrcShipmentValidator.CheckIfShipmentWasSentToBaselinker(vrlContext, vrpShimpnetData.ShipmentId) && vrlShipmentBaseLinkerData?.Any(s => !string.IsNullOrEmpty(s.WaybillNumber)) != true)
                 {
                     throw new InvalidOperationException("Przesyłka została już wysłana do BaseLinkera");
                 }
 
-                var vrlShipmentBaseLinkerData = vrlContext.ShipmentBaseLinkerDataGet(vrpShimpnetData.ShipmentId).Distinct().ToList();
                 if (vrlShipmentBaseLinkerData == null || vrlShipmentBaseLinkerData.Any() == false)
                 {
                     throw new InvalidOperationException(string.Format("Dane dla przesyłki o id {0} nie zostały odnalezione", vrpShimpnetData.ShipmentId));
@@ -78,11 +83,12 @@ namespace Shipping.API.BaseLinker
                 {
                     foreach (var vrlShipmentData in vrlShipmentBaseLinkerData.Where(s => !string.IsNullOrEmpty(s.WaybillNumber)))
                     {
-                        // One invalid row aborts the whole send with an exception, even if earlier
-                        // rows were already posted.
+                        // One invalid row aborts the whole send with an exception; records of rows
+                        // already posted are saved first, so a later send skips them.
                         var vrlValidIfShipmentIsValid = vrcShipmentValidator.CheckBaseLinkerShipmentDataIsValid(vrlShipmentData);
                         if (vrlValidIfShipmentIsValid.IsError)
                         {
+                            vrlContext.SaveChanges();
                             throw new InvalidOperationException(vrlValidIfShipmentIsValid.ErrorMessage);
                         }
 
@@ -94,9 +100,9 @@ namespace Shipping.API.BaseLinker
                         var vrlBaseLinkerResponse = await vrlRequestManager.ExecutePostRequestAsync<BaseLinkerOrderPackageStatusOutputDto>(Cl_Common.ShippingParameters.BaseLinkerAddress, vrlRequestParameters).ConfigureAwait(false);
                         if (vrlBaseLinkerResponse.ErrorOccured)
                         {
-                            // On an error response the method returns before SaveChanges, so
-                            // packages already posted in this call are not recorded and a retry
-                            // will post them again.
+                            // On an error response, packages already posted in this call are
+                            // recorded before the method returns, so a later send skips them.
+                            vrlContext.SaveChanges();
                             return new SendShipmentDataOutputDto { IsError = true, ErrorMessage = vrlBaseLinkerResponse.ErrorMessage };
                         }
 
@@ -110,7 +116,7 @@ namespace Shipping.API.BaseLinker
                         });
                     }
 
-                    // All records are saved together only after every package was posted.
+                    // Records are saved once every package was posted.
                     vrlContext.SaveChanges();
                 }
 
