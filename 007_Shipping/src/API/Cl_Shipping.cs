@@ -346,7 +346,7 @@ namespace Shipping.API
             {
                 // Only shipments in preparation or with a notification error are sent. Other ids
                 // are left out of both the notification and the returned list.
-                var shipments = vrcShipmentsManager.GetShipmentById(shipmentIds).Where(x => x.StatusEnum == E_ShipmentStatus.InPreparation || x.StatusEnum == E_ShipmentStatus.NotificationError);
+                var shipments = vrcShipmentsManager.GetShipmentById(shipmentIds).Where(x => x.StatusEnum == E_ShipmentStatus.InPreparation || x.StatusEnum == E_ShipmentStatus.NotificationError).ToList();
                 Cl_CourierBulkOperationsManager courierBulkOperationsManager = new Cl_CourierBulkOperationsManager(new Cl_GroupedShipmentCreator());
                 courierBulkOperationsManager.Notification(shipments, "", false);
                 List<NotificationShipmentDTO> shipmentsWithStatuses = new List<NotificationShipmentDTO>();
