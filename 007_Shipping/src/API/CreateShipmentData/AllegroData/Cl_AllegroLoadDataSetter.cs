@@ -35,10 +35,11 @@ namespace Shipping.API.CreateShipmentData.AllegroData
                 {
                     ClE_AllegroData vrlFromOwnField = vrlAllegroDataOwnFields.GetAllegroDataFromOwnField(vrlDocumentId);
                     // The fallback in AddValueToList reads the transaction id from the database,
-                    // so an empty buyer id on a document is also filled from that transaction id
-                    // lookup.
+                    // so it is used only for the transaction id; an empty buyer id on a document
+                    // is skipped.
                     AddValueToList(vrlTransactionIdInDocuments, vrlFromOwnField.TransactionId, vrlDocumentId);
-                    AddValueToList(vrlUserIdInDocuments, vrlFromOwnField.UserId, vrlDocumentId);
+                    if (!string.IsNullOrEmpty(vrlFromOwnField.UserId))
+                        vrlUserIdInDocuments.Add(vrlFromOwnField.UserId);
                 }
 
                 // Buyer id is checked before transaction id, so declining the buyer question
