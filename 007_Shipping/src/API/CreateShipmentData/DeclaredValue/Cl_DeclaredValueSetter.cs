@@ -68,7 +68,10 @@ namespace Shipping.API.CreateShipmentData.DeclaredValue
             foreach (tb_cur_ParcelUPS lcpParcel in vrpShipment.tb_cur_Parcel)
             {
                 // Each UPS parcel gets its own par_value, not the shipment total passed in.
-                lcpParcel.eup_DeclaredValue = lcpParcel.par_value ?? lcpParcel.par_value.Value;
+                if (lcpParcel.par_value.HasValue)
+                {
+                    lcpParcel.eup_DeclaredValue = lcpParcel.par_value.Value;
+                }
             }
         }
 
