@@ -109,9 +109,8 @@ namespace Shipping.API.CreateShipmentData.ReceivingPoint
         }
 
         /// <summary>
-        /// Unlike the other setters, this one uses the current document's value rather than the
-        /// first one collected, so a later document with an empty field can clear the point through
-        /// the check below.
+        /// Like the other setters, this one uses the first value collected, so a later document
+        /// with an empty field does not clear the point.
         /// </summary>
         public void SetCZLReceivingPointFromDocument(tb_cur_ShipmentCZL vrpShipment, IEnumerable<Document> vrpDocuments)
         {
@@ -129,9 +128,9 @@ namespace Shipping.API.CreateShipmentData.ReceivingPoint
                 {
                     // When the parcel setup does not allow a receiving point, the field is cleared
                     // instead of being left as it was.
-                    if (CheckIfFillReceivingPoint(vrpShipment, lcReceivingPoint))
+                    if (CheckIfFillReceivingPoint(vrpShipment, lcDestinationPlace.First()))
                     {
-                        vrpShipment.czl_ReceivingPointId = lcReceivingPoint;
+                        vrpShipment.czl_ReceivingPointId = lcDestinationPlace.First();
                     }
                     else
                     {
@@ -159,12 +158,15 @@ namespace Shipping.API.CreateShipmentData.ReceivingPoint
                 return true;
             }
 
+            if(!vrpShipment.sh_par_type.HasValue)
+            {
+                return false;
+            }
+
             // Type 1 with package 6 is allowed only when a point name is present; the other pairs
             // are allowed even with an empty name.
             if(!String.IsNullOrEmpty(vrpReceivingPoint))
             {
-                // sh_par_type.Value throws when sh_par_type is null; the ?. does not protect
-                // against that.
                 if(vrpShipment.sh_par_type.Value == 1 && vrpShipment.tb_cur_Parcel?.First().par_packagetype.Value == 6)
                 {
                     return true;
@@ -197,7 +199,7 @@ namespace Shipping.API.CreateShipmentData.ReceivingPoint
         }
 
         /// <summary>
-        /// Sets the PPL receiving point from the current document's value. A non-numeric value
+        /// Sets the PPL receiving point from the first value found. A non-numeric value
         /// still turns the point on, but with id 0.
         /// </summary>
         public void SetPPLReceivingPointFromDocument(tb_cur_ShipmentPPL vrpShipment, IEnumerable<Document> vrpDocuments)
@@ -219,7 +221,7 @@ namespace Shipping.API.CreateShipmentData.ReceivingPoint
 
                     // The parsed value is used only when the whole string is an int; for example
                     // "1234" gives 1234, while "A12" gives 0.
-                    if(int.TryParse(lcReceivingPoint, out lcReceivingPointId))
+                    if(int.TryParse(lcDestinationPlace.First(), out lcReceivingPointId))
                     {
                         vrpShipment.po_receivingpoint = true;
                         vrpShipment.po_receivingpointid = Convert.ToInt32(lcReceivingPointId);
@@ -235,8 +237,7 @@ namespace Shipping.API.CreateShipmentData.ReceivingPoint
         }
 
         /// <summary>
-        /// Uses the current document's value, so after one match a later document with an empty
-        /// field writes an empty value.
+        /// Uses the first value found, so a later document with an empty field does not clear it.
         /// </summary>
         public void SetDHLReceivingPointFromDocument(tb_cur_ShipmentDHL vrpShipment, IEnumerable<Document> vrpDocuments)
         {
@@ -253,7 +254,7 @@ namespace Shipping.API.CreateShipmentData.ReceivingPoint
                 }
                 if (lcDestinationPlace.Distinct().Count() > 0)
                 {
-                    vrpShipment.dhl_deliverypoint = lcReceivingPoint;
+                    vrpShipment.dhl_deliverypoint = lcDestinationPlace.First();
                 }
             }
 
@@ -278,7 +279,7 @@ namespace Shipping.API.CreateShipmentData.ReceivingPoint
                 }
                 if (lcDestinationPlace.Distinct().Count() > 0)
                 {
-                    vrpShipment.dhl_pointPostCode = lcReceivingPointPostCode;
+                    vrpShipment.dhl_pointPostCode = lcDestinationPlace.First();
                 }
             }
         }
