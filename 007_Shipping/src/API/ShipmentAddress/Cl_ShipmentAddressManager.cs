@@ -52,7 +52,7 @@ namespace Shipping.API.ShipmentAddress
                 throw new ArgumentException("Należy przesłać wyłącznie jeden parametr dotyczący adresu (wypełnić tylko id adresu historycznego lub id adresu dodatkowego lub adres)");
             }
 
-            if (vrpAddress != null && (vrpAddressHistoryId != 0 || vrpAdditionalAddressId != 0))
+            if (vrpAddress != null)
             {
                 if (vrpAddress.WarehouseId != null && vrpAddress.CustomerId != null ||
                     vrpAddress.WarehouseId == null && vrpAddress.CustomerId == null)
@@ -408,7 +408,7 @@ namespace Shipping.API.ShipmentAddress
                 vrpShipment.sh_rec_street = vrpAddress.adr_Ulica;
                 vrpShipment.sh_rec_name = vrpAddress.adr_Nazwa;
                 vrpShipment.sh_rec_company = vrpAddress.adr_Nazwa;
-                vrpShipment.sh_adrh_id = vrpAddress.adr_Id;
+                vrpShipment.sh_adrh_id = vcAddressHistory.adrh_Id;
 
                 if (vrpType == E_AddressType.Mailing || vrpType == E_AddressType.DefaultDelivery)
                 {
