@@ -52,8 +52,8 @@ namespace Shipping.API.Validation.Address.Couriers
             {
                 // A house number is demanded only when the street has no digit, the house field is
                 // empty and sh_par_type is 1. For example "Main 5" passes with no house number. A
-                // null street throws from Any.
-                if (!_shipment.sh_rec_street.Any(w => char.IsDigit(w))
+                // null street is treated as empty.
+                if (!(_shipment.sh_rec_street ?? string.Empty).Any(w => char.IsDigit(w))
                     && string.IsNullOrEmpty(_shipment.sh_rec_house) && _shipment.sh_par_type == 1)
                     return new ValidateResult()
                     {
