@@ -43,8 +43,9 @@ namespace Shipping.AddressSetter
 		#region Methods
 
 		/// <summary>
-		/// Documents that resolve to the same customer, address type and additional address are
-		/// merged into one entry whose DocumentNumber lists them all, e.g. "FS 1; FS 2".
+		/// Documents that resolve to the same customer, address type, additional address and
+		/// address history record are merged into one entry whose DocumentNumber lists them all,
+		/// e.g. "FS 1; FS 2".
 		/// </summary>
 		public List<ClE_ShipmentAddress> GetShipmentAddressListByPriority(IEnumerable<int> vrpDocuments)
 		{
@@ -71,7 +72,7 @@ namespace Shipping.AddressSetter
 									int? vrlFirstAddressType = vrlItem2.AddressType;
 									int? vrlSecondAddressType = vrlShipmentAddress.AddressType;
 
-									if (vrlFirstAddressType == vrlSecondAddressType && vrlItem2.AdditionalAddressId == vrlShipmentAddress.AdditionalAddressId)
+									if (vrlFirstAddressType == vrlSecondAddressType && vrlItem2.AdditionalAddressId == vrlShipmentAddress.AdditionalAddressId && vrlItem2.AddressHistoryId == vrlShipmentAddress.AddressHistoryId)
 									{
 										// Only the first matching entry is extended; the break
 										// stops a document number from being appended twice.
