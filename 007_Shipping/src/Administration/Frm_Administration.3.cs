@@ -38,12 +38,8 @@ namespace Shipping.Administration
             vrcErrorProvider.AddValidation(frbitTypeOfDocument, () => ValidatefrbitTypeOfDocument(), Shipping.Properties.Resources.DeafaultDocumentTypeNotSelected)
                 .AddValidation(frtxtBaseLinkerAPIKey, () => string.IsNullOrEmpty(this.BaseLinkerAPIKey) && this.IntegrationWithBaseLinker, Shipping.Properties.Resources.APIKeyWasNotSelected);
 
-            // This whole block is decided once, when the provider is created. The rule is
-            // registered only if the checkbox is ticked at that moment. The result of the
-            // own-field check is captured in `correct` before registration, so the lambda reports
-            // that stored result, not the current selection. Ticking the box or changing the
-            // fields later does not re-run the check until CreateValidation is called again.
-            if (frbitGetTemplateFromOwnField.Checked)
+            // The rule is always registered. The predicate reads the checkbox and runs the
+            // own-field check when validation runs, so it reports the current selection.
             {
                 // The five template own-field lookups, one per document kind, are checked together
                 // by the validator.
@@ -54,9 +50,7 @@ namespace Shipping.Administration
                 list.Add(frintTemplateOwnFieldOnSI);
                 list.Add(frintTemplateOwnFieldOnMM);
                 var controlValidator = new Cl_OwnFieldLookUpControlValidator();
-                bool correct = controlValidator.CheckControlValueIsSelectedInt(list);
-
-                vrcErrorProvider.AddValidation(frbitGetTemplateFromOwnField, () => correct == false, Shipping.Properties.Resources.NoSelectedOwnField);
+                vrcErrorProvider.AddValidation(frbitGetTemplateFromOwnField, () => frbitGetTemplateFromOwnField.Checked && controlValidator.CheckControlValueIsSelectedInt(list) == false, Shipping.Properties.Resources.NoSelectedOwnField);
             }
 
             // Same pattern as tracking. The flag option needs at least one of the five document
