@@ -107,14 +107,14 @@ namespace Shipping.Administration.ShippingSettings.Presenter
         }
 
         /// <summary>
-        /// Id 0 is treated as unique without any lookup. For others, a lookup returning 0 means no
+        /// Id 0 is looked up against all templates. For others, a lookup returning 0 means no
         /// other template has this name.
         /// </summary>
         public bool CheckUniqueTemplateName(string vrpTemplateName, int vrpTemplateId)
         {
             if (vrpTemplateId == 0)
             {
-                return true;
+                return (vrcShipmentManager.GetTemplateId(vrpTemplateName, vrpTemplateId) == 0);
             }
 
             if (vrcView.Shipment is null)
