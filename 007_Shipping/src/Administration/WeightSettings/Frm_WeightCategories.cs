@@ -42,10 +42,11 @@ namespace Shipping.Administration.WeightSettings
         /// <returns></returns>
         protected override bool OnSaving()
         {
-            // Parameters are written before the base save runs, so they are already stored
-            // whatever base.OnSaving returns.
+            // Parameters are written only after the base save succeeds.
+            if (!base.OnSaving())
+                return false;
             Save();
-            return base.OnSaving();
+            return true;
         }
 
         #endregion [OVERERRIDE] Methods
