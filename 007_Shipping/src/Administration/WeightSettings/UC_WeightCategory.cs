@@ -28,6 +28,9 @@ namespace Shipping.Administration.WeightSettings
         /// <summary>Reguła validacji</summary>
         bool vrcValidate;
 
+        /// <summary>Max held by each row before it was switched off in this view</summary>
+        private readonly Dictionary<ClE_WeightCategory, decimal> vrcFormerMax = new Dictionary<ClE_WeightCategory, decimal>();
+
         #endregion
 
         #region Konstruktory
@@ -284,8 +287,8 @@ namespace Shipping.Administration.WeightSettings
         }
         /// <summary>
         /// Switching a row off clears its range and sets the next active row's Min to the previous
-        /// active row's Max, so the gap is closed. Switching it on again takes back the span
-        /// between those two neighbours.
+        /// active row's Max, so the gap is closed. Switching it on again takes back its former
+        /// Max when known, otherwise the span between those two neighbours.
         /// </summary>
         private void frbitActive_CheckedChanged(object sender, EventArgs e)
         {
@@ -299,6 +302,7 @@ namespace Shipping.Administration.WeightSettings
                 // Zablokowana edycja przy wyłączeniu
                 if (checkEdit != null && !checkEdit.Checked)
                 {
+                    vrcFormerMax[vrpCategory] = vrpCategory.Max;
                     vrpCategory.Max = (decimal) 0;
                     vrpCategory.Min = (decimal) 0;
                     // With no next active row, GetNextActiveData returns a detached object, so
@@ -307,8 +311,19 @@ namespace Shipping.Administration.WeightSettings
                 }
                 else if (checkEdit != null && checkEdit.Checked)
                 {
-                    vrpCategory.Max = vrpNextActiveData.Min;
-                    vrpCategory.Min = vrpPrevActiveData.Max;
+                    decimal vrpFormerMax;
+                    if (vrcFormerMax.TryGetValue(vrpCategory, out vrpFormerMax))
+                    {
+                        vrpCategory.Max = vrpFormerMax;
+                        vrpCategory.Min = vrpPrevActiveData.Max;
+                        vrpNextActiveData.Min = vrpFormerMax;
+                        vrcFormerMax.Remove(vrpCategory);
+                    }
+                    else
+                    {
+                        vrpCategory.Max = vrpNextActiveData.Min;
+                        vrpCategory.Min = vrpPrevActiveData.Max;
+                    }
                 }
             }
 
