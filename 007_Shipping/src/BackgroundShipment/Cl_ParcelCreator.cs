@@ -141,6 +141,7 @@ namespace Shipping.BackgroundShipment
 
         private void AddPackagesToParcel(IEnumerable<DocumentItem> vrpOrderedDocumentPosition, IEnumerable<Product> vrpProducts, tb_cur_Parcel vrpParcel, decimal vrpCourierMaxWeight)
         {
+            decimal vrlParcelWeight = 0m;
             using (IEnumerator<DocumentItem> enumerator = vrpOrderedDocumentPosition.GetEnumerator())
             {
                 while (enumerator.MoveNext())
@@ -152,16 +153,21 @@ namespace Shipping.BackgroundShipment
                     {
                         // This is the weight of everything still available for this position.
                         decimal positionMaxWeight = (product.tw_Masa.Value * vrlDocumentPosition.AvaliableQuantity);
-                        if (positionMaxWeight <= vrpCourierMaxWeight)
+                        if (positionMaxWeight <= vrpCourierMaxWeight - vrlParcelWeight)
                         {
                             AddPosition(vrpParcel, vrlDocumentPosition);
+                            vrlParcelWeight += positionMaxWeight;
                         }
                         else
                         {
                             // Example: limit 31.5, unit weight 10 and 5 available give 50, which
                             // is over the limit. Floor(3.15) = 3 go into this parcel and 2 remain
                             // for a later one.
-                            decimal courierQuantityMaxWeight = Math.Floor((vrpCourierMaxWeight / product.tw_Masa.Value));
+                            if (product.tw_Masa.Value > vrpCourierMaxWeight)
+                            {
+                                throw new InvalidOperationException("Waga jednej sztuki towaru przekracza maksymalną wagę paczki kuriera.");
+                            }
+                            decimal courierQuantityMaxWeight = Math.Floor(((vrpCourierMaxWeight - vrlParcelWeight) / product.tw_Masa.Value));
                             if (courierQuantityMaxWeight > 0m)
                             {
                                 decimal avaiableQuantity = vrlDocumentPosition.AvaliableQuantity - courierQuantityMaxWeight;
@@ -171,6 +177,7 @@ namespace Shipping.BackgroundShipment
                                 vrlDocumentPosition.AvaliableQuantity = courierQuantityMaxWeight;
                                 AddPosition(vrpParcel, vrlDocumentPosition);
                                 vrlDocumentPosition.AvaliableQuantity = avaiableQuantity;
+                                vrlParcelWeight += courierQuantityMaxWeight * product.tw_Masa.Value;
                             }
                         }
                     }
