@@ -44,10 +44,15 @@ namespace Shipping.BaseLinker
             }
             var vrlExtendedOwnFields = new Cl_ExtendedOwnFields();
             // The order id is read from the first linked document only. A shipment with no
-            // documents fails here on a null reference, before the try block.
-            var vrlBaseLinkerOrderId = vrlExtendedOwnFields.GetBaseLinkerOrderIdentifierOwnField(vrpShipment.tb_cur_ShipmentDocument.FirstOrDefault().Document.dok_Id,
-                                                                    (elmeTia.Document.Utilities.E_Type)vrpShipment.tb_cur_ShipmentDocument.FirstOrDefault().Document.dok_Typ,
-                                                                    (elmeTia.Document.Utilities.E_SubType)vrpShipment.tb_cur_ShipmentDocument.FirstOrDefault().Document.dok_Podtyp);
+            // documents has no order id, so nothing is sent or logged.
+            var vrlFirstDocument = vrpShipment.tb_cur_ShipmentDocument.FirstOrDefault();
+            if (vrlFirstDocument == null)
+            {
+                return;
+            }
+            var vrlBaseLinkerOrderId = vrlExtendedOwnFields.GetBaseLinkerOrderIdentifierOwnField(vrlFirstDocument.Document.dok_Id,
+                                                                    (elmeTia.Document.Utilities.E_Type)vrlFirstDocument.Document.dok_Typ,
+                                                                    (elmeTia.Document.Utilities.E_SubType)vrlFirstDocument.Document.dok_Podtyp);
             // An empty order id means the document is not a BaseLinker order, so nothing is sent
             // or logged.
             if (vrlBaseLinkerOrderId != string.Empty)
