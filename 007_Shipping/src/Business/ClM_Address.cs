@@ -18,7 +18,12 @@ namespace Shipping.Business
             // is used.
             var query = Model.Cl_Model.Instance.Addresses.Where(vrlAdd => vrlAdd.adr_IdObiektu == vrpWarehouseId && vrlAdd.adr_TypAdresu == 7);
 
-            return GetLastAddressHistoryIdByAddressId(query.FirstOrDefault().adr_Id).adrh_Id;
+            var vrlAddress = query.FirstOrDefault();
+            if (vrlAddress == null)
+                return default(int);
+
+            var vrlHistory = GetLastAddressHistoryIdByAddressId(vrlAddress.adr_Id);
+            return vrlHistory == null ? default(int) : vrlHistory.adrh_Id;
         }
 
         public Address GetAddress(int vrpAdrId)
