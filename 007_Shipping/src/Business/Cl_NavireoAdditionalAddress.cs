@@ -103,8 +103,8 @@ namespace Shipping.Business
             AddressHistory lrlAddressHistory = lrlAddress.GetHistoryAddress(documentAddressId);
 
 
-            // Returns null when the document has no address id or its history row is missing.
-            if (documentAddressId != 0 && lrlAddressHistory != null)
+            // Returns null when the document has no address id, its history row is missing or the document row is missing.
+            if (documentAddressId != 0 && lrlAddressHistory != null && lrlAddressFromDocument != null)
             {
                 ClE_ShipmentAddress lcl_retVal = new ClE_ShipmentAddress
                 {
