@@ -59,7 +59,7 @@ public static class Constants
     /// </summary>
     public static readonly string CREDENTIAL_DELIMITER = ":";
     public static readonly string DATE_FORMAT = "dddd, dd MMMM yyyy hh:mm tt";
-    public static readonly string PAYLOAD_DATE_FORMAT = "yyyy-MM-ddThh:mm:ss.000Z";
+    public static readonly string PAYLOAD_DATE_FORMAT = "yyyy-MM-ddTHH:mm:ss.000Z";
 
     public static readonly string HEADER_AUTHORIZATION = "Authorization";
     public static readonly string HEADER_PREFIX_BASIC = "Basic";
