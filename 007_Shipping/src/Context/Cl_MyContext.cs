@@ -270,6 +270,7 @@ namespace Shipping.Context
                      rlcEntry.CurrentValues[propertyName]
                    ) && !(
                      rlcEntry.OriginalValues[propertyName] is byte[] &&
+                     rlcEntry.CurrentValues[propertyName] is byte[] &&
                      ((byte[])rlcEntry.OriginalValues[propertyName])
                      .SequenceEqual((byte[])rlcEntry.CurrentValues[propertyName])
                    )))
