@@ -5,6 +5,7 @@ using Shipping.Requests;
 using Shipping.Responses;
 using System;
 using System.Threading.Tasks;
+using Microsoft.Extensions.Logging;
 
 namespace Shipping.Controllers
 {
@@ -36,8 +37,8 @@ namespace Shipping.Controllers
             }
             catch (Exception ex)
             {
-
-                return null;
+                _logger.LogError(ex, "Error saving printers and scales");
+                return StatusCode(500);
             }
         }
 
@@ -55,7 +56,8 @@ namespace Shipping.Controllers
             }
             catch (Exception ex)
             {
-                return null;
+                _logger.LogError(ex, "Error getting printers and scales");
+                return StatusCode(500);
             }
         }
     }
