@@ -1,4 +1,5 @@
 using Microsoft.AspNetCore.Mvc;
+using Microsoft.Extensions.Logging;
 using Shipping.Interfaces;
 using Shipping.Models;
 using Shipping.Requests;
@@ -39,8 +40,8 @@ namespace Shipping.Controllers
             }
             catch (Exception ex)
             {
-
-                return null;
+                _logger.LogError(ex, "Error saving logo");
+                return StatusCode(500, "An error occurred while saving the logo.");
             }
         }
 
@@ -58,8 +59,8 @@ namespace Shipping.Controllers
             }
             catch (Exception ex)
             {
-
-                return null;
+                _logger.LogError(ex, "Error deleting logo {LogoId}", LogoId);
+                return StatusCode(500, "An error occurred while deleting the logo.");
             }
         }
 
@@ -77,7 +78,8 @@ namespace Shipping.Controllers
             }
             catch (Exception ex)
             {
-                return null;
+                _logger.LogError(ex, "Error fetching logos");
+                return StatusCode(500, "An error occurred while fetching the logos.");
             }
         }
     }
