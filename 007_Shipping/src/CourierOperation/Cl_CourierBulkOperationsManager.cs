@@ -131,7 +131,7 @@ namespace Shipping.CourierOperation
                             {
                                 SaveTrackingInformation(vrlShipment);
                             }
-                            else if (vrlShipment.CourierType != ECourierType.GLS && vrlShipment.CourierType != ECourierType.InPost)
+                            else if (vrlShipment.CourierType != ECourierType.GLS && vrlShipment.CourierType != ECourierType.InPost && vrlShipment.CourierType != ECourierType.AllegroOne)
                             {
                                 SaveTrackingInformation(vrlShipment);
                             }
