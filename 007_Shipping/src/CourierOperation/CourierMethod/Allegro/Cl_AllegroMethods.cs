@@ -118,9 +118,9 @@ namespace Shipping.CourierOperation.CourierMethod.Allegro
                 }
                 while (!waybillnumbers.Any() && i < 5);
 
-                // If no waybill arrives after five attempts, the shipment stays Notified, changes
-                // are still saved, and the method returns true.
-                if (waybillnumbers.Any())
+                // If fewer waybills than parcels arrive after five attempts, the shipment stays
+                // Notified, changes are still saved, and the method returns true.
+                if (waybillnumbers.Any() && waybillnumbers.Count >= shipment.tb_cur_Parcel.Count)
                 {
                     int j = 0;
                     // Waybills are assigned by position: parcel j gets the j-th number. The
