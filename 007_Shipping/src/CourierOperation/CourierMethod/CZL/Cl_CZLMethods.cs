@@ -341,9 +341,9 @@ namespace Shipping.CourierOperation.CourierMethod.CZL
             // 40-character name becomes 34 characters, while a name of exactly 35 is sent whole.
             recipientCompanyName = recipientCompanyName.Length > 35  ? recipientCompanyName.Substring(0, 34) : recipientCompanyName;
 
-            // Numbers are turned into text with the current culture. The COD value alone has a
-            // decimal comma replaced by a point, so 12.5 under a comma culture is sent as "12.5".
-            // Insurance in the same culture would go out as "12,5".
+            // Numbers are turned into text with the current culture. The COD and insurance values
+            // have a decimal comma replaced by a point, so 12.5 under a comma culture is sent as "12.5".
+            // Insurance in the same culture also goes out as "12.5".
             var vrlNewParcel = new CreateNewParcelRequest()
             {
                 recipientCity = shipment.sh_rec_city,
@@ -361,7 +361,7 @@ namespace Shipping.CourierOperation.CourierMethod.CZL
                 pointId = null,
                 cod = (shipment.czl_CodValue != null && shipment.czl_CodValue > 0 ? Math.Round(shipment.czl_CodValue.Value, 3).ToString().Replace(",", ".") : string.Empty),
                 reference = shipment.czl_ReferenceNr ?? string.Empty,
-                insurance = (shipment.czl_Insurance != null && shipment.czl_Insurance > 0 ? Math.Round(shipment.czl_Insurance.Value, 3).ToString() : string.Empty)
+                insurance = (shipment.czl_Insurance != null && shipment.czl_Insurance > 0 ? Math.Round(shipment.czl_Insurance.Value, 3).ToString().Replace(",", ".") : string.Empty)
             };
 
             // This runs after the request is built, because it may overwrite the recipient post
