@@ -108,12 +108,10 @@ namespace Shipping.CourierOperation.CourierMethod.DHL
                 // a month give a pickup on the 2nd.
                 DateTime vrlOrderDate = shipments.Min(x => x.dhl_shipmentdate).Value;
 
-                var accountsIds = vrpShipments.Select(x => x.sh_CourierAccountId.Value);
-                // Single() throws InvalidOperationException when the selection holds more than one
-                // id, even if every id is the same value. That exception is not caught by the
-                // ArgumentException handler below, so it escapes the method. The null check that
-                // follows cannot fail, because the ids are read through .Value.
-                int? accountId = accountsIds?.Single();
+                var accountsIds = vrpShipments.Select(x => x.sh_CourierAccountId.Value).Distinct();
+                // The account id is taken only when all shipments share one account. Otherwise it
+                // stays null and the check that follows reports the error.
+                int? accountId = accountsIds.Count() == 1 ? accountsIds.Single() : (int?)null;
 
                 if (!accountId.HasValue)
                 {
