@@ -683,8 +683,8 @@ namespace Shipping.CourierOperation.CourierMethod.DPD
                 var responseDPDData = vrcDPDAPIMapper
                     .PrintDispatchConfirmation(dpdServicesParameters, CreateAuthorizationData(vrlShipmentsDPD.First()));
 
-                // Only a status of 0 saves and prints the document. Any other value logs a failure
-                // event and returns without throwing.
+                // Only a status of 0 saves and prints the document. Any other value throws, so the
+                // caller logs the failure and sets no status.
                 if ((int)responseDPDData.session.statusInfo.status == 0)
                 {
                     // The file is named after the first shipment of the batch, with '/' replaced
@@ -714,15 +714,12 @@ namespace Shipping.CourierOperation.CourierMethod.DPD
                         Resources.cnsOperationPrintDispatchConfirmation,
                         E_ShipmentStatus.CourierOrdered, E_EventType.Message);
 
-                    // Returning here keeps the failure event below from being added after a
+                    // Returning here keeps the failure below from being raised after a
                     // success.
                     return;
                 }
 
-                vrcCourierEventManager.AddEvent(Resources.cnsOperationFailed,
-                    vrpEventData.FullShipmentNumber,
-                    Resources.cnsOperationPrintDispatchConfirmation,
-                    E_ShipmentStatus.CourierOrdered, E_EventType.Error);
+                throw new InvalidOperationException(Resources.cnsOperationFailed);
             }
 
         }
