@@ -54,6 +54,11 @@ namespace Shipping.CourierOperation.CourierMethod.GLS
         private Cl_GLSAPIMapper vrcGLSAPIMapper;
 
         /// <summary>
+        /// Wskazuje, czy zamówienie kuriera jest już powtarzane po ponownym logowaniu
+        /// </summary>
+        private bool vrcOrderCourierRetried;
+
+        /// <summary>
         /// Konstruktor
         /// </summary>
         public Cl_GLSMethods(I_DispatchConfirmationPrinter vrpDispatchConfirmationPrinter)
@@ -167,18 +172,26 @@ namespace Shipping.CourierOperation.CourierMethod.GLS
                 // account and running the whole operation again with the same shipments. Events
                 // from the repeated run go into the same manager, because the manager is a field
                 // of this instance.
-                if (exc.Code.Name == "err_sess_expired" || exc.Code.Name == "err_sess_not_found")
+                if ((exc.Code.Name == "err_sess_expired" || exc.Code.Name == "err_sess_not_found") && !this.vrcOrderCourierRetried)
                 {
                     Couriers.Cl_GLS courier = new Couriers.Cl_GLS();
                     courier.LogIn(vrpShipments.First().sh_CourierAccountId.Value);
-                    this.OrderCourierBulk(vrpShipments);
+                    this.vrcOrderCourierRetried = true;
+                    try
+                    {
+                        return this.OrderCourierBulk(vrpShipments);
+                    }
+                    finally
+                    {
+                        this.vrcOrderCourierRetried = false;
+                    }
                 }
                 else
                 {
                     var vrlNumber = GetPackageFullNumberFromError(vrpShipments, exc);
-                    // The error text is looked up by the SOAP code name, so any code missing from
-                    // vrcErrorDictionary throws out of this handler.
-                    vrcCourierEventManager.AddEvent(vrcErrorDictionary[exc.Code.Name], vrlNumber, Properties.Resources.cnsOperationOrderCourier, eventData.ShipmentStatus, E_EventType.Error);
+                    // The error text is looked up by the SOAP code name. A code missing from
+                    // vrcErrorDictionary falls back to the SOAP message.
+                    vrcCourierEventManager.AddEvent(vrcErrorDictionary.ContainsKey(exc.Code.Name) ? vrcErrorDictionary[exc.Code.Name] : exc.Message, vrlNumber, Properties.Resources.cnsOperationOrderCourier, eventData.ShipmentStatus, E_EventType.Error);
 
                     return vrcCourierEventManager.EventManager;
                 }
@@ -238,9 +251,21 @@ namespace Shipping.CourierOperation.CourierMethod.GLS
                 //Grupujemy po numerze pickupu, bowiem pobieramy te do tego pickupu przyporządkowane
                 foreach (var groupOfShipments in vrpShipments.Cast<tb_cur_ShipmentGLS>().GroupBy(s => s.gls_ProofOfDespatchNumber))
                 {
+                    bool vrlPrinted;
+                    try
+                    {
+                        vrlPrinted = DownloadPickupConfirm(groupOfShipments.FirstOrDefault().sh_CourierAccountId.Value, Convert.ToInt32(groupOfShipments.FirstOrDefault().
+                            gls_ProofOfDespatchNumber), 1);
+                    }
+                    catch (Exception exc)
+                    {
+                        this.vrcCourierEventManager.AddEvent(exc.Message, eventData.FullShipmentNumber, Properties.Resources.cnsOperationPrintDispatchConfirmation,
+                            E_ShipmentStatus.CourierOrdered, E_EventType.Error);
+                        continue;
+                    }
+
                     //Jeśli udało się wydrukować dla pickupu
-                    if (DownloadPickupConfirm(groupOfShipments.FirstOrDefault().sh_CourierAccountId.Value, Convert.ToInt32(groupOfShipments.FirstOrDefault().
-                        gls_ProofOfDespatchNumber), 1))
+                    if (vrlPrinted)
                     {
                         // Each event carries the number list of all selected shipments, not only
                         // the shipments of the current group.
@@ -459,20 +484,20 @@ namespace Shipping.CourierOperation.CourierMethod.GLS
 
                 #region Wypełnianie opcji wysłania powiadomienia 
                 //Wypełnianie adresu email (jeżeli istnieje)
-                if (shipment.sh_rec_mail.Trim().Length > 0)
+                if (!String.IsNullOrWhiteSpace(shipment.sh_rec_mail))
                 {
                     shipmentToPrepare.rcontact = shipment.sh_rec_mail;
                 }
                 #endregion                
 
                 //Uzupełnienie opisu przesyłki
-                if (shipment.gls_Desc.Trim().Length > 0)
+                if (!String.IsNullOrWhiteSpace(shipment.gls_Desc))
                 {
                     shipmentToPrepare.references = shipment.gls_Desc;
                 }
 
                 //Wypełnianie informacji
-                if (shipment.sh_note.Trim().Length > 0)
+                if (!String.IsNullOrWhiteSpace(shipment.sh_note))
                 {
                     shipmentToPrepare.notes = shipment.sh_note;
                 }
@@ -510,6 +535,7 @@ namespace Shipping.CourierOperation.CourierMethod.GLS
             catch (Exception exc)
             {
                 ShippingCommon.Cl_Common.Log.HandleException(exc);
+                throw;
             }
 
             return shipmentToPrepare;
@@ -963,7 +989,7 @@ namespace Shipping.CourierOperation.CourierMethod.GLS
                     }
                     else
                     {
-                        vrcCourierEventManager.AddEvent(vrcErrorDictionary[exc.Code.Name], Convert.ToString(vrlCurrentShipmentNumber), Properties.Resources.cnsOperationDelete, 
+                        vrcCourierEventManager.AddEvent(vrcErrorDictionary.ContainsKey(exc.Code.Name) ? vrcErrorDictionary[exc.Code.Name] : exc.Message, Convert.ToString(vrlCurrentShipmentNumber), Properties.Resources.cnsOperationDelete, 
                             vrlCurrentShipmentStatus, E_EventType.Error);
                     }
                 }
@@ -974,7 +1000,7 @@ namespace Shipping.CourierOperation.CourierMethod.GLS
                     return false;
                 }
 
-                return true;
+                return false;
             }
         }
 
