@@ -342,8 +342,10 @@ namespace Shipping.CourierOperation.CourierMethod.InPost
                 int vrlSleepTimeIncreaseValue = 100;
                 // Polls the batch until the service reports "done", or until the response lists as
                 // many shipments as were sent and none of them is still "created". The pauses are
-                // 100, 200, then 300 ms, and stay at 300 ms after that. This loop has no deadline,
-                // so it runs until one of those conditions holds or CheckBatchStatus throws.
+                // 100, 200, then 300 ms, and stay at 300 ms after that. This loop has its own
+                // deadline of 600 seconds, the longest status wait the settings allow, and throws
+                // when it passes before one of those conditions holds.
+                DateTime vrlBatchEndDate = DateTime.Now.AddSeconds(600);
                 while (true)
                 {
                     vrlMultiShipmentResponse = CheckBatchStatus(vrlMultiShipmentResponse.id, vrpShipments.First().Account.DecryptedAdditionalParam1);
@@ -351,6 +353,9 @@ namespace Shipping.CourierOperation.CourierMethod.InPost
                     if (vrlMultiShipmentResponse.status == "done" ||
                         CheckShipmentResponseCountAndStatus(vrlMultiNotificationForm, vrlMultiShipmentResponse))
                         break;
+
+                    if (vrlBatchEndDate <= DateTime.Now)
+                        throw new TimeoutException("Przekroczono czas oczekiwania na przetworzenie zbiorczej awizacji");
 
                     Thread.Sleep(vrlSleepTimeIncreaseValue * vrlSleepTime);
 
