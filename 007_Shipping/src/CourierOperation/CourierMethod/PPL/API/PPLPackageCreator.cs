@@ -1041,12 +1041,12 @@ namespace Shipping.CourierOperation.CourierMethod.PPL.API
             }
 
             // From here on each option is marked specified whenever its stored flag is not null,
-            // so a stored false is sent explicitly. The date and hour are sent whenever their
-            // flags are set, even when those flags are false.
+            // so a stored false is sent explicitly. The hour is sent whenever its flag is set,
+            // even when that flag is false; the date is sent only when its flag is true.
             packageType.doreczenieDoRakWlasnychSpecified = shipment.po_deliverpersonally != null;
             packageType.doreczenieDoRakWlasnych = shipment.po_deliverpersonally.GetValueOrDefault();
 
-            packageType.doreczenieWeWskazanymDniuSpecified = shipment.po_deliveryonday != null;
+            packageType.doreczenieWeWskazanymDniuSpecified = shipment.po_deliveryonday == true;
             // A null date gives DateTime.MinValue.
             packageType.doreczenieWeWskazanymDniu = Convert.ToDateTime(shipment.po_deliveryondaydata);
             packageType.godzinaDoreczeniaSpecified = shipment.po_deliverytotime != null;
@@ -1096,7 +1096,7 @@ namespace Shipping.CourierOperation.CourierMethod.PPL.API
             packageType.uiszczaOplateSpecified = true;
             packageType.uiszczaOplate = (uiszczaOplateType)(shipment.po_invoiceto ? 1 : 0);
 
-            packageType.zwrotDokumentowSpecified = shipment.po_returndocumentmethod != null;
+            packageType.zwrotDokumentowSpecified = shipment.po_returndocument == true && shipment.po_returndocumentmethod != null;
             if (shipment.po_returndocumentmethod != null)
             {
                 // The stored return-document code is cast directly, so its numbering must match
