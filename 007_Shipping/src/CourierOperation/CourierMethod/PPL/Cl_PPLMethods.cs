@@ -106,7 +106,7 @@ namespace Shipping.CourierOperation.CourierMethod.PPL
                                     , vrlEventData.FullShipmentNumber
                                     , Resources.cnsOperationPrintDispatchConfirmation
                                     , vrlEventData.ShipmentStatus
-                                    , E_EventType.Error);
+                                    , E_EventType.Message);
                             }
                             else
                             {
