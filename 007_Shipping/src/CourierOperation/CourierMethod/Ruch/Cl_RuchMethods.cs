@@ -259,11 +259,12 @@ namespace Shipping.CourierOperation.CourierMethod.Ruch
             string vrlDestinationCode = String.Empty;
 
             // With no destination code stored, the pickup point is read from an own field of the
-            // first linked document. A shipment with no documents would make vrlShipmentDocument
-            // null at this point.
+            // first linked document. A shipment with no documents leaves the destination code
+            // empty.
             if (shipment.DestinationCode == String.Empty)
             {
                 tb_cur_ShipmentDocument vrlShipmentDocument = shipment.tb_cur_ShipmentDocument.FirstOrDefault();
+                if (vrlShipmentDocument != null)
                 vrlDestinationCode = new Cl_ExtendedOwnFields().GetReceivingPointNameFromOwnField(vrlShipmentDocument.Document.dok_Id,
                                                                                                   (E_Type)vrlShipmentDocument.Document.dok_Typ,
                                                                                                   (E_SubType)vrlShipmentDocument.Document.dok_Podtyp, true,
