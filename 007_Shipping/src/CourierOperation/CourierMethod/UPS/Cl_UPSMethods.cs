@@ -250,6 +250,7 @@ namespace Shipping.CourierOperation.CourierMethod.UPS
 
 					index++;
 				}
+				wasSuccessful = true;
 			}
 			catch (Exception e)
 			{
@@ -279,7 +280,9 @@ namespace Shipping.CourierOperation.CourierMethod.UPS
 			vrlShipmentType.Service = GetShipmentService(shipment);
 			vrlShipmentType.ShipmentServiceOptions = GetServiceOptions(shipment);
 			vrlShipmentType.Package = GetPackages(shipment);
-			string referenceNumber = shipment.ups_desc ?? string.Empty;
+			string referenceNumber = string.IsNullOrEmpty(vrpReferenceNumber)
+				? shipment.ups_desc ?? string.Empty
+				: vrpReferenceNumber;
 			// UPS accepts at most 35 characters here. A longer reference is not truncated: the
 			// user is warned and the shipment goes out without a reference number.
 			if (referenceNumber.Length > 35)
