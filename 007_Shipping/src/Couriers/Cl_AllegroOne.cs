@@ -256,9 +256,9 @@ namespace Shipping.Couriers
 
                 }
 
-                // Returns false even when the label was saved and printed; success is reported
-                // only through the event added above.
-                return false;
+                // Returns true once the label was saved and printed; success is also reported
+                // through the event added above.
+                return true;
 
 
             }
@@ -330,9 +330,8 @@ namespace Shipping.Couriers
             {
                 status = E_AllegroOneOrderStatus.SENT.ToString()
             };
-            // The body is serialized twice, so the content sent is a JSON string literal holding
-            // the object's JSON text rather than the object itself.
-            string jsonBody = JsonConvert.SerializeObject(JsonConvert.SerializeObject(body));
+            // The body is serialized once, so the content sent is the status object's JSON.
+            string jsonBody = JsonConvert.SerializeObject(body);
 
 
             using (var client = new HttpClient())
@@ -724,10 +723,11 @@ namespace Shipping.Couriers
 
 
 
-            // The account is set to verified after every attempt, whether the token was obtained
-            // or not; this change is only tracked here and is persisted by a later SaveChanges on
+            // The account is set to verified only when a valid token is held or was obtained;
+            // this change is only tracked here and is persisted by a later SaveChanges on
             // the shared context.
-            Cl_Model.Instance.tb_cur_AllegroAccount.FirstOrDefault(x => x.saa_Id == input.AccountId).saa_IsVerified = true;
+            if (result)
+                Cl_Model.Instance.tb_cur_AllegroAccount.FirstOrDefault(x => x.saa_Id == input.AccountId).saa_IsVerified = true;
 
 
             return result;
