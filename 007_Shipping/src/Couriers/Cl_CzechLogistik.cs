@@ -84,8 +84,7 @@ namespace Shipping.Couriers
                     bool isSuccesful = false;
                     int counter = 0;
                     // Retries are capped by DownloadLabelRetryCountCZL. If every attempt yields a
-                    // small file, the loop exits without an error, and the method still reports
-                    // success and may try to print that file.
+                    // small file, the loop exits and the method reports a download failure.
                     while (!isSuccesful) {
                         using (var sc = new StringContent(jsonText, Encoding.UTF8, "application/json"))
                         {
@@ -116,6 +115,8 @@ namespace Shipping.Couriers
                         if (counter >= Cl_Common.ShippingParameters.DownloadLabelRetryCountCZL)
                             break;
                     }
+                    if (!isSuccesful)
+                        throw new InvalidOperationException("Błąd podczas pobrania etykiety. Spróbuj ponownie");
                    
                     // Printing starts when automatic label printing is configured for this courier
                     // type, or always when the download was started through the API.
@@ -305,7 +306,7 @@ namespace Shipping.Couriers
                     if (XmlReader.Name == "row")
                     {
                         // When an id is given, reading stops at the first matching row, which is
-                        // returned alone. If nothing matches, the full list is returned, which is
+                        // returned alone. If nothing matches, an empty list is returned, which is
                         // why the caller takes FirstOrDefault.
                         if (pointId != "" && point.Id.Equals(pointId))
                         {
@@ -317,7 +318,7 @@ namespace Shipping.Couriers
                 }
             }
 
-            return result;
+            return pointId != "" ? new List<CZLReceivingPoint>() : result;
         }
 
         /// <summary>
@@ -462,11 +463,20 @@ namespace Shipping.Couriers
                     return true;
                 }
             }
-            catch
+            catch (Exception exc)
             {
-                // Any exception, whether from the network or from SaveChanges, ends in the user
-                // prompt, so the caller never sees the exception itself.
-                return this.CheckIfDelete();
+                // Any exception, whether from the network or from SaveChanges, is logged and ends
+                // in the user prompt, so the caller does not see the exception itself. A confirmed
+                // deletion is saved by the caller, which saves after a true result.
+                Cl_Common.SystemLog.HandleException(exc);
+                if (this.CheckIfDelete())
+                {
+                    vrcShipment.sh_status = (Int32)E_ShipmentStatus.Deleted;
+                    this.AddEvent(Resources.cnsOperationSucceded, Resources.cnsOperationDelete, E_EventType.Message);
+                    return true;
+                }
+                this.AddEvent(Resources.cnsOperationFailed, Resources.cnsOperationDelete, E_EventType.Error);
+                return false;
             }
         }
 
