@@ -86,7 +86,7 @@ namespace Shipping.Couriers
 						Boolean vrlResult = GenerateLabel(vrlParcel);
 						// Every parcel of the shipment receives the same label document, because
 						// one request returns a single document for all parcels.
-						if (Cl_Common.ShippingParameters.SaveLabelToDataBase)
+						if (vrlResult && Cl_Common.ShippingParameters.SaveLabelToDataBase)
 						{
 							foreach (tb_cur_Parcel vrlLoppParcel in vrcShipment.tb_cur_Parcel)
 							{
@@ -114,9 +114,9 @@ namespace Shipping.Couriers
 							this.vrcPrintManager.PrintLabel(vrlLabelPath, vrpQuantity, Shipping.Application.Shared.Courier.Enumeration.ECourierType.DPD, vrpPrinterName);
 						}
 
-						// Statuses 2 to 4 return true even when no label was obtained; the failure
-						// is only reported as an event.
-						return true;
+						// Statuses 2 to 4 return true only when a label was obtained; a failure
+						// is also reported as an event.
+						return vrlResult && vrlParcel.par_label != null;
 					default:
 						this.AddEvent("Operacje nie jest dostępna na tym poziomie realizacji przesyłki", Resources.cnsOperationDownloadLabel, E_EventType.Error);
 						break;
