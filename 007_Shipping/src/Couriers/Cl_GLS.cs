@@ -103,10 +103,8 @@ namespace Shipping.Couriers
                     if (vrpEx.Code.Name == "err_sess_expired" || vrpEx.Code.Name == "err_sess_not_found")
                     {
                         LogIn(vrcShipment.sh_CourierAccountId.Value);
-                        // The retry runs with default arguments, so the requested quantity,
-                        // printer name and API flag are dropped and the retried call prints one
-                        // copy on the default printer unless automatic printing is on.
-                        vrlShipmentProceeded = DownloadLabels();
+                        // The retry passes on the requested quantity, printer name and API flag.
+                        vrlShipmentProceeded = DownloadLabels(vrpQuantity, vrpPrinterName, initializedByAPI);
                     }
                     else
                     {
@@ -520,9 +518,8 @@ namespace Shipping.Couriers
             {
                 if (vrpEx.Code.Name == "err_sess_expired" || vrpEx.Code.Name == "err_sess_not_found")
                 {
-                    // The retry logs in with the shipment's account id, which throws when only the
-                    // linked account was used above.
-                    LogIn(vrcShipment.sh_CourierAccountId.Value);
+                    // The retry logs in with the same account that was used above.
+                    LogIn(vrcShipment.sh_CourierAccountId ?? vrcShipment.Account.Id);
                     result = GetPfcStatus();
                 }
                 else
@@ -566,7 +563,7 @@ namespace Shipping.Couriers
             {
                 if (vrpEx.Code.Name == "err_sess_expired" || vrpEx.Code.Name == "err_sess_not_found")
                 {
-                    LogIn(vrcShipment.sh_CourierAccountId.Value);
+                    LogIn(vrcShipment.sh_CourierAccountId ?? vrcShipment.Account.Id);
                     result = GetPfcDictionary();
                 }
                 else
@@ -697,9 +694,10 @@ namespace Shipping.Couriers
                 if (vrpPrint)
                 {
                     var vrlPrintManager = new Cl_PrintManager();
+                    vrlPrintManager.PrintLabel(vrlDirectoryName, vrpQuantity, Application.Shared.Courier.Enumeration.ECourierType.GLS, vrpPrinterName);
                     vrlPrintManager.PrintLabel(vrlIdentityDirectoryName, vrpQuantity, Application.Shared.Courier.Enumeration.ECourierType.GLS, vrpPrinterName);
-                    // The identity sheet is printed instead of the label: clearing the flag skips
-                    // the label print below, so only the identity sheet goes to the printer.
+                    // Both the label and the identity sheet are printed here: clearing the flag
+                    // skips the label print below so the label is not printed twice.
                     vrpPrint = false;
                 }
             }
