@@ -90,6 +90,7 @@ namespace Shipping.Couriers
                 {
                     AddEvent("Nie zanleziono informacji o przesyłce", Properties.Resources.cnsOperationNotification, Shipping.Utilities.EventViewer.E_EventType.Error);
                 }
+                return false;
             }
             catch (Exception vrlException)
             {
