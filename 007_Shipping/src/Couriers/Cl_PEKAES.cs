@@ -259,8 +259,7 @@ namespace Shipping.Couriers
                 }
 
                 // The status is set to 9 only for a successful remote delete or after a
-                // confirmation in the catch block. A confirmation given in the else branch below
-                // returns true but leaves the status unchanged.
+                // confirmation, either in the catch block or in the else branch below.
                 if (vrlValue)
                 {
                     this.vrcShipment.sh_status = 9;
@@ -270,7 +269,10 @@ namespace Shipping.Couriers
                     if (vrcShowMessages)
                     {
                         if (ShippingCommon.Cl_Common.Messages.Question(string.Format("Przesyłki nie można usunąć w systemie {0}. Czy mimo to oznaczyć przesyłkę jako usuniętą w Navireo?", vrcShipment.CourierType.ToString())))
+                        {
                             vrlValue = true;
+                            this.vrcShipment.sh_status = 9;
+                        }
                     }
                 }
 
@@ -317,10 +319,9 @@ namespace Shipping.Couriers
             {
                 foreach (var item in vrcShipment.tb_cur_Parcel)
                 {
-                    // Every iteration requests labels for the first parcel's waybill number, while
-                    // the results are attributed to the current item; with several parcels the
-                    // same label request repeats once per parcel.
-                    UgoGateAnswer _vrlAnswer = vrlServiceObject.PrintShipmentLabels(Convert.ToInt32(this.vrcShipment.Account.Login), this.vrcShipment.Account.DecryptedPassword, this.vrcShipment.tb_cur_Parcel.First().par_waybillnumber);
+                    // Every iteration requests labels for the current parcel's waybill number, and
+                    // the results are attributed to that parcel.
+                    UgoGateAnswer _vrlAnswer = vrlServiceObject.PrintShipmentLabels(Convert.ToInt32(this.vrcShipment.Account.Login), this.vrcShipment.Account.DecryptedPassword, item.par_waybillnumber);
                     if (_vrlAnswer.Result == 0)
                     {
                         if (String.IsNullOrEmpty(_vrlAnswer.ResultDetails1))
