@@ -291,6 +291,13 @@ namespace Shipping.Couriers
             {
                 // The envelope id converts to 0 when it is null.
                 var bytesArray = lclService.getOutboxBook(Convert.ToInt32(vrcShipment.po_envelopeid), IfSenderAndDoc, IfReceiver, out Cl_PPLWebService.errorType[] errorType);
+                if (bytesArray == null || (errorType != null && errorType.Any()))
+                {
+                    if (errorType != null)
+                        foreach (var lclError in errorType)
+                            SetEvent(E_EventType.Error, lclError.errorDesc, Properties.Resources.cnsOperationPrintDispatchConfirmation);
+                    return;
+                }
                 File.WriteAllBytes(String.Format("{0}\\cod{1}.{2}",
                 ShippingCommon.Cl_Common.ShippingParameters.FedExLabelDirectory,
                 vrcShipment.sh_waybillnumber, "pdf"), bytesArray);
