@@ -64,8 +64,8 @@ namespace Shipping.Couriers
         
         public Boolean DownloadLabels(int vrpQuantity = 1, string vrpPrinterName = "", bool initializedByAPI = false)
         {
-            // isSuccess is never set to true, so the method always returns false; results appear
-            // only in the log.
+            // isSuccess is set to true once every parcel has been processed without an exception;
+            // details appear in the log.
             Boolean isSuccess = false;
 
             try
@@ -107,6 +107,7 @@ namespace Shipping.Couriers
                     }
                     count++;
                 }
+                isSuccess = true;
             }
             catch (Exception ex)
             {                
@@ -164,11 +165,12 @@ namespace Shipping.Couriers
             try
             {
                 // The COD slip is the stored ups_label bytes written to disk; nothing is sent to a
-                // printer here, and the method always returns false.
+                // printer here, and the method returns true once the file is written.
                 if (this.vrcShipment.ups_label != null)
                 {
                     File.WriteAllBytes(string.Format("{0}\\cod{1}.{2}", ShippingCommon.Cl_Common.ShippingParameters.UPS_CodPath, this.vrcShipment.sh_waybillnumber, this.vrcShipment.ups_labeltype), this.vrcShipment.ups_label);
                     AddEvent(String.Format("Pomyślnie pobrano druk pobrania dla przesyłki o numerze: {0}", this.vrcShipment.sh_waybillnumber), Resources.cnsOperationPrintCod, E_EventType.Message);
+                    isSuccess = true;
                 }
                 else
                 {
