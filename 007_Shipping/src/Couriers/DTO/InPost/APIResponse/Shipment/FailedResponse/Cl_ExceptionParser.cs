@@ -9,7 +9,8 @@ namespace Shipping.Couriers.DTO.InPost.APIResponse.Shipment.FailedResponse
     {
         /// <summary>
         /// Builds a summary from an error body. The source is the first quoted word after
-        /// "details", and the reasons are every field/reason pair found there.
+        /// "details" (in the whole body when it has none), and the reasons are every field/reason
+        /// pair found there.
         /// </summary>
         public ClE_ExceptionSummary GenerateExceptionSummary(string responseAsJson)
         {
@@ -35,10 +36,14 @@ namespace Shipping.Couriers.DTO.InPost.APIResponse.Shipment.FailedResponse
         string ExtractExceptionPartFromJsonResponse(string responseAsJson)
         {
             // Only the text after the "details" key is parsed, so keys earlier in the body do not
-            // produce reasons.
+            // produce reasons. A body without that key is parsed whole, so its error and message
+            // fields give the reasons.
             var start = "\"details\"";
 
             int idx = responseAsJson.IndexOf(start);
+
+            if (idx < 0)
+                return responseAsJson;
 
             // Skips the key plus two characters, the colon and one more. For "details": {"x":...}
             // parsing starts at the opening brace.
