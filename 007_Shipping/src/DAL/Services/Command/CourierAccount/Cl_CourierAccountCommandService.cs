@@ -22,8 +22,8 @@ namespace Shipping.DAL.Services.Command.CourierAccount
         {
             using var vrlConnection = new SqlConnection(vrcConnectionString);
 
-            // Execute returns the number of rows affected, not a new account id.
-            return vrlConnection.Execute("sp_cur_CourierAccountInsert", courierAccount, commandType: CommandType.StoredProcedure);
+            // ExecuteScalar returns the new account id selected by the procedure.
+            return vrlConnection.ExecuteScalar<int>("sp_cur_CourierAccountInsert", courierAccount, commandType: CommandType.StoredProcedure);
         }
 
         public void CourierAccountUpdate(Cl_CourierAccountInputDto courierAccount)
