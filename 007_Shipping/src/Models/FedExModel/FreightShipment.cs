@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Text.Json.Serialization;
 
 namespace Shipping.Models.FedExModel
 {
@@ -288,9 +289,10 @@ namespace Shipping.Models.FedExModel
         public string hazardousMaterials { get; set; }
         public FreightShipmentDimensions dimensions { get; set; }
         /// <summary>
-        /// The property name is kept exactly as it appears because serialization is assumed to map
-        /// it by name. Renaming it would change the JSON key sent in the request.
+        /// The property name is kept exactly as it appears. The JSON key sent in the request is set
+        /// by the attribute below, not by the property name.
         /// </summary>
+        [JsonPropertyName("classProvidedByCustomer")]
         public bool classPFreightShipmentrovidedByCustomer { get; set; }
     }
 
