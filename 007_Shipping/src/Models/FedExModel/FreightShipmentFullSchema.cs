@@ -204,11 +204,11 @@ namespace Shipping.Models.FedExModel {
     }
 
     /// <summary>
-    /// The broker property is typed as this same class, so each entry nests another
-    /// FreightShipmentBroker. The address and contact fields live only on FreightShipmentBroker2.
+    /// The broker property is typed as FreightShipmentBroker2, which carries the broker's address,
+    /// contact and account fields.
     /// </summary>
     public class FreightShipmentBroker {
-        public FreightShipmentBroker broker { get; set; }
+        public FreightShipmentBroker2 broker { get; set; }
         public string type { get; set; }
     }
 
