@@ -51,7 +51,7 @@ public static class Walmart
             foreach (var cancel in cancels)
             {
                 var line = lines.FirstOrDefault(l => (string)l["lineNumber"] == (string)cancel["lineNumber"]);
-                var status = cancel["orderLineStatuses"]?.AsArray().FirstOrDefault();
+                var status = cancel["orderLineStatuses"]?["orderLineStatus"]?.AsArray().FirstOrDefault();
                 if (line == null || string.IsNullOrEmpty((string)status?["cancellationReason"]))
                     return Error(400, "INVALID_REQUEST_CONTENT.GMP_ORDER_API", "Line " + cancel["lineNumber"] + " does not exist or has no cancellation reason.");
                 line["orderLineStatuses"] = new JsonObject { ["orderLineStatus"] = new JsonArray(status.DeepClone()) };

@@ -64,7 +64,14 @@ namespace Shipping.Models.WalmartModel
         /// Empty until set; it must name the line being cancelled.
         /// </summary>
         public string lineNumber { get; set; } = "";
+        [Newtonsoft.Json.JsonIgnore]
         public List<WalmartCancelOrderLineStatus> orderLineStatuses { get; set; }
+
+        /// <summary>
+        /// Writes the statuses inside the nested orderLineStatus wrapper the request body expects.
+        /// </summary>
+        [Newtonsoft.Json.JsonProperty("orderLineStatuses")]
+        private object orderLineStatusesWrapper => new { orderLineStatus = this.orderLineStatuses };
     }
 
     public class OrderLines
