@@ -561,8 +561,8 @@ namespace Shipping.Presenter
                 if (vrclAdditionalAddresses.AditionalAddressesAvaliable)
                 {
                     ClE_AdditionalAddress vrlAddOnlineAddress = vrclAdditionalAddresses.GetCustomerAdress(vrpAddressId);
-                    // AdressType is not set here, so it keeps the enum's default value.
-                    ClE_AddressObject vrlAdditionaAddressObject = new ClE_AddressObject { Id = vrlAddOnlineAddress.Id, Name = vrlAddOnlineAddress.Name };
+                    // AdressType is set to the additional-address type.
+                    ClE_AddressObject vrlAdditionaAddressObject = new ClE_AddressObject { Id = vrlAddOnlineAddress.Id, Name = vrlAddOnlineAddress.Name, AdressType = E_AddressType.AdditionalAddress };
 
                     // This replaces the additional-address list with the single address but
                     // appends the address object to the existing list.
