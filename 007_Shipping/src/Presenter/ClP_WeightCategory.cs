@@ -75,8 +75,8 @@ namespace Shipping.Presenter
         private void FillWeightCategoryValues(List<ClE_WeightCategory> vrl)
         {
             // Each row maps to the enum value index + 1, so the ten rows must match the enum order
-            // from Document to Pal1000. A parameter with no stored row shifts every later mapping
-            // by one.
+            // from Document to Pal1000. A parameter with no stored row still gets an inactive
+            // placeholder row, so later mappings keep their positions.
             for (int i = 0; i < vrl.Count; i++)
             {
                 vrl[i].DhlWeight = ((E_DHLWeight)i + 1);
@@ -199,7 +199,7 @@ namespace Shipping.Presenter
             if (vrpCategoryWeightList != null)
             {
                 // Only the first stored row for the parameter in group 3010 is used; when none
-                // exists, no row is added.
+                // exists, an inactive row is added so later rows keep their positions.
                 var vrlDataRow = Cl_Model.Instance.GetParameterData(vrlParamName, 3010).FirstOrDefault();
 
                 if (vrlDataRow != null)
@@ -219,6 +219,10 @@ namespace Shipping.Presenter
                         vrlRow.Max = Convert.ToDecimal(vrlDataRow.ParameterValue);
                     }
                     vrpCategoryWeightList.Add(vrlRow);
+                }
+                else
+                {
+                    vrpCategoryWeightList.Add(new ClE_WeightCategory() { ParameterName = vrlParamName, Active = false });
                 }
             }
         }
