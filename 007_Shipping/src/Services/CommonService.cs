@@ -316,6 +316,14 @@ namespace Shipping.Services
                     };
                 }
 
+                Company company = await _context.Company.FirstOrDefaultAsync(f => f.CompanyId == req.CompanyID);
+                if (company != null)
+                {
+                    company.EmailCode = methodData;
+                    _context.Company.Update(company);
+                    await _context.SaveChangesAsync();
+                }
+
                 string Host = _configuration.GetValue<string>("SMTPConfig:Host");
                 Int16 Port = Convert.ToInt16(_configuration.GetValue<string>("SMTPConfig:Port"));
                 String UserName = _configuration.GetValue<string>("SMTPConfig:UserName");
