@@ -99,6 +99,7 @@ namespace Shipping.Services
                 CreditCardInformation cardInfoModel = new CreditCardInformation
                 {
                     CompanyID = CreditcardInfo.companyID,
+                    UserId = CreditcardInfo.insertedUserID,
                     FirstName = CreditcardInfo.firstName,
                     LastName = CreditcardInfo.lastName,
                     CardNumber = getMaskCreditCardNum(CreditcardInfo.cardNumber),
@@ -242,8 +243,8 @@ namespace Shipping.Services
                 try
                 {
                     var card = await _dbContext.CreditCardInfo
-                                        .FirstOrDefaultAsync(f => f.ID == 1
-                                         && f.CompanyID == req.CompanyId
+                                        .OrderByDescending(f => f.isDefault)
+                                        .FirstOrDefaultAsync(f => f.CompanyID == req.CompanyId
                                          && f.UserId == req.UserId
                                          && f.isDeleted == false
                                          && f.isActive == true);
@@ -260,7 +261,7 @@ namespace Shipping.Services
                     {
                         return new CreditCardResponse { Success = false, ErrorMessage = "Invalid USPS account!", ErrorCode = "INVALID_USPS_ACCOUNT", Message = "" };
                     }
-                    float _PostageAmount = (float)req.PostageAmount / 100;
+                    float _PostageAmount = (float)req.PostageAmount;
                     if (_usps.PostageLimit < _PostageAmount)
                     {
                         return new CreditCardResponse { Success = false, ErrorMessage = "Invalid Amount Error : Postage amount should be less than or equal to " + _usps.PostageLimit, ErrorCode = "INVALID_POSTAGE_AMOUNT", Message = "" };
@@ -277,7 +278,7 @@ namespace Shipping.Services
                         ReceiptEmail = _usps.Email,
                         Description = "Welnorex_" + _usps.CompanyID + _usps.Company + " USPS Postage added.",
                         Currency = "USD",
-                        Amount = (long)req.PostageAmount * 100
+                        Amount = Convert.ToInt64(req.PostageAmount * 100)
                     };
 
                     var makepayment = await _stripe.AddStripePaymentAsync(payment);
