@@ -440,15 +440,15 @@ namespace Shipping.Services
 
 
                 FixedValue fixedValue = new FixedValue();
-                fixedValue.amount = ords.TotalPaid.ToString();
+                fixedValue.amount = "0";
                 fixedValue.currency = "USD";
 
 
                 VariableHandlingChargeDetail variableHandlingChargeDetail = new VariableHandlingChargeDetail();
 
                 variableHandlingChargeDetail.rateType = "ACCOUNT";
-                // The handling charge sends both a 1 percent value and a fixed amount equal to
-                // TotalPaid, at the package level here and again at the shipment level below.
+                // The handling charge sends both a 1 percent value and a zero fixed amount, at the
+                // package level here and again at the shipment level below.
                 variableHandlingChargeDetail.percentValue = 1;
                 variableHandlingChargeDetail.rateLevelType = "INDIVIDUAL_PACKAGE_RATE";
                 variableHandlingChargeDetail.fixedValue = fixedValue;
