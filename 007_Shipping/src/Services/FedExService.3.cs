@@ -315,7 +315,7 @@ namespace Shipping.Services
                     recipientAddress.streetLines.Add(Ords.StreetAddress1);
                     recipientAddress.city = Ords.City;
                     recipientAddress.stateOrProvinceCode = Ords.StateShort;
-                    recipientAddress.postalCode = "48126";
+                    recipientAddress.postalCode = Ords.ZipCode;
                     recipientAddress.countryCode = Ords.CountryShort;
 
                     var recipientContact = new CreateShipmentContact();
@@ -502,8 +502,8 @@ namespace Shipping.Services
                     if (req.FedExService.ToUpper().Contains("FREIGHT"))
                     {
                         CreatePriorityAlertFreightShipment model = new CreatePriorityAlertFreightShipment();
-                        // The builder returns null on any failure. Serializing null produces the
-                        // JSON text null, and that text is what gets posted.
+                        // The builder throws on any failure, and the catch below reports the
+                        // exception message.
                         model = await freightObj(req.CompanyID, req.OrderID, req.ShippingProfileID, req.FedExService);
                         jsonRateRequest = System.Text.Json.JsonSerializer.Serialize(model);
                     }
@@ -596,7 +596,7 @@ namespace Shipping.Services
             }
         }
         /// <summary>
-        /// Builds the two-day freight booking request. It returns null on any exception. That
+        /// Builds the two-day freight booking request. It rethrows any exception. That
         /// includes a missing profile or order, because fdx or Ords is then null and the first
         /// member access throws.
         /// </summary>
@@ -642,7 +642,7 @@ namespace Shipping.Services
                 recipientAddress.streetLines.Add(Ords.StreetAddress1);
                 recipientAddress.city = Ords.City;
                 recipientAddress.stateOrProvinceCode = Ords.StateShort;
-                recipientAddress.postalCode = "48375";
+                recipientAddress.postalCode = Ords.ZipCode;
                 recipientAddress.countryCode = Ords.CountryShort;
 
                 var recipientContact = new CreateShipmentContact();
@@ -714,7 +714,7 @@ namespace Shipping.Services
             }
             catch (Exception ex)
             {
-                return null;
+                throw;
             }
         }
     }
