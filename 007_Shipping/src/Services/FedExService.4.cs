@@ -147,7 +147,6 @@ namespace Shipping.Services
                 ReqShip.labelSpecification = Ls;
 
                 ReqShip.requestedPackageLineItems.Add(rpli);
-                ReqShip.shipmentSpecialServices = SS;
                 CreateUSDomesticAdultSignatureShipment CUDAS = new CreateUSDomesticAdultSignatureShipment();
                 CUDAS.accountNumber = ActNbr;
                 // URL_ONLY asks for a link to the PDF label rather than embedded label bytes.
