@@ -290,7 +290,7 @@ namespace Shipping.Services
 
 
                 var options = new RestClientOptions(FEDEXBASEAPI);
-                var client = new RestClient(options);
+                using var client = new RestClient(options);
                 var request = new RestRequest(RATEANDTRANSIT, Method.Post);
 
                 request.AddHeader("Authorization", "Bearer " + _token);
