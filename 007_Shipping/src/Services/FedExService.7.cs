@@ -555,7 +555,7 @@ namespace Shipping.Services
                             },
                             dimensions = new Models.FedExModel.RateQuote.Dimensions_Express_Freight
                             {
-                                units = _context.DimensionUnit.Where(x => x.ID == _Order.dimensionUnit).Select(x => x.Description).FirstOrDefault().ToUpper(),
+                                units = _context.DimensionUnit.Where(x => x.ID == _Order.dimensionUnit).Select(x => x.Description).FirstOrDefault()?.ToUpper(),
                                 height = (int)_Order.ParcelDepth,
                                 length = (int)_Order.ParcelLength,
                                 width = (int)_Order.ParcelWidth
