@@ -296,7 +296,7 @@ namespace Shipping.Services
                         weight = new FedExModel.RateQuote.Weight_International_Multi_Piece
                         {
                             units = _Order.weightUnit.ToUpper(),
-                            value = Convert.ToDouble(_Order.ParcelWeight / _items.Count())
+                            value = Convert.ToDouble(_Order.ParcelWeight / _items.Count() / x.Quantity)
                         }
                     }).ToList()
                 }
