@@ -243,9 +243,9 @@ namespace Shipping.Services
         private string US_Domestic_Multipiece_Rate_Quote(FedEx _FedEx, ShippingProfile _shippingProf, WelnoRexOrders _Order, List<OrderItems> _items, FedExShippingMethods _ShippingMethdod)
         {
 
-            // A line's weight is the parcel weight divided by the number of items, not by the
-            // quantities. For example, 10 over two items with quantities 3 and 1 gives 5 on each
-            // line.
+            // A line's weight is the parcel weight divided by the total quantity of all items, so
+            // it is the weight of one package in the group. For example, 10 over two items with
+            // quantities 3 and 1 gives 2.5 on each line.
             var Rate_Quote = new US_Domestic_Multipiece_Rate_Quote
             {
                 accountNumber = new AccountNumber_US_Domestic_Multipiece
@@ -283,7 +283,7 @@ namespace Shipping.Services
                         weight = new Weight_US_Domestic_Multipiece
                         {
                             units = _Order.weightUnit.ToUpper(),
-                            value = Convert.ToDouble(_Order.ParcelWeight / _items.Count())
+                            value = Convert.ToDouble(_Order.ParcelWeight / _items.Sum(i => i.Quantity))
 
                         }
                     }).ToList()
