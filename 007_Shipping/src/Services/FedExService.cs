@@ -90,7 +90,7 @@ namespace Shipping.Services
                     }
                 }
                 FedEx fedex = new FedEx();
-                fedex = await _context.FedEx.FirstOrDefaultAsync(f => f.CompanyID == req.CompanyID && f.UserID == req.UserID && f.isDeleted == false);
+                fedex = await _context.FedEx.FirstOrDefaultAsync(f => f.CompanyID == req.CompanyID && f.isDeleted == false);
                 if (fedex == null)
                 {
                     req.IsMasterAccountIND = true;
@@ -121,7 +121,7 @@ namespace Shipping.Services
                 req_FedEx.FedExInvoiceId = req.FedExInvoiceId;
                 req_FedEx.AddressValidationId = req.AddressValidationId;
                 req_FedEx.PrintFedExReturnLabelId = req.PrintFedExReturnLabelId;
-                req_FedEx.FedExPriorityAlert = req.FedExPriorityAlertPlus;
+                req_FedEx.FedExPriorityAlert = req.FedExPriorityAlert;
                 req_FedEx.FedExPriorityAlertPlus = req.FedExPriorityAlertPlus;
                 req_FedEx.FedExShipAlert = req.FedExShipAlert;
                 req_FedEx.FedExShipAlertPersonalMessage = req.FedExShipAlertPersonalMessage;
@@ -241,7 +241,7 @@ namespace Shipping.Services
                 fedex.FedExInvoiceId = req.FedExInvoiceId;
                 fedex.AddressValidationId = req.AddressValidationId;
                 fedex.PrintFedExReturnLabelId = req.PrintFedExReturnLabelId;
-                fedex.FedExPriorityAlert = req.FedExPriorityAlertPlus;
+                fedex.FedExPriorityAlert = req.FedExPriorityAlert;
                 fedex.FedExPriorityAlertPlus = req.FedExPriorityAlertPlus;
                 fedex.FedExShipAlert = req.FedExShipAlert;
                 fedex.FedExShipAlertPersonalMessage = req.FedExShipAlertPersonalMessage;
