@@ -388,7 +388,7 @@ namespace Shipping.Services
                     {
                         Warehouse DefaultWH = await _context.Warehouse.FirstOrDefaultAsync(f => f.WarehouseID == 1 && f.CompanyId == Product.ProductInfo.CompanyID && f.IsDefault == true);
 
-                        WelnorexQuantity qty = await _context.WelnorexQuantity.FirstOrDefaultAsync(f => f.WarehouseID == DefaultWH.Id && f.CompanyID == Product.ProductInfo.CompanyID && f.IsInitQty == true && f.SKU == Product.ProductInfo.SKU && f.IsDeleted == false);
+                        WelnorexQuantity qty = DefaultWH == null ? null : await _context.WelnorexQuantity.FirstOrDefaultAsync(f => f.WarehouseID == DefaultWH.Id && f.CompanyID == Product.ProductInfo.CompanyID && f.IsInitQty == true && f.SKU == Product.ProductInfo.SKU && f.IsDeleted == false);
                         if (DefaultWH != null && qty == null)
                         {
                             WelnorexQuantity addOneQuan = new WelnorexQuantity();
@@ -694,6 +694,8 @@ namespace Shipping.Services
         {
             try
             {
+                using IDbContextTransaction transaction = _context.Database.BeginTransaction();
+
                 #region Inactive all the existing product-if RemoveChecked
 
                 if (RemoveExistingProducts)
@@ -772,9 +774,14 @@ namespace Shipping.Services
                         }
 
                         ISheet sheet = workbook.GetSheetAt(0);
+                        workbook.MissingCellPolicy = MissingCellPolicy.CREATE_NULL_AS_BLANK;
 
                         for (int row = 1; row <= sheet.LastRowNum; row++)
                         {
+                            if (sheet.GetRow(row) == null)
+                            {
+                                continue;
+                            }
                             var _item = new ProductInfo
                             {                                
                                 itemTypeCode = string.IsNullOrEmpty(sheet.GetRow(row).GetCell(0).StringCellValue) ? null : sheet.GetRow(row).GetCell(0).StringCellValue,
@@ -800,7 +807,7 @@ namespace Shipping.Services
                                 harmonizedTariffCode = sheet.GetRow(row).GetCell(23).StringCellValue,
                                 salesRep = sheet.GetRow(row).GetCell(24).StringCellValue,
                                 commissionRate = sheet.GetRow(row).GetCell(25).NumericCellValue,
-                                AsOfDate = (DateTime)sheet.GetRow(row).GetCell(26).DateCellValue,
+                                AsOfDate = sheet.GetRow(row).GetCell(26).DateCellValue ?? DateTime.Now.Date,
                                 DGTypeCode = sheet.GetRow(row).GetCell(27).StringCellValue,
                                 countryOfOrigin = sheet.GetRow(row).GetCell(28).StringCellValue,
                                 brand = sheet.GetRow(row).GetCell(29).StringCellValue,
@@ -932,6 +939,7 @@ namespace Shipping.Services
                 int iCount = await _context.SaveChangesAsync();
                 if (iCount > 0)
                 {
+                    await transaction.CommitAsync();
                     return new BaseResponse { Success = true, Message = $"{_ListProductInfo.Count} Products inserted and updated successfully" };
                 }
                 else
