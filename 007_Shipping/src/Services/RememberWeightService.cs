@@ -83,7 +83,7 @@ namespace Shipping.Services
                 .FirstOrDefaultAsync(p => p.Id == Id);
 
 
-                if (getWeight.WeightInfo == null)
+                if (getWeight.WeightInfo == null || getWeight.WeightInfo.IsDeleted == true)
                 {
                     return new RememberWeightResponse
                     {
