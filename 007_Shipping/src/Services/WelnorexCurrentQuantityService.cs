@@ -27,6 +27,7 @@ namespace Shipping.Services
         public async Task<GetCurrentQuantityResponse> GetCurrentQuantity(GetCurrentQuantityRequest request)
         {
             var Com = await _context.CompanyAccess.Where(o => o.UID == request.CompanyID).FirstOrDefaultAsync();
+            if (Com == null) return new GetCurrentQuantityResponse() { CurrentQuantities = new List<SelectCurrentQuantity>() };
             return new GetCurrentQuantityResponse() { Success = true, CurrentQuantities = await SearchCurrentQuantity(new SearchCurrentQuantiyRequest() { CompanyID =Com.BaseComp, SKU = "" }) };
         }
         public async Task<BulkUpdateCurrQuantity> BulkReserveCurrentQuantity(ReserveCurrQuantityRequest request)
