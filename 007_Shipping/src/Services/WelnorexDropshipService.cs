@@ -647,6 +647,7 @@ namespace Shipping.Services
         {
             //begin transaction
             using var transaction = _context.Database.BeginTransaction();
+            bool committed = false;
 
             try
             {
@@ -698,7 +699,7 @@ namespace Shipping.Services
                             //get the list
                             currQtyList = await (from CQty in _context.WelnorexCurrentQuantity
                                                  join Qty in _context.WelnorexQuantity on CQty.SKU equals Qty.SKU
-                                                 where Qty.CompanyID == ds.SubmitterAccountId && CQty.IsDeleted == false && Qty.IsDeleted == false && Qty.DropshipAccId != ds.CompanyId
+                                                 where Qty.CompanyID == ds.SubmitterAccountId && CQty.CompanyID == ds.SubmitterAccountId && CQty.IsDeleted == false && Qty.IsDeleted == false && Qty.DropshipAccId != ds.CompanyId
                                                  select new WelnorexCurrentQuantity()
                                                  {
                                                      ID = CQty.ID,
@@ -835,6 +836,7 @@ namespace Shipping.Services
 
                         //commit transaction
                         await transaction.CommitAsync();
+                        committed = true;
 
                         //loop through the list
                         foreach (var item in qtyList)
@@ -855,7 +857,10 @@ namespace Shipping.Services
             catch (Exception ex)
             {
                 //rollback transaction
-                await transaction.RollbackAsync();
+                if (!committed)
+                {
+                    await transaction.RollbackAsync();
+                }
 
                 //log errors
                 _logger.LogError($"Exception: {ex.ToString()} " + Environment.NewLine +
