@@ -258,16 +258,24 @@ namespace Shipping.Services {
                     }
                     if (sc.WeightRangeType == Models.ShippingEnum.RangeType.Range)
                     {
+                        string weightJoin = mod.EndsWith("( ") ? "" : " AND";
                         if (sc.WeightEnd.Operator == Models.ShippingEnum.Operators.Less)
                         {
-                            mod += $" OR odr.ParcelWeight < {decimal.Parse(sc.WeightEnd.Value)}";
+                            mod += $"{weightJoin} odr.ParcelWeight < {decimal.Parse(sc.WeightEnd.Value)}";
                         }
                         else if (sc.WeightEnd.Operator == Models.ShippingEnum.Operators.LessEqual)
                         {
-                            mod += $" OR odr.ParcelWeight <= {decimal.Parse(sc.WeightEnd.Value)}";
+                            mod += $"{weightJoin} odr.ParcelWeight <= {decimal.Parse(sc.WeightEnd.Value)}";
                         }
                     }
-                    mod += " ) ";
+                    if (mod.EndsWith("( "))
+                    {
+                        mod = mod.Remove(mod.LastIndexOf(" And ( "));
+                    }
+                    else
+                    {
+                        mod += " ) ";
+                    }
                 }
                 if (!string.IsNullOrEmpty(sc.ItemName))
                 {
@@ -341,11 +349,11 @@ namespace Shipping.Services {
                         }
                         else if (sc.MultiSKU == Models.ShippingEnum.Conditions.None)
                         {
-                            mod += "  oi.ItemName <> '" + Escape(cn.Trim()) + "' Or ";
+                            mod += "  oi.ItemName <> '" + Escape(cn.Trim()) + "' And ";
                         }
                         else if (sc.MultiSKU == Models.ShippingEnum.Conditions.All)
                         {
-                            mod += "  oi.ItemName = '" + Escape(cn.Trim()) + "' Or ";
+                            mod += "  odr.Id In (select oi2.WelnoRexOrderID from OrderItems oi2 where oi2.isDeleted = 0 And oi2.ItemName = '" + Escape(cn.Trim()) + "') And ";
                         }
                     });
                     if (mod.EndsWith("Or "))
@@ -611,7 +619,7 @@ namespace Shipping.Services {
         {
             try
             {
-                WelnorexFilters item = await _context.WelnorexFilters.FirstOrDefaultAsync(p => p.Id == mod.Id);
+                WelnorexFilters item = await _context.WelnorexFilters.FirstOrDefaultAsync(p => p.Id == mod.Id && p.CompanyID == mod.CompanyId);
                 if (item == null || item.isDeleted)
                 {
                     _logger.Log(LogLevel.Error, $"Record does not exist. {Environment.NewLine} Request: {JsonConvert.SerializeObject(mod)} IP Address: {_commSvc.GetIp().Result}");
