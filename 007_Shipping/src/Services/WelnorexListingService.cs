@@ -46,7 +46,7 @@ namespace Shipping.Services
                 {
                     new MySqlParameter() {ParameterName="@CompanyId", DbType= System.Data.DbType.Int64, Value=companyID},
                 };
-                using (DbConnection conn = _context.Database.GetDbConnection())
+                DbConnection conn = _context.Database.GetDbConnection();
                 {
                     DbCommand cmd = conn.CreateCommand();
                     cmd.CommandType = CommandType.StoredProcedure;
@@ -102,6 +102,8 @@ namespace Shipping.Services
 
                         });
                     }
+                    productSearchReader.Close();
+                    conn.Close();
                 }
             }
             catch (Exception ex)
@@ -209,10 +211,10 @@ namespace Shipping.Services
                                     streamWriter.Write(string.Format(GetSoapString(), empty));
 
                                     streamWriter.Close();
-                                    WebResponse response = httpWebRequest.GetResponse();
-                                    Stream responseStream = response.GetResponseStream();
+                                    using WebResponse response = httpWebRequest.GetResponse();
+                                    using Stream responseStream = response.GetResponseStream();
 
-                                    StreamReader streamReader = new StreamReader(responseStream);
+                                    using StreamReader streamReader = new StreamReader(responseStream);
                                     XmlDocument xml = new XmlDocument();
                                     xml.LoadXml(streamReader.ReadToEnd());
                                     BaseResponse _base = new BaseResponse();
@@ -269,10 +271,10 @@ namespace Shipping.Services
                                 streamWriter.Write(string.Format(GetSoapString(), empty));
 
                                 streamWriter.Close();
-                                WebResponse response = httpWebRequest.GetResponse();
-                                Stream responseStream = response.GetResponseStream();
+                                using WebResponse response = httpWebRequest.GetResponse();
+                                using Stream responseStream = response.GetResponseStream();
 
-                                StreamReader streamReader = new StreamReader(responseStream);
+                                using StreamReader streamReader = new StreamReader(responseStream);
                                 XmlDocument xml = new XmlDocument();
                                 xml.LoadXml(streamReader.ReadToEnd());
                             }
@@ -314,14 +316,15 @@ namespace Shipping.Services
 
                     WelnorexItemMapping _mapping = await _context.WelnorexItemMapping.FirstOrDefaultAsync(f => f.ItemName == _listing.SellerSKU && f.IsDeleted == false);
                     preSKU = _mapping?.ProductSKU;
+
+                    _listing.WelnorexSKU = req.WelnorexSKU;
+                    _context.WelnorexListing.Update(_listing);
+                    await _context.SaveChangesAsync();
+
                     if (_mapping != null)
                     {
                         _mapping.ProductSKU = req.WelnorexSKU;
                         _context.WelnorexItemMapping.Update(_mapping);
-                        await _context.SaveChangesAsync();
-
-                        _listing.WelnorexSKU = req.WelnorexSKU;
-                        _context.WelnorexListing.Update(_listing);
                         await _context.SaveChangesAsync();
 
 
@@ -458,6 +461,7 @@ namespace Shipping.Services
         {
             try
             {
+                using var transaction = await _context.Database.BeginTransactionAsync();
                 IEnumerable<WelnorexListing> Listing;
                 int count = 0;
                 if (RemoveExistingProducts)
@@ -503,6 +507,7 @@ namespace Shipping.Services
                 }
                 await _context.WelnorexListing.AddRangeAsync(Listing);
                 count = await _context.SaveChangesAsync();
+                await transaction.CommitAsync();
                 return new BaseResponse();
             }
             catch(Exception ex)
