@@ -504,7 +504,7 @@ namespace Shipping.Services
 
                     foreach (var id in req.Ids)
                     {
-                        var order = await _context.WelnoRexOrders.FirstOrDefaultAsync(f => f.ID == id);
+                        var order = await _context.WelnoRexOrders.FirstOrDefaultAsync(f => f.ID == id && f.CompanyId == req.CompanyID);
 
                         if(order != null)
                         {
