@@ -317,15 +317,18 @@ namespace Shipping.Services
                     {
                         if (sc.WeightEnd.Operator == ShippingEnum.Operators.Less)
                         {
-                            whereClause += $" OR odr.WeightID < {decimal.Parse(sc.WeightEnd.Value)}";
+                            whereClause += $"{(whereClause.EndsWith("( ") ? "" : " And")} odr.WeightID < {decimal.Parse(sc.WeightEnd.Value)}";
                         }
                         else if (sc.WeightEnd.Operator == ShippingEnum.Operators.LessEqual)
                         {
-                            whereClause += $" OR odr.WeightID <= {decimal.Parse(sc.WeightEnd.Value)}";
+                            whereClause += $"{(whereClause.EndsWith("( ") ? "" : " And")} odr.WeightID <= {decimal.Parse(sc.WeightEnd.Value)}";
                         }
 
                     }
-                    whereClause += $" ) ";
+                    if (whereClause.EndsWith(" And ( "))
+                        whereClause = whereClause.Remove(whereClause.LastIndexOf(" And ( "));
+                    else
+                        whereClause += $" ) ";
                 }
 
 
@@ -414,9 +417,9 @@ namespace Shipping.Services
                         if (sc.MultiSKU == default)
                             whereClause = whereClause + "  oi.ItemName Like '%" + EscapeSqlLiteral(cn.Trim()) + "%' Or ";
                         else if (sc.MultiSKU == ShippingEnum.Conditions.None)
-                            whereClause = whereClause + "  oi.ItemName <> '" + EscapeSqlLiteral(cn.Trim()) + "' Or ";
+                            whereClause = whereClause + "  oi.ItemName <> '" + EscapeSqlLiteral(cn.Trim()) + "' And ";
                         else if (sc.MultiSKU == ShippingEnum.Conditions.All)
-                            whereClause = whereClause + "  oi.ItemName = '" + EscapeSqlLiteral(cn.Trim()) + "' Or ";
+                            whereClause = whereClause + "  odr.ID In (select oi2.WelnoRexOrderID from OrderItems oi2 where oi2.isDeleted = 0 And oi2.ItemName = '" + EscapeSqlLiteral(cn.Trim()) + "') And ";
 
                     });
 
