@@ -64,7 +64,7 @@ namespace Shipping.Services
                     _ListFilterShipment.AddRange(_FilterShipment);
                 }
                 _FilterShipment.Clear();
-                if (GetShipment.Status.Equals("pre_transit"))
+                if (GetShipment.Status == "pre_transit")
                 {
                     _FilterShipment = _Shipment.FindAll(x => x.Status == "unknown");
                 }
