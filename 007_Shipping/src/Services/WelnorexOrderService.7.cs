@@ -271,7 +271,7 @@ namespace Shipping.Services
                 }
 
                 //delete CC order
-                WelnoRexOrders combineOrderObj = new WelnoRexOrders { ID = combinedOrder.ID };
+                WelnoRexOrders combineOrderObj = combinedOrder;
                 _context.Attach(combineOrderObj);
                 _context.WelnoRexOrders.Remove(combineOrderObj);
                 await _context.SaveChangesAsync();
