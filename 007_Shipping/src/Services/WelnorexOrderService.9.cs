@@ -118,11 +118,11 @@ namespace Shipping.Services
                             {
                                 isPhoneEqualForAll = false;
                             }
-                            totalAmountShipping = totalAmountShipping + allOrders[i].ShippingCost;
+                            totalAmountShipping = (totalAmountShipping ?? 0) + (allOrders[i].ShippingCost ?? 0);
                             totalAmountHandling += allOrders[i].HandlingCost;
                             totalAmountTax += allOrders[i].TaxCost;
                             totalAmountDiscount += allOrders[i].DiscountCost;
-                            totalPaid = totalPaid + allOrders[i].TotalPaid;
+                            totalPaid = (totalPaid ?? 0) + (allOrders[i].TotalPaid ?? 0);
                             var newOrderItem = await _context.OrderItems.Where(w => w.WelnoRexOrderID == req.ids[i] && w.CompanyId == req.companyID && w.isDeleted == false).ToListAsync();
                             allOrderItems.AddRange(newOrderItem);
                         }
