@@ -134,9 +134,16 @@ namespace Shipping.Services
                     await _context.SaveChangesAsync();
 
                     await transaction.CommitAsync();
-                    foreach (var b in Order.Items)
+                    try
                     {
-                        await UpdateQtyToShip(Addorder.CompanyId, b.ItemName);
+                        foreach (var b in Order.Items)
+                        {
+                            await UpdateQtyToShip(Addorder.CompanyId, b.ItemName);
+                        }
+                    }
+                    catch (Exception qtyEx)
+                    {
+                        _logger.Log(LogLevel.Error, $"Exception: {qtyEx.ToString()} {Environment.NewLine} Request: {Newtonsoft.Json.JsonConvert.SerializeObject(Order)} IP Address: {_commSvc.GetIp().Result}");
                     }
                     return new WelnoRexOrdersResponse() { Success = true, ErrorMessage = "", Message = "Order added successfully.", ErrorCode = "" };
 
@@ -299,7 +306,7 @@ namespace Shipping.Services
                     foreach (var OBJ in Order.Items)
                     {
                         var Item = new OrderItems();
-                        if (OBJ.ID > 0)
+                        if (OBJ.ID > 0 && await _context.OrderItems.AnyAsync(i => i.ID == OBJ.ID && i.WelnoRexOrderID == Order.ID))
                         {
                             Item.ID = OBJ.ID;
                             Item.WelnoRexOrderID = Order.ID;
@@ -322,7 +329,7 @@ namespace Shipping.Services
                             Item.WelnoRexOrderID = Order.ID;
                             Item.OrderId = Order.OrderId;
                             Item.UserId = Order.UserId;
-                            Item.CompanyId = OBJ.CompanyId;
+                            Item.CompanyId = Order.CompanyId;
                             Item.ItemName = OBJ.ItemName;
                             Item.ItemNumber = OBJ.ItemNumber;
                             Item.ItemDescription = OBJ.ItemDescription;
@@ -340,9 +347,16 @@ namespace Shipping.Services
                     await _context.SaveChangesAsync();
 
                     await transaction.CommitAsync();
-                    foreach (var b in Order.Items)
+                    try
                     {
-                        await UpdateQtyToShip(Order.CompanyId, b.ItemName);
+                        foreach (var b in Order.Items)
+                        {
+                            await UpdateQtyToShip(Order.CompanyId, b.ItemName);
+                        }
+                    }
+                    catch (Exception qtyEx)
+                    {
+                        _logger.Log(LogLevel.Error, $"Exception: {qtyEx.ToString()} {Environment.NewLine} Request: {Newtonsoft.Json.JsonConvert.SerializeObject(Order)} IP Address: {_commSvc.GetIp().Result}");
                     }
                     return new WelnoRexOrdersResponse() { Success = true, ErrorMessage = "", ErrorCode = "", Message = "Order updated successfully." };
 
