@@ -284,9 +284,10 @@ namespace Shipping.Services
                         if (ret > 0)
                         {
                             // The commit happens before the PDF download, so a failed download or
-                            // write still reaches the catch block, where the rollback follows a
-                            // completed commit and the saved data stays.
+                            // write is logged here and the saved data stays.
                             await transaction.CommitAsync();
+                            try
+                            {
                             using (var httpClient = _clientFactory.CreateClient())
                             {
                                 using (var s = await httpClient.GetStreamAsync(batch.LabelUrl))
@@ -312,6 +313,11 @@ namespace Shipping.Services
                                         await s.CopyToAsync(fileStream);
                                     }
                                 }
+                            }
+                            }
+                            catch (Exception downloadEx)
+                            {
+                                _logger.Log(LogLevel.Error, $"Exception: {downloadEx.ToString()}");
                             }
 
 
