@@ -1051,7 +1051,7 @@ namespace Shipping.Services
                         HttpWebRequest httpWebRequest = (HttpWebRequest)webRequest;
                         httpWebRequest.Method = "POST";
                         httpWebRequest.ContentType = "multipart/form-data";
-                        webRequest.ContentLength = poststr.Length;
+                        webRequest.ContentLength = Encoding.UTF8.GetByteCount(string.Format(this.GetSoapString(), poststr));
                         //add an audit header to the web request..
                         httpWebRequest.Headers.Add("SOAPAction: " + URL);
                         //open the request stream and write the soap string into it..
