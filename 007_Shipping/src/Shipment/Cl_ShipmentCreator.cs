@@ -136,11 +136,12 @@ namespace Shipping.Shipment
                     if (templateData.TemplateId == 0 && vrpCreator == E_ParcelCreator.AfterDocumentSave)
                     {
                         Cl_ShipmentTemplateDocumentManager manager = new Cl_ShipmentTemplateDocumentManager();
-                        templateData.TemplateId = manager.GetTemplateFromOwnField(vrpDocumentIds);
+                        templateId = manager.GetTemplateFromOwnField(vrpDocumentIds);
+                        templateData = vrcShipping.GetTemplateData(templateId);
+                        templateData.TemplateId = templateId;
                     }
-                    // Validation uses the courier type of the template data fetched before the
-                    // own-field lookup, so an id found there does not change the courier type
-                    // checked.
+                    // Validation uses the courier type of the template data, reloaded after the
+                    // own-field lookup when that lookup was made.
                     ClE_ShipmentValidationResult validationResult = vrcShipmentValidator.ValidateShipmentInitData(vrpDocumentIds, templateData.CourierType);
 
                     // A payment-method mismatch is only a warning; declining the question aborts
