@@ -38,9 +38,11 @@ namespace Shipping.Utilities.Account.View {
 				Name = x.Name,
 				Description = x.Name
 			});
-			// First throws when no account in the list is marked default, including an empty list,
-			// so the form fails while loading.
-			this.lookUpEdit2.EditValue = accountList.First(x => x.IsDefault).Id;
+			// When no account in the list is marked default, including an empty list,
+			// no account is preselected.
+			if (accountList.Any(x => x.IsDefault)) {
+				this.lookUpEdit2.EditValue = accountList.First(x => x.IsDefault).Id;
+			}
 		}
 
 		private void btnSave_Click(object sender, EventArgs e) {
