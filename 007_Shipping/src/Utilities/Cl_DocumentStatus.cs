@@ -119,6 +119,13 @@ namespace Shipping.Utilities
 
                         foreach (int vrlDocId in Cl_Model.Instance.sp_cur_ConnectedDocument(vrlDocument.shd_doc_id).ToList())
                         {
+                            var vrlTowDoc = Cl_Model.Instance.tb_cur_DocumentStatus.FirstOrDefault(x => x.ds_doc_id == vrlDocId);
+                            if (vrlTowDoc != null)
+                            {
+                                vrlTowDoc.ds_status = (int)vrlShippingDocumentStatus;
+                                continue;
+                            }
+
                             Cl_Model.Instance.tb_cur_DocumentStatus.Add(new tb_cur_DocumentStatus()
                             {
                                 ds_status = (int)vrlShippingDocumentStatus,
