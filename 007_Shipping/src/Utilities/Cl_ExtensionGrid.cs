@@ -78,8 +78,8 @@ namespace Shipping.Utilities
 				{
 					// "12/2023" splits into ["12", "2023"]; spaces split too, so each part is
 					// compared separately.
-					string[] vrlColumn1Value = e.Value1.ToString().Split(new[] { '/', ' ' });
-					string[] vrlColumn2Value = e.Value2.ToString().Split(new[] { '/', ' ' });
+					string[] vrlColumn1Value = Convert.ToString(e.Value1).Split(new[] { '/', ' ' });
+					string[] vrlColumn2Value = Convert.ToString(e.Value2).Split(new[] { '/', ' ' });
 
 					int vrlResult = vrcGridUtilities.CompareRows(vrlColumn1Value, vrlColumn2Value);
 
