@@ -46,6 +46,8 @@ namespace Shipping.Utilities
 						continue;
 					}
 
+					if(int.TryParse(vrlStrings2[vrlIndex], out vrlNumber2)) continue;
+
 					// Non-numeric parts are compared as strings, using the current culture.
 					if(string.Compare(vrlStrings1[vrlIndex], vrlStrings2[vrlIndex]) != 0)
 					{
