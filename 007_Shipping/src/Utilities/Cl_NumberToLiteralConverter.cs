@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 
@@ -164,6 +165,7 @@ namespace Shipping.Utilities
             else
             {
                 strBudowa.Insert(0, vrlDigitUnits[jednosci]);
+                strBudowa.Insert(0, vrlTens[dziesiatki / 10]);
             }
 
             int digitOrdIndex = 0;
@@ -177,8 +179,8 @@ namespace Shipping.Utilities
 
             strBudowa.Insert(0, vrlHundreds[setki]);
             strBudowa.Append(" ");
-            // The fraction noun is chosen by tens plus hundreds; for 25 that is 2 + 0, so "setne".
-            strBudowa.Append(vrlDigitsArray[(dziesiatki / 10 + setki)][digitOrdIndex]);
+            // The fraction noun is chosen by the count of digits; 25 has two digits, so "setne".
+            strBudowa.Append(vrlDigitsArray[vrpDigit.ToString().Length - 1][digitOrdIndex]);
 
             //Pozostałe trzy cyfry należą do tysięcy, milionów, miliardów itd...
             vrpDigit = vrpDigit / 1000;
@@ -244,9 +246,9 @@ namespace Shipping.Utilities
         public static string ConvertNumberToLiteralAmmount(decimal vrpAmmount, E_CurrencyCode vrpCurrency)
         {
             var vrlStrBuilder = new StringBuilder();
-            // Splitting on ',' assumes the current culture uses a comma as the decimal separator;
-            // 12.50 becomes ["12", "50"]. With any other separator only the whole part is found.
-            var vrlStringReversed = Math.Round(vrpAmmount, 2).ToString().Split(',');
+            // The invariant-culture text is split on '.'; 12.50 becomes ["12", "50"], and a single
+            // fractional digit is padded, so 12.5 also gives ["12", "50"].
+            var vrlStringReversed = Math.Round(vrpAmmount, 2).ToString(CultureInfo.InvariantCulture).Split('.').Select((s, i) => i == 1 ? s.PadRight(2, '0') : s).ToArray();
             var vrlCurrencyLiteral = string.Empty;
             var vrlCurrencyCents = string.Empty;
             var numbersLiteral = vrlStringReversed.Select(vrlSingleNumber => NumberInWords(int.Parse(vrlSingleNumber))).ToList();
@@ -272,7 +274,7 @@ namespace Shipping.Utilities
         public void CurrencyCodeToLiteral(float vrpAmmount, I_CurrencyCode vrpCurrencyCode)
         {
             string vrlCurrency, vrlCurrencyDigit;
-            CurrentInWords(vrpAmmount.ToString().Split(','), (E_CurrencyCode)Enum.Parse(typeof(E_CurrencyCode), vrpCurrencyCode.CurrencyCode), out vrlCurrency, out vrlCurrencyDigit);
+            CurrentInWords(vrpAmmount.ToString(CultureInfo.InvariantCulture).Split('.'), (E_CurrencyCode)Enum.Parse(typeof(E_CurrencyCode), vrpCurrencyCode.CurrencyCode), out vrlCurrency, out vrlCurrencyDigit);
             vrpCurrencyCode.LiteralRepresentation = new[] { vrlCurrency, vrlCurrencyDigit };
         }
 
@@ -285,9 +287,9 @@ namespace Shipping.Utilities
 				vrpAmmount = Math.Abs(vrpAmmount);
 			}
 
-			// The float's ToString text is split on ',', so the fractional digits are taken as an
-			// integer: 1,25 gives 25, read as hundredths.
-			string[] vrlStringReversed = vrpAmmount.ToString().Split(',');
+			// The float's invariant-culture text is split on '.', so the fractional digits are taken
+			// as an integer: 1.25 gives 25, read as hundredths.
+			string[] vrlStringReversed = vrpAmmount.ToString(CultureInfo.InvariantCulture).Split('.');
 			List<string> vrlReturnFormatedList;
 			if(vrlStringReversed.Count() > 1)
 			{
@@ -305,7 +307,7 @@ namespace Shipping.Utilities
 	    public object NumberToLiteral(float vrpAmmount, E_CurrencyCode vrpCurrencyCode, E_ResultFormat vrpResultFormat)
         {
             var vrlStrBuilder = new StringBuilder();
-            var vrlStringReversed = Math.Round(vrpAmmount, 2).ToString().Split(',');
+            var vrlStringReversed = Math.Round(vrpAmmount, 2).ToString(CultureInfo.InvariantCulture).Split('.');
             var numbersLiteral = vrlStringReversed.Select(vrlSingleNumber => NumberInWords(int.Parse(vrlSingleNumber))).ToArray();
 
             switch (vrpResultFormat)
