@@ -34,12 +34,15 @@ namespace Shipping.Utilities
         }
 
         /// <summary>
-        /// When no default printer is found, the index is one past the last printer and the indexer
-        /// is given an out-of-range position.
+        /// When no default printer is found, an empty string is returned.
         /// </summary>
         public string GetDefaultPrinterName()
         {
             int DefaultPrinterIndex = GetDefaultPrinterIndex();
+            if (DefaultPrinterIndex >= PrinterSettings.InstalledPrinters.Count)
+            {
+                return string.Empty;
+            }
             return PrinterSettings.InstalledPrinters[DefaultPrinterIndex];
         }
     }
