@@ -53,14 +53,21 @@ namespace Shipping.Utilities
                 // Words longer than 34 characters are cut in two before placing.
                 if (ArSplitedToSpacesValues[j].Length > 34)
                 {
-                    string SplitedWord1 = ArSplitedToSpacesValues[j].Substring(0, maxChars - 1);
-                    string SplitedWord2 = ArSplitedToSpacesValues[j].Substring(34, ArSplitedToSpacesValues[j].Length - maxChars - 1);
+                    int splitAt = Math.Min(34, maxChars - 1);
+                    string SplitedWord1 = ArSplitedToSpacesValues[j].Substring(0, splitAt);
+                    string SplitedWord2 = ArSplitedToSpacesValues[j].Substring(splitAt);
 
-                    if (Result[i].Length + SplitedWord1.Length + 1 <= maxChars)
+                    if (Result[i].Length + SplitedWord1.Length + 1 > maxChars)
                     {
-                        Result[i] = Result[i] + SplitedWord1 + " ";
                         i++;
+                        if (i > maxFields - 1)
+                            return Result;
+                        Result[i] = string.Empty;
                     }
+                    Result[i] = Result[i] + SplitedWord1 + " ";
+                    i++;
+                    if (i > maxFields - 1)
+                        return Result;
                     if(Result[i] == null)
                     {
                         Result[i] = string.Empty;
