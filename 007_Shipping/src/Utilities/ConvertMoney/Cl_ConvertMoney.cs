@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 
 namespace Shipping.Utilities.ConvertMoney
@@ -6,8 +7,8 @@ namespace Shipping.Utilities.ConvertMoney
     public class Cl_ConvertMoney
     {
         /// <summary>
-        /// Null gives 0. The fraction is cut off, not rounded, and only a comma is looked for as
-        /// the decimal separator. For example, 12.345 becomes "1234,5" and then 1234.
+        /// Null gives 0. The fraction is cut off, not rounded, and the current culture's decimal
+        /// separator is looked for. For example, 12.345 becomes "1234,5" or "1234.5" and then 1234.
         /// </summary>
         public int ConvertPoundToPenny(decimal? vrpValue)
         {
@@ -18,7 +19,7 @@ namespace Shipping.Utilities.ConvertMoney
                 vrdValueInPenny = Convert.ToString(vrpValue * vrdMultiplier);
                 
                 int vrdCommaCharacterIndex;
-                vrdCommaCharacterIndex = vrdValueInPenny.IndexOf(',');
+                vrdCommaCharacterIndex = vrdValueInPenny.IndexOf(NumberFormatInfo.CurrentInfo.NumberDecimalSeparator, StringComparison.Ordinal);
                 if (vrdCommaCharacterIndex != -1)
                 {
                     vrdValueInPenny = vrdValueInPenny.Remove(vrdCommaCharacterIndex);
