@@ -112,9 +112,9 @@ namespace Shipping.Utilities.Date
                 v_Day = v_Day - 31;
             }
 
-            // One day is added to go from Easter Sunday to Easter Monday. Because Easter Sunday is
-            // at most April 25, this never overflows the month.
-            vrcBigMondayDate = new DateTime(vrpYear, v_Month, v_Day + 1);
+            // One day is added to go from Easter Sunday to Easter Monday. It is added to the date
+            // itself, so a Sunday on March 31 rolls over into April.
+            vrcBigMondayDate = new DateTime(vrpYear, v_Month, v_Day).AddDays(1);
 
             return vrcBigMondayDate;
         }
