@@ -25,8 +25,8 @@ namespace Shipping.Utilities.FedEx.CreateOrderCourier
         {
             zleceniePodjeciaV2 vrlOrderToPickUp = new zleceniePodjeciaV2();
             vrlOrderToPickUp.shipmentType = "K";
-            // The pickup date sent is one day after the stored fex_PickUpDate.
-            vrlOrderToPickUp.pickupDate = Convert.ToDateTime(vrpShipment.fex_PickUpDate).AddDays(1).ToString("yyyy-MM-dd");
+            // The pickup date sent is the stored fex_PickUpDate.
+            vrlOrderToPickUp.pickupDate = Convert.ToDateTime(vrpShipment.fex_PickUpDate).ToString("yyyy-MM-dd");
             // fex_PickUpHour must be set; it is formatted as HH:mm, e.g. 9:05 becomes "09:05".
             vrlOrderToPickUp.pickupHour = $"{vrpShipment.fex_PickUpHour.Value.Hour.ToString("00")}:{vrpShipment.fex_PickUpHour.Value.Minute.ToString("00")}";
 
