@@ -277,10 +277,10 @@ namespace Shipping.Utilities.FedEx.Shipment
                         }
                     }
 
-                    // The item is added even when no branch set it. An unmatched hour value, or a
-                    // service that is unavailable at the postcode, still adds an item whose
-                    // serviceId and serviceArguments are never assigned.
-                    List_AdditionalService.Add(Item_AdditionalService);
+                    // The item is added only when a branch set it. An unmatched hour value, or a
+                    // service that is unavailable at the postcode, adds nothing.
+                    if (!string.IsNullOrEmpty(Item_AdditionalService.serviceId))
+                        List_AdditionalService.Add(Item_AdditionalService);
                 }
                 else if (!string.IsNullOrEmpty(vrpShipment.fex_DeliveryBetweenHour))
                 {
@@ -324,9 +324,10 @@ namespace Shipping.Utilities.FedEx.Shipment
                         }
                     }
 
-                    // The item is added even if neither evening window matched or was available,
-                    // so an item with no serviceId can reach the list.
-                    List_AdditionalService.Add(Item_AdditionalService);
+                    // The item is added only if an evening window matched and was available,
+                    // so no item without a serviceId reaches the list.
+                    if (!string.IsNullOrEmpty(Item_AdditionalService.serviceId))
+                        List_AdditionalService.Add(Item_AdditionalService);
                 }
 
                 if (vrpShipment.fex_CarryIn)
