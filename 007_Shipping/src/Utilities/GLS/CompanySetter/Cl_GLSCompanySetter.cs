@@ -71,16 +71,18 @@ namespace Shipping.Utilities.GLS.CompanySetter
             if (vrpCompanyName.Length > maxLength)
             {
                 var spaceIndex = GetSpaceIndexToDevideCompanyName(vrpCompanyName);
-                // A long name with no space at index 39 or below yields -1 here, and Substring(0,
-                // -1) throws ArgumentOutOfRangeException.
-                result.Add(vrpCompanyName.Substring(0, spaceIndex));
-                var secondPartIndex = spaceIndex + 1;
+                // A long name with no space at index 39 or below yields -1 here, and is then cut
+                // at 40 characters without dropping a character.
+                var cutIndex = spaceIndex == -1 ? maxLength : spaceIndex;
+                result.Add(vrpCompanyName.Substring(0, cutIndex));
+                var secondPartIndex = spaceIndex == -1 ? cutIndex : spaceIndex + 1;
                 var secondPart = vrpCompanyName.Substring(secondPartIndex, vrpCompanyName.Length - secondPartIndex);
                 if (secondPart.Length > maxLength)
                 {
                     spaceIndex = GetSpaceIndexToDevideCompanyName(secondPart);
-                    result.Add(secondPart.Substring(0, spaceIndex));
-                    secondPartIndex = spaceIndex + 1;
+                    cutIndex = spaceIndex == -1 ? maxLength : spaceIndex;
+                    result.Add(secondPart.Substring(0, cutIndex));
+                    secondPartIndex = spaceIndex == -1 ? cutIndex : spaceIndex + 1;
                     var thirdPart = secondPart.Substring(secondPartIndex, secondPart.Length - secondPartIndex);
                     if(thirdPart.Length > maxLength)
                     {
