@@ -120,9 +120,6 @@ namespace Shipping.Utilities.Http
         /// <returns>Odpowiedź</returns>
         private async Task<T> GetResponseFromGetRequestAsync<T>(HttpClient vrpHttpClient, string vrpRequest)
         {
-            // T needs a public parameterless constructor here or Activator throws before any
-            // request is sent.
-            var result = Activator.CreateInstance<T>();
             using (var vrlResponse = await vrpHttpClient.GetAsync(vrpRequest).ConfigureAwait(false))
             {
                 Cl_Common.SystemLog.WriteEventLog(GetResponseLogText(vrlResponse), EventLogEntryType.Information);
