@@ -132,7 +132,7 @@ namespace Shipping.Utilities.InPost
             {
                 var vrlExtendedOwnFields = new Cl_ExtendedOwnFields();
                 //dodaje do pól dodatkowych wybrany box machine
-                if (vrlExtendedOwnFields.SaveOwnFieldValue(vrlSelectedBoxMachineName, vrpOwnFieldName, vrcDocumentsId))
+                if (vrlExtendedOwnFields.SaveOwnFieldValue(vrlSelectedBoxMachineName, vrpOwnFieldName, vrcCorrectDocument))
                 {
                     Cl_Common.Messages.Message(Resources.BoxMachineOwnFieldSet);
                 }
