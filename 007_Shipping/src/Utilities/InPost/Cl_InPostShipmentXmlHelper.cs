@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -97,10 +98,10 @@ namespace Shipping.Utilities.InPost
                         // type must map to an EInPostParcelDimensionType value.
                         xmlWriter.WriteElementString("packType", Cl_DictionaryObject.ReturnListFromEnum<EInPostParcelDimensionType>().First(x => x.Id == parcel.par_packagetype).Description);
                         xmlWriter.WriteElementString("senderBoxMachineName", vrcShipment.inp_PostMachine);
-                        // ToString uses the current culture, so the decimal separator in these
-                        // amounts follows the machine's regional settings.
-                        xmlWriter.WriteElementString("insuranceAmount", vrcShipment.inp_InsuranceAmount.ToString());
-                        xmlWriter.WriteElementString("onDeliveryAmount", vrcShipment.inp_Cod.ToString());
+                        // The invariant culture is used, so the decimal separator in these
+                        // amounts does not follow the machine's regional settings.
+                        xmlWriter.WriteElementString("insuranceAmount", Convert.ToString(vrcShipment.inp_InsuranceAmount, CultureInfo.InvariantCulture));
+                        xmlWriter.WriteElementString("onDeliveryAmount", Convert.ToString(vrcShipment.inp_Cod, CultureInfo.InvariantCulture));
                         xmlWriter.WriteElementString("customerRef", vrcShipment.inp_ReferenceNumber);
                         xmlWriter.WriteStartElement("senderAddress");
                         // With no sender surname the company name is sent as the surname and the
@@ -260,7 +261,7 @@ namespace Shipping.Utilities.InPost
                         }
                         xmlWriter.WriteElementString("senderEmail", Cl_Common.ShippingParameters.InPostUserEmail);
                         xmlWriter.WriteElementString("senderBoxMachineName", vrcShipment.inp_PostMachine);
-                        xmlWriter.WriteElementString("insuranceAmount", vrcShipment.inp_InsuranceAmount.ToString());
+                        xmlWriter.WriteElementString("insuranceAmount", Convert.ToString(vrcShipment.inp_InsuranceAmount, CultureInfo.InvariantCulture));
                         xmlWriter.WriteStartElement("receiverAddress");
                         xmlWriter.WriteElementString("name", vrcShipment.sh_rec_name);
                         xmlWriter.WriteElementString("surName", vrcShipment.sh_rec_lastname);
