@@ -27,6 +27,7 @@ namespace Shipping.Utilities.InPost.Points
     public class Cl_PointsInPost : I_ShipmentPointManager
     {
         private ClE_InPostAuthorizationData vrcLoginInPost;
+        private string vrcPagedPointsUrl;
 
         /// <summary>
         /// Takes credentials from the default account of courier account list 6; throws if no
@@ -147,9 +148,10 @@ namespace Shipping.Utilities.InPost.Points
                 reader.Close();
 
                 // Pages after the first come from GetDeliveryPointsFromPage, which requests page=N
-                // without this call's search filters.
+                // with this call's search filters.
                 if (vrlDeliveryPointsFullData.total_pages > 1)
                 {
+                    vrcPagedPointsUrl = vrpUrl + (vrpUrl.Contains("?") ? "&" : "?");
                     for (int i = 2; i <= vrlDeliveryPointsFullData.total_pages; i++)
                     {
                         vrlPointsList.AddRange(GetDeliveryPointsFromPage(i));
@@ -160,14 +162,14 @@ namespace Shipping.Utilities.InPost.Points
         } 
 
         /// <summary>
-        /// Unfiltered page fetch; unlike the first page it has no error handler and leaves
-        /// PaymentAvailable at false.
+        /// Page fetch using the filters of the current search; unlike the first page it has no
+        /// error handler.
         /// </summary>
         private IEnumerable<ClE_InPostBoxMachine> GetDeliveryPointsFromPage(int vrpPageNumber)
         {
             List<ClE_InPostBoxMachine> vrlPointsList = new List<ClE_InPostBoxMachine>();
 
-            WebRequest webRequest = WebRequest.Create($"{Settings.Default.Shipping_Cl_NewInPost}/v1/points?page={vrpPageNumber}");
+            WebRequest webRequest = WebRequest.Create($"{vrcPagedPointsUrl}page={vrpPageNumber}");
 
             webRequest.Method = "GET";
             webRequest.ContentType = "application/json";
@@ -191,6 +193,7 @@ namespace Shipping.Utilities.InPost.Points
                         BuildingNumber = unit.address_details.building_number,
                         Description = $"{unit.name} {unit.address_details.post_code} {unit.address_details.city}, {unit.address_details.street} {unit.address_details.building_number}",
                         Distance = unit.distance,
+                        PaymentAvailable = unit.payment_available,
                         PaymentType = GetPaymentType(unit.payment_type)
                     });
             }
