@@ -52,12 +52,20 @@ namespace Shipping.Utilities.PEKAES.Controls.View
                             vrlPackageType.Add(new Cl_DictionaryType(Convert.ToInt32(item.xv_obid), item.xv_name));
                         }
 
-                        // Invoking an Action runs it on the same worker thread; it does not
-                        // marshal the assignment onto the UI thread.
-                        new Action(() =>
+                        // The assignment is marshalled onto the UI thread when the control's
+                        // handle requires it.
+                        Action setDataSource = new Action(() =>
                         {
                             this.DataSource = vrlPackageType;
-                        }).Invoke();
+                        });
+                        if (this.InvokeRequired)
+                        {
+                            this.BeginInvoke(setDataSource);
+                        }
+                        else
+                        {
+                            setDataSource();
+                        }
                     }
                 });
             }
