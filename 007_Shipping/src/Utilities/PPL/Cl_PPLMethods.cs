@@ -39,6 +39,8 @@ namespace Shipping.Utilities.PPL
 
         private I_PackagesCollectionSelector vrcPackagesCollectionSelector;
 
+        private int vrcStatusCourierAccountId;
+
         #endregion
 
         #region Constructors and Destructors
@@ -179,7 +181,15 @@ namespace Shipping.Utilities.PPL
                     {
                         // vrlError from the batch list call is passed on only as a starting value.
                         // sendEnvelope writes over it with its own out parameter.
-                        this.SendSelectedEnvelope(vrlCurrentOpenBuffors, vrlPPLApi, vrlError, vrlLoader);
+                        this.vrcStatusCourierAccountId = courierAccountId;
+                        try
+                        {
+                            this.SendSelectedEnvelope(vrlCurrentOpenBuffors, vrlPPLApi, vrlError, vrlLoader);
+                        }
+                        finally
+                        {
+                            this.vrcStatusCourierAccountId = 0;
+                        }
                     })
                     {
                         ColumnObjectCaption = Properties.Resources.ShipmentNumber
@@ -423,7 +433,7 @@ namespace Shipping.Utilities.PPL
                 vrlProgressInfo = vrpSummary.GenerateProgressInfo(null, Properties.Resources.UpdatingShipmentsStatus);
             }
 
-            using (ElektronicznyNadawca vrlPPLApi = this.vrcServiceGetter.GetWebService())
+            using (ElektronicznyNadawca vrlPPLApi = this.vrcServiceGetter.GetWebService(this.vrcStatusCourierAccountId))
             {
                 // A shipment that has an envelope id was sent successfully. Without one it is
                 // still looked for among the open batches.
