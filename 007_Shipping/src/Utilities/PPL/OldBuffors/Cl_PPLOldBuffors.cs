@@ -20,6 +20,8 @@ namespace Shipping.Utilities.PPL.OldBuffors
     {
         private readonly Cl_PPLEnvelopeCleaner vrcPPLEnvelopeCleaner;
 
+        private bool vrcMoveFailed;
+
         public Cl_PPLOldBuffors()
         {
             vrcPPLEnvelopeCleaner = new Cl_PPLEnvelopeCleaner();
@@ -58,11 +60,12 @@ namespace Shipping.Utilities.PPL.OldBuffors
             }
             if (vrlDateBeforeToday.Count > 0)
             {
+                vrcMoveFailed = false;
                 if (Cl_Common.Messages.Question(Shipping.Properties.Resources.cnsQuestionOldShipmentInEnvelope, E_WhitespaceCharacterType.None))
                 {
                     RewriteShipmentsForToday(vrpPPLApi, vrlDateBeforeToday, vrpBufforWithShipmentsList);
-                    // Clearing the list is harmless, since the envelope cleanup below runs for
-                    // every choice.
+                    // Clearing the list is harmless, since the envelope cleanup below does not
+                    // depend on it.
                     vrlDateBeforeToday.Clear();
                 }
                 else if (Cl_Common.Messages.Question(Shipping.Properties.Resources.cnsQuestionDeleteOldShipment, E_WhitespaceCharacterType.None))
@@ -81,16 +84,18 @@ namespace Shipping.Utilities.PPL.OldBuffors
                         shipmentPPL.po_date = null;
                     }
                 }
-                // Runs after any choice and clears only buffers not dated today, so freshly moved
-                // shipments stay.
-                this.vrcPPLEnvelopeCleaner.ClearEnvelope(vrpPPLApi, false);
+                // Runs after any choice unless a move to a new buffer failed, and clears only
+                // buffers not dated today, so freshly moved shipments stay.
+                if (!vrcMoveFailed)
+                {
+                    this.vrcPPLEnvelopeCleaner.ClearEnvelope(vrpPPLApi, false);
+                }
             }
         }
 
         /// <summary>
         /// Groups parcels by office of origin because each new buffer belongs to one office. The
-        /// source buffer is taken from the first parcel found in a buffer, so one group is assumed
-        /// to come from a single buffer.
+        /// source buffer is looked up for each parcel, and each source buffer is moved separately.
         /// </summary>
         private void RewriteShipmentsForToday(ElektronicznyNadawca vrpPPLApi, System.Collections.Generic.List<tb_cur_Parcel> vrlInvalidParcels, List<ClE_BufforWithShipments> vrpBufforWithShipmentsList)
         {
@@ -100,30 +105,46 @@ namespace Shipping.Utilities.PPL.OldBuffors
             profilType accountProfileType = accountManager.GetAccountProfileType(vrpPPLApi, 0);
             foreach (IGrouping<int?, tb_cur_Parcel> grouping in from p in vrlInvalidParcels group p by (p.tb_cur_Shipment as tb_cur_ShipmentPPL).po_officeoforigin)
             {
-                System.Collections.Generic.List<string> guidList = new System.Collections.Generic.List<string>();
-                // Zero means "not yet found"; it stays zero when no buffer lists any parcel of the
-                // group.
-                int bufferIdFromPPL = 0;
+                Dictionary<int, List<string>> guidsByBuffer = new Dictionary<int, List<string>>();
+                HashSet<string> movedGuids = new HashSet<string>();
                 foreach (tb_cur_Parcel parcel in grouping)
                 {
                     tb_cur_Parcel vrlParcel = parcel;
-                    guidList.Add(vrlParcel.par_guid);
-                    if (bufferIdFromPPL == 0)
+                    // Zero means "not found"; it stays zero when no buffer lists the parcel.
+                    int bufferIdFromPPL = 0;
+                    foreach (ClE_BufforWithShipments shipments in vrpBufforWithShipmentsList)
                     {
-                        foreach (ClE_BufforWithShipments shipments in vrpBufforWithShipmentsList)
+                        if (shipments.BufforShipments.Any(s => s.guid == vrlParcel.par_guid))
                         {
-                            if (shipments.BufforShipments.Any(s => s.guid == vrlParcel.par_guid))
-                            {
-                                bufferIdFromPPL = shipments.BufforId;
-                            }
+                            bufferIdFromPPL = shipments.BufforId;
                         }
                     }
+                    if (!guidsByBuffer.ContainsKey(bufferIdFromPPL))
+                    {
+                        guidsByBuffer[bufferIdFromPPL] = new List<string>();
+                    }
+                    guidsByBuffer[bufferIdFromPPL].Add(vrlParcel.par_guid);
                 }
                 // A null office key becomes office 0 through Convert.ToInt32.
                 buforType vrlNewBuffor = newBuffoMManager.CreateNewBuffor(vrpPPLApi, accountProfileType, Convert.ToInt32(grouping.Key));
-                vrpPPLApi.moveShipments(bufferIdFromPPL, vrlNewBuffor.idBufor, guidList.ToArray(), out errors);
+                foreach (KeyValuePair<int, List<string>> source in guidsByBuffer)
+                {
+                    vrpPPLApi.moveShipments(source.Key, vrlNewBuffor.idBufor, source.Value.ToArray(), out errors);
+                    if (errors != null && errors.Length > 0)
+                    {
+                        vrcMoveFailed = true;
+                    }
+                    else
+                    {
+                        movedGuids.UnionWith(source.Value);
+                    }
+                }
                 foreach (tb_cur_Parcel movedParcel in grouping)
                 {
+                    if (!movedGuids.Contains(movedParcel.par_guid))
+                    {
+                        continue;
+                    }
                     // Parcels already dated today keep their exact time; the rest get the current
                     // time.
                     if ((movedParcel.tb_cur_Shipment as tb_cur_ShipmentPPL).po_date.HasValue && ((movedParcel.tb_cur_Shipment as tb_cur_ShipmentPPL).po_date.Value.Date == DateTime.Now.Date))
