@@ -46,7 +46,7 @@ namespace Shipping.View.AllegroOne.Details.Presenter
             // Entries are not trimmed, so "A, B" yields " B", which matches no service named "B".
             List<string> shipmentServices = additionalServices.Split(',').ToList();
 
-            List<AllegroOneShipmentService> result = Cl_Model.Instance.tb_cur_AllegroAccountDeliveryServices.Where(x => x.ads_DeliveryMethodId == deliveryMethod.adm_DeliveryMethodId)
+            List<AllegroOneShipmentService> result = Cl_Model.Instance.tb_cur_AllegroAccountDeliveryServices.Where(x => x.ads_DeliveryMethodId == deliveryMethod.adm_DeliveryMethodId && x.ads_IsActive != false)
                                                                                                               .Select(x => new AllegroOneShipmentService()
                                                                                                               {
                                                                                                                 Name = x.ads_ServiceName,
