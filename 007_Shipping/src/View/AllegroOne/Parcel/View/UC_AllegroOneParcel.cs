@@ -41,11 +41,10 @@ namespace Shipping.View.AllegroOne.Parcel.View
             vrcPresenter.LoadPackageType();
 
             // The default is written only to the parcel, not the editor, so the lookup still shows
-            // its null text. An empty type list leaves FirstOrDefault null, and reading .Id then
-            // throws.
+            // its null text. An empty or unset type list leaves the parcel's type null.
             if (!vrcParcel.par_packagetype.HasValue)
             {
-                vrcParcel.par_packagetype = this.ParcelTypeList.FirstOrDefault().Id;
+                vrcParcel.par_packagetype = this.ParcelTypeList?.FirstOrDefault()?.Id;
             } 
         }
 
