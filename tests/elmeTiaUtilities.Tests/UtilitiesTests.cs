@@ -1,10 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using elmeTia.Utilities.CommandLineArgumentsParser;
 using elmeTia.Utilities.CommandLineArgumentsParser.CommandLineArgument;
 using elmeTia.Utilities.Configuration;
 using elmeTia.Utilities.Configuration.StringXmlSerializer;
+using elmeTia.Utilities.EntityStateManager;
 using elmeTia.Utilities.MultiSystem.Utilities;
 using elmeTia.Utilities.NumberToTextConverter;
 using elmeTia.Utilities.Privilege.Business;
@@ -35,6 +37,14 @@ namespace elmeTiaUtilities.Tests
         }
 
         [Fact]
+        public void Large_amounts_keep_their_fraction()
+        {
+            Assert.Equal("pięćdziesiąt", new Cl_NumberToTextConverter().Convert(25000000.50m).Last());
+            Assert.Equal("125/1000", new Cl_NumberToTextConverter().Convert(3000000.125m).Last());
+            Assert.Equal("dolarów", new Cl_NumberToTextConverter().CurrencyToTextConverter.ConvertCurrency("USD", 300000.1225m).Last());
+        }
+
+        [Fact]
         public void Currency_names_follow_polish_declination()
         {
             var vrlNames = new Cl_NumberToTextConverter().CurrencyToTextConverter.ConvertCurrency("USD", 22.12m).ToList();
@@ -45,6 +55,35 @@ namespace elmeTiaUtilities.Tests
         public void Unknown_currency_code_is_rejected()
         {
             Assert.Throws<ArgumentOutOfRangeException>(() => new Cl_CurrencyToTextConverter().ConvertCurrency("EUR", 1));
+        }
+    }
+
+    public class EntityStateManagerTests
+    {
+        public class Cl_Line { public string Name { get; set; } }
+
+        public class Cl_Order
+        {
+            public byte[] Data { get; set; }
+            public List<Cl_Line> Lines { get; set; } = new List<Cl_Line>();
+        }
+
+        [Fact]
+        public void State_saved_twice_restores_the_lines_and_bytes()
+        {
+            var vrlOrder = new Cl_Order { Data = new byte[] { 1, 2, 3 } };
+            vrlOrder.Lines.Add(new Cl_Line { Name = "A" });
+            var vrlManager = new Cl_EntityStateManager();
+
+            vrlManager.SaveState(vrlOrder);
+            vrlManager.SaveState(vrlOrder);
+            vrlOrder.Data = new byte[] { 9 };
+            vrlOrder.Lines[0].Name = "Z";
+            vrlOrder.Lines.Add(new Cl_Line { Name = "B" });
+            vrlManager.RestoreState(vrlOrder);
+
+            Assert.Equal(new byte[] { 1, 2, 3 }, vrlOrder.Data);
+            Assert.Equal(new[] { "A" }, vrlOrder.Lines.Select(x => x.Name));
         }
     }
 
