@@ -1,22 +1,35 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using Autofac;
+using elmeTia.SystemInterfaces.Document;
 using elmeTia.Utilities;
 using elmeTia.Utilities.Parameter;
 using elmeTia.Utilities.Parameter.Entity;
 using elmeTia.Utilities.User;
 using IssueManagement.DAL;
+using IssueManagement.DAL.UnitOfWork;
 using IssueManagementAPI.Components.BarcodeScanner;
 using IssueManagementAPI.Components.BarcodeScanner.Filters;
 using IssueManagementAPI.Components.DocumentsUtilities;
+using IssueManagementAPI.Components.DocumentsUtilities.Blockers.CompletionBlocker;
+using IssueManagementAPI.Components.DocumentsUtilities.Blockers.DocumentBlocker;
+using IssueManagementAPI.Components.DocumentsUtilities.Entity;
 using IssueManagementAPI.Components.DocumentsUtilities.LinesLoader;
 using IssueManagementAPI.Components.DocumentsUtilities.LinesLoader.Entity;
 using IssueManagementAPI.Components.DocumentsUtilities.LinesLoader.Utilities;
 using IssueManagementAPI.Components.IssueManagement;
+using IssueManagementAPI.Components.IssueManagement.ActionAfterStartCompletion;
+using IssueManagementAPI.Components.IssueManagement.ActionAfterStartCompletion.OwnFieldDocumentTypeGetter;
 using IssueManagementAPI.Components.IssueManagement.BufferManager;
+using IssueManagementAPI.Components.IssueManagement.DocumentOperations;
+using IssueManagementAPI.Components.IssueManagement.DocumentOperations.DocumentCreator.DocumentInitializer.LinesExpander;
+using IssueManagementAPI.Components.IssueManagement.DocumentOperations.FlagOperations;
+using IssueManagementAPI.Components.IssueManagement.History;
 using IssueManagementAPI.Components.IssueManagement.ProductScanner;
 using IssueManagementAPI.Components.IssueManagement.SerialNumbersDuplicationChecker;
+using IssueManagementAPI.Components.IssueManagement.SystemDocument;
 using IssueManagementAPI.Components.Parameters;
 using IssueManagementAPI.InversionOfControl;
 using Moq;
@@ -30,11 +43,16 @@ namespace IssueManagementAPIComponents.Tests
         private static Cl_IssueManagementParameters Parameters()
         {
             Cl_ProgramProperties.User = new Cl_User(1, "Jan", "Test", "JT", "");
-            var vrlParameters = new Cl_IssueManagementParameters(24);
+            return Defaults(new Cl_IssueManagementParameters(24));
+        }
+
+        // Parameters of the given kind with their Init defaults, without the database load.
+        private static T Defaults<T>(T vrpParameters) where T : Cl_ParameterBase
+        {
             typeof(Cl_ParameterBase).GetField("vrcParameters", BindingFlags.NonPublic | BindingFlags.Instance)
-                .SetValue(vrlParameters, new Dictionary<ClE_Parameter, ClE_ParameterValue>());
-            typeof(Cl_IssueManagementParameters).GetMethod("Init", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(vrlParameters, null);
-            return vrlParameters;
+                .SetValue(vrpParameters, new Dictionary<ClE_Parameter, ClE_ParameterValue>());
+            vrpParameters.GetType().GetMethod("Init", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(vrpParameters, null);
+            return vrpParameters;
         }
 
         [Fact]
@@ -46,6 +64,44 @@ namespace IssueManagementAPIComponents.Tests
             {
                 Assert.IsType<Cl_IssueManagement>(vrlScope.Resolve<I_IssueManagement>());
             }
+        }
+
+        [Fact]
+        public void Failed_start_unlocks_the_related_document_it_locked()
+        {
+            var vrlDocument = new ClE_Document { Id = 5, DocumentRelativeId = 8 };
+            var vrlRelated = new ClE_Document { Id = 8 };
+            var vrlFinder = new Mock<I_DocumentFinder>();
+            vrlFinder.Setup(f => f.GetRelatedDocument(vrlDocument)).Returns(vrlRelated);
+            var vrlCompletion = new Mock<I_CompletionManagement>();
+            vrlCompletion.Setup(c => c.Load(vrlRelated)).Throws(new InvalidOperationException("Brak pozycji"));
+            var vrlBlocker = new Mock<I_CompletionBlocker>();
+            var vrlIssue = new Cl_IssueManagement(Mock.Of<I_FlagChanger>(), vrlCompletion.Object, Mock.Of<I_ActionAfterStartCompletion>(),
+                vrlBlocker.Object, vrlFinder.Object, Mock.Of<I_HistorySaver>(), Mock.Of<I_DocumentBlocker>());
+
+            Assert.Throws<InvalidOperationException>(() => vrlIssue.StartCompletion(vrlDocument, "T1", "jan"));
+            vrlBlocker.Verify(b => b.BlockCompletion(8, "T1", "jan"));
+            vrlBlocker.Verify(b => b.UnblockCompletion(8));
+        }
+
+        [Fact]
+        public void Simulated_differential_order_is_not_linked_to_the_source()
+        {
+            var vrlParameters = Parameters();
+            typeof(ShippingCommon.Cl_Common).GetField("vrsShippingParameters", BindingFlags.NonPublic | BindingFlags.Static)
+                .SetValue(null, Defaults(new ShippingCommon.Parameters.Cl_ShippingParameters()));
+            var vrlUnitOfWork = new Mock<I_IssueManagementUnitOfWork>();
+            vrlUnitOfWork.Setup(u => u.GetDifferentialLineData(3, 4)).Returns(new[] { new ClE_DifferentialLineData { ob_TowId = 7, ob_IloscMag = 2, ss_Przel = 1 } });
+            var vrlFactory = new Mock<I_DocumentFactory>();
+            vrlFactory.Setup(f => f.CreateSalesOrder(It.IsAny<int>())).Returns(Mock.Of<I_Document>());
+            var vrlSaver = new Mock<I_DocumentSaver>();
+            var vrlCreator = new Cl_DifferentialSalesOrderCreator(vrlFactory.Object, vrlSaver.Object, vrlUnitOfWork.Object, Mock.Of<I_LinesExpander>(),
+                vrlParameters, Mock.Of<I_OwnFieldDocumentTypeGetter>(), Mock.Of<I_DocumentOwnFieldRewriter>());
+
+            Assert.NotNull(vrlCreator.CreateDifferentialSalesOrder(Mock.Of<I_Document>(d => d.Id == 3), Mock.Of<I_Document>(d => d.Id == 4), default(E_SalesOrderCompletionEndAction), "jan", true));
+            vrlSaver.Verify(s => s.TrySaveDocument(vrlFactory.Object, It.IsAny<I_Document>(), true));
+            vrlUnitOfWork.Verify(u => u.DifferentialSalesOrderDataSet(It.IsAny<int>(), It.IsAny<int>()), Times.Never());
+            vrlUnitOfWork.Verify(u => u.UpdateSalesOrderStatus(It.IsAny<int>(), It.IsAny<int>(), It.IsAny<int>()), Times.Never());
         }
 
         [Fact]
