@@ -98,8 +98,8 @@ namespace Shipping.Couriers
                 {
                     // A session that expired or was never created is renewed for the shipment's
                     // account and the whole download is retried once per failure; any other SOAP
-                    // code is looked up in the error dictionary, which throws for a code it does
-                    // not contain.
+                    // code is looked up in the error dictionary, and a code it does not contain
+                    // gives the SOAP message.
                     if (vrpEx.Code.Name == "err_sess_expired" || vrpEx.Code.Name == "err_sess_not_found")
                     {
                         LogIn(vrcShipment.sh_CourierAccountId.Value);
@@ -108,7 +108,7 @@ namespace Shipping.Couriers
                     }
                     else
                     {
-                        AddEvent(vrcErrorDictionary[vrpEx.Code.Name], Resources.cnsOperationDownloadLabel, E_EventType.Error);
+                        AddEvent(vrcErrorDictionary.ContainsKey(vrpEx.Code.Name) ? vrcErrorDictionary[vrpEx.Code.Name] : vrpEx.Message, Resources.cnsOperationDownloadLabel, E_EventType.Error);
                     }
                 }
                 catch (Exception vrpEx)
@@ -183,7 +183,7 @@ namespace Shipping.Couriers
                         }
                         else
                         {
-                            AddEvent(vrcErrorDictionary[vrpEx.Code.Name], Resources.cnsOperationNotification, E_EventType.Error);
+                            AddEvent(vrcErrorDictionary.ContainsKey(vrpEx.Code.Name) ? vrcErrorDictionary[vrpEx.Code.Name] : vrpEx.Message, Resources.cnsOperationNotification, E_EventType.Error);
                         }
                     }
                     catch (Exception vrpEx)
@@ -404,7 +404,7 @@ namespace Shipping.Couriers
                 }
                 else
                 {
-                    AddEvent(vrcErrorDictionary[vrpEx.Code.Name], Resources.cnsOperationNotification, E_EventType.Error);
+                    AddEvent(vrcErrorDictionary.ContainsKey(vrpEx.Code.Name) ? vrcErrorDictionary[vrpEx.Code.Name] : vrpEx.Message, Resources.cnsOperationNotification, E_EventType.Error);
                 }
             }
             catch (Exception vrpEx)
@@ -481,7 +481,7 @@ namespace Shipping.Couriers
             }
             catch (SoapException vrpEx)
             {
-                AddEvent(vrcErrorDictionary[vrpEx.Code.Name], "Nie udało się pobrać listy Punktów odbioru.",
+                AddEvent(vrcErrorDictionary.ContainsKey(vrpEx.Code.Name) ? vrcErrorDictionary[vrpEx.Code.Name] : vrpEx.Message, "Nie udało się pobrać listy Punktów odbioru.",
                     E_EventType.Error);
             }
             // On a SOAP failure an empty list is returned, so callers cannot tell a failure from a
@@ -524,7 +524,7 @@ namespace Shipping.Couriers
                 }
                 else
                 {
-                    AddEvent(vrcErrorDictionary[vrpEx.Code.Name], Resources.cnsOperationNotification, E_EventType.Error);
+                    AddEvent(vrcErrorDictionary.ContainsKey(vrpEx.Code.Name) ? vrcErrorDictionary[vrpEx.Code.Name] : vrpEx.Message, Resources.cnsOperationNotification, E_EventType.Error);
                 }
             }
             catch (Exception vrpEx)
@@ -568,7 +568,7 @@ namespace Shipping.Couriers
                 }
                 else
                 {
-                    AddEvent(vrcErrorDictionary[vrpEx.Code.Name], Resources.cnsOperationNotification, E_EventType.Error);
+                    AddEvent(vrcErrorDictionary.ContainsKey(vrpEx.Code.Name) ? vrcErrorDictionary[vrpEx.Code.Name] : vrpEx.Message, Resources.cnsOperationNotification, E_EventType.Error);
                 }
             }
             catch (Exception vrpEx)
@@ -794,7 +794,7 @@ namespace Shipping.Couriers
                     }
                     else
                     {
-                        AddEvent(vrcErrorDictionary[vrpEx.Code.Name], Resources.cnsOperationDelete, E_EventType.Error);
+                        AddEvent(vrcErrorDictionary.ContainsKey(vrpEx.Code.Name) ? vrcErrorDictionary[vrpEx.Code.Name] : vrpEx.Message, Resources.cnsOperationDelete, E_EventType.Error);
                     }
                 }
                 catch (Exception vrpEx)
@@ -907,7 +907,7 @@ namespace Shipping.Couriers
                     }
                     else
                     {
-                        AddEvent(vrcErrorDictionary[vrpEx.Code.Name], Resources.cnsOperationDelete, E_EventType.Error);
+                        AddEvent(vrcErrorDictionary.ContainsKey(vrpEx.Code.Name) ? vrcErrorDictionary[vrpEx.Code.Name] : vrpEx.Message, Resources.cnsOperationDelete, E_EventType.Error);
                     }
                 }
                 catch (Exception vrpEx)
