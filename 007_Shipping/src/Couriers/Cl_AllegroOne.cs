@@ -133,12 +133,12 @@ namespace Shipping.Couriers
                 // and the following Any() throws; the catch then logs and rethrows it.
                 List<string> trackingNumbers = GetParcelDetails(parceliId).items?.Select(x => x.waybill).ToList();
 
-                if (trackingNumbers.Any())
+                if (trackingNumbers.Any() && trackingNumbers.Count >= _shipment.tb_cur_Parcel.Count)
                 {
 
                     // Waybills are assigned to local parcels by position: the first returned
-                    // number goes to the first parcel. More local parcels than returned numbers
-                    // makes trackingNumbers[i] throw; extra returned numbers are ignored.
+                    // number goes to the first parcel. Fewer returned numbers than local parcels
+                    // leave the shipment unchanged; extra returned numbers are ignored.
                     int i = 0;
                     foreach (var parcel in _shipment.tb_cur_Parcel)
                     {
@@ -146,7 +146,7 @@ namespace Shipping.Couriers
                         i++;
                     }
 
-                    // The shipment becomes Accepted as soon as at least one waybill exists, and the
+                    // The shipment becomes Accepted once every parcel has a waybill, and the
                     // document information is saved from that state.
                     _shipment.sh_status = (int)E_ShipmentStatus.Accepted;
                     Cl_DocumentShipmentInformation information = new Cl_DocumentShipmentInformation(_shipment);
