@@ -230,7 +230,7 @@ namespace Shipping.CourierOperation.CourierMethod.UPS
 							$"{parcel.par_waybillnumber}: {Resources.cnsLabelDownloaded}"
 							, shipment.sh_fullnumber, Resources.cnsOperationDownloadLabel,
 							shipment.StatusEnum,
-							E_EventType.Error);
+							E_EventType.Message);
 						if (wasPrinted)
 						{
 							Cl_PrintManager printManager = new Cl_PrintManager();
