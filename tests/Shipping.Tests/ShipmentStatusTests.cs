@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
+using System.Data.SqlClient;
 using System.Data.Entity.Infrastructure.Interception;
 using System.Linq;
 using System.Net;
@@ -106,6 +107,22 @@ namespace Shipping.Tests
         private static string Operation(CourierRestTests.RestStub.Call vrpCall) => SoapStub.Body(XDocument.Parse(vrpCall.Body)).Name.LocalName;
 
         /// <summary>
+        /// Runs the action with its messages answered and the shared connection on SQL Server's
+        /// stand-in, which answers the country lookup with the given code.
+        /// </summary>
+        private static void WithCountryCode(string vrpCode, Action vrpAction)
+        {
+            using (var vrlServer = new AccountServer(("code", vrpCode)))
+            using (var vrlConnection = new SqlConnection(vrlServer.ConnectionString))
+            {
+                var vrlShared = typeof(Cl_Connection).GetProperty(nameof(Cl_Connection.Connection));
+                vrlShared.SetValue(null, vrlConnection);
+                try { AnswerMessages(vrpAction); }
+                finally { vrlShared.SetValue(null, null); }
+            }
+        }
+
+        /// <summary>
         /// The courier account is read from SQL Server's stand-in; the shipment goes to the
         /// service that its point product (SP) is routed to.
         /// </summary>
@@ -131,9 +148,9 @@ namespace Shipping.Tests
         }
 
         /// <summary>
-        /// The session of the account is the cached one; a new shipment is registered (the country
-        /// lookup, which needs SQL Server, is logged and left out), and then takes its label from
-        /// the preparing box and its pickup.
+        /// The session of the account is the cached one; a new shipment is registered (its country
+        /// code comes from SQL Server's stand-in), and then takes its label from the preparing box
+        /// and its pickup.
         /// </summary>
         [Fact]
         public void GLS_shipment_registered_is_accepted_and_takes_its_label_and_pickup()
@@ -149,7 +166,7 @@ namespace Shipping.Tests
                 shipment.tb_cur_Parcel.Add(new tb_cur_Parcel { par_weight = 2 });
 
                 bool notified = false;
-                AnswerMessages(() => notified = new Cl_GLSMethods(new Cl_DispatchConfirmationPrinter()).Notification(shipment));
+                WithCountryCode("PL", () => notified = new Cl_GLSMethods(new Cl_DispatchConfirmationPrinter()).Notification(shipment));
                 Assert.True(notified);
                 Assert.Equal((int)E_ShipmentStatus.Accepted, shipment.sh_status);
                 Assert.Equal(501L, shipment.gls_ShipmentNumber);
@@ -207,9 +224,9 @@ namespace Shipping.Tests
         }
 
         /// <summary>
-        /// SQL Server on 127.0.0.1 for the account reads, which go through Dapper: it answers the
-        /// client's pre-login (no encryption) and login, and every request with one row of the
-        /// given nvarchar columns.
+        /// SQL Server on 127.0.0.1 for the account reads, which go through Dapper, and the country
+        /// lookup: it answers the client's pre-login (no encryption) and login, and every request
+        /// with one row of the given nvarchar columns.
         /// </summary>
         private sealed class AccountServer : IDisposable
         {
@@ -230,9 +247,10 @@ namespace Shipping.Tests
                     vrlColumns.AddRange(Encoding.Unicode.GetBytes(vrlName));
                 }
                 byte[] vrlAnswer = vrlColumns.Concat(vrlRow).Concat(Done(1)).ToArray();
-                // Pre-login: version 15, encryption not supported. Login: LOGINACK of TDS 7.4.
+                // Pre-login: version 15, encryption not supported. Login: the collation (which
+                // text parameters need) and LOGINACK of TDS 7.4.
                 byte[] vrlPreLogin = { 0, 0, 11, 0, 6, 1, 0, 17, 0, 1, 0xFF, 15, 0, 0, 0, 0, 0, 2 };
-                byte[] vrlLogin = new byte[] { 0xAD, 16, 0, 1, 0x74, 0, 0, 4, 3, (byte)'S', 0, (byte)'Q', 0, (byte)'L', 0, 15, 0, 0, 0 }.Concat(Done(0)).ToArray();
+                byte[] vrlLogin = new byte[] { 0xE3, 8, 0, 7, 5, 0x09, 0x04, 0xD0, 0, 0x34, 0, 0xAD, 16, 0, 1, 0x74, 0, 0, 4, 3, (byte)'S', 0, (byte)'Q', 0, (byte)'L', 0, 15, 0, 0, 0 }.Concat(Done(0)).ToArray();
 
                 vrcListener.Start();
                 ConnectionString = $"Data Source=127.0.0.1,{((IPEndPoint)vrcListener.LocalEndpoint).Port};User ID=x;Password=y;Pooling=false";
