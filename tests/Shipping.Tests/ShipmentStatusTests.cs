@@ -184,6 +184,29 @@ namespace Shipping.Tests
         }
 
         /// <summary>
+        /// A recipient without an email (stored as null) still gets the whole consignment: its note,
+        /// posting date and parcels go to the preparing box.
+        /// </summary>
+        [Fact]
+        public void GLS_shipment_of_a_recipient_without_an_email_is_registered_whole()
+        {
+            CourierRestTests.UseDefaultParameters();
+            Cl_GLSSession.AccountId = 6;
+            Cl_GLSSession.SessionId = "S-6";
+            using (var stub = new CourierRestTests.RestStub(c => SoapAnswer(c, new XElement(Gls + "id", 502)), "text/xml"))
+            {
+                var shipment = new tb_cur_ShipmentGLS { sh_couriertype = (int)ECourierType.GLS, sh_status = (int)E_ShipmentStatus.InPreparation, sh_CourierAccountId = 6, sh_rec_lastname = "Nowak", sh_note = "Dzwonić przed", gls_Desc = "", gls_PostingDate = DateTime.Today };
+                shipment.tb_cur_Parcel.Add(new tb_cur_Parcel { par_weight = 2 });
+
+                WithCountryCode("PL", () => new Cl_GLSMethods(new Cl_DispatchConfirmationPrinter()).Notification(shipment));
+
+                var consign = XDocument.Parse(stub.Calls.Single().Body).Root;
+                Assert.Equal("Dzwonić przed", SoapStub.Value(consign, "notes"));
+                Assert.Equal("2", SoapStub.Value(consign, "weight"));
+            }
+        }
+
+        /// <summary>
         /// The form's constructor reads the licence; the test starts past it with the DPD check the
         /// form runs when saving.
         /// </summary>
