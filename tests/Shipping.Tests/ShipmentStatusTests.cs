@@ -148,6 +148,29 @@ namespace Shipping.Tests
         }
 
         /// <summary>
+        /// Two accepted shipments of one account (read from SQL Server's stand-in) get one pickup
+        /// booked at DHL24, and both take its order number.
+        /// </summary>
+        [Fact]
+        public void DHL_pickup_for_two_shipments_of_one_account_is_booked_for_both()
+        {
+            CourierRestTests.UseDefaultParameters();
+            XNamespace dhl = "urn:Shipping.Cl_DHLWebService";
+            using (var accounts = new AccountServer(("Login", "DHL-4")))
+            using (var stub = new CourierRestTests.RestStub(c => SoapAnswer(c, new XElement(dhl + "string", "ORD-7")), "text/xml"))
+            {
+                Cl_Connection.ConnectionString = accounts.ConnectionString;
+                var shipments = new[] { "111", "222" }.Select(x => new tb_cur_ShipmentDHL { sh_couriertype = (int)ECourierType.DHL, sh_status = (int)E_ShipmentStatus.Accepted, sh_CourierAccountId = 4, dhl_shipmentid = x, sh_waybillnumber = x, dhl_shipmentdate = DateTime.Today }).ToList();
+
+                var events = new Cl_DHLMethods().OrderCourierBulk(shipments);
+
+                Assert.False(events.HasErrors);
+                Assert.Equal("bookCourier", Operation(stub.Calls.Single()));
+                Assert.All(shipments, x => Assert.Equal("ORD-7", x.dhl_orderid));
+            }
+        }
+
+        /// <summary>
         /// The session of the account is the cached one; a new shipment is registered (its country
         /// code comes from SQL Server's stand-in), and then takes its label from the preparing box
         /// and its pickup.
