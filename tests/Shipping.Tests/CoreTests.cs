@@ -1,7 +1,15 @@
+using System;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
+using Shipping.Cl_GLSWebService;
 using Shipping.Context;
 using Shipping.Model;
+using Shipping.Utilities;
+using Shipping.Utilities.ConvertMoney;
+using Shipping.Utilities.Date;
 using Shipping.Utilities.EventViewer;
+using Shipping.Utilities.GLS.CompanySetter;
 using Xunit;
 
 namespace Shipping.Tests
@@ -33,6 +41,50 @@ namespace Shipping.Tests
                 Assert.Contains("[dbo].[tb_cur_ShipmentDPD]", vrlSql);
                 Assert.Contains("[dbo].[tb_cur_Parcel]", vrlSql);
             }
+        }
+
+        /// <summary>
+        /// The label's COD in words and Ruch's amounts in grosze, on a machine whose culture writes
+        /// a dot as the decimal separator.
+        /// </summary>
+        [Fact]
+        public void Amounts_in_words_and_in_grosze_do_not_depend_on_the_decimal_separator()
+        {
+            var vrlCulture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            try
+            {
+                Assert.Equal("dwanaście złotych i pięćdziesiąt groszy", Cl_NumberToLiteralConverter.ConvertNumberToLiteralAmmount(12.5m, E_CurrencyCode.PLN));
+                Assert.Equal(1234, new Cl_ConvertMoney().ConvertPoundToPenny(12.34m));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = vrlCulture;
+            }
+        }
+
+        [Fact]
+        public void In_a_year_whose_Easter_falls_on_March_31_Easter_Monday_is_a_holiday()
+        {
+            Assert.Equal(new DateTime(2024, 4, 2), Cl_DateHelper.GetFirstWorkDayAfterHoliday(new DateTime(2024, 4, 1)));
+        }
+
+        /// <summary>
+        /// UPS takes address lines of 35 characters and GLS name lines of 40; a word longer than
+        /// that is cut, and no character is lost.
+        /// </summary>
+        [Fact]
+        public void A_long_word_of_an_address_or_a_company_name_is_split_whole()
+        {
+            string vrlStreet = "Aleja Marszałka-Józefa-Piłsudskiego-Komendanta 12";
+            var vrlLines = vrlStreet.SplitStringToCharsFields(3, 35);
+            Assert.Equal(vrlStreet.Replace(" ", ""), string.Concat(vrlLines).Replace(" ", ""));
+            Assert.All(vrlLines.Where(x => x != null), x => Assert.True(x.Length <= 35));
+
+            var vrlConsign = new cConsign();
+            new Cl_GLSCompanySetter().SetCompanyName(vrlConsign, new tb_cur_ShipmentGLS { sh_rec_company = "PrzedsiębiorstwoProdukcyjnoHandloweKowalski Sp. z o.o." });
+            Assert.Equal("PrzedsiębiorstwoProdukcyjnoHandloweKowal", vrlConsign.rname1);
+            Assert.Equal("ski Sp. z o.o.", vrlConsign.rname2);
         }
     }
 }
