@@ -26,10 +26,12 @@ using Shipping.CourierOperation.CourierMethod.InPost.API;
 using Shipping.Couriers.DTO.AllegroOne.Shipment;
 using Shipping.Couriers.DTO.InPost.APIRequest.OrderCourier;
 using Shipping.DAL.Dtos.Entity;
+using Shipping.Entity.InPost;
 using Shipping.Utilities;
 using Shipping.Utilities.Async;
 using Shipping.Utilities.Http;
 using Shipping.Utilities.Http.Enumeration;
+using Shipping.Utilities.InPost.Points;
 using ShippingCommon;
 using ShippingCommon.Parameters;
 using Xunit;
@@ -210,6 +212,21 @@ namespace Shipping.Tests
                 Assert.Equal("W-1", (string)parameters["package_number"]);
                 Assert.False(answer.ErrorOccured);
                 Assert.Equal("W-1", answer.PackageNumber);
+            }
+        }
+
+        [Fact]
+        public void InPost_points_near_a_post_code_keep_the_search_on_every_page()
+        {
+            string Page(int vrpPage, string vrpName) => "{\"page\":" + vrpPage + ",\"total_pages\":2,\"items\":[{\"name\":\"" + vrpName + "\",\"type\":[\"parcel_locker\"],"
+                + "\"address_details\":{\"city\":\"Kraków\",\"post_code\":\"30-001\"},\"payment_available\":true,\"payment_type\":{\"2\":\"card\"}}]}";
+            using (var stub = new RestStub(c => (200, c.PathAndQuery.Contains("page=2") ? Page(2, "KRA02M") : Page(1, "KRA01M"))))
+            {
+                var points = new Cl_PointsInPost(new ClE_InPostAuthorizationData()).GetNearestDeliveryPointsByPostCode("30-001", 2).ToList();
+
+                Assert.Equal("/inpost/v1/points?relative_post_code=30-001&max_distance=2000&page=2", stub.Calls[1].PathAndQuery);
+                Assert.Equal(new[] { "KRA01M", "KRA02M" }, points.Select(x => x.Name));
+                Assert.All(points, x => Assert.True(x.PaymentAvailable));
             }
         }
     }
