@@ -165,11 +165,19 @@ namespace Shipping.Services
 
 
                 // This runs only after the commit, so the quantity update works against the
-                // committed combined order and items.
-                foreach (var item in Order.Items)
+                // committed combined order and items. A failure here is logged; the saved
+                // combined order stays.
+                try
                 {
-                    // update item qty to ship
-                    await UpdateQtyToShip(newOrder.CompanyId, item.ItemName);
+                    foreach (var item in Order.Items)
+                    {
+                        // update item qty to ship
+                        await UpdateQtyToShip(newOrder.CompanyId, item.ItemName);
+                    }
+                }
+                catch (Exception qtyEx)
+                {
+                    _logger.LogError("Exception: " + qtyEx.ToString() + " " + Environment.NewLine + " Request: " + Newtonsoft.Json.JsonConvert.SerializeObject(Order) + " IP Address: " + _commSvc.GetIp().Result);
                 }
 
                 Response = new WelnoRexOrdersResponse { Success = true, ErrorMessage = "", Message = "Combine Order added successfully.", ErrorCode = "" };
