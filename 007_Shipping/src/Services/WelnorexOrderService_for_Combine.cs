@@ -125,9 +125,8 @@ namespace Shipping.Services
                         {
                             _listshipments.Add(shipment);
 
-                            // Tracker and SelectedRate are null-checked here, but the
-                            // OrderShipment below reads them directly, so a shipment without a
-                            // tracker or rate ends in the catch block.
+                            // Tracker and SelectedRate may be missing; the order and the
+                            // OrderShipment below then take empty strings for them.
                             i.TrackerID = shipment.Tracker != null ? shipment.Tracker.Id : "";
                             i.TrackingNo = shipment.Tracker != null ? shipment.Tracker.TrackingCode : "";
                             i.SelectedRate = shipment.SelectedRate != null ? shipment.SelectedRate.Id : "";
@@ -149,9 +148,9 @@ namespace Shipping.Services
                                 CompanyId = i.CompanyId,
                                 UserId = i.UserId,
                                 ShipmentId = shipment.Id ?? string.Empty,
-                                TrackingId = shipment.Tracker.Id ?? string.Empty,
-                                TrackingCode = shipment.Tracker.TrackingCode ?? string.Empty,
-                                SelectedRateId = shipment.SelectedRate.Id ?? string.Empty,
+                                TrackingId = shipment.Tracker?.Id ?? string.Empty,
+                                TrackingCode = shipment.Tracker?.TrackingCode ?? string.Empty,
+                                SelectedRateId = shipment.SelectedRate?.Id ?? string.Empty,
                                 PostageLabelId = shipment.PostageLabel.Id ?? string.Empty,
                                 PostageLabelUrl = shipment.PostageLabel.LabelUrl ?? string.Empty,
                                 ParcelId = shipment.Parcel.Id ?? string.Empty,
