@@ -395,9 +395,9 @@ namespace Shipping.Services
                     streamWriter.Write(string.Format(this.GetSoapString(), strpost));
                     streamWriter.Close();
                     //read the response from the web service..
-                    WebResponse webResponse = httpWebRequest.GetResponse();
-                    Stream responseStream = webResponse.GetResponseStream();
-                    StreamReader streamReader = new StreamReader(responseStream);
+                    using WebResponse webResponse = httpWebRequest.GetResponse();
+                    using Stream responseStream = webResponse.GetResponseStream();
+                    using StreamReader streamReader = new StreamReader(responseStream);
                     XmlDocument xmldoc = new XmlDocument();
                     xmldoc.LoadXml(streamReader.ReadToEnd());
                     //Error Handling XML
@@ -719,9 +719,9 @@ namespace Shipping.Services
                     streamWriter.Write(string.Format(this.GetSoapString(), strpost));
                     streamWriter.Close();
                     //read the response from the web service..
-                    WebResponse webResponse = httpWebRequest.GetResponse();
-                    Stream responseStream = webResponse.GetResponseStream();
-                    StreamReader streamReader = new StreamReader(responseStream);
+                    using WebResponse webResponse = httpWebRequest.GetResponse();
+                    using Stream responseStream = webResponse.GetResponseStream();
+                    using StreamReader streamReader = new StreamReader(responseStream);
                     XmlDocument xmldoc = new XmlDocument();
                     xmldoc.LoadXml(streamReader.ReadToEnd());
                     //Error Handling XML
@@ -876,9 +876,9 @@ namespace Shipping.Services
                     streamWriter.Write(string.Format(this.GetSoapString(), updateStatusXML));
                     streamWriter.Close();
                     //read the response from the web service..
-                    WebResponse webResponse = httpWebRequest.GetResponse();
-                    Stream responseStream = webResponse.GetResponseStream();
-                    StreamReader streamReader = new StreamReader(responseStream);
+                    using WebResponse webResponse = httpWebRequest.GetResponse();
+                    using Stream responseStream = webResponse.GetResponseStream();
+                    using StreamReader streamReader = new StreamReader(responseStream);
                     XmlDocument xmldoc = new XmlDocument();
                     xmldoc.LoadXml(streamReader.ReadToEnd());
                     //Error Handling XML
@@ -1060,9 +1060,9 @@ namespace Shipping.Services
                         streamWriter.Write(string.Format(this.GetSoapString(), poststr));
                         streamWriter.Close();
                         //read the response from the web service..
-                        WebResponse webResponse = httpWebRequest.GetResponse();
-                        Stream responseStream = webResponse.GetResponseStream();
-                        StreamReader streamReader = new StreamReader(responseStream);
+                        using WebResponse webResponse = httpWebRequest.GetResponse();
+                        using Stream responseStream = webResponse.GetResponseStream();
+                        using StreamReader streamReader = new StreamReader(responseStream);
                         XmlDocument xmldoc = new XmlDocument();
                         xmldoc.LoadXml(streamReader.ReadToEnd());
                         //Error Handling XML
