@@ -15,7 +15,8 @@ namespace WebApi.Tests;
 /// The jobs of issue 22 that failed when tried over HTTP: receiving a PO of several lines, CSV orders
 /// sharing a SKU, a Zencart order with no comment, a rate-shop line added by an update, and the
 /// outside-service calls the stand-ins did not answer (FedEx end of day and LTL quote, USPS batch,
-/// Zencart listing push, eBay task listings). They share the fixture of OutsideServicesTests.
+/// Zencart listing push, eBay task listings), and the order history search by all or none of
+/// several SKUs (issue 35). They share the fixture of OutsideServicesTests.
 /// </summary>
 public partial class OutsideServicesTests
 {
@@ -142,5 +143,22 @@ public partial class OutsideServicesTests
         var response = await _client.GetStringAsync($"/api/Ebay/GetData/{_user},task{_co},DownLoadTaskListings");
         Assert.Contains("1 listing(s) downloaded!", response);
         Assert.Equal((7, 12.5), await _api.Db(db => db.WelnorexListing.Where(l => l.CompanyId == _co && l.SellerSKU == sku).AsEnumerable().Select(l => (l.QtyOnMarketplace, l.Price)).Single()));
+    }
+
+    [Fact]
+    public async Task OrderHistoryFindsOrdersByAllOrNoneOfSeveralSkus()
+    {
+        var orders = new Dictionary<string, string>();
+        foreach (var skus in new[] { "MS-A", "MS-B", "MS-A MS-B", "MS-C" })
+        {
+            var order = await AddOrder();
+            foreach (var sku in skus.Split(' '))
+                await Add(new OrderItems { WelnoRexOrderID = order.ID, OrderId = order.OrderId, CompanyId = _co, UserId = _user, ItemName = sku, SKU = sku, Quantity = 1 });
+            orders[order.OrderId] = skus;
+        }
+        async Task<string[]> Found(int multiSku) => (await Ok("/api/WelnorexOrders/GetOrderSearchHistory", new { companyId = _co, sku = "MS-A,MS-B", multiSKU = multiSku, age = new { }, quantityAvailable = new { }, weightStart = new { }, weightEnd = new { } }))
+            .GetProperty("list").EnumerateArray().Select(o => orders[o.GetProperty("orderId").GetString()]).OrderBy(s => s).ToArray();
+        Assert.Equal(new[] { "MS-A MS-B" }, await Found(1));
+        Assert.Equal(new[] { "MS-C" }, await Found(2));
     }
 }
