@@ -379,6 +379,15 @@ public partial class DatabaseTests
     }
 
     [Fact]
+    public async Task ItemAddedByAnOrderUpdateBelongsToTheCompany()
+    {
+        var id = await AddOrder("ORD-U");
+        await Ok(Post("/api/WelnorexOrders/UpdateOrder", Order("ORD-U", id)));
+        var companies = await _api.Db(db => db.OrderItems.Where(i => i.WelnoRexOrderID == id).Select(i => i.CompanyId).ToList());
+        Assert.Equal(new[] { _co, _co }, companies);
+    }
+
+    [Fact]
     public async Task OrderSearches()
     {
         await AddOrder("ORD-S");
