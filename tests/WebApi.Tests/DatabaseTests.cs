@@ -431,6 +431,14 @@ public partial class DatabaseTests
     }
 
     [Fact]
+    public async Task ListingWithoutItemMappingTakesTheMappedSku()
+    {
+        var listing = await _api.Db(db => db.WelnorexListing.Add(new Shipping.Models.WelnorexListing { CompanyId = _co, WelnorexSKU = "OLD-1", SellerSKU = "UNMAPPED-1", ListingTitle = "Unmapped widget", IsActive = true, InsertDate = DateTime.Now }).Entity);
+        await Ok(Post("/api/WelnorexListing/ListingItemMapping", new { companyID = _co, listingID = listing.Id, welnorexSKU = "SKU-1" }));
+        Assert.Equal("SKU-1", await _api.Db(db => db.WelnorexListing.Single(l => l.Id == listing.Id).WelnorexSKU));
+    }
+
+    [Fact]
     public async Task PrinterSettings()
     {
         // The choices are the schema's rows, as the settings screen lists them.
