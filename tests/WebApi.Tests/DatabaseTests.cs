@@ -481,6 +481,18 @@ public partial class DatabaseTests
     }
 
     [Fact]
+    public async Task ProductImportOfNoRowsKeepsTheProductsItWasToReplace()
+    {
+        var co = (await _api.Db(db => db.Company.Add(new Company { CompanyName = "Import", CreatedDate = DateTime.Now, IsActive = true }).Entity)).CompanyId;
+        await _api.Db(db => db.ProductInfo.Add(new ProductInfo { CompanyID = co, SKU = "KEEP-1", itemTitle = "Kept", isActive = true, AsOfDate = DateTime.Now }));
+        var header = (await _client.GetStringAsync("/api/InventoryManagement/DownloadHeader?format=csv")).Trim();
+        var form = new MultipartFormDataContent { { new StringContent(header + "\n"), "file", "products.csv" } };
+        var response = await _client.PostAsync($"/api/InventoryManagement/ImportProducts?RemoveExistingProducts=true&IsSKUPrimary=true&CompanyId={co}&UserId={_api.UserId}", form);
+        Assert.Contains("Please fill some data", await response.Content.ReadAsStringAsync());
+        Assert.False(await _api.Db(db => db.ProductInfo.Single(p => p.CompanyID == co && p.SKU == "KEEP-1").isDeleted));
+    }
+
+    [Fact]
     public async Task UspsAccounts()
     {
         var usps = await _api.Db(db => db.WelnorexUSPS.Add(new WelnorexUSPS { CompanyID = _co, UserID = _api.UserId, IsActive = true, AccountAlias = "Old USPS" }).Entity);
