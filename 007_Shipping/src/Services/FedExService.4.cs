@@ -30,8 +30,7 @@ namespace Shipping.Services
         /// <summary>
         /// Builds an adult-signature priority-overnight request for one order. The shipper profile
         /// and the order are both looked up scoped to CompanyID and excluding soft-deleted rows. If
-        /// either is missing, the first dereference throws, and the catch turns that into a null
-        /// result. Callers must check for null before sending.
+        /// either is missing, the first dereference throws, and the catch rethrows it to the caller.
         /// </summary>
         private async Task<CreateUSDomesticAdultSignatureShipment> AdultReqObj(int CompanyID, int orderid, int ShippingProfileID, string FedExService)
         {
@@ -71,9 +70,7 @@ namespace Shipping.Services
                 AddR.streetLines.Add(objOrder.StreetAddress1);
                 AddR.city = objOrder.City;
                 AddR.stateOrProvinceCode = objOrder.StateShort;
-                // The recipient postal code is a fixed string here, while street, city, state and
-                // country come from the order.
-                AddR.postalCode = "48375";
+                AddR.postalCode = objOrder.ZipCode;
                 AddR.countryCode = objOrder.CountryShort;
 
                 CreateShipmentContact ContR = new CreateShipmentContact();
@@ -156,16 +153,12 @@ namespace Shipping.Services
             }
             catch (Exception ex)
             {
-
-                // Every failure, whether lookup, null dereference or build, collapses to null. The
-                // exception is neither logged nor rethrown.
-                return null;
+                throw;
             }
         }
         /// <summary>
         /// Builds a postal-injected SMART_POST request. Shipper and recipient come from the same
-        /// company-scoped lookups as the other builders, and a missing row yields null through the
-        /// catch.
+        /// company-scoped lookups as the other builders, and a missing row throws to the caller.
         /// </summary>
         private async Task<CreateSmartPostShipment> SmartPostObject(int CompanyID, int orderid, int ShippingProfileID, string FedExService)
         {
@@ -201,7 +194,7 @@ namespace Shipping.Services
                 AddR.streetLines.Add(objOrder.StreetAddress1);
                 AddR.city = objOrder.City;
                 AddR.stateOrProvinceCode = objOrder.StateShort;
-                AddR.postalCode = "48375";
+                AddR.postalCode = objOrder.ZipCode;
                 AddR.countryCode = objOrder.CountryShort;
 
                 CreateShipmentContact ContR = new CreateShipmentContact();
@@ -270,13 +263,12 @@ namespace Shipping.Services
             }
             catch (Exception ex)
             {
-
-                return null;
+                throw;
             }
         }
         /// <summary>
         /// Builds a GROUND_HOME_DELIVERY request with an appointment premium. It uses a residential
-        /// address type, and a missing profile or order yields null through the catch.
+        /// address type, and a missing profile or order throws to the caller.
         /// </summary>
         private async Task<CreateGroundHomeDeliveryShipment> HomeDeliveryObject(int CompanyID, int orderid, int ShippingProfileID, string FedExService)
         {
@@ -315,7 +307,7 @@ namespace Shipping.Services
                 // The postal code is an int on HomeDeliveryAddress, unlike the string on
                 // CreateShipmentAddress. A value with a leading zero, such as 01234, would lose
                 // that digit as a number.
-                AddR.postalCode = 48375;
+                AddR.postalCode = Convert.ToInt32(objOrder.ZipCode);
                 AddR.countryCode = objOrder.CountryShort;
                 // The recipient is flagged residential, which the home-delivery service type
                 // relates to.
@@ -384,13 +376,12 @@ namespace Shipping.Services
             }
             catch (Exception ex)
             {
-
-                return null;
+                throw;
             }
         }
         /// <summary>
         /// Builds a plain FEDEX_GROUND request with weight only and no special services. A missing
-        /// profile or order yields null through the catch.
+        /// profile or order throws to the caller.
         /// </summary>
         private async Task<CreateGroundShipment> GroundShipmentObject(int CompanyID, int orderid, int ShippingProfileID, string FedExService)
         {
@@ -426,9 +417,7 @@ namespace Shipping.Services
                 AddR.streetLines.Add(objOrder.StreetAddress1);
                 AddR.city = objOrder.City;
                 AddR.stateOrProvinceCode = objOrder.StateShort;
-                // As in the other builders, the recipient postal code is fixed rather than read
-                // from objOrder.
-                AddR.postalCode = "48375";
+                AddR.postalCode = objOrder.ZipCode;
                 AddR.countryCode = objOrder.CountryShort;
 
 
@@ -480,8 +469,7 @@ namespace Shipping.Services
             }
             catch (Exception ex)
             {
-
-                return null;
+                throw;
             }
         }
     }
