@@ -545,7 +545,7 @@ namespace Shipping.Services
 
                 string token = await GetFedexOAuthToken();
                 var options = new RestClientOptions(FEDEXBASEAPI);
-                var client = new RestClient(options);
+                using var client = new RestClient(options);
                 var request = new RestRequest(RATEANDTRANSIT, Method.Post);
                 request.AddHeader("Authorization", "Bearer " + token);
                 request.AddHeader("Content-Type", "application/json");
@@ -678,7 +678,7 @@ namespace Shipping.Services
 
                 string token = await GetFedexOAuthToken();
                 var options = new RestClientOptions(FEDEXBASEAPI);
-                var client = new RestClient(options);
+                using var client = new RestClient(options);
                 var request = new RestRequest(RATEANDTRANSIT, Method.Post);
                 request.AddHeader("Authorization", "Bearer " + token);
                 request.AddHeader("Content-Type", "application/json");
