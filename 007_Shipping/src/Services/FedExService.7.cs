@@ -276,7 +276,7 @@ namespace Shipping.Services
                 // A fresh OAuth token is fetched for every quote and sent as a bearer token.
                 var token = await GetFedexOAuthToken();
                 var FedExToken = token;
-                var client = new RestClient(FEDEXBASEAPI);
+                using var client = new RestClient(FEDEXBASEAPI);
                 var request = new RestRequest(FREIGHTRATEANDTRANSITTIME, Method.Post);
                 request.AddHeader("Authorization", $"Bearer {FedExToken}");
                 request.AddHeader("Content-Type", "application/json");
