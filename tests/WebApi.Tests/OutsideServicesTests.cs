@@ -65,6 +65,14 @@ public partial class OutsideServicesTests
     }
 
     [Fact]
+    public async Task EmailedVerificationCodeIsConfirmed()
+    {
+        Assert.Equal("Email send successfully!", (await Ok("/api/Common/SendEmailVerificationCode", new { companyID = _co })).GetProperty("message").GetString());
+        string code = System.Text.RegularExpressions.Regex.Match(Smtp.Messages.Last(m => m.To.Contains("sam@localhost")).Data, "<p>(\\w{6})</p>").Groups[1].Value;
+        Assert.True((await _client.GetAsync($"/api/Common/EmailComfirmed?CompanyID={_co}&code={code}")).IsSuccessStatusCode, code);
+    }
+
+    [Fact]
     public async Task FedExRatesAShipment()
     {
         var fedEx = await Add(new Shipping.Models.FedEx { CompanyID = _co, FedExAccountNumber = "740561073", PostalCode = "38017", CountryShort = "US" });
