@@ -242,6 +242,16 @@ public partial class DatabaseTests
     }
 
     [Fact]
+    public async Task FedExAccountsOfACompanyHaveOneMasterAndKeepThePriorityAlert()
+    {
+        var co = (await _api.Db(db => db.Company.Add(new Company { CompanyName = "Two FedEx users", CreatedDate = DateTime.Now, IsActive = true }).Entity)).CompanyId;
+        foreach (int user in new[] { 1, 2 })
+            await Ok(Post("/api/FedEx/AddFedEx", new { companyID = co, userID = user, fedExAccountNumber = "61000" + user, fedExPriorityAlert = true, fedExPriorityAlertPlus = false, companyName = "Co", contactFirstName = "A", contactLastName = "B", phoneNumber = "1", email = "a@localhost", addressStreet = "S", city = "C", postalCode = "1", state = "TN", insertBy = "t" }));
+        var accounts = await _api.Db(db => db.FedEx.Where(f => f.CompanyID == co).OrderBy(f => f.UserID).Select(f => new { f.IsMasterAccountIND, f.FedExPriorityAlert }).ToList());
+        Assert.Equal(new[] { (true, true), (false, true) }, accounts.Select(a => (a.IsMasterAccountIND, a.FedExPriorityAlert)));
+    }
+
+    [Fact]
     public async Task FedExShippingMethods()
     {
         await Ok(Post("/api/FedEx/SaveFedExShippingMethod", new { companyID = _co, fedExShipIDs = new[] { 1, 2 } }));
