@@ -1,6 +1,6 @@
 // Local replacement for the FedEx REST API (OAuth token, address and postal code validation, rate
 // quotes, freight quotes, shipments and their label PDFs, ground end of day). Answers are computed from each request:
-// rates from package weights and the distance between the two postal codes, tracking numbers from a counter;
+// rates from package weights (a line counts as many packages as its groupPackageCount) and the distance between the two postal codes, tracking numbers from a counter;
 // end of day closes (or reprints) the manifest of the ground shipments made on the account.
 using System.Collections.Concurrent;
 using System.Text;
@@ -70,7 +70,7 @@ public static class FedEx
         string to = shipment?["recipient"]?["address"]?["postalCode"]?.ToString();
         if (string.IsNullOrEmpty(from) || string.IsNullOrEmpty(to))
             return Error(400, "POSTALCODE.REQUIRED", "Shipper and recipient postal codes are required.");
-        double weight = shipment["requestedPackageLineItems"]?.AsArray().Sum(p => (double?)p?["weight"]?["value"] ?? 0) ?? 0;
+        double weight = shipment["requestedPackageLineItems"]?.AsArray().Sum(p => ((double?)p?["weight"]?["value"] ?? 0) * ((int?)p?["groupPackageCount"] is > 1 and int n ? n : 1)) ?? 0;
         int zone = Zone(from, to);
         string requested = (string)shipment["serviceType"];
         var services = requested != null ? new[] { requested } : Services;

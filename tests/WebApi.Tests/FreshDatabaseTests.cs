@@ -37,6 +37,19 @@ public partial class OutsideServicesTests
     }
 
     [Fact]
+    public async Task FedExRatesAnOrderOfManyItemsByItsParcelWeight()
+    {
+        var (fedEx, order) = await FedExOrder("FedEx 2Day®");
+        var request = new { companyId = _co, orderId = order.ID, shippingProfileID = _profile.ShippingProfileID, fedExId = fedEx };
+        async Task<double> Charge() => (await Ok("/api/FedEx/GetFedExRateandTransit", request)).GetProperty("successResponse").GetProperty("output").GetProperty("rateReplyDetails")[0].GetProperty("ratedShipmentDetails")[0].GetProperty("totalNetCharge").GetDouble();
+        var item = await Add(new OrderItems { WelnoRexOrderID = order.ID, CompanyId = _co, ItemName = "SKU-2", SKU = "SKU-2", Quantity = 1 });
+        double twoPackages = await Charge();
+        item.Quantity = 3;
+        await _api.Db(db => db.Update(item));
+        Assert.Equal(twoPackages, await Charge());
+    }
+
+    [Fact]
     public async Task FedExBatchLabelsAreSavedAndMergedIntoTheBatchPdf()
     {
         var (fedEx, order) = await FedExOrder("FedEx Ground®");
