@@ -73,9 +73,8 @@ namespace elmeTia.Controls.SelectDatabase.View
             get => vrcInitializer is null ? vrcInitializer = new Cl_Initializer() : vrcInitializer;
             set
             {
-                // The setter stores a value only when an initializer already exists. A set made
-                // before the first read is ignored.
-                if (!(vrcInitializer is null))
+                // A null value is ignored, so the default initializer is kept.
+                if (!(value is null))
                 {
                     vrcInitializer = value;
                 }
@@ -122,24 +121,18 @@ namespace elmeTia.Controls.SelectDatabase.View
             var vrlIsAnyDataBase = false;
             if (!(ConnectionString is null))
             {
-                // The saved connection string is split by hand on ';' and '='. A fragment without
-                // '=' is skipped. A value that contains '=' keeps only the text before its second
-                // '='.
+                // The saved connection string is parsed as one, so a quoted value or a value that
+                // contains '=' is read whole. A malformed string throws, and the Load handler
+                // reports that as an error.
                 var vrcConectionData = new Dictionary<string, string>();
                 var vrcList = new List<Cl_Database>();
                 var vrcDataBaseData = new Cl_Database();
+                var vrlConnection = new System.Data.Common.DbConnectionStringBuilder { ConnectionString = ConnectionString };
 
-                foreach (var item in ConnectionString.Split(';'))
+                foreach (string item in vrlConnection.Keys)
                 {
-                    var fragments = item.Split('=');
-                    if (fragments.Length < 2)
-                    {
-                        continue;
-                    }
-                    // Keys are lowercased so "Data Source" and "data source" match. A key that
-                    // appears twice makes Add throw, and the Load handler reports that as an
-                    // error.
-                    vrcConectionData.Add(fragments[0].ToLower(), fragments[1]);
+                    // Keys are lowercased so "Data Source" and "data source" match.
+                    vrcConectionData[item.ToLower()] = Convert.ToString(vrlConnection[item]);
                 }
 
                 // "data source" takes priority over "server" when both are present.
