@@ -224,12 +224,12 @@ namespace elmeTia.Controls.PeriodEdit.View
         public int Year => vrcYear;
 
         /// <summary>
-        /// vrpValue is passed to XElement.Load, so it is read as a file path or URI, not as XML
-        /// text.
+        /// vrpValue is the saved text of the elements from GetControlData, stored without a root
+        /// as Cl_BindHelper stores it, so it is parsed inside one.
         /// </summary>
         public void RestoreControlData(String vrpValue)
         {
-            XElement vrcXValue = XElement.Load(vrpValue);
+            XElement vrcXValue = XElement.Parse("<baseroot>" + vrpValue + "</baseroot>");
             RestoreControlData(vrcXValue);
         }
 
