@@ -55,7 +55,11 @@ namespace elmeTia.Controls.Touch.View
         protected override void OnHandleDestroyed(EventArgs e)
         {
             base.OnHandleDestroyed(e);
-            this.vrcFontLoader.Dispose();
+            // A handle destroyed only to be recreated leaves the font in use.
+            if (!RecreatingHandle)
+            {
+                this.vrcFontLoader.Dispose();
+            }
         }
 
         private void Cl_TileGroupRobotoComponent_Disposed(object sender, EventArgs e)
