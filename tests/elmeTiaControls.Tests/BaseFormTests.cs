@@ -4,9 +4,11 @@ using DevExpress.XtraEditors;
 using elmeTia.Controls.BaseForms.Interface;
 using elmeTia.Controls.BaseForms.Presenter;
 using elmeTia.Controls.BaseForms.Presenter.Functionalities;
+using elmeTia.Controls.BaseForms.Utilities.ControlEntityConnections;
 using elmeTia.Controls.BaseForms.Utilities.ErrorProvider;
 using elmeTia.Controls.BaseForms.View;
 using elmeTia.Utilities;
+using elmeTia.Utilities.Privilege.Entity;
 using elmeTia.Utilities.Session;
 using elmeTia.Utilities.Session.Interface;
 using Xunit;
@@ -93,6 +95,21 @@ namespace elmeTiaControls.Tests
                 vrlForm.ClickSave();
                 Assert.Equal(DialogResult.OK, vrlForm.DialogResult);
             }
+        }
+
+        [Fact]
+        public void A_record_without_a_description_shown_after_one_with_it_empties_the_field_and_saves_none()
+        {
+            var vrlDescription = new TextEdit();
+            var vrlBinder = new Cl_Binder<ClE_Role>().Bind(x => x.Description, vrlDescription);
+            vrlBinder.ConnectEntityValuesToControl(new ClE_Role { Description = "Kurierzy" });
+
+            var vrlRole = new ClE_Role();
+            vrlBinder.ConnectEntityValuesToControl(vrlRole);
+            vrlBinder.ConnectControlValuesToEntity(vrlRole);
+
+            Assert.Equal(string.Empty, vrlDescription.Text);
+            Assert.Equal(string.Empty, vrlRole.Description);
         }
 
         [Fact]
