@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SqlClient;
 using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
@@ -8,6 +9,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using elmeTia.Controls.ModulesFormManager.DatabaseSelector.CompanySelector.Utilities;
 using elmeTia.Controls.ModulesFormManager.DatabaseSelector.CompanySelector.View;
+using elmeTia.Controls.ModulesFormManager.DatabaseSelector.ServerSelector.Utilities.ConnectionStringCreator;
 using elmeTia.Controls.ModulesFormManager.DatabaseSelector.ServerSelector.View;
 using elmeTia.Controls.ModulesFormManager.DatabaseSelector.View;
 using elmeTia.Controls.Touch.View;
@@ -77,6 +79,18 @@ namespace elmeTiaControls.Tests
             vrlExit.TileClick += (t, e) => vrlClicked = true;
             vrlExit.Controls.OfType<Button>().Single().PerformClick();
             Assert.True(vrlClicked);
+        }
+
+        [Fact]
+        public void A_password_with_a_semicolon_and_an_equals_sign_is_written_and_read_back_whole()
+        {
+            var vrlCreator = new Cl_ConnectionStringCreator();
+            var vrlServer = new Cl_ServerInfo { Server = "SRV", User = "sa", Pass = "ab;c=d" };
+
+            string vrlConnection = vrlCreator.CreateConnectionString(vrlServer, new Cl_ConnectionParameters("FIRMA_A"));
+
+            Assert.Equal("ab;c=d", new SqlConnectionStringBuilder(vrlConnection).Password);
+            Assert.Equal("ab;c=d", vrlCreator.GetServerConnection(vrlConnection).ServerInfo.Pass);
         }
 
         [Fact]
