@@ -88,8 +88,8 @@ namespace elmeTia.Controls.GridUtils
 			{
 				if (vrsNumberColumns.Where(g => g.Value == vrlGrid).Any(c => c.Key == e.Column))
 				{
-					string vrlFirstValue = e.Value1.ToString();
-					string vrlSecondValue = e.Value2.ToString();
+					string vrlFirstValue = System.Convert.ToString(e.Value1);
+					string vrlSecondValue = System.Convert.ToString(e.Value2);
 					/**
 					 * Większe wartości są ustawiane wyżej!
 					 */
