@@ -422,6 +422,9 @@ namespace Shipping.Presenter
             // The passed id is read as an address history id. The matching shipment address
             // replaces the delivery list outright, while the address object is appended.
             AddressHistory vrlAddress = vrlClM_Address.GetHistoryAddress(vrpAddressId);
+            // A warehouse with no address, or an id with no history row, adds nothing.
+            if (vrlAddress == null)
+                return;
             ClE_AddressObject vrlAddressObject = new ClE_AddressObject();
             vrlAddressObject.AdressType = E_AddressType.WarehouseAddress;
             vrlAddressObject.Id = vrlAddress.adrh_Id;
