@@ -17,6 +17,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using elmeTia.Utilities;
 using Shipping.Application.Shared.Courier.Enumeration;
+using Shipping.BackgroundShipment;
 using Shipping.Context;
 using Shipping.CourierOperation.CourierMethod.DHL;
 using Shipping.CourierOperation.CourierMethod.GLS;
@@ -267,6 +268,30 @@ namespace Shipping.Tests
 
                 Assert.Equal(new object[] { 11, 13 }, database.DocumentIds);
             }
+        }
+
+        /// <summary>
+        /// A parcel made without the dialog is filled, heaviest goods first, up to the courier's
+        /// weight limit (here 31.5 kg); what does not fit waits for the next parcel. A unit heavier
+        /// than the limit fits no parcel.
+        /// </summary>
+        [Fact]
+        public void Parcel_made_without_the_dialog_keeps_to_the_courier_weight_limit()
+        {
+            var vrlCreator = (Cl_ParcelCreator)FormatterServices.GetUninitializedObject(typeof(Cl_ParcelCreator));
+            MethodInfo vrlFill = typeof(Cl_ParcelCreator).GetMethod("AddPackagesToParcel", BindingFlags.NonPublic | BindingFlags.Instance);
+            var vrlProducts = new[] { new Product { tw_Id = 1, tw_Masa = 20 }, new Product { tw_Id = 2, tw_Masa = 15 }, new Product { tw_Id = 3, tw_Masa = 40 } };
+            var vrlPositions = vrlProducts.Take(2).Select(x => new DocumentItem { ob_Id = x.tw_Id, ob_TowId = x.tw_Id, Product = x, AvaliableQuantity = 1 }).ToList();
+            var vrlParcel = new tb_cur_Parcel();
+
+            vrlFill.Invoke(vrlCreator, new object[] { vrlPositions, vrlProducts, vrlParcel, 31.5m });
+
+            Assert.Equal(20m, vrlParcel.par_weight);
+            Assert.Equal(1m, vrlPositions[1].AvaliableQuantity);
+
+            var vrlTooHeavy = new List<DocumentItem> { new DocumentItem { ob_Id = 3, ob_TowId = 3, Product = vrlProducts[2], AvaliableQuantity = 1 } };
+            var vrlRefusal = Assert.Throws<TargetInvocationException>(() => vrlFill.Invoke(vrlCreator, new object[] { vrlTooHeavy, vrlProducts, new tb_cur_Parcel(), 31.5m }));
+            Assert.IsType<InvalidOperationException>(vrlRefusal.InnerException);
         }
 
         /// <summary>
