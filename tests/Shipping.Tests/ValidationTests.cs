@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Reflection;
 using Shipping.API.Validation;
+using Shipping.API.Validation.Address.Couriers;
 using Shipping.Application.Shared.Courier.Enumeration;
 using Shipping.Context;
 using Shipping.CourierOperation;
@@ -70,6 +71,15 @@ namespace Shipping.Tests
 
             Assert.Equal("Nie można stworzyć przesyłki bez statusu. ", Assert.Throws<InvalidOperationException>(() => new Cl_ShipmentValidator().ValidateShipment(vrlNoStatus)).Message);
             Assert.Equal("Wybrane konto przewoźnika jest nie aktywne.", Assert.Throws<InvalidOperationException>(() => new Cl_ShipmentValidator().ValidateShipment(vrlInactive)).Message);
+        }
+
+        [Fact]
+        public void CZL_shipment_with_no_street_yet_is_asked_for_a_house_number()
+        {
+            var vrlStreet = new CZLAddressValidator(new tb_cur_ShipmentCZL { sh_par_type = 1 }).Street;
+
+            Assert.True(vrlStreet.IsError);
+            Assert.Equal("Należy podać numer domu.", vrlStreet.Message);
         }
 
         [Fact]
