@@ -53,12 +53,12 @@ namespace Shipping.View.Czechlogistik.Parcel.View
             SelectedPackageType = vrcParcel.par_packagetype;
             vrcPresenter.LoadPackageType();
             // With no stored type, the first entry of the loaded list becomes the default; an
-            // empty list makes FirstOrDefault return null and reading Id throws.
+            // empty or unset list leaves the parcel's type null.
             if (!vrcParcel.par_packagetype.HasValue)
             {
                 // Only the parcel entity is updated here, not the lookup editor, so the editor
                 // keeps showing its null text until the view is reloaded.
-                vrcParcel.par_packagetype = ParcelTypeList.FirstOrDefault().Id;                
+                vrcParcel.par_packagetype = ParcelTypeList?.FirstOrDefault()?.Id;                
             }            
         }
 
