@@ -144,7 +144,8 @@ namespace Shipping.Administration.ShippingSettings
 					catch (SoapException soapException)
 					{
 						vrcOnlyCloseForm = true;
-						Cl_Common.Messages.Error((new Utilities.GLS.Cl_GLSErrorDictionary()).ErrorDictionary[soapException.Code.Name]);
+						var vrlErrorDictionary = (new Utilities.GLS.Cl_GLSErrorDictionary()).ErrorDictionary;
+						Cl_Common.Messages.Error(vrlErrorDictionary.ContainsKey(soapException.Code.Name) ? vrlErrorDictionary[soapException.Code.Name] : soapException.Message);
 					}
 				}
 				else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.FedEx)
