@@ -54,18 +54,10 @@ namespace Shipping.Utilities.PEKAES.Controls.View
 
                         // The assignment is marshalled onto the UI thread when the control's
                         // handle requires it.
-                        Action setDataSource = new Action(() =>
+                        this.InvokeOnUiThreadIfRequired(() =>
                         {
                             this.DataSource = vrlPackageType;
                         });
-                        if (this.InvokeRequired)
-                        {
-                            this.BeginInvoke(setDataSource);
-                        }
-                        else
-                        {
-                            setDataSource();
-                        }
                     }
                 });
             }
