@@ -70,7 +70,7 @@ public static class FedEx
         string to = shipment?["recipient"]?["address"]?["postalCode"]?.ToString();
         if (string.IsNullOrEmpty(from) || string.IsNullOrEmpty(to))
             return Error(400, "POSTALCODE.REQUIRED", "Shipper and recipient postal codes are required.");
-        double weight = shipment["requestedPackageLineItems"]?.AsArray().Sum(p => ((double?)p?["weight"]?["value"] ?? 0) * ((int?)p?["groupPackageCount"] is > 1 and int n ? n : 1)) ?? 0;
+        double weight = shipment["requestedPackageLineItems"]?.AsArray().Sum(p => ((double?)p?["weight"]?["value"] ?? 0) * Math.Max((int?)p?["groupPackageCount"] ?? 1, 1)) ?? 0;
         int zone = Zone(from, to);
         string requested = (string)shipment["serviceType"];
         var services = requested != null ? new[] { requested } : Services;
