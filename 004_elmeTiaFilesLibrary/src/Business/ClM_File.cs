@@ -360,33 +360,26 @@ namespace elmeTia.FilesLibrary.Business
             vrcCommand.Parameters.Add(vrcEdit);
             vrcCommand.Parameters.Add(vrcUserId);
             
-            try
-            {
-             vrcCommand.Connection = vrpConnection;
+            vrcCommand.Connection = vrpConnection;
 
-             vrcId.Value = vrpObject.Id;
-             vrcFileId.Value = vrpObject.FileId;
-             vrcObjectId.Value = vrpObject.ObjectId;
-             vrcObjectType.Value = (int)vrpObject.ObjectType;
-             vrcValueId.Value = vrpObject.ValueId;
-             vrcFileName.Value = vrpObject.Name;
-             vrcExtension.Value = vrpObject.Extension;
-             vrcSize.Value = vrpObject.Size;
-             vrcDate.Value = vrpObject.Date;
-             vrcDescription.Value = vrpObject.Description;
-             vrcActive.Value = vrpObject.Active;
-             vrcEdit.Value = vrpObject.Edit;
-             vrcUserId.Value = Cl_ProgramProperties.User.Id;
-             
-             vrcCommand.ExecuteNonQuery();
-             // Read after execution; if the call fails, the catch below leaves the old Id in
-             // place.
-             vrpObject.Id = Convert.ToInt32(vrcId.Value);
-            }
-            catch (Exception)
-            {
-              throw;
-            }
+            vrcId.Value = vrpObject.Id;
+            vrcFileId.Value = vrpObject.FileId;
+            vrcObjectId.Value = vrpObject.ObjectId;
+            vrcObjectType.Value = (int)vrpObject.ObjectType;
+            vrcValueId.Value = vrpObject.ValueId;
+            vrcFileName.Value = vrpObject.Name;
+            vrcExtension.Value = vrpObject.Extension;
+            vrcSize.Value = vrpObject.Size;
+            vrcDate.Value = vrpObject.Date;
+            vrcDescription.Value = vrpObject.Description;
+            vrcActive.Value = vrpObject.Active;
+            vrcEdit.Value = vrpObject.Edit;
+            vrcUserId.Value = Cl_ProgramProperties.User.Id;
+            
+            vrcCommand.ExecuteNonQuery();
+            // Read after execution; if the call fails, the exception goes to Save and the old
+            // Id stays in place.
+            vrpObject.Id = Convert.ToInt32(vrcId.Value);
         }
 
         /// <summary>
@@ -434,22 +427,15 @@ namespace elmeTia.FilesLibrary.Business
             vrcCommand.Parameters.Add(vrcCrc);
             vrcCommand.Parameters.Add(vrcUserId);
 
-            try
-            {
-             vrcCommand.Connection = vrpConnection;
+            vrcCommand.Connection = vrpConnection;
            
-             vrcFile.Value = vrpFile.File;
-             vrcFileSize.Value = vrpFile.Size;
-             vrcCrc.Value = vrpFile.Crc;
-             vrcUserId.Value = Cl_ProgramProperties.User.Id;
+            vrcFile.Value = vrpFile.File;
+            vrcFileSize.Value = vrpFile.Size;
+            vrcCrc.Value = vrpFile.Crc;
+            vrcUserId.Value = Cl_ProgramProperties.User.Id;
 
-             vrcCommand.ExecuteNonQuery();
-             vrpFile.Id = Convert.ToInt32(vrcId.Value);
-            }
-            catch (Exception)
-            {
-              throw;
-            }
+            vrcCommand.ExecuteNonQuery();
+            vrpFile.Id = Convert.ToInt32(vrcId.Value);
 
             return vrpFile.Id;
         }
