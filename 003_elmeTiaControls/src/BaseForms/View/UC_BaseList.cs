@@ -340,42 +340,31 @@ public partial class UC_BaseList : UC_Base, I_AllowChangeProperties
             // When LoadDataSource is false the presenter only supplies data through GetDataSource
             // and the view is refreshed in place. Otherwise the full BeforeLoad, LoadDataSource,
             // AfterLoad sequence runs, in that order, inside a single grid update.
-            if (vrcLoadDataSource == false)
+            grcGridControl.BeginUpdate();
+            try
             {
-                grcGridControl.BeginUpdate();
-                try
+                if (vrcLoadDataSource == false)
                 {
                     vrcPresenter.GetDataSource();
                     grvGridView.RefreshData();
                 }
-                finally
-                {
-                    // EndUpdate is marshalled to the UI thread because the presenter may have
-                    // triggered the reload from another thread. BeginUpdate above runs on the
-                    // calling thread, so every BeginUpdate must be matched by one EndUpdate, even
-                    // when the presenter throws, or the grid stays frozen.
-                    grcGridControl.InvokeOnUiThreadIfRequired(() =>
-                    {
-                        grcGridControl.EndUpdate();
-                    });
-                }
-            }
-            else
-            {
-                grcGridControl.BeginUpdate();
-                try
+                else
                 {
                     vrcPresenter.BeforeLoad();
                     vrcPresenter.LoadDataSource();
                     vrcPresenter.AfterLoad();
                 }
-                finally
+            }
+            finally
+            {
+                // EndUpdate is marshalled to the UI thread because the presenter may have
+                // triggered the reload from another thread. BeginUpdate above runs on the calling
+                // thread, so every BeginUpdate must be matched by one EndUpdate, even when the
+                // presenter throws, or the grid stays frozen.
+                grcGridControl.InvokeOnUiThreadIfRequired(() =>
                 {
-                    grcGridControl.InvokeOnUiThreadIfRequired(() =>
-                    {
-                        grcGridControl.EndUpdate();
-                    });
-                }
+                    grcGridControl.EndUpdate();
+                });
             }
             grvGridView.FocusedRowHandle = focusedRowHandle;
             // Restoring the saved handle and top index after the reload keeps the user's focus and
