@@ -287,32 +287,32 @@ namespace Shipping.Services
                             await transaction.CommitAsync();
                             try
                             {
-                            using (var httpClient = _clientFactory.CreateClient())
-                            {
-                                using (var s = await httpClient.GetStreamAsync(batch.LabelUrl))
+                                using (var httpClient = _clientFactory.CreateClient())
                                 {
-
-                                    // The path is built with a literal backslash, so on
-                                    // non-Windows hosts it becomes a single folder name containing
-                                    // backslashes.
-                                    var docPath = Path.Combine(Directory.GetCurrentDirectory(), $@"Upload\{Request.CompanyId}\Batch");
-
-                                    if (!Directory.Exists(docPath))
+                                    using (var s = await httpClient.GetStreamAsync(batch.LabelUrl))
                                     {
-                                        Directory.CreateDirectory(docPath);
-                                    }
 
-                                    string fileName = batch.Id + ".pdf";
-                                    string fullPath = Path.Combine(docPath, fileName);
+                                        // The path is built with a literal backslash, so on
+                                        // non-Windows hosts it becomes a single folder name containing
+                                        // backslashes.
+                                        var docPath = Path.Combine(Directory.GetCurrentDirectory(), $@"Upload\{Request.CompanyId}\Batch");
 
-                                    // FileMode.Create overwrites any existing PDF with the same
-                                    // batch id.
-                                    using (var fileStream = new FileStream(fullPath, FileMode.Create))
-                                    {
-                                        await s.CopyToAsync(fileStream);
+                                        if (!Directory.Exists(docPath))
+                                        {
+                                            Directory.CreateDirectory(docPath);
+                                        }
+
+                                        string fileName = batch.Id + ".pdf";
+                                        string fullPath = Path.Combine(docPath, fileName);
+
+                                        // FileMode.Create overwrites any existing PDF with the same
+                                        // batch id.
+                                        using (var fileStream = new FileStream(fullPath, FileMode.Create))
+                                        {
+                                            await s.CopyToAsync(fileStream);
+                                        }
                                     }
                                 }
-                            }
                             }
                             catch (Exception downloadEx)
                             {
