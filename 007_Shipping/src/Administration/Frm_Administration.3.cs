@@ -40,18 +40,16 @@ namespace Shipping.Administration
 
             // The rule is always registered. The predicate reads the checkbox and runs the
             // own-field check when validation runs, so it reports the current selection.
-            {
-                // The five template own-field lookups, one per document kind, are checked together
-                // by the validator.
-                var list = new System.Collections.Generic.List<Cl_OwnFieldLookUpEdit>();
-                list.Add(frintTemplateOwnFieldOnBoS);
-                list.Add(frintTemplateOwnFieldOnWS);
-                list.Add(frintTemplateOwnFieldOnSO);
-                list.Add(frintTemplateOwnFieldOnSI);
-                list.Add(frintTemplateOwnFieldOnMM);
-                var controlValidator = new Cl_OwnFieldLookUpControlValidator();
-                vrcErrorProvider.AddValidation(frbitGetTemplateFromOwnField, () => frbitGetTemplateFromOwnField.Checked && controlValidator.CheckControlValueIsSelectedInt(list) == false, Shipping.Properties.Resources.NoSelectedOwnField);
-            }
+            // The five template own-field lookups, one per document kind, are checked together
+            // by the validator.
+            var list = new System.Collections.Generic.List<Cl_OwnFieldLookUpEdit>();
+            list.Add(frintTemplateOwnFieldOnBoS);
+            list.Add(frintTemplateOwnFieldOnWS);
+            list.Add(frintTemplateOwnFieldOnSO);
+            list.Add(frintTemplateOwnFieldOnSI);
+            list.Add(frintTemplateOwnFieldOnMM);
+            var controlValidator = new Cl_OwnFieldLookUpControlValidator();
+            vrcErrorProvider.AddValidation(frbitGetTemplateFromOwnField, () => frbitGetTemplateFromOwnField.Checked && controlValidator.CheckControlValueIsSelectedInt(list) == false, Shipping.Properties.Resources.NoSelectedOwnField);
 
             // Same pattern as tracking. The flag option needs at least one of the five document
             // flags chosen.
