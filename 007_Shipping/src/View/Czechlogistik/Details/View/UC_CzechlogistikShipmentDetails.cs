@@ -191,9 +191,9 @@ namespace Shipping.View.Czechlogistik.Details.View
                // Only the first parcel's package type picks the point list here: 3 selects
                // Balikox, 2 selects PostaNaPostu, and any other value warns and returns without
                // opening the list.
-               if (_shipment.tb_cur_Parcel.FirstOrDefault().par_packagetype == 3)
+               if (_shipment.tb_cur_Parcel.FirstOrDefault()?.par_packagetype == 3)
                   carrier = E_ReceivingPoint.ShipmentCZLBalikox;
-               else if (_shipment.tb_cur_Parcel.FirstOrDefault().par_packagetype == 2)
+               else if (_shipment.tb_cur_Parcel.FirstOrDefault()?.par_packagetype == 2)
                   carrier = E_ReceivingPoint.ShipmentCZLPostaNaPostu;
                else
                {
