@@ -294,6 +294,7 @@ namespace Shipping.View.DHL
             frintParcelType.Size = new Size(100, 20);
             frintParcelType.TabIndex = 14;
             frintParcelType.ToolTip = "Opakowanie";
+            frintParcelType.EditValueChanged += new EventHandler(frintType_SelectedIndexChanged);
             // 
             // lblChooseParcelDimension
             // 
