@@ -64,9 +64,8 @@ namespace Shipping.View.FedEx
         /// </summary>
         public void UpdateShipment()
         {
-            // Convert.ToDateTime turns a null EditValue into DateTime.MinValue, so an empty hour
-            // editor saves the minimum date rather than null.
-            this.vrcShipment.fex_PickUpHour = Convert.ToDateTime(this.frdatPickUpHour.EditValue);
+            // An empty hour editor saves null rather than a date.
+            this.vrcShipment.fex_PickUpHour = this.frdatPickUpHour.EditValue != null ? Convert.ToDateTime(this.frdatPickUpHour.EditValue) : (DateTime?)null;
 
             if (this.frdatPickUpDate.EditValue != null)
             {
@@ -551,9 +550,8 @@ namespace Shipping.View.FedEx
             if (Convert.ToDateTime(this.frdatPickUpHour.EditValue).Hour < 10)
             {
 
-                // The text is built as day/month/year and then parsed with the current culture.
-                // The result depends on the culture accepting that order.
-                string answer = string.Format("{0}/{1}/{2} {3}:{4}:{5}", DateTime.Now.Day, DateTime.Now.Month, DateTime.Now.Year, 10, "00", "00");
+                // The value is built from today's date and the boundary hour.
+                DateTime answer = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 10, 0, 0);
                 // Assigning inside the handler raises it again. The new value is inside the range,
                 // so the second pass changes nothing.
                 this.frdatPickUpHour.EditValue = Convert.ToDateTime(answer);
@@ -561,7 +559,7 @@ namespace Shipping.View.FedEx
             }
             if (Convert.ToDateTime(this.frdatPickUpHour.EditValue).Hour > 15 || (Convert.ToDateTime(this.frdatPickUpHour.EditValue).Hour == 15 && Convert.ToDateTime(this.frdatPickUpHour.EditValue).Minute != 0))
             {
-                string answer = string.Format("{0}/{1}/{2} {3}:{4}:{5}", DateTime.Now.Day, DateTime.Now.Month, DateTime.Now.Year, 15, "00", "00");
+                DateTime answer = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 15, 0, 0);
                 this.frdatPickUpHour.EditValue = Convert.ToDateTime(answer);
                 Cl_Common.Messages.Warning("Podana godzina nie mieści się w zakresie. Ustawiono maksymalną godzinę.");
             }
