@@ -799,15 +799,18 @@ namespace Shipping.View.FedEx
         private void SetEnableByLoadServices()
         {
             // Loading or unloading also rules out Saturday delivery. Unticking both re-enables
-            // Saturday delivery even when the configuration or the postcode had disabled it.
+            // Saturday delivery only when the configuration and the receiver postcode allow it.
             SetEnableDeliveryOnTime();
             if (frbitPickUpLoad.Checked || frbitPickUpUnload.Checked)
             {
                 frbitDeliveryOnSaturday.Enabled = frbitDeliveryOnSaturday.Checked = false;
             }
-            else
+            else if (ShippingParameters.FedExDeliveryOnSaturday)
             {
-                frbitDeliveryOnSaturday.Enabled = true;
+                vrcReceiverPostCode = GetReceivertPostCode?.Invoke();
+                var frlc_receiverPostCodeServices = GetAvailableServiceList(String.IsNullOrEmpty(vrcReceiverPostCode) ? String.Empty : vrcReceiverPostCode);
+                frbitDeliveryOnSaturday.Enabled = frlc_receiverPostCodeServices != null
+                    && frlc_receiverPostCodeServices.Select(x => x.availableService).FirstOrDefault().Any(y => y.Contains("SOBOTA"));
             }
         }
         #endregion
@@ -1020,10 +1023,10 @@ namespace Shipping.View.FedEx
         /// </summary>
         public void SetAvaliableServicesBasedOnParcelsWeight()
         {
-            // The 70 kg limit applies to the summed weight of all parcels, matching the info texts
-            // that offer carry-in and carry-out only up to 70 kg. For example, parcels of 40 and
-            // 35 kg total 75, so those options are switched off.
-            if (vrcShipment.tb_cur_Parcel.Sum(p => p.par_weight) <= 70)
+            // The 70 kg limit applies to each parcel separately, matching the info texts
+            // that offer carry-in and carry-out only for packages up to 70 kg. For example, parcels
+            // of 40 and 35 kg are each within the limit, so those options stay available.
+            if (!vrcShipment.tb_cur_Parcel.Any(p => p.par_weight > 70))
             {
                 SetEnableControslByParcelWeight(true);
             }
