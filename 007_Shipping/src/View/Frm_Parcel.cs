@@ -121,7 +121,7 @@ namespace Shipping.View
                 // matched above.
                 vruSize.SetValues(Parcel.par_weight, Parcel.par_length, Parcel.par_width, Parcel.par_height);
 
-                if (vruSize is AllegroOne.Parcel.Interface.I_AllegroOneParcel)
+                if (vruSize is AllegroOne.Parcel.Interface.I_AllegroOneParcel && Parcel.par_packagetype.HasValue)
                 {
                     vruSize.SetValues(Parcel.par_weight, Parcel.par_length, Parcel.par_width, Parcel.par_height);
                     (vruSize as AllegroOne.Parcel.Interface.I_AllegroOneParcel).SelectedPackageType = (int)Parcel.par_packagetype;
@@ -186,7 +186,7 @@ namespace Shipping.View
             else if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.UPS)
             {
                 Parcel.par_packagetype = (vruSize as UPS.Interface.I_UPSParcel).SelectedPackageType;
-                (Parcel as tb_cur_ParcelUPS).eup_DeclaredValue = (vruSize as UPS.Interface.I_UPSParcel).ParcelValue ?? (vruSize as UPS.Interface.I_UPSParcel).ParcelValue.Value;
+                (Parcel as tb_cur_ParcelUPS).eup_DeclaredValue = (vruSize as UPS.Interface.I_UPSParcel).ParcelValue ?? (Parcel as tb_cur_ParcelUPS).eup_DeclaredValue;
 
                 // UPS parcels never keep the non-standard flag.
                 Parcel.par_nonstandard = null;
@@ -434,7 +434,7 @@ namespace Shipping.View
             }
             else
             {
-                Parcel.par_packagetype = vrcShipment.sh_par_type ?? 0;
+                packageType = vrcShipment.sh_par_type ?? 0;
             }
 
             return packageType;
