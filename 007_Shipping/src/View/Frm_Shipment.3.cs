@@ -232,6 +232,10 @@ namespace Shipping.View
             // Later documents are not read at all, so conflicting values on other invoices are not
             // detected. Returns null when no document has the field.
             List<string> lstDocument = new List<string>();
+            if (vrcDocuments == null)
+            {
+                return null;
+            }
             foreach (int documentid in vrcDocuments)
             {
                 Document doc = vrcDocumentManager.GetDocument(documentid);
@@ -414,6 +418,10 @@ namespace Shipping.View
             // Like GetPostNummer, this returns the point from the first linked document that has
             // one and reads no further. It returns null when none has a point.
             List<string> lstShipmentPointNumber = new List<string>();
+            if (vrcDocuments == null)
+            {
+                return null;
+            }
             foreach (int documentid in vrcDocuments)
             {
                 Document doc = vrcDocumentManager.GetDocument(documentid);
