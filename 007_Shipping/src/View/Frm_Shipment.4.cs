@@ -355,7 +355,8 @@ namespace Shipping.View
             {
                 // An additional-address id takes precedence over an address-header id when both
                 // match.
-                if (this.Shipment.sh_ca_id != null && this.Shipment.sh_ca_id != 0)
+                if (this.Shipment.sh_ca_id != null && this.Shipment.sh_ca_id != 0 &&
+                    AddressObjectDataSource.Exists(x => x.Id == this.Shipment.sh_ca_id))
                     frintAddressType.EditValue = AddressObjectDataSource
                         .Where(x => x.Id == this.Shipment.sh_ca_id).Select(x=>x).FirstOrDefault().Id;
                 else if(this.Shipment.sh_adrh_id != null && this.Shipment.sh_adrh_id != 0)
