@@ -198,15 +198,21 @@ namespace Shipping.View
           switch ((E_AddressType) vrpAddressType)
           {
             case E_AddressType.DefaultDelivery:
-              // First() throws when the list has no entry of this type, for example after
-              // RemoveAddressTypes removed it.
-              this.frintAddressType.EditValue = this.AddressObjectDataSource.Where(x => x.AdressType == E_AddressType.DefaultDelivery).First().Id;
-              vrlUpdated = true;
+              // The list may have no entry of this type, for example after RemoveAddressTypes
+              // removed it; the fallback below then runs.
+              vrlUpdated = this.AddressObjectDataSource.Exists(x => x.AdressType == E_AddressType.DefaultDelivery);
+              if (vrlUpdated)
+              {
+                this.frintAddressType.EditValue = this.AddressObjectDataSource.Where(x => x.AdressType == E_AddressType.DefaultDelivery).First().Id;
+              }
               break;
             
             case E_AddressType.Mailing:
-              this.frintAddressType.EditValue = this.AddressObjectDataSource.Where(x => x.AdressType == E_AddressType.Mailing).First().Id;
-              vrlUpdated = true;
+              vrlUpdated = this.AddressObjectDataSource.Exists(x => x.AdressType == E_AddressType.Mailing);
+              if (vrlUpdated)
+              {
+                this.frintAddressType.EditValue = this.AddressObjectDataSource.Where(x => x.AdressType == E_AddressType.Mailing).First().Id;
+              }
               break;
             
             case E_AddressType.Recipient:
@@ -280,25 +286,28 @@ namespace Shipping.View
         {
           var defaultCourierAccount = vrcShippingDAO.Query.CourierAccountQueryService.CourierAccountListLoad(4)
               .FirstOrDefault(x => x.IsDefault);
-          // defaultCourierAccount is null when no account is marked default, and reading its Id
-          // then throws.
-          var value = vrcShippingDAO.Query.CourierAccountQueryService.CourierAccountGet(defaultCourierAccount.Id);
-          
-          ClE_ConnectionParameter vrlConnectionParameter = new ClE_ConnectionParameter
+          // defaultCourierAccount is null when no account is marked default, and the credential
+          // check is then skipped.
+          if (defaultCourierAccount != null)
           {
-            UserName = value.Login,
-            Password = value.DecryptedPassword,
-            Decrypt=false
-          };
-
-          if (vrlCourierResource.xv_obid.HasValue)
-          {
-            // The connection check is awaited synchronously with .Result, and a failed connection
-            // stops the whole fill with an exception.
-            if (!this.vrcConnectionChecker.CheckConnection((Shipping.Application.Shared.Courier.Enumeration.ECourierType)vrlCourierResource.xv_obid.Value,
-              vrlConnectionParameter).Result)
+            var value = vrcShippingDAO.Query.CourierAccountQueryService.CourierAccountGet(defaultCourierAccount.Id);
+            
+            ClE_ConnectionParameter vrlConnectionParameter = new ClE_ConnectionParameter
             {
-              throw new Cl_CourierConnectionException(string.Format(Properties.Resources.ConnectionWithCourierFailed, (Shipping.Application.Shared.Courier.Enumeration.ECourierType)vrlCourierResource.xv_obid.Value));
+              UserName = value.Login,
+              Password = value.DecryptedPassword,
+              Decrypt=false
+            };
+
+            if (vrlCourierResource.xv_obid.HasValue)
+            {
+              // The connection check is awaited synchronously with .Result, and a failed connection
+              // stops the whole fill with an exception.
+              if (!this.vrcConnectionChecker.CheckConnection((Shipping.Application.Shared.Courier.Enumeration.ECourierType)vrlCourierResource.xv_obid.Value,
+                vrlConnectionParameter).Result)
+              {
+                throw new Cl_CourierConnectionException(string.Format(Properties.Resources.ConnectionWithCourierFailed, (Shipping.Application.Shared.Courier.Enumeration.ECourierType)vrlCourierResource.xv_obid.Value));
+              }
             }
           }
         }
@@ -370,7 +379,9 @@ namespace Shipping.View
       
       // Person names are taken from the first document after any address fill, overwriting the
       // names the fill just cleared; for a person the company field is emptied.
-      var addressBasicNames = vrcShippingDAO.Query.ShippingAddressQueryService.AddressBasicNamesGet(this.vrcDocuments.First());
+      var addressBasicNames = this.vrcDocuments != null && this.vrcDocuments.Any()
+        ? vrcShippingDAO.Query.ShippingAddressQueryService.AddressBasicNamesGet(this.vrcDocuments.First())
+        : null;
       this.frtxtName.EditValue = addressBasicNames?.FirstName;
       this.frtxtLastName.EditValue = addressBasicNames?.LastName;
       if(addressBasicNames?.IsPerson == true)
