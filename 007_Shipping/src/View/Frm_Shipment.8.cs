@@ -358,10 +358,10 @@ namespace Shipping.View
                 {
                     if (this.Shipment.sh_addresstype != null)
                     {
-                        // Only a positive address type loads sources. The value -7 marks a
+                        // A positive address type loads sources by that id. The value -7 marks a
                         // warehouse address and is loaded by the address id stored on the
                         // shipment.
-                        if (this.Shipment.sh_addresstype > 0)
+                        if (this.Shipment.sh_addresstype > 0 || this.Shipment.sh_addresstype == -7)
                         {
                             if (this.Shipment.sh_addresstype != -7)
                             {
@@ -640,14 +640,14 @@ namespace Shipping.View
         private void SetCourierAccount()
         {
             // An account saved on the shipment wins. Otherwise the first account whose xv_int1
-            // equals 1 is chosen and stored on the shipment.
+            // equals 1 (or the first account when none has it) is chosen and stored on the shipment.
             if (this.Shipment != null && this.Shipment.sh_CourierAccountId is int && this.Shipment.sh_CourierAccountId != 0)
             {
                 this.frintCourierAccount.EditValue = this.Shipment.sh_CourierAccountId;
             }
             else if (this.bsCourierAccounts.DataSource != null && this.bsCourierAccounts.DataSource is IEnumerable<tb_dic_Value> && (this.bsCourierAccounts.DataSource as IEnumerable<tb_dic_Value>).Any())
             {
-                this.frintCourierAccount.EditValue = this.Shipment.sh_CourierAccountId = (this.bsCourierAccounts.DataSource as IEnumerable<tb_dic_Value>).FirstOrDefault(x => x.xv_int1 == 1).xv_id;
+                this.frintCourierAccount.EditValue = this.Shipment.sh_CourierAccountId = ((this.bsCourierAccounts.DataSource as IEnumerable<tb_dic_Value>).FirstOrDefault(x => x.xv_int1 == 1) ?? (this.bsCourierAccounts.DataSource as IEnumerable<tb_dic_Value>).First()).xv_id;
             }
         }
 
