@@ -30,6 +30,7 @@ namespace Shipping.View.GLS
         {
             // Fills the editors with the values saved for this shipment each time the dialog
             // opens.
+            base.OnLoad(e);
             PresenterDAW.LoadParameters();
         }
 
