@@ -20,6 +20,7 @@ namespace Shipping.View.GLS
 
         protected override void OnLoad(EventArgs e)
         {
+            base.OnLoad(e);
             this.Presenter.LoadData();
         }
 
