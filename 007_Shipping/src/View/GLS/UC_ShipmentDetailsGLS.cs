@@ -60,12 +60,17 @@ namespace Shipping.View.GLS
             Cl_GLS vrlGLS = new Cl_GLS(vrcShipment, false);
             if (vrlGLS.GetPfcStatus() != E_GLSPfcStatus.Inactive)
             {
+                frtxtPfc.Enabled = true;
                 bs_Pfc.DataSource = vrlGLS.GetPfcDictionary();
                 if (vrcShipment.gls_Pfc != null)
                     frtxtPfc.EditValue = vrcShipment.gls_Pfc;
             }
             else
+            {
+                bs_Pfc.DataSource = typeof(Cl_GLSPfc);
+                frtxtPfc.EditValue = null;
                 frtxtPfc.Enabled = false;
+            }
 
             // Re-read here so validation checks against the limit of the newly selected account.
             maxCodValue = vrlGLS.GetMaxCODValue();
@@ -222,8 +227,8 @@ namespace Shipping.View.GLS
                 vrcShipment.gls_Pfc = frtxtPfc.EditValue.ToString();
             else
                 vrcShipment.gls_Pfc = null;
-            if(!string.IsNullOrEmpty((string)frintReceivingPoint.Tag))
-                vrcShipment.gls_ParcelShopId = (string)frintReceivingPoint.Tag;
+            if(frintReceivingPoint.Tag != null)
+                vrcShipment.gls_ParcelShopId = string.IsNullOrEmpty((string)frintReceivingPoint.Tag) ? null : (string)frintReceivingPoint.Tag;
         }
 
 
