@@ -509,16 +509,15 @@ namespace Shipping.View.InPost
             // other value, such as 5000.01 or a negative amount, is an error.
             if (frdecCOD.EditValue != null && Convert.ToDecimal(frdecCOD.EditValue) > decimal.Zero && Convert.ToDecimal(frdecCOD.EditValue) <= 5000.00M)
             {
-                // Unlike the alternative-locker check below, this one does not test for an empty
-                // code. The result of GetDeliveryPointByName is used directly, without a null
-                // check.
-                if (frtxtDefaultBoxMachine.EditValue != null && frtxtDefaultBoxMachine.Enabled && !fcPointsInPost.GetDeliveryPointByName(ShipmentDefaultPoint.Code).PaymentAvailable)
+                // An empty code, or one the points lookup does not find (null), is not
+                // reported here.
+                if (frtxtDefaultBoxMachine.EditValue != null && frtxtDefaultBoxMachine.Enabled && !string.IsNullOrEmpty(ShipmentDefaultPoint.Code) && fcPointsInPost.GetDeliveryPointByName(ShipmentDefaultPoint.Code)?.PaymentAvailable == false)
                 {
                     SetError(frtxtDefaultBoxMachine, Properties.Resources.NoCodBoxMachine);
                     vlSuccess = false;
                 }
 
-                if (frtxtAlternativeBoxMachine.EditValue != null && frtxtAlternativeBoxMachine.Enabled && !string.IsNullOrEmpty(ShipmentAlternativePoint.Code) && !fcPointsInPost.GetDeliveryPointByName(ShipmentAlternativePoint.Code).PaymentAvailable)
+                if (frtxtAlternativeBoxMachine.EditValue != null && frtxtAlternativeBoxMachine.Enabled && !string.IsNullOrEmpty(ShipmentAlternativePoint.Code) && fcPointsInPost.GetDeliveryPointByName(ShipmentAlternativePoint.Code)?.PaymentAvailable == false)
                 {
                     SetError(frtxtAlternativeBoxMachine, Properties.Resources.NoCodBoxMachine);
                     vlSuccess = false;
