@@ -65,7 +65,8 @@ internal partial class UC_ShipmentSecondDetailsInPost : UserControl, I_InPostSer
         // A null stored hour converts to DateTime.MinValue, which ValidateForm treats as no hour
         // chosen.
         frtxtDeliveryTime.EditValue = Convert.ToDateTime(vrcShipment.inp_DeliveryHour);
-        frintOrderTypeInPost.EditValue = vrcShipment.inp_OrderType;
+        // The shipment stores 1 for domestic and 2 for international, the radio group 0 and 1.
+        frintOrderTypeInPost.EditValue = vrcShipment.inp_OrderType == 2 ? 1 : 0;
     }
 
     private void SetTabControlsEnabled()
@@ -156,9 +157,9 @@ internal partial class UC_ShipmentSecondDetailsInPost : UserControl, I_InPostSer
         // stored hour keeps its earlier value.
         if (this.frtxtDeliveryTime.Enabled)
             vrcShipment.inp_DeliveryHour = DateTime.Parse(Convert.ToString(frtxtDeliveryTime.EditValue));
-        // The order type is derived from the recipient country, not read from the radio group, so
-        // the user's choice there is not saved.
-        vrcShipment.inp_OrderType = vrcShipment.sh_rec_country == 1 ? 1 : 2;
+        // The order type is read from the radio group, so the user's choice there is saved in
+        // the stored encoding.
+        vrcShipment.inp_OrderType = Convert.ToInt32(frintOrderTypeInPost.EditValue) == 1 ? 2 : 1;
     }
 
 
