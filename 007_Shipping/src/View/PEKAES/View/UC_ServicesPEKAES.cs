@@ -113,8 +113,8 @@ namespace Shipping.View.PEKAES.View
         {
             bool vrlIsValid = true;
 
-            // Declared value and COD are exclusive branches here: when the declared value service
-            // is ticked, a zero COD amount is not reported even if COD is also ticked.
+            // Declared value and COD are checked independently: each ticked service needs its own
+            // non-zero amount, so both errors can be shown at once.
             if (this.DeclaredValueService)
             {
                 // An empty editor converts to 0 through Convert.ToDecimal on a null EditValue, so
@@ -125,7 +125,7 @@ namespace Shipping.View.PEKAES.View
                     this.SetError(frdecDeclaredValue, Resources.PEKAESInvalidDeclaredValue, DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
                 }
             }
-            else if (this.CodService && this.CodValue == 0)
+            if (this.CodService && this.CodValue == 0)
             {
                 vrlIsValid = false;
                 this.SetError(frdecCodValue, Resources.PEKAESInvalidCODValue, DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
