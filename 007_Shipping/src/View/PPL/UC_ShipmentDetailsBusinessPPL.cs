@@ -108,7 +108,8 @@ namespace Shipping.View.PPL
                 if (vrcShipment.po_valueservice.Value)
                 {
                     Cl_Utilities.ActivateButtonEditControl(frdecValue);
-                    frdecValue.EditValue = Convert.ToDecimal(vrcShipment.po_value);
+                    vrcValue = Convert.ToDecimal(vrcShipment.po_value);
+                    frdecValue.EditValue = vrcValue;
                 }
             }
             SetInsuranceValue();
@@ -410,7 +411,7 @@ namespace Shipping.View.PPL
             }
             else
             {
-                vrcShipment.po_cod = vrcShipment.po_cod ?? false;
+                vrcShipment.po_cod = false;
                 vrcShipment.po_codbankaccount = vrcShipment.po_codbankaccount ?? String.Empty;
                 vrcShipment.po_codtitle = vrcShipment.po_codtitle ?? String.Empty;
                 vrcShipment.po_codvalue = vrcShipment.po_codvalue ?? null;
