@@ -157,6 +157,7 @@ namespace Shipping.View.PPL
             }
             else
             {
+                frintDueDate.Enabled = true;
                 frintPPLDispatchType.Enabled = false;
                 frintDispatchPointId.Enabled = false;
                 frintDispatchPointId.EditValue = null;
@@ -854,6 +855,7 @@ namespace Shipping.View.PPL
             else if (e.Button.Kind == ButtonPredefines.Delete)
             {
                 frintDispatchPointId.EditValue = null;
+                frintDispatchPointId.Tag = null;
             }
         }
 
