@@ -584,7 +584,7 @@ namespace Shipping.View.PPL
                 if (Convert.ToInt32(frintCoDMethod.EditValue) == 2)
                 {
                     frtxtCoDBankAccount.Enabled = true;
-                    if (frtxtCoDBankAccount.Text != string.Empty)
+                    if (frtxtCoDBankAccount.Text == string.Empty)
                         frtxtCoDBankAccount.Text =
                             Cl_Common.ShippingParameters.BankAccount;
                     frtxtCoDTitle.Enabled = true;
