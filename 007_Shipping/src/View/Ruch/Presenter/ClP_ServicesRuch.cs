@@ -41,17 +41,17 @@ namespace Shipping.View.Ruch.Presenter
             vrcView.CodAmountRuch = Convert.ToDecimal(vrcShipmentRuch.CODAmount);
             if (!string.IsNullOrEmpty(vrcShipmentRuch.DestinationCode))
             {
-                // Assumes the stored code still matches a receiving point; FirstOrDefault gives
-                // null when none does, and reading FullAddress then throws.
+                // The stored code may no longer match a receiving point; FirstOrDefault then gives
+                // null and the address is left empty.
                 var vrlpoint = ReceivingPointRuchManager.GetReceivingPointRuchByDestinationCode(Cl_Model.Instance, vrcShipmentRuch.DestinationCode).FirstOrDefault();
-                vrcView.ShipmentDefaultPoint = new ClE_ShipmentPoint() { Code = vrcShipmentRuch.DestinationCode, FullAddress = vrlpoint.FullAddress };
+                vrcView.ShipmentDefaultPoint = new ClE_ShipmentPoint() { Code = vrcShipmentRuch.DestinationCode, FullAddress = vrlpoint != null ? vrlpoint.FullAddress : null };
             }
             else
                 vrcShipmentRuch.DestinationCode = string.Empty;
             if (!string.IsNullOrEmpty(vrcShipmentRuch.AlternativeDestinationCode))
             {
                 var vrlAlternativePoint = ReceivingPointRuchManager.GetReceivingPointRuchByDestinationCode(Cl_Model.Instance, vrcShipmentRuch.AlternativeDestinationCode).FirstOrDefault();
-                vrcView.ShipmentAlternativePoint = new ClE_ShipmentPoint() { Code = vrcShipmentRuch.AlternativeDestinationCode, FullAddress = vrlAlternativePoint.FullAddress };
+                vrcView.ShipmentAlternativePoint = new ClE_ShipmentPoint() { Code = vrcShipmentRuch.AlternativeDestinationCode, FullAddress = vrlAlternativePoint != null ? vrlAlternativePoint.FullAddress : null };
             }
             else
                 vrcShipmentRuch.AlternativeDestinationCode = string.Empty;
