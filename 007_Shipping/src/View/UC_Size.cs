@@ -31,15 +31,15 @@ namespace Shipping.View
         /// the previous value in the editor.
         /// </summary>
         private void frdecLength_EditValueChanging(object sender, ChangingEventArgs e) {
-            e.Cancel = Cl_Utilities.PerformCancelInput(e.NewValue.ToString());
+            e.Cancel = Cl_Utilities.PerformCancelInput(Convert.ToString(e.NewValue));
         }
 
         private void frdecWidth_EditValueChanging(object sender, ChangingEventArgs e) {
-            e.Cancel = Cl_Utilities.PerformCancelInput(e.NewValue.ToString());
+            e.Cancel = Cl_Utilities.PerformCancelInput(Convert.ToString(e.NewValue));
         }
 
         private void frdecHeight_EditValueChanging(object sender, ChangingEventArgs e) {
-            e.Cancel = Cl_Utilities.PerformCancelInput(e.NewValue.ToString());
+            e.Cancel = Cl_Utilities.PerformCancelInput(Convert.ToString(e.NewValue));
         }
 
         /// <summary>
@@ -47,7 +47,7 @@ namespace Shipping.View
         /// "f3" mask and Precision 3 set on this editor.
         /// </summary>
         private void frdecWeight_EditValueChanging(object sender, ChangingEventArgs e) {
-            e.Cancel = Cl_Utilities.PerformCancelInput(e.NewValue.ToString(), 0, 999999.999M);
+            e.Cancel = Cl_Utilities.PerformCancelInput(Convert.ToString(e.NewValue), 0, 999999.999M);
         }
 
         #endregion
