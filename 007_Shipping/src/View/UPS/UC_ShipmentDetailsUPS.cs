@@ -234,8 +234,8 @@ namespace Shipping.View.UPS
       #region I_CoDService
 
       /// <summary>
-      /// The value is written even when it is zero or negative. The editor is only enabled for a
-      /// positive amount, so a zero leaves a blocked field holding zero.
+      /// The value is written even when it is zero or negative if the editor is not blocked. The
+      /// editor is unblocked for a positive amount, and a blocked field is left empty.
       /// </summary>
       public void SetCoDValue(decimal vrpValue, bool vrpAutomaticOperationEnabled = false, IEnumerable<int> vrpDocuments = null, IEnumerable<int> vrpSecondaryDocuments = null)
       {
@@ -244,7 +244,11 @@ namespace Shipping.View.UPS
          {
             Shipping.Utilities.Cl_Utilities.ActivateButtonEditControl(frdecCOD);            
          }
-         frdecCOD.EditValue = vrpValue;
+         // The editor has no Plus button, so a blocked one is told by ReadOnly.
+         if (!frdecCOD.Properties.ReadOnly)
+         {
+            frdecCOD.EditValue = vrpValue;
+         }
 
       }
 
