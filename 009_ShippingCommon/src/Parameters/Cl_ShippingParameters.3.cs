@@ -96,7 +96,7 @@ namespace ShippingCommon.Parameters
 
     public string GetAutomaticPrintsName(ECourierType vrpCourier, E_AutomaticPrintsParameter vrpLabelPinterParameter)
     {
-      return this[this.GetAutomaticPrintsParameterName( vrpCourier, vrpLabelPinterParameter ) ].ToString();
+      return Convert.ToString( this[this.GetAutomaticPrintsParameterName( vrpCourier, vrpLabelPinterParameter ) ] );
     }
 
     public bool GetAutoPrintDocumentTypeValue(ECourierType vrpCourier, E_PrintDocumentType vrpPrintDocumentType)
