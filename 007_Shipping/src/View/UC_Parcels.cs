@@ -969,7 +969,7 @@ namespace Shipping.View
         {
             grvContent.CloseEditor();
             decimal vrlValue, vrlDifference = 0;
-            string text = (e.NewValue).ToString();
+            string text = Convert.ToString(e.NewValue);
             bool hasError = false;
             if (e.OldValue != null)
             {
