@@ -1,8 +1,13 @@
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using Shipping.Application.Shared.InPost.Parcel.Enumeration;
 using Shipping.Context;
+using Shipping.View;
 using Shipping.View.DPD.View;
+using Shipping.View.InPost;
+using Shipping.View.PEKAES.View;
+using Shipping.View.UPS;
 using Xunit;
 
 namespace Shipping.Tests
@@ -33,6 +38,68 @@ namespace Shipping.Tests
 
                 Assert.True(vrlShipment.dpd_Cod);
                 Assert.Equal(150m, vrlShipment.dpd_CodValue);
+            }
+        }
+
+        /// <summary>
+        /// The tab shows the stored order type (1 domestic, 2 international) on its radio group
+        /// (0 and 1) and saves the user's choice back in the stored form, which the InPost
+        /// validation reads as 2 for international.
+        /// </summary>
+        [Fact]
+        public void InPost_order_type_is_shown_from_the_shipment_and_the_choice_is_saved_back()
+        {
+            var vrlShipment = new tb_cur_ShipmentInPost { sh_par_type = (int)EInPostParcelType.inpost_courier_standard, sh_rec_country = 1, inp_OrderType = 1 };
+
+            using (var vrlTab = new UC_ShipmentSecondDetailsInPost(vrlShipment))
+            {
+                Assert.Equal(0, vrlTab.OrderType);
+
+                vrlTab.OrderType = 1;
+                vrlTab.UpdateShipment();
+
+                Assert.Equal(2, vrlShipment.inp_OrderType);
+            }
+        }
+
+        /// <summary>
+        /// Cash on delivery on the services tabs: PEKAES refuses it without an amount even when
+        /// the declared value is also ticked and filled, and UPS keeps no amount while its COD
+        /// editor is blocked.
+        /// </summary>
+        [Fact]
+        public void Cod_is_refused_without_an_amount_on_PEKAES_and_not_saved_unchosen_on_UPS()
+        {
+            using (var vrlTab = new UC_ServicesPEKAES(new tb_cur_ShipmentPekaes()))
+            {
+                vrlTab.DeclaredValueService = vrlTab.CodService = true;
+                vrlTab.DeclaredValue = 500m;
+
+                Assert.False(vrlTab.ValidateForm());
+            }
+
+            var vrlUPS = new tb_cur_ShipmentUPS();
+            using (var vrlTab = new UC_ShipmentDetailsUPS(vrlUPS))
+            {
+                vrlTab.SetCoDValue(0m);
+                vrlTab.UpdateShipment();
+
+                Assert.Null(vrlUPS.ups_cod);
+            }
+        }
+
+        /// <summary>
+        /// A size that is cleared, by the user or by a caller assigning null, is taken as empty.
+        /// </summary>
+        [Fact]
+        public void A_cleared_size_is_taken_by_the_size_control()
+        {
+            using (var vrlSize = new UC_Size())
+            {
+                vrlSize.Weight = 2.5m;
+                vrlSize.Weight = null;
+
+                Assert.Equal(0m, vrlSize.Weight);
             }
         }
     }
