@@ -13,6 +13,10 @@ using elmeTia.Utilities.Privilege.Business;
 using elmeTia.Utilities.User.Business;
 using Xunit;
 
+// Mono's class loading crashed the test host now and then while collections ran side by side:
+// all tests run on one thread.
+[assembly: CollectionBehavior(MaxParallelThreads = 1)]
+
 namespace elmeTiaUtilities.Tests
 {
     public class NumberToTextTests
