@@ -12,11 +12,10 @@ using Xunit;
 namespace WebApi.Tests;
 
 /// <summary>
-/// The jobs of issue 22 that failed when tried over HTTP: receiving a PO of several lines, CSV orders
-/// sharing a SKU, a Zencart order with no comment, a rate-shop line added by an update, and the
-/// outside-service calls the stand-ins did not answer (FedEx end of day and LTL quote, USPS batch,
-/// Zencart listing push, eBay task listings), and the order history search by all or none of
-/// several SKUs (issue 35). They share the fixture of OutsideServicesTests.
+/// Jobs tried over HTTP: receiving a PO of several lines, CSV orders sharing a SKU, a Zencart order
+/// with no comment, a rate-shop line added by an update, the outside-service calls (FedEx end of day
+/// and LTL quote, USPS batch, Zencart listing push, eBay task listings), and the order history search
+/// by all or none of several SKUs. They share the fixture of OutsideServicesTests.
 /// </summary>
 public partial class OutsideServicesTests
 {
