@@ -107,14 +107,14 @@ namespace elmeTia.Controls.ModulesFormManager.AppInitializer.ModulesExecutor
                     // Materialised with ToList so the factory is queried once; the SelectMany
                     // sequences around it stay lazy until Union is enumerated.
                     IEnumerable<I_StartAppModule> lNexoScriptsModules = lStartupFactory.GetProgramScriptsLicenseModules(vrcView, vrcCommon).ToList();
-                    var lNexoScriptsModules2 =
+                    var lAfterAppFrameScriptsModules =
                         lStartupFactory.MainProgramGetter.LoadedMainPrograms
                         .SelectMany(p => p.Module.GetAfterAppFrameScriptsExecutedModules(vrcView));
 
                     // Union drops modules that compare equal, so a module returned by more than
                     // one source runs only once; order is program modules, then factory modules,
                     // then the later program modules.
-                    lNexoScriptsModules = lProgramScriptsLicenseModules.Union(lNexoScriptsModules).Union(lNexoScriptsModules2);
+                    lNexoScriptsModules = lProgramScriptsLicenseModules.Union(lNexoScriptsModules).Union(lAfterAppFrameScriptsModules);
 
                     vrcExecutingModules.AddRange(lNexoScriptsModules);
 
@@ -131,17 +131,17 @@ namespace elmeTia.Controls.ModulesFormManager.AppInitializer.ModulesExecutor
 
                 case E_ModuleGroup.StartProgramModules:
                     IEnumerable<I_StartAppModule> lStartProgramModules = lStartupFactory.GetStartProgramModules(vrcView, vrcModule, vrcCommon, vrcMainUserControlGetter).ToList();
-                    var lStartProgramModules2 = lStartupFactory.MainProgramGetter.LoadedMainPrograms
+                    var lInitProgramModules = lStartupFactory.MainProgramGetter.LoadedMainPrograms
                         .SelectMany(p => p.Module.GetInitProgramModules(vrcView));
                     var lBuilderModules = lStartupFactory.GetMenuBuilderModules(vrcView, vrcModule, vrcCommon, vrcMainUserControlGetter).ToList();
 
-                    var lBuilderModules2 = lStartupFactory.MainProgramGetter.LoadedMainPrograms
+                    var lFinishModules = lStartupFactory.MainProgramGetter.LoadedMainPrograms
                         .SelectMany(p => p.Module.GetFinishModules(vrcView));
 
                     // Order here is start modules, program init modules, menu builder modules,
                     // then finish modules, with duplicates removed by Union.
-                    lStartProgramModules = lStartProgramModules.Union(lStartProgramModules2).Union(lBuilderModules)
-                        .Union(lBuilderModules2);
+                    lStartProgramModules = lStartProgramModules.Union(lInitProgramModules).Union(lBuilderModules)
+                        .Union(lFinishModules);
 
                     vrcExecutingModules.AddRange(lStartProgramModules);
 
