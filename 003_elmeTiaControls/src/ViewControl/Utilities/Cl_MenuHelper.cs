@@ -304,10 +304,10 @@ namespace elmeTia.Controls.ViewControl.Utilities {
         /// <param name="vrpSender"></param>
         /// <param name="vrpE"></param>
         private void mciViewControlCreator_ItemClick(Object vrpSender, ItemClickEventArgs vrpE) {
-		    using (var temp =new View.Frm_ViewList (false, vrcGridContainer)) {
-				temp.DataSource = vrcGridContainer.Views.Where(v => !v.Default);
-                Cl_AllowChangeGridPropertiesHelper.Rewrite(vrcAllowChangeProperties, temp);
-                temp.ShowDialog();
+		    using (var vrlViewList =new View.Frm_ViewList (false, vrcGridContainer)) {
+				vrlViewList.DataSource = vrcGridContainer.Views.Where(v => !v.Default);
+                Cl_AllowChangeGridPropertiesHelper.Rewrite(vrcAllowChangeProperties, vrlViewList);
+                vrlViewList.ShowDialog();
             }
 		}
 
