@@ -834,9 +834,9 @@ namespace elmeTia.Controls.BaseInstinctLookUp.View
                 // must find a row for it, otherwise EditValue is reset to null.
                 if (!ContainsFocus && EditValue!=null && !vrcInputNull)
                 {
-                    int vrlTest = 0;
-                    int.TryParse(GetEditValueWithoutSuffixAndPrefix(EditValue).ToString(), out vrlTest);
-                    if (vrlTest == 0)
+                    int vrlParsedValue = 0;
+                    int.TryParse(GetEditValueWithoutSuffixAndPrefix(EditValue).ToString(), out vrlParsedValue);
+                    if (vrlParsedValue == 0)
                     {
                         vrcCancelEvent = true;
                         this.InvokeOnUiThreadIfRequired(() => { EditValue = null; });
