@@ -101,17 +101,17 @@ namespace elmeTia.Controls.GridUtils
                 if (!(vrpObject is T))
                     throw new ArgumentException($"{vrpObject.GetType()} nie jest obiektem typu {typeof(T)}.");
 
-                T ad = (T)(object)vrpObject;
+                T vrlRow = (T)(object)vrpObject;
 
                 if (vrcDragAction != null)
                 {
                     // The optional action converts the row into the payload the drop target
                     // expects.
-                    vrpGridView.GridControl.DoDragDrop(vrcDragAction.Invoke(ad), DragDropEffects.Move);
+                    vrpGridView.GridControl.DoDragDrop(vrcDragAction.Invoke(vrlRow), DragDropEffects.Move);
                 }
                 else
                 {
-                    vrpGridView.GridControl.DoDragDrop((Object)ad, DragDropEffects.Move);
+                    vrpGridView.GridControl.DoDragDrop((Object)vrlRow, DragDropEffects.Move);
                 }
             }
         }

@@ -98,17 +98,17 @@ namespace elmeTia.Controls.GridUtils
             {
                 // Deferred cast; a row of another type throws when the payload is enumerated, not
                 // here.
-                var ad = vrpObject.Cast<T>();
+                var vrlRows = vrpObject.Cast<T>();
 
                 if (vrcDragAction != null)
                 {
-                    vrpGridView.GridControl.DoDragDrop(vrcDragAction.Invoke(ad), DragDropEffects.Move);
+                    vrpGridView.GridControl.DoDragDrop(vrcDragAction.Invoke(vrlRows), DragDropEffects.Move);
                 }
                 else
                 {
                     // The payload is the lazy sequence, so the drop target enumerates the casts
                     // itself.
-                    vrpGridView.GridControl.DoDragDrop(ad, DragDropEffects.Move);
+                    vrpGridView.GridControl.DoDragDrop(vrlRows, DragDropEffects.Move);
                 }
             }
         }
