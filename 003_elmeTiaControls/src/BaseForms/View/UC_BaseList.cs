@@ -38,7 +38,7 @@ public partial class UC_BaseList : UC_Base, I_AllowChangeProperties
     private bool vrcShowUpperToolbar;
     private const int vrcToolbarHeightSize = 31;
 
-    protected I_Common nu;
+    protected I_Common vrcCommon;
 
     public event Frm_BaseList.ObjectEventHandler MouseDoubleClickObject;
 
@@ -59,7 +59,7 @@ public partial class UC_BaseList : UC_Base, I_AllowChangeProperties
     {
         if (vrpCommon != null)
         {
-            nu = vrpCommon;
+            vrcCommon = vrpCommon;
             IsViewControl = true;
             if (!Cl_Utilities.IsInDesignMode())
             {

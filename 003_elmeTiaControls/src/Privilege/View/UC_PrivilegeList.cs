@@ -27,7 +27,7 @@ namespace elmeTia.Controls.Privilege.View
 
         protected override ClP_BaseList CreatePresenter()
         {
-            return new ClP_PrivilegeList(this, nu);
+            return new ClP_PrivilegeList(this, vrcCommon);
         }
 
         public void SetCommon(I_Common vrpCommon)

@@ -42,7 +42,7 @@ namespace elmeTia.Controls.User.Attribute.View
 
         public IEnumerable<int> ExcludedValues { get; private set; }
 
-        public I_Common Common => nu;
+        public I_Common Common => vrcCommon;
 
         public ICollection<ClE_UserAttribute> DataSource
         {

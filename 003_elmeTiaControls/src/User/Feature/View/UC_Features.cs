@@ -32,7 +32,7 @@ namespace elmeTia.Controls.User.Feature.View
             return new ClP_Features(this);
         }
 
-        public I_Common Common => nu;
+        public I_Common Common => vrcCommon;
 
         public IEnumerable<int> ExcludedValues => vrcExcludedValues;
 

@@ -34,7 +34,7 @@ namespace elmeTia.Controls.User.Attribute.AttributeValue.View
             Initialize(vrpCommon);
         }
 
-        public I_Common Common => nu;
+        public I_Common Common => vrcCommon;
 
         public ClE_UserAttribute UserAttribute { get; private set; }
 
