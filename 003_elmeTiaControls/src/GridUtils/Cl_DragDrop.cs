@@ -101,7 +101,7 @@ namespace elmeTia.Controls.GridUtils
                 if (!(vrpObject is T))
                     throw new ArgumentException($"{vrpObject.GetType()} nie jest obiektem typu {typeof(T)}.");
 
-                T vrlRow = (T)(object)vrpObject;
+                T vrlRow = (T)vrpObject;
 
                 if (vrcDragAction != null)
                 {
@@ -111,7 +111,7 @@ namespace elmeTia.Controls.GridUtils
                 }
                 else
                 {
-                    vrpGridView.GridControl.DoDragDrop((Object)vrlRow, DragDropEffects.Move);
+                    vrpGridView.GridControl.DoDragDrop(vrlRow, DragDropEffects.Move);
                 }
             }
         }
