@@ -81,7 +81,7 @@ public class Cl_ChooseDatabaseModule : Cl_BaseModule, I_ChooseDatabaseModule
         }
         catch (Exception ex)
         {
-            ((I_ErrorShower)this.vrcView).ShowError(ex.Message, true);
+            this.vrcView.ShowError(ex.Message, true);
         }
     }
 

@@ -97,7 +97,7 @@ namespace elmeTia.Controls.ModulesFormManager.Configuration.MainMenuManager.Util
                     if (IsVisible(vrlProgramMenuGroup.MenuObject))
                     {
                         var vrlMenuGroupContainer =
-                            new Cl_MenuGroupContainer((I_MenuObjectName)GetModifiableMenuObject(vrpLoadedMenu, new Cl_ModifiableMenuObject(vrlProgramMenuGroup.MenuObject)));
+                            new Cl_MenuGroupContainer(GetModifiableMenuObject(vrpLoadedMenu, new Cl_ModifiableMenuObject(vrlProgramMenuGroup.MenuObject)));
                         var vrlMenuItems = new List<Cl_ModifableMenuItem>();
                         foreach (var vrlMenuItem in vrlProgramMenuGroup.MenuItems)
                         {
