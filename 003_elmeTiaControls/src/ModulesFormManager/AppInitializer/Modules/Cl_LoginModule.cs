@@ -57,8 +57,7 @@ namespace elmeTia.Controls.ModulesFormManager.AppInitializer.Modules
     {
       if (vrcMainProgramGetter.Programs.Any())
       {
-        var temp = new Cl_SystemTypeFinder();
-        var type = temp.GetSystemType();
+        var type = new Cl_SystemTypeFinder().GetSystemType();
         var users = LoadUsers(type).ToList();
 
         // The login control and its event handlers are only wired when the arguments did not
@@ -96,8 +95,7 @@ namespace elmeTia.Controls.ModulesFormManager.AppInitializer.Modules
     /// </summary>
     private bool LoginByCommandLineArguments(IEnumerable<I_LoginUser> vrpUsers)
     {
-      var temp = new Cl_SystemTypeFinder();
-      var type = temp.GetSystemType();
+      var type = new Cl_SystemTypeFinder().GetSystemType();
       var parser = Cl_ApplicationMainFactory.GetModulesFactory().GetCommandLineArgumentParser();
       int vrlUserId = parser.ParseArgument(new Cl_UserCommandLineArgument());
       string vrlPassHash = parser.ParseArgument(new Cl_PasswordCommandLineArgument());
