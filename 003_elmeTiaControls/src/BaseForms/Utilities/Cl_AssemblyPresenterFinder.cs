@@ -22,9 +22,7 @@ namespace elmeTia.Controls.BaseForms.Utilities
             }
 
             // The presenter must have a constructor taking the view; otherwise Activator throws.
-            var vrlInstance = Activator.CreateInstance(vrlPresenterType, vrpUserControl);
-
-            return vrlInstance;
+            return Activator.CreateInstance(vrlPresenterType, vrpUserControl);
         }
 
         public object FindPresenter(Form vrpForm)

@@ -139,8 +139,7 @@ public partial class UC_BaseList : UC_Base, I_AllowChangeProperties
         GridView focusedGridView = grcGridControl.FocusedView as GridView;
         if (MainBindingSource.Current != null && focusedGridView.FocusedRowHandle >= 0)
         {
-            var xx = grcGridControl.FocusedView.GetRow(focusedGridView.FocusedRowHandle);
-            return xx;
+            return grcGridControl.FocusedView.GetRow(focusedGridView.FocusedRowHandle);
         }
         return null;
     }

@@ -167,9 +167,7 @@ namespace elmeTia.Controls.Privilege.Role.Presenter
         public bool CheckAnyPrivilege()
         {
             // The return value is true when the grid is empty, meaning an error, not success.
-            bool vrlResult = !View.PrivilegeDataSource.Any();
-
-            return vrlResult;
+            return !View.PrivilegeDataSource.Any();
         }
 
         #endregion
