@@ -51,7 +51,7 @@ namespace elmeTia.Controls.PeriodEdit.Presenter
             switch (vrpPeriodType)
             {
                     // Bieżący dzień
-                case 1:
+                case (int)E_PeriodType.CurrentDay:
                 {
                     DateTime vrlDateFrom = DateTime.Today.Date;
                     // Start of tomorrow minus 1 ms, which is today 23:59:59.999.
@@ -62,7 +62,7 @@ namespace elmeTia.Controls.PeriodEdit.Presenter
                     break;
                 }
                     // Bieżący tydzień
-                case 2:
+                case (int)E_PeriodType.CurrentWeek:
                 {
                     // Weeks start on Monday. For a Wednesday (day 3) the start moves back 2 days
                     // and the end forward 5 days to next Monday, minus 1 ms, which is Sunday
@@ -75,7 +75,7 @@ namespace elmeTia.Controls.PeriodEdit.Presenter
                     break;
                 }
                     // Bieżący miesiąc
-                case 3:
+                case (int)E_PeriodType.CurrentMonth:
                 {
                     DateTime vrlDateFrom = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
                     // December is handled on its own because month 13 would make the DateTime
@@ -89,7 +89,7 @@ namespace elmeTia.Controls.PeriodEdit.Presenter
                     break;
                 }
                     // Bieżący kwartał
-                case 4:
+                case (int)E_PeriodType.CurrentQuarter:
                 {
                     DateTime vrlDateFrom = Cl_DateCalculator.CalculateQuarterFrom(DateTime.Today);
                     // CalculateQuarterTo returns the first day of the next quarter, so 1 ms is
@@ -101,7 +101,7 @@ namespace elmeTia.Controls.PeriodEdit.Presenter
                     break;
                 }
                     // Bieżący rok
-                case 5:
+                case (int)E_PeriodType.CurrentYear:
                 {
                     DateTime vrlDateFrom = new DateTime(DateTime.Today.Year, 1, 1);
                     DateTime vrlDateTo = new DateTime(DateTime.Today.Year + 1, 1, 1).AddMilliseconds(-1);
@@ -111,7 +111,7 @@ namespace elmeTia.Controls.PeriodEdit.Presenter
                     break;
                 }
                     // Ostatnie 7 dni
-                case 6:
+                case (int)E_PeriodType.Last7Days:
                 {
                     // Six days back plus today gives seven calendar days.
                     DateTime vrlDateFrom = DateTime.Today.Date.AddDays(-6);
@@ -122,7 +122,7 @@ namespace elmeTia.Controls.PeriodEdit.Presenter
                     break;
                 }
                     // Ostatnie 30 dni
-                case 7:
+                case (int)E_PeriodType.Last30Days:
                 {
                     // 29 days back plus today gives 30 days.
                     DateTime vrlDateFrom = DateTime.Today.Date.AddDays(-29);
@@ -133,7 +133,7 @@ namespace elmeTia.Controls.PeriodEdit.Presenter
                     break;
                 }
                     // Dowolny miesiąc
-                case 8:
+                case (int)E_PeriodType.AnyMonth:
                 {
                     // The dialog opens on the month and year the view currently holds.
                     Frm_MonthSelect vrlFormMonthSelect = new Frm_MonthSelect();
@@ -142,11 +142,11 @@ namespace elmeTia.Controls.PeriodEdit.Presenter
 
                     if (vrlFormMonthSelect.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
-                        // Confirming the month already shown while the type is still 8 counts as
-                        // no change.
+                        // Confirming the month already shown while the type is still AnyMonth counts
+                        // as no change.
                         if (vrlFormMonthSelect.Month != vrcView.Month ||
                             vrlFormMonthSelect.Year != vrcView.Year ||
-                            vrcView.PeriodType != 8)
+                            vrcView.PeriodType != (int)E_PeriodType.AnyMonth)
                         {
                             DateTime vrlDateFrom = new DateTime(vrlFormMonthSelect.Year, vrlFormMonthSelect.Month, 1);
                             // AddMonths rolls December into January of the next year, so no
@@ -154,7 +154,7 @@ namespace elmeTia.Controls.PeriodEdit.Presenter
                             DateTime vrlDateTo = new DateTime(vrlFormMonthSelect.Year, vrlFormMonthSelect.Month, 1).AddMonths(1).AddMilliseconds(-1);
 
                             vrcView.SetEditorValues(vrlDateFrom, vrlDateTo, vrlFormMonthSelect.Month, vrlFormMonthSelect.Year);
-                            // Only this case and case 9 set a description; the fixed presets set
+                            // Only this case and AnyPeriod set a description; the fixed presets set
                             // none here.
                             CreateDescription(vrlFormMonthSelect.MonthName, vrlFormMonthSelect.Year);
                         }
@@ -171,7 +171,7 @@ namespace elmeTia.Controls.PeriodEdit.Presenter
                     break;
                 }
                     // Dowolny okres
-                case 9:
+                case (int)E_PeriodType.AnyPeriod:
                 {
                     Frm_PeriodSelect vrlFormPeriodSelect = new Frm_PeriodSelect();
                     vrlFormPeriodSelect.PeriodFrom = vrcView.PeriodFrom;
@@ -187,11 +187,11 @@ namespace elmeTia.Controls.PeriodEdit.Presenter
 
                     if (vrlFormPeriodSelect.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
-                        // As in case 8, an unchanged confirmation while the type is already 9
-                        // returns false.
+                        // As for AnyMonth, an unchanged confirmation while the type is already
+                        // AnyPeriod returns false.
                         if (vrlFormPeriodSelect.PeriodFrom != vrcView.PeriodFrom ||
                             vrlFormPeriodSelect.PeriodTo != vrcView.PeriodTo ||
-                            vrcView.PeriodType != 9)
+                            vrcView.PeriodType != (int)E_PeriodType.AnyPeriod)
                         {
                             // The description uses the dates as picked, before the end is
                             // stretched to the end of its day.
@@ -220,7 +220,7 @@ namespace elmeTia.Controls.PeriodEdit.Presenter
                     break;
                 }
                     // Bez ograniczeń
-                case 11:
+                case (int)E_PeriodType.Unlimited:
                 {
                     // This sentinel pair is what CreateDescription shows as "Bez ograniczeń".
                     vrcView.SetEditorValues(Cl_DateBoundaries.MinDate, Cl_DateBoundaries.MaxDate);

@@ -270,7 +270,7 @@ namespace elmeTia.Controls.PeriodEdit.View
             {
                 // Only types 8 (AnyMonth) and 9 (AnyPeriod) have user-chosen bounds worth
                 // re-editing, so only they show the button.
-                if ((int)EditValue == 9 || (int)EditValue == 8)
+                if ((int)EditValue == (int)E_PeriodType.AnyPeriod || (int)EditValue == (int)E_PeriodType.AnyMonth)
                 {
                     ChangeButtonVisibility(true);
                     return;
@@ -300,7 +300,7 @@ namespace elmeTia.Controls.PeriodEdit.View
 
             if (EditValue != null && (int)EditValue == vrcOldValue)
             {
-                if ((int)EditValue == 8 || (int)EditValue == 9)
+                if ((int)EditValue == (int)E_PeriodType.AnyMonth || (int)EditValue == (int)E_PeriodType.AnyPeriod)
                 {
                     // The flag is consumed once, so only the popup close right after a cancelled
                     // change is skipped.

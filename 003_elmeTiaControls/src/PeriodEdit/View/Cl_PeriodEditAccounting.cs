@@ -65,12 +65,12 @@ namespace elmeTia.Controls.PeriodEdit.View
                 // description is rebuilt from the restored values instead.
                 switch (vrpType)
                 {
-                    case 8:
+                    case (int)E_PeriodType.AnyMonth:
                         IsBeingRestored = true;
                         EditValue = vrpType;
                         vrcPresenter.CreateDescription(Month, Year);
                         break;
-                    case 9:
+                    case (int)E_PeriodType.AnyPeriod:
                         IsBeingRestored = true;
                         EditValue = vrpType;
                         vrcPresenter.CreateDescription(PeriodFrom, PeriodTo);
@@ -156,7 +156,7 @@ namespace elmeTia.Controls.PeriodEdit.View
             // recalculated here to let the user change the month or range.
             if (EditValue != null && (int) EditValue == vrcOldValue)
             {
-                if ((int)EditValue == 8 || (int)EditValue == 9)
+                if ((int)EditValue == (int)E_PeriodType.AnyMonth || (int)EditValue == (int)E_PeriodType.AnyPeriod)
                 {
                     vrcPresenter.CalculatePeriod((int)EditValue);
                 }
