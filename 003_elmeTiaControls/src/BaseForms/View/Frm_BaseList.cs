@@ -340,7 +340,7 @@ namespace elmeTia.Controls.BaseForms.View
         /// </summary>
         private XtraTabControl CreateTabPages(Dictionary<string, UC_BaseList> vrpLists)
         {
-            var s = groupControl.Size;
+            var vrlGroupSize = groupControl.Size;
             groupControl.Controls.Remove(this.vruList);
             this.Controls.Remove(this.groupControl);
 
@@ -348,7 +348,7 @@ namespace elmeTia.Controls.BaseForms.View
             frmTab.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             frmTab.Location = new System.Drawing.Point(4, 4);
             frmTab.Margin = new System.Windows.Forms.Padding(0);
-            frmTab.Size = s;
+            frmTab.Size = vrlGroupSize;
             frmTab.Name = "frmTab";
             frmTab.TabIndex = 0;
             this.Controls.Add(frmTab);
