@@ -34,8 +34,7 @@ namespace elmeTia.Controls.Touch.View
         {
             this.InitializeComponent();
             this.vrcFactory = new Cl_StyleFactory();
-            Cl_TileManagerFactory mvcFac = new Cl_TileManagerFactory();
-            this.vrcTileManager = mvcFac.GetTileManager();
+            this.vrcTileManager = new Cl_TileManagerFactory().GetTileManager();
 
             this.vrcDoubleClickTimer = new Timer();
             this.vrcDoubleClickTimer.Interval = vrcWait;
