@@ -111,7 +111,7 @@ public partial class UC_BaseList : UC_Base, I_AllowChangeProperties
 
     public object GetCurrentObject()
     {
-        // kazano ręczne odświeżenie
+        // ręczne odświeżenie
         CurrencyManager currencyManager = (CurrencyManager)grcGridControl.BindingContext[MainBindingSource];
         if (currencyManager != null)
         {
@@ -129,7 +129,7 @@ public partial class UC_BaseList : UC_Base, I_AllowChangeProperties
 
     public object GetCurrentObjectFromMasterDetail()
     {
-        // kazano ręczne odświeżenie
+        // ręczne odświeżenie
         CurrencyManager currencyManager = (CurrencyManager)grcGridControl.BindingContext[MainBindingSource];
         currencyManager.Refresh();
 
@@ -146,7 +146,7 @@ public partial class UC_BaseList : UC_Base, I_AllowChangeProperties
 
     public IEnumerable<object> GetCurrentObjects()
     {
-        // kazano ręczne odświeżenie
+        // ręczne odświeżenie
         CurrencyManager currencyManager = (CurrencyManager)grcGridControl.BindingContext[MainBindingSource];
         currencyManager.Refresh();
 
