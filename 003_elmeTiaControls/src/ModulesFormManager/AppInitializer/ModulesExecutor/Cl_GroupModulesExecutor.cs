@@ -106,7 +106,7 @@ namespace elmeTia.Controls.ModulesFormManager.AppInitializer.ModulesExecutor
                         .SelectMany(p => p.Module.GetAfterDatabaseSelectedModules(vrcView));
                     // Materialised with ToList so the factory is queried once; the SelectMany
                     // sequences around it stay lazy until Union is enumerated.
-                    IEnumerable<I_StartAppModule> lNexoScriptsModules = lStartupFactory.GetProgramScriptsLicenseModules(vrcView, vrcCommon).ToList();
+                    IEnumerable<I_StartAppModule> lStartupScriptsLicenseModules = lStartupFactory.GetProgramScriptsLicenseModules(vrcView, vrcCommon).ToList();
                     var lAfterAppFrameScriptsModules =
                         lStartupFactory.MainProgramGetter.LoadedMainPrograms
                         .SelectMany(p => p.Module.GetAfterAppFrameScriptsExecutedModules(vrcView));
@@ -114,17 +114,17 @@ namespace elmeTia.Controls.ModulesFormManager.AppInitializer.ModulesExecutor
                     // Union drops modules that compare equal, so a module returned by more than
                     // one source runs only once; order is program modules, then factory modules,
                     // then the later program modules.
-                    lNexoScriptsModules = lProgramScriptsLicenseModules.Union(lNexoScriptsModules).Union(lAfterAppFrameScriptsModules);
+                    lStartupScriptsLicenseModules = lProgramScriptsLicenseModules.Union(lStartupScriptsLicenseModules).Union(lAfterAppFrameScriptsModules);
 
-                    vrcExecutingModules.AddRange(lNexoScriptsModules);
+                    vrcExecutingModules.AddRange(lStartupScriptsLicenseModules);
 
                     if (vrpAsync)
                     {
-                        vrcModulesExecutor.ExecuteModules(lNexoScriptsModules, true);
+                        vrcModulesExecutor.ExecuteModules(lStartupScriptsLicenseModules, true);
                     }
                     else
                     {
-                        vrcModulesExecutor.ExecuteModulesSync(lNexoScriptsModules, true);
+                        vrcModulesExecutor.ExecuteModulesSync(lStartupScriptsLicenseModules, true);
                     }
 
                     break;
