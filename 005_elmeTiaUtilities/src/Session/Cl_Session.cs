@@ -246,14 +246,14 @@ namespace elmeTia.Utilities.Session
 
                     // Block is called only for an object not yet in this session's list, so one
                     // list entry exists per object id and type.
-                    Cl_Blockade vrlList = vrcBlocades.SingleOrDefault(vrlObiekt => vrlObiekt.ObjectId == vrpObjectId
-                                                                                   && vrlObiekt.ObjectType == vrpObjectType);
-                    if (vrlList == null)
+                    Cl_Blockade vrlSessionBlockade = vrcBlocades.SingleOrDefault(vrlObiekt => vrlObiekt.ObjectId == vrpObjectId
+                                                                                              && vrlObiekt.ObjectType == vrpObjectType);
+                    if (vrlSessionBlockade == null)
                     {
-                        vrlList = new Cl_Blockade(vrcProgramId, vrpObjectId, vrpObjectType, vrcGuid, vrcUserId, vrcUserName, vrcConnection);
-                        vrlList.Block();
+                        vrlSessionBlockade = new Cl_Blockade(vrcProgramId, vrpObjectId, vrpObjectType, vrcGuid, vrcUserId, vrcUserName, vrcConnection);
+                        vrlSessionBlockade.Block();
 
-                        vrcBlocades.Add(vrlList);
+                        vrcBlocades.Add(vrlSessionBlockade);
                     }
                 }
                 vrlScope.Complete();
