@@ -10,17 +10,17 @@ namespace elmeTia.Utilities.Log.ExceptionHandler
     /// </summary>
     public class Cl_ExceptionHelper
     {
-        private void GetInnerExceptionString(Exception vrpEx, StringBuilder vrpSb)
+        private void AppendInnerExceptions(Exception vrpEx, StringBuilder vrpSb)
         {
             if (vrpEx.InnerException != null)
             {
                 vrpSb.Append(Environment.NewLine).Append(Environment.NewLine);
-                GetException(vrpEx.InnerException, vrpSb);
-                GetInnerExceptionString(vrpEx.InnerException, vrpSb);
+                AppendException(vrpEx.InnerException, vrpSb);
+                AppendInnerExceptions(vrpEx.InnerException, vrpSb);
             }
         }
 
-        private void GetException(Exception vrpEx, StringBuilder vrpSb)
+        private void AppendException(Exception vrpEx, StringBuilder vrpSb)
         {
             // StackTrace is null for an exception that was never thrown, and then nothing follows
             // the colon.
@@ -30,8 +30,8 @@ namespace elmeTia.Utilities.Log.ExceptionHandler
         public string GetStringFromException(Exception vrpException)
         {
             StringBuilder vlsStringBuilder = new StringBuilder();
-            GetException(vrpException, vlsStringBuilder);
-            GetInnerExceptionString(vrpException, vlsStringBuilder);
+            AppendException(vrpException, vlsStringBuilder);
+            AppendInnerExceptions(vrpException, vlsStringBuilder);
             return vlsStringBuilder.ToString();
         }
     }
