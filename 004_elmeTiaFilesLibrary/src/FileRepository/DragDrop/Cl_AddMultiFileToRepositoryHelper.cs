@@ -70,7 +70,7 @@ namespace elmeTia.FilesLibrary.FileRepository.DragDrop
             // Filled by the background action; the ActionExecuted handler reads this variable
             // through its closure, so it sees the dictionary assigned there rather than this empty
             // one.
-            var x_blockingCollection = new Dictionary<ClE_RepoFile, I_FileInfoSimple>();
+            var x_preparedFiles = new Dictionary<ClE_RepoFile, I_FileInfoSimple>();
             x_executer.ChangeProgressText("Ładowanie plików");
 
             // Runs after loading finishes; the dialog and the summary must be on the UI thread, so
@@ -79,13 +79,13 @@ namespace elmeTia.FilesLibrary.FileRepository.DragDrop
             {
                 MainControl.InvokeOnUiThreadIfRequired(() =>
                 {
-                    using (var x_frm = new Frm_AddRepoFileList(x_blockingCollection.Keys, vrcCommon))
+                    using (var x_frm = new Frm_AddRepoFileList(x_preparedFiles.Keys, vrcCommon))
                     {
                         // Nothing is written unless the user confirms the list; cancelling
                         // discards the prepared entries.
                         if (x_frm.ShowDialog() == DialogResult.OK)
                         {
-                            var x_summaryShower = CreateSummary(x_blockingCollection);
+                            var x_summaryShower = CreateSummary(x_preparedFiles);
                             x_summaryShower.ColumnObjectCaption = "Plik";
                             x_summaryShower.CanGenerateReport = false;
                             x_summaryShower.Execute();
@@ -105,7 +105,7 @@ namespace elmeTia.FilesLibrary.FileRepository.DragDrop
             // the progress panel.
             x_executer.Execute(() =>
             {
-                x_blockingCollection = CreateRepoFileListFromFiles(vrpRepositoryId, vrpFiles);
+                x_preparedFiles = CreateRepoFileListFromFiles(vrpRepositoryId, vrpFiles);
             });
         }
 
