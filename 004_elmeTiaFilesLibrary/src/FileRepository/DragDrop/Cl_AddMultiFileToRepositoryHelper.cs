@@ -219,9 +219,7 @@ namespace elmeTia.FilesLibrary.FileRepository.DragDrop
             var x_loader = new Cl_FileLoader();
             var x_data = x_loader.LoadFileFromDirectory(vrpDirectory);
 
-            var x_row = new ClE_FileData() { Data = x_data };
-
-            return x_row;
+            return new ClE_FileData() { Data = x_data };
         }
 
         private Dictionary<ClE_RepoFile, I_FileInfoSimple> CreateRepoFileListFromFiles(int? vrpRepositoryId, IEnumerable<I_FileInfoSimple> vrpFileInfos)
@@ -262,9 +260,8 @@ namespace elmeTia.FilesLibrary.FileRepository.DragDrop
         private I_FileDataManager GetDataManager()
         {
             var x_factory = new Cl_FileDataManagerFactory();
-            I_FileDataManager x_dataManager= x_factory.GetFileDataManager(vrcConnection);
 
-            return x_dataManager;
+            return x_factory.GetFileDataManager(vrcConnection);
         }
 
         protected virtual I_FileInfoHistoryGetter CreateFileInfoHistoryGetter()
@@ -276,7 +273,7 @@ namespace elmeTia.FilesLibrary.FileRepository.DragDrop
         {
             // New entries start at version 1, unlocked and active; the stored name has its
             // extension removed.
-            var x_repoFile = new ClE_RepoFile()
+            return new ClE_RepoFile()
             {
                 Active = true,
                 Name = new Cl_FileNameHelper().GetFileNameWithoutExtension(vrpItem.Name, vrpItem.Extension),
@@ -286,8 +283,6 @@ namespace elmeTia.FilesLibrary.FileRepository.DragDrop
                 IsLocked = false,
                 Version = 1
             };
-
-            return x_repoFile;
         }
 
         ClE_RepoFile LoadAndUpdateFile(int vrpId, I_FileInfoSimple vrpFile)

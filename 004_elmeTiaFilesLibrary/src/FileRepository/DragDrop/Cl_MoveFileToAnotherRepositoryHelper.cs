@@ -154,8 +154,7 @@ namespace elmeTia.FilesLibrary.FileRepository.DragDrop
         {
             vrpMovedFile.Version = vrpLatestVersion + 1;
             Cl_FileVersionCreator vrlVersionCreator = new Cl_FileVersionCreator();
-            ClE_RepoFileVersion vrlNewVersion = vrlVersionCreator.CreateVersionFromFile(vrpMovedFile, vrpInfoHistory);
-            return vrlNewVersion;
+            return vrlVersionCreator.CreateVersionFromFile(vrpMovedFile, vrpInfoHistory);
         }
     }
 }
