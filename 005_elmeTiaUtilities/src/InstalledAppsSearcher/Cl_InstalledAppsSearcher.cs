@@ -29,9 +29,7 @@ namespace elmeTia.Utilities.InstalledAppsSearcher
             // equality nothing is removed.
             var vrlAllRegistryKeys = vrlRegistryKeys.Union(vrlRegistryKeys64);
 
-            var vrlInstalledApps = GetInstalledAppsFromRegistryKeys(vrlAllRegistryKeys);
-
-            return vrlInstalledApps;
+            return GetInstalledAppsFromRegistryKeys(vrlAllRegistryKeys);
         }
 
         /// <summary>

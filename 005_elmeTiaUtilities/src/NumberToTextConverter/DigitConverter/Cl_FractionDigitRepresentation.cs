@@ -15,9 +15,7 @@ namespace elmeTia.Utilities.NumberToTextConverter.DigitConverter
             {
                 var vrlRightDigit = (int)((vrlTen * vrpNumber) % vrlTen);
 
-                string vrcResult = string.Format("{0}/{1}", vrlRightDigit, vrlTen);
-
-                return vrcResult;
+                return string.Format("{0}/{1}", vrlRightDigit, vrlTen);
             }
             else
                 return string.Empty;

@@ -15,9 +15,7 @@ namespace elmeTia.Utilities.NumberToTextConverter.DigitConverter
             var vrlRightDigit = (int)((vrlTen * vrpNumber) % vrlTen);
 
             var vrlConverter = new Cl_NumberToTextConverter();
-            var vrcResult = vrlConverter.Convert(vrlRightDigit, vrpRepresentationOfNumbers);
-
-            return vrcResult;
+            return vrlConverter.Convert(vrlRightDigit, vrpRepresentationOfNumbers);
         }
     }
 }
