@@ -148,7 +148,7 @@ namespace elmeTia.Utilities.Parameter
 				ReloadParameters();
 			}
 
-			var vrlDefaultValue = vrpDefaultValue == null ? (string)null : vrpDefaultValue.ToString();
+			var vrlDefaultValue = vrpDefaultValue == null ? null : vrpDefaultValue.ToString();
 
 			// SingleOrDefault throws if two stored definitions share the name and type for this
 			// program; a name stored under another type is not matched and gets a new definition.
@@ -352,7 +352,7 @@ namespace elmeTia.Utilities.Parameter
 			{
 				// Values are stored as strings; a non-null value is kept through ToString, so 1.5
 				// becomes "1.5" under the current culture.
-				var vrlValue = value == null ? (string) null : value.ToString();
+				var vrlValue = value == null ? null : value.ToString();
 
 				var vrlParameter = FindParameter(vrpParameterName);
 
