@@ -17,13 +17,10 @@ namespace elmeTia.Utilities.Privilege.Business {
     public IEnumerable<ClE_UserRole> UserRoleLoad(int vrpProgramId ) {
       // Filters on the program id only. Every call runs a new query on the shared connection, and
       // the rows come back exactly as the builder returns them.
-      IEnumerable<ClE_UserRole> untPr = 
-        DynamicQueryBuilder
-          .CreateLoadQuery()
-          .Where(u=>u.ProgramId, vrpProgramId)
-          .ExecuteScript(Cl_Connection.Connection);
-
-      return untPr;
+      return DynamicQueryBuilder
+        .CreateLoadQuery()
+        .Where(u=>u.ProgramId, vrpProgramId)
+        .ExecuteScript(Cl_Connection.Connection);
     }
 
     /// <summary>
@@ -36,14 +33,11 @@ namespace elmeTia.Utilities.Privilege.Business {
       // Both filters apply together, so only rows matching both the role and the user are
       // returned. If that pair appears under more than one program, more than one row comes back,
       // which is why the result is a sequence and not a single entity.
-      IEnumerable<ClE_UserRole> untPr = 
-        DynamicQueryBuilder
-          .CreateLoadQuery()
-          .Where(u=>u.RoleId, vrpRoleId)
-          .Where(u=>u.UserId, vrpUserId)
-          .ExecuteScript(Cl_Connection.Connection);
-
-      return untPr;
+      return DynamicQueryBuilder
+        .CreateLoadQuery()
+        .Where(u=>u.RoleId, vrpRoleId)
+        .Where(u=>u.UserId, vrpUserId)
+        .ExecuteScript(Cl_Connection.Connection);
     }
 
     /// <summary>
@@ -52,13 +46,10 @@ namespace elmeTia.Utilities.Privilege.Business {
     /// <param name="vrpRoleId">Id roli.</param>
     /// <returns>IEnumerable listę.</returns>
     public IEnumerable<ClE_UserRole> UserRoleLoadByRoleId(int vrpRoleId) {
-      IEnumerable<ClE_UserRole> untPr = 
-        DynamicQueryBuilder
-          .CreateLoadQuery()
-          .Where(u=>u.RoleId, vrpRoleId)
-          .ExecuteScript(Cl_Connection.Connection);
-
-      return untPr;
+      return DynamicQueryBuilder
+        .CreateLoadQuery()
+        .Where(u=>u.RoleId, vrpRoleId)
+        .ExecuteScript(Cl_Connection.Connection);
     }
 
     /// <summary>
@@ -67,13 +58,10 @@ namespace elmeTia.Utilities.Privilege.Business {
     /// <param name="vrpUserId">Id użytkownika.</param>
     /// <returns>IEnumerable listę.</returns>
     public IEnumerable<ClE_UserRole> UserRoleLoadByUserId(int vrpUserId) {
-      IEnumerable<ClE_UserRole> untPr = 
-        DynamicQueryBuilder
-          .CreateLoadQuery()
-          .Where(u=>u.UserId, vrpUserId)
-          .ExecuteScript(Cl_Connection.Connection);
-
-      return untPr;
+      return DynamicQueryBuilder
+        .CreateLoadQuery()
+        .Where(u=>u.UserId, vrpUserId)
+        .ExecuteScript(Cl_Connection.Connection);
     }
 
     /// <summary>
