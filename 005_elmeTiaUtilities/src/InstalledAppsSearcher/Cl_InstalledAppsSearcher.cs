@@ -49,8 +49,7 @@ namespace elmeTia.Utilities.InstalledAppsSearcher
                 if (vrlDisplayName != null && vrlDisplayVersion != null && vrlEstimatedSize != null
                     && vrlPublisher != null && vrlInstallDir != null)
                 {
-                    var vrlInstalledApp = new Cl_InstalledApp(vrlDisplayName, vrlDisplayVersion, vrlEstimatedSize, vrlPublisher, vrlInstallDir);
-                    yield return vrlInstalledApp;
+                    yield return new Cl_InstalledApp(vrlDisplayName, vrlDisplayVersion, vrlEstimatedSize, vrlPublisher, vrlInstallDir);
                 }
             }
         }
