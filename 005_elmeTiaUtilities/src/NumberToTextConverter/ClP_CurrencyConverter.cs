@@ -47,8 +47,8 @@ namespace elmeTia.Utilities.NumberToTextConverter
             var vrlLeftDigit = (int)vrpNumber;
 
             var vrlRightDigitLength = vrpNumber.GetDigitLength();
-            var vrlTen = (int)Math.Pow(10, vrlRightDigitLength);
-            var vrlRightDigit = (int)(vrlTen * (vrpNumber - vrlLeftDigit)) % vrlTen;
+            var vrlPowerOfTen = (int)Math.Pow(10, vrlRightDigitLength);
+            var vrlRightDigit = (int)(vrlPowerOfTen * (vrpNumber - vrlLeftDigit)) % vrlPowerOfTen;
 
             yield return ConvertCurrency(vrpCurrencyCode, vrlLeftDigit, vrpTextRepresentationOfCurrencyCode);
             yield return ConvertCurrency(vrpCurrencyCode, vrlRightDigit, vrpTextRepresentationOfCurrencyCode);

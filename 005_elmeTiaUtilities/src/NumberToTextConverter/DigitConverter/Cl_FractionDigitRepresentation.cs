@@ -9,13 +9,13 @@ namespace elmeTia.Utilities.NumberToTextConverter.DigitConverter
         {
             var vrlRightDigitLength = System.BitConverter.GetBytes(Decimal.GetBits(vrpNumber)[3])[2];
 
-            var vrlTen = (int)Math.Pow(10, vrlRightDigitLength);
+            var vrlPowerOfTen = (int)Math.Pow(10, vrlRightDigitLength);
 
             if (vrlRightDigitLength > 0)
             {
-                var vrlRightDigit = (int)((vrlTen * vrpNumber) % vrlTen);
+                var vrlRightDigit = (int)((vrlPowerOfTen * vrpNumber) % vrlPowerOfTen);
 
-                return string.Format("{0}/{1}", vrlRightDigit, vrlTen);
+                return string.Format("{0}/{1}", vrlRightDigit, vrlPowerOfTen);
             }
             else
                 return string.Empty;

@@ -10,9 +10,9 @@ namespace elmeTia.Utilities.NumberToTextConverter.DigitConverter
         {
             var vrlRightDigitLength = System.BitConverter.GetBytes(decimal.GetBits(vrpNumber)[3])[2];
 
-            var vrlTen = (int)Math.Pow(10, vrlRightDigitLength);
+            var vrlPowerOfTen = (int)Math.Pow(10, vrlRightDigitLength);
 
-            var vrlRightDigit = (int)((vrlTen * vrpNumber) % vrlTen);
+            var vrlRightDigit = (int)((vrlPowerOfTen * vrpNumber) % vrlPowerOfTen);
 
             var vrlConverter = new Cl_NumberToTextConverter();
             return vrlConverter.Convert(vrlRightDigit, vrpRepresentationOfNumbers);
