@@ -33,11 +33,11 @@ namespace elmeTia.Utilities.FontLoader
                     return vrsFontCollections[vrpFontName].Families[0];
                 }
 
-                foreach (System.Collections.DictionaryEntry r in vrpResourceManager.GetResourceSet(CultureInfo.CurrentUICulture, true, true))
+                foreach (System.Collections.DictionaryEntry vrlResource in vrpResourceManager.GetResourceSet(CultureInfo.CurrentUICulture, true, true))
                 {
-                    if (r.Key.ToString() == vrpFontName && r.Value is byte[])
+                    if (vrlResource.Key.ToString() == vrpFontName && vrlResource.Value is byte[])
                     {
-                        byte[] lrlFont = (byte[])r.Value;
+                        byte[] lrlFont = (byte[])vrlResource.Value;
 
                         int lrlLength = lrlFont.Length;
                         // AddMemoryFont needs unmanaged memory, so the bytes are copied into it,
