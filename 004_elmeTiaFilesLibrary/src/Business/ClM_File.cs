@@ -25,7 +25,7 @@ namespace elmeTia.FilesLibrary.Business
         public static IEnumerable<ClE_ObjectFile> GetObjectFileList(SqlConnection vrpConnection, int vrpObjectId, int vrpObjectType)
         {
             var vrlRetVal = new List<ClE_ObjectFile>();
-            ClE_ObjectFile vrcRetVal = null;
+            ClE_ObjectFile vrlObjectFile = null;
             var vrcCommand = new SqlCommand("sp_obj_ObjectFileList")
              {
                CommandType = System.Data.CommandType.StoredProcedure
@@ -56,42 +56,42 @@ namespace elmeTia.FilesLibrary.Business
                {
                   // A fresh entity per row; columns that are NULL keep the defaults set by the
                   // constructor.
-                  vrcRetVal = new ClE_ObjectFile();
+                  vrlObjectFile = new ClE_ObjectFile();
                   
                   if (vrcReader["oof_id"] != DBNull.Value)
-                     vrcRetVal.Id = Convert.ToInt32(vrcReader["oof_id"]);
+                     vrlObjectFile.Id = Convert.ToInt32(vrcReader["oof_id"]);
                   
                   if (vrcReader["oof_of_id"] != DBNull.Value)
-                     vrcRetVal.FileId = Convert.ToInt32(vrcReader["oof_of_id"]);
+                     vrlObjectFile.FileId = Convert.ToInt32(vrcReader["oof_of_id"]);
                   
                   if (vrcReader["oof_obid"] != DBNull.Value)
-                     vrcRetVal.ObjectId = Convert.ToInt32(vrcReader["oof_obid"]);
+                     vrlObjectFile.ObjectId = Convert.ToInt32(vrcReader["oof_obid"]);
 
                   if (vrcReader["oof_xv_id"] != DBNull.Value)
-                     vrcRetVal.ValueId = Convert.ToInt32(vrcReader["oof_xv_id"]);
+                     vrlObjectFile.ValueId = Convert.ToInt32(vrcReader["oof_xv_id"]);
                   
                   if (vrcReader["oof_obtype"] != DBNull.Value)
-                     vrcRetVal.ObjectType = (E_ObjectType)Convert.ToInt32(vrcReader["oof_obtype"]);
+                     vrlObjectFile.ObjectType = (E_ObjectType)Convert.ToInt32(vrcReader["oof_obtype"]);
                   
                   if (vrcReader["oof_extension"] != DBNull.Value)
-                     vrcRetVal.Extension = Convert.ToString(vrcReader["oof_extension"]);
+                     vrlObjectFile.Extension = Convert.ToString(vrcReader["oof_extension"]);
                   
                   if (vrcReader["oof_name"] != DBNull.Value)
-                     vrcRetVal.Name = Convert.ToString(vrcReader["oof_name"]);
+                     vrlObjectFile.Name = Convert.ToString(vrcReader["oof_name"]);
                   
                   if (vrcReader["oof_desc"] != DBNull.Value)
-                     vrcRetVal.Description = Convert.ToString(vrcReader["oof_desc"]);
+                     vrlObjectFile.Description = Convert.ToString(vrcReader["oof_desc"]);
                   
                   if (vrcReader["oof_size"] != DBNull.Value)
-                     vrcRetVal.Size = Convert.ToInt64(vrcReader["oof_size"]);
+                     vrlObjectFile.Size = Convert.ToInt64(vrcReader["oof_size"]);
                   
                   if (vrcReader["oof_date"] != DBNull.Value)
-                     vrcRetVal.Date = Convert.ToDateTime(vrcReader["oof_date"]);
+                     vrlObjectFile.Date = Convert.ToDateTime(vrcReader["oof_date"]);
                   
                   if (vrcReader["oof_active"] != DBNull.Value)
-                     vrcRetVal.Active = Convert.ToBoolean(vrcReader["oof_active"]);
+                     vrlObjectFile.Active = Convert.ToBoolean(vrcReader["oof_active"]);
 
-                  vrlRetVal.Add(vrcRetVal);
+                  vrlRetVal.Add(vrlObjectFile);
                }
              }
             }
