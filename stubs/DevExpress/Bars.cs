@@ -82,7 +82,7 @@ namespace DevExpress.XtraBars
         protected internal virtual ToolStripItem CreateToolStripItem(BarItemLink vrpLink, bool vrpInMenu)
         {
             var vrlImage = ImageOptions.Image ?? (ImageOptions.ImageIndex >= 0 && Manager?.Images is ImageCollection c && ImageOptions.ImageIndex < c.Images.Count ? c.Images[ImageOptions.ImageIndex] : null);
-            ToolStripItem vrlItem = vrpInMenu ? (ToolStripItem)new ToolStripMenuItem(Caption, vrlImage) : new ToolStripButton(Caption, vrlImage)
+            ToolStripItem vrlItem = vrpInMenu ? new ToolStripMenuItem(Caption, vrlImage) : new ToolStripButton(Caption, vrlImage)
             {
                 DisplayStyle = PaintStyle == BarItemPaintStyle.CaptionGlyph || vrlImage == null ? ToolStripItemDisplayStyle.ImageAndText : ToolStripItemDisplayStyle.Image
             };
@@ -147,7 +147,7 @@ namespace DevExpress.XtraBars
         protected internal override ToolStripItem CreateToolStripItem(BarItemLink vrpLink, bool vrpInMenu)
         {
             var vrlImage = ImageOptions.Image;
-            ToolStripDropDownItem vrlItem = vrpInMenu ? (ToolStripDropDownItem)new ToolStripMenuItem(Caption, vrlImage) : new ToolStripDropDownButton(Caption, vrlImage);
+            ToolStripDropDownItem vrlItem = vrpInMenu ? new ToolStripMenuItem(Caption, vrlImage) : new ToolStripDropDownButton(Caption, vrlImage);
             vrlItem.Enabled = Enabled;
             ItemLinks.FillItems(vrlItem.DropDownItems);
             return vrlItem;
@@ -453,7 +453,7 @@ namespace DevExpress.XtraBars.Navigation
 
         internal virtual ToolStripItem CreateToolStripItem(bool vrpInDropDown)
         {
-            ToolStripItem i = vrpInDropDown ? (ToolStripItem)new ToolStripMenuItem(Caption, Glyph) : new ToolStripButton(Caption, Glyph);
+            ToolStripItem i = vrpInDropDown ? new ToolStripMenuItem(Caption, Glyph) : new ToolStripButton(Caption, Glyph);
             i.Alignment = Alignment == NavButtonAlignment.Right ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
             i.ToolTipText = SuperTip?.Text;
             i.Enabled = Enabled;

@@ -309,7 +309,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 {
                     var t = FieldType(c.FieldName);
                     c.ColumnType = t ?? typeof(object);
-                    DataGridViewColumn d = t == typeof(bool) || t == typeof(bool?) ? new DataGridViewCheckBoxColumn() : (DataGridViewColumn)new DataGridViewTextBoxColumn();
+                    DataGridViewColumn d = t == typeof(bool) || t == typeof(bool?) ? new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
                     d.DataPropertyName = c.FieldName;
                     d.Name = c.Name ?? c.FieldName;
                     d.HeaderText = c.Caption ?? c.FieldName;

@@ -25,7 +25,7 @@ public static class EasyPost
             : Error(404, "NOT_FOUND", "Label not found."));
         g.MapPost("/addresses", (JsonObject body) => Save("adr", Address(body["address"]?.AsObject())));
         g.MapPost("/shipments", (JsonObject body) => CreateShipment(body["shipment"]?.AsObject()));
-        g.MapGet("/shipments", () => Results.Json(new JsonObject { ["shipments"] = new JsonArray(Store.Where(s => s.Key.StartsWith("shp_")).Select(s => (JsonNode)s.Value.DeepClone()).ToArray()), ["has_more"] = false }));
+        g.MapGet("/shipments", () => Results.Json(new JsonObject { ["shipments"] = new JsonArray(Store.Where(s => s.Key.StartsWith("shp_")).Select(s => s.Value.DeepClone()).ToArray()), ["has_more"] = false }));
         g.MapGet("/shipments/{id}", (string id) => Find(id));
         g.MapPost("/shipments/{id}/buy", (string id, JsonObject body) => Buy(id, (string)body["rate"]?["id"]));
         g.MapPost("/shipments/{id}/refund", (string id) => Update(id, s => s["refund_status"] = s["postage_label"] == null ? "rejected" : "submitted"));
