@@ -1,8 +1,10 @@
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using Shipping.Application.Shared.Courier.Enumeration;
 using Shipping.Application.Shared.InPost.Parcel.Enumeration;
 using Shipping.Context;
+using Shipping.Utilities;
 using Shipping.View;
 using Shipping.View.DPD.View;
 using Shipping.View.InPost;
@@ -25,7 +27,7 @@ namespace Shipping.Tests
         [Fact]
         public void Cod_entered_on_the_DPD_tab_is_refused_while_empty_and_reaches_the_shipment_once_filled()
         {
-            var vrlShipment = new tb_cur_ShipmentDPD { sh_couriertype = 7, sh_status = 1 };
+            var vrlShipment = new tb_cur_ShipmentDPD { sh_couriertype = (int)ECourierType.DPD, sh_status = (int)E_ShipmentStatus.InPreparation };
 
             using (var vrlTab = new UC_ServicesDPD(vrlShipment))
             {
@@ -49,7 +51,7 @@ namespace Shipping.Tests
         [Fact]
         public void InPost_order_type_is_shown_from_the_shipment_and_the_choice_is_saved_back()
         {
-            var vrlShipment = new tb_cur_ShipmentInPost { sh_par_type = (int)EInPostParcelType.inpost_courier_standard, sh_rec_country = 1, inp_OrderType = 1 };
+            var vrlShipment = new tb_cur_ShipmentInPost { sh_par_type = (int)EInPostParcelType.inpost_courier_standard, sh_rec_country = (int)E_Country.PL, inp_OrderType = 1 };
 
             using (var vrlTab = new UC_ShipmentSecondDetailsInPost(vrlShipment))
             {

@@ -43,7 +43,7 @@ namespace Shipping.Tests
         {
             var vrlShipment = WithAccount(new tb_cur_ShipmentDPD { sh_status = (int)E_ShipmentStatus.InPreparation, dpd_OrderType = (int)E_OrderTypeDPD.National, dpd_DeliveryPerionType = 1, sh_rec_city = "Kraków", sh_rec_postcode = "30-001" }, ECourierType.DPD);
             foreach (decimal vrlLength in vrpLengths)
-                vrlShipment.tb_cur_Parcel.Add(new tb_cur_Parcel { par_type = 1, par_packagetype = 1, par_weight = 5, par_length = vrlLength, par_width = 30, par_height = 20 });
+                vrlShipment.tb_cur_Parcel.Add(new tb_cur_Parcel { par_type = 1, par_packagetype = (int)E_DPDPackageType.Standard, par_weight = 5, par_length = vrlLength, par_width = 30, par_height = 20 });
             return vrlShipment;
         }
 
@@ -66,7 +66,7 @@ namespace Shipping.Tests
         public void Shipment_without_status_or_with_an_inactive_account_is_stopped()
         {
             var vrlNoStatus = DPDShipment(40);
-            vrlNoStatus.sh_status = 0;
+            vrlNoStatus.sh_status = (int)E_ShipmentStatus.NoStatus;
             var vrlInactive = WithAccount(DPDShipment(40), ECourierType.DPD, false);
 
             Assert.Equal("Nie można stworzyć przesyłki bez statusu. ", Assert.Throws<InvalidOperationException>(() => new Cl_ShipmentValidator().ValidateShipment(vrlNoStatus)).Message);
@@ -85,7 +85,7 @@ namespace Shipping.Tests
         [Fact]
         public void Bulk_notification_whose_courier_call_fails_ends_as_an_error_event()
         {
-            var vrlShipment = WithAccount(new tb_cur_ShipmentCZL { sh_id = 1, sh_fullnumber = "P/1", sh_status = (int)E_ShipmentStatus.InPreparation, sh_rec_country = 3 }, ECourierType.CZL);
+            var vrlShipment = WithAccount(new tb_cur_ShipmentCZL { sh_id = 1, sh_fullnumber = "P/1", sh_status = (int)E_ShipmentStatus.InPreparation, sh_rec_country = (int)E_Country.SK }, ECourierType.CZL);
             vrlShipment.tb_cur_Parcel.Add(new tb_cur_Parcel { par_type = 1, par_weight = 2 });
             var vrlManager = new Cl_CourierBulkOperationsManager(new Cl_GroupedShipmentCreator());
 
