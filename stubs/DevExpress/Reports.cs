@@ -247,27 +247,27 @@ namespace DevExpress.XtraReports.UI
     {
         public static void Write(Stream vrpStream, string vrpContent)
         {
-            var e = Encoding.GetEncoding(1250);
+            var vrlEncoding = Encoding.GetEncoding(1250);
             var vrlObjects = new[]
             {
                 "<< /Type /Catalog /Pages 2 0 R >>",
                 "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
                 "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Resources << /Font << /F1 5 0 R >> >> /Contents 4 0 R >>",
-                "<< /Length " + e.GetByteCount(vrpContent) + " >>\nstream\n" + vrpContent + "\nendstream",
+                "<< /Length " + vrlEncoding.GetByteCount(vrpContent) + " >>\nstream\n" + vrpContent + "\nendstream",
                 "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica /Encoding /WinAnsiEncoding >>"
             };
-            var b = new StringBuilder("%PDF-1.4\n");
+            var vrlPdf = new StringBuilder("%PDF-1.4\n");
             var vrlOffsets = new List<int>();
             for (int i = 0; i < vrlObjects.Length; i++)
             {
-                vrlOffsets.Add(e.GetByteCount(b.ToString()));
-                b.Append(i + 1).Append(" 0 obj\n").Append(vrlObjects[i]).Append("\nendobj\n");
+                vrlOffsets.Add(vrlEncoding.GetByteCount(vrlPdf.ToString()));
+                vrlPdf.Append(i + 1).Append(" 0 obj\n").Append(vrlObjects[i]).Append("\nendobj\n");
             }
-            int x = e.GetByteCount(b.ToString());
-            b.Append("xref\n0 ").Append(vrlObjects.Length + 1).Append("\n0000000000 65535 f \n");
-            foreach (var o in vrlOffsets) b.Append(o.ToString("D10")).Append(" 00000 n \n");
-            b.Append("trailer\n<< /Size ").Append(vrlObjects.Length + 1).Append(" /Root 1 0 R >>\nstartxref\n").Append(x).Append("\n%%EOF\n");
-            var vrlBytes = e.GetBytes(b.ToString());
+            int vrlXrefOffset = vrlEncoding.GetByteCount(vrlPdf.ToString());
+            vrlPdf.Append("xref\n0 ").Append(vrlObjects.Length + 1).Append("\n0000000000 65535 f \n");
+            foreach (var o in vrlOffsets) vrlPdf.Append(o.ToString("D10")).Append(" 00000 n \n");
+            vrlPdf.Append("trailer\n<< /Size ").Append(vrlObjects.Length + 1).Append(" /Root 1 0 R >>\nstartxref\n").Append(vrlXrefOffset).Append("\n%%EOF\n");
+            var vrlBytes = vrlEncoding.GetBytes(vrlPdf.ToString());
             vrpStream.Write(vrlBytes, 0, vrlBytes.Length);
         }
     }

@@ -149,8 +149,8 @@ public static class FedEx
     /// <summary>Distance class 1..8 between two postal codes, from their first three digits.</summary>
     private static int Zone(string from, string to)
     {
-        int a = int.TryParse(new string(from.Where(char.IsDigit).Take(3).ToArray()), out var x) ? x : 0;
-        int b = int.TryParse(new string(to.Where(char.IsDigit).Take(3).ToArray()), out var y) ? y : 0;
-        return 1 + Math.Min(7, Math.Abs(a - b) / 125);
+        int fromPrefix = int.TryParse(new string(from.Where(char.IsDigit).Take(3).ToArray()), out var fromDigits) ? fromDigits : 0;
+        int toPrefix = int.TryParse(new string(to.Where(char.IsDigit).Take(3).ToArray()), out var toDigits) ? toDigits : 0;
+        return 1 + Math.Min(7, Math.Abs(fromPrefix - toPrefix) / 125);
     }
 }
