@@ -5,8 +5,8 @@ using Xunit;
 namespace WebApi.Tests;
 
 /// <summary>
-/// The database jobs left out of DatabaseTests: orders and states from CSV files, the received
-/// quantity of a PO line, and deleting one shipping method of a rate shop.
+/// Database jobs of DatabaseTests that import CSV files or edit one row: orders and states from
+/// CSV files, the received quantity of a PO line, and deleting one shipping method of a rate shop.
 /// </summary>
 public partial class DatabaseTests
 {
