@@ -87,15 +87,15 @@ namespace Shipping.Shipment
 
             // Cancelling the template list returns false; OK with no selection throws instead of
             // returning.
-            using (Frm_TemplateList temp = new Frm_TemplateList(true))
+            using (Frm_TemplateList vrlTemplateList = new Frm_TemplateList(true))
             {
-                if (temp.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                if (vrlTemplateList.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    if (temp.SelectedObject == null)
+                    if (vrlTemplateList.SelectedObject == null)
                     {
                         throw new InvalidOperationException(Properties.Resources.cnsErrorNoSelectedTemplate);
                     }
-                    int vrlTemplateId = temp.SelectedObject.Id;
+                    int vrlTemplateId = vrlTemplateList.SelectedObject.Id;
                     // The result of creation is ignored here, so true means only that a template
                     // was chosen, not that a shipment was saved.
                     CreateShipmentByDocuments(vrpSelectedDocumentesIds, vrpParcelCreator, vrlTemplateId);
@@ -264,18 +264,18 @@ namespace Shipping.Shipment
         /// </summary>
         private int GetParcelsQuantity(string vrpName)
         {
-            using (Frm_SelectPackageQuantity temp = new Frm_SelectPackageQuantity())
+            using (Frm_SelectPackageQuantity vrlQuantityForm = new Frm_SelectPackageQuantity())
             {
-                temp.Text = SetWindowName(temp.Text, vrpName);
-                if (temp.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                vrlQuantityForm.Text = GetWindowName(vrlQuantityForm.Text, vrpName);
+                if (vrlQuantityForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    return temp.ParcelQuantity;
+                    return vrlQuantityForm.ParcelQuantity;
                 }
             }
             return 0;
         }
 
-        private string SetWindowName(string vrpWindowName, string vrpName)
+        private string GetWindowName(string vrpWindowName, string vrpName)
         {
             // An empty name leaves the title unchanged; null differs from String.Empty and would
             // still append " - ".
