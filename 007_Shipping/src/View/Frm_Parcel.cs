@@ -332,7 +332,7 @@ namespace Shipping.View
             vruSize.GetValues();
             var par = new tb_cur_Parcel
             {
-                par_packagetype = SetPackageType(),
+                par_packagetype = GetPackageType(),
                 par_length = vruSize.Length,
                 par_height = vruSize.ParcelHeight,
                 par_width = vruSize.Width,
@@ -360,7 +360,7 @@ namespace Shipping.View
         /// Returns 0 when no courier-specific control matches, so the validation copy always
         /// carries a non-null package type.
         /// </summary>
-        private int SetPackageType()
+        private int GetPackageType()
         {
             var packageType = 0;
             if (vrcCourier == Application.Shared.Courier.Enumeration.ECourierType.PPL)

@@ -345,8 +345,8 @@ namespace Shipping.View
                     Cl_ParcelType vrpParcelTypePresenter = new Cl_ParcelType();
                     vrpParcelTypePresenter.SetParcelsType(Convert.ToInt16(frintParcelType.EditValue), vrcCourier, Shipment, vrcParcels);
                     vrcParcels.SetShipment(Shipment);
-                    // When SetParcelEmail returns null, the e-mail the user already typed is kept.
-                    frtxtEmail.Text = SetParcelEmail() ?? frtxtEmail.Text;
+                    // When GetParcelEmail returns null, the e-mail the user already typed is kept.
+                    frtxtEmail.Text = GetParcelEmail() ?? frtxtEmail.Text;
                     ChangeParcel();
                     lblAllegroOneDeliveryMethod.Visible = vrcCourier == ECourierType.AllegroOne;
                 }
@@ -368,7 +368,7 @@ namespace Shipping.View
             vrpParcelChanger.ChangeParcelAddPosibility(this.Shipment, vrcParcels);
             SetShipmentContent();
         }
-        private string SetParcelEmail()
+        private string GetParcelEmail()
         {
             // Only InPreparation and NotificationError shipments take the recipient e-mail from the
             // shipment record. For other statuses null is returned and the field is left unchanged.

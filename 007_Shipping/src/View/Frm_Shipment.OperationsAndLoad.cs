@@ -805,7 +805,7 @@ namespace Shipping.View
             this.frintCourierType.EditValueChanged += this.frintCourierType_EditValueChanged;
             this.frintParcelType.EditValueChanged += this.frintParcelType_EditValueChanged;
             // A null parcel e-mail keeps the address that is already shown.
-            this.frtxtEmail.Text = this.SetParcelEmail() ?? this.frtxtEmail.Text;
+            this.frtxtEmail.Text = this.GetParcelEmail() ?? this.frtxtEmail.Text;
         }
         /// <summary>
         /// Zmiana kuriera w lookupie
