@@ -71,16 +71,16 @@ namespace Shipping.Presenter
         /// <summary>
         /// Ustawia DHLWeight oraz zakres wagowy na bieżącej pozycji słownika .
         /// </summary>
-        /// <param name="vrl">Lista z wagami.</param>
-        private void FillWeightCategoryValues(List<ClE_WeightCategory> vrl)
+        /// <param name="vrpWeightCategories">Lista z wagami.</param>
+        private void FillWeightCategoryValues(List<ClE_WeightCategory> vrpWeightCategories)
         {
             // Each row maps to the enum value index + 1, so the ten rows must match the enum order
             // from Document to Pal1000. A parameter with no stored row still gets an inactive
             // placeholder row, so later mappings keep their positions.
-            for (int i = 0; i < vrl.Count; i++)
+            for (int i = 0; i < vrpWeightCategories.Count; i++)
             {
-                vrl[i].DhlWeight = ((E_DHLWeight)i + 1);
-                SetMaxWeightValue(vrl[i]);
+                vrpWeightCategories[i].DhlWeight = ((E_DHLWeight)i + 1);
+                SetMaxWeightValue(vrpWeightCategories[i]);
 
                 // Pierwszy wiersz wskazuje na dokument
                 // Waga minimalna dla dokumentu = 0
@@ -88,20 +88,20 @@ namespace Shipping.Presenter
                 if (i == 0)
                 {
                     // Inactive rows keep their default Min; only active rows get a lower bound.
-                    if (vrl[i].Active)
+                    if (vrpWeightCategories[i].Active)
                     {
-                        vrl[i].Min = 0;
+                        vrpWeightCategories[i].Min = 0;
                     }
                 }
                 else
                 {
-                    if (vrl[i].Active)
+                    if (vrpWeightCategories[i].Active)
                     {
                         // The lower bound of an active row is the fixed MaxWeight of the nearest
                         // earlier active row, so inactive rows are skipped. For example, if
                         // category 2 is off, category 3 starts at the 5 kg limit of category 1.
-                        var x = GetPrevActive(i, vrl);
-                        vrl[i].Min = x.MaxWeight;
+                        var x = GetPrevActive(i, vrpWeightCategories);
+                        vrpWeightCategories[i].Min = x.MaxWeight;
                     }
                 }
             }

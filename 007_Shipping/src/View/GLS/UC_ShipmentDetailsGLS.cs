@@ -174,17 +174,17 @@ namespace Shipping.View.GLS
 
         Dictionary<E_GLSService, bool> GetServiceStatus()
         {
-            Dictionary<E_GLSService, bool> vrlTmp = new Dictionary<E_GLSService, bool>();
+            Dictionary<E_GLSService, bool> vrlServiceStatus = new Dictionary<E_GLSService, bool>();
             // The radio values are 0 (sender) and 1 (recipient), so the recipient paying maps to
             // EXW being true.
-            vrlTmp.Add(E_GLSService.EXW, Convert.ToBoolean(frintInvoiceTo.EditValue));
+            vrlServiceStatus.Add(E_GLSService.EXW, Convert.ToBoolean(frintInvoiceTo.EditValue));
             // Cash on delivery counts as active only for a positive amount. Zero reports it as
             // inactive.
             if(frdecCOD.Value > 0)
-                vrlTmp.Add(E_GLSService.COD, true);
+                vrlServiceStatus.Add(E_GLSService.COD, true);
             else
-                vrlTmp.Add(E_GLSService.COD, false);
-            return vrlTmp;
+                vrlServiceStatus.Add(E_GLSService.COD, false);
+            return vrlServiceStatus;
         }
         #region I_ParcelDetails
 
