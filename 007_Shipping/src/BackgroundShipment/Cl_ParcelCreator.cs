@@ -193,7 +193,7 @@ namespace Shipping.BackgroundShipment
             tb_cur_Parcel tb_cur_Parcel = new tb_cur_Parcel();
             tb_cur_Parcel.par_type = vrpParcelType;
 
-            tb_cur_Parcel.par_packagetype = vrpPackageType.HasValue ? ((int?)vrpPackageType.GetValueOrDefault()) : default(int?);
+            tb_cur_Parcel.par_packagetype = vrpPackageType.HasValue ? vrpPackageType.GetValueOrDefault() : default(int?);
 
             // Only the entry flagged as default is used. Without one, dimensions and weight are
             // set to 0.

@@ -465,11 +465,11 @@ namespace Shipping.View
             {
                 // For PPL, parcel type 2 and type 3 each get their own control; any other value
                 // falls back to the generic size control.
-                if ((int?)vrcShipment.sh_par_type == 2)
+                if (vrcShipment.sh_par_type == 2)
                 {
                     vruSize = new PPL.UC_BusinessParcelSize();
                 }
-                else if ((int?)vrcShipment.sh_par_type == 3)
+                else if (vrcShipment.sh_par_type == 3)
                 {
                     vruSize = new PPL.Pocztex2021.View.UC_Pocztex2021ParcelSize(Parcel, (ShippingCommon.Utilities.E_PPLParcel)vrcShipment.sh_par_type);
                 }

@@ -104,8 +104,8 @@ namespace Shipping.View
               // The value returned here is routed by sign in FillAddressFromOwnField: negative
               // values are built-in address types, positive values are additional address ids, and
               // zero means none.
-              int vrlAddressType = new Cl_ExtendedOwnFields().GetAddressFromOwnField(this.vrcDocuments.FirstOrDefault(), (elmeTia.Document.Utilities.E_Type)vrlType, 
-                                                    (elmeTia.Document.Utilities.E_SubType)vrlSubtype);
+              int vrlAddressType = new Cl_ExtendedOwnFields().GetAddressFromOwnField(this.vrcDocuments.FirstOrDefault(), vrlType, 
+                                                    vrlSubtype);
               this.FillAddressFromOwnField(this.vrcRecivierId, vrlAddressType);
             }
           }

@@ -1295,7 +1295,7 @@ namespace Shipping.View
             {
                 Document vrlDocument;
 
-                vrlDocument = item.Document == null ? item.WarehouseDocument as Document : item.Document;
+                vrlDocument = item.Document == null ? item.WarehouseDocument : item.Document;
 
                 if (this.CourierType == ECourierType.CZL || (this.CourierType == ECourierType.DPD && vrlDocument.dok_Waluta.IsDPDAcceptableCurrency()))
                 {
@@ -1360,7 +1360,7 @@ namespace Shipping.View
 
                     // A position comes from either a sales document or a warehouse document. The
                     // sales document wins when both are set.
-                    vrlDocument = content.ContentItem.Document == null ? content.ContentItem.WarehouseDocument as Document : content.ContentItem.Document;
+                    vrlDocument = content.ContentItem.Document == null ? content.ContentItem.WarehouseDocument : content.ContentItem.Document;
 
                     // CZL always uses the document-currency price, and DPD uses it only when the
                     // document currency passes IsDPDAcceptableCurrency. Every other case falls

@@ -9,7 +9,6 @@ using ShippingCommon;
 using ShippingCommon.Utilities;
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using Shipping.Utilities;
@@ -336,7 +335,7 @@ namespace Shipping.View.UPS
          {
             if (vrlCodValue.Contains("-"))
             {
-               ((CancelEventArgs)e).Cancel = true;
+               e.Cancel = true;
             }
             decimal vrlCod = decimal.Zero;
             // The dot is replaced with a comma before parsing, so "12.50" and "12,50" are read the
@@ -345,7 +344,7 @@ namespace Shipping.View.UPS
             {
                if(vrlCod < decimal.Zero)
                {
-                  ((CancelEventArgs)e).Cancel = true;
+                  e.Cancel = true;
                }                  
             }
          }          

@@ -64,7 +64,7 @@ namespace Shipping.View.GLS.Presenter
                 View.Shipment.gls_RecipientBirthDate = View.BirthDate;
                 // Convert.ToInt16 throws OverflowException for values outside the short range;
                 // Save then logs it and returns false.
-                View.Shipment.gls_RecipientDocumentType = (short?)Convert.ToInt16(View.DocumentType);
+                View.Shipment.gls_RecipientDocumentType = Convert.ToInt16(View.DocumentType);
                 View.Shipment.gls_PageNumber = View.DocumentPageNumber;
                 View.Shipment.gls_RecipientNationality = View.Nationality;
                 View.Shipment.gls_RecipientNumberOfDocumentCopy = View.CopyForRecpient;

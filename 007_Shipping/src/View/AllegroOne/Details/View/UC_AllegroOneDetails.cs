@@ -90,9 +90,9 @@ namespace Shipping.View.AllegroOne.Details.View
       this.vrcShipment.aon_PickupPointId = Convert.ToString(this.frintPickupPoint.EditValue);
 
       // Stores the ticked service names joined by commas, e.g. "A,B". When nothing is ticked the
-      // result is an empty string, not null. The cast requires that DataSource was assigned a list
-      // by FillForm or ParcelType_Changed before this runs.
-      this.vrcShipment.aon_AdditionalServices = string.Join(",", ((IEnumerable<Model.AllegroOneShipmentService>)this.vruAllegroOneShipmentServicesList.DataSource).Where(x => x.Checked == true).Select(x => x.Name));
+      // result is an empty string, not null. DataSource must have been assigned a list by FillForm
+      // or ParcelType_Changed before this runs.
+      this.vrcShipment.aon_AdditionalServices = string.Join(",", this.vruAllegroOneShipmentServicesList.DataSource.Where(x => x.Checked == true).Select(x => x.Name));
 
 
       // Zero, negative or empty input clears both COD fields, so the express flag is never stored
