@@ -56,8 +56,7 @@ namespace Shipping.BackgroundShipment
 			}
 			else
 			{
-				int? templateId = result;
-				value = templateId.Value;
+				value = result.Value;
 			}
 			return value;
 		}

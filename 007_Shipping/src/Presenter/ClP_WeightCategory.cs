@@ -100,8 +100,7 @@ namespace Shipping.Presenter
                         // The lower bound of an active row is the fixed MaxWeight of the nearest
                         // earlier active row, so inactive rows are skipped. For example, if
                         // category 2 is off, category 3 starts at the 5 kg limit of category 1.
-                        var x = GetPrevActive(i, vrpWeightCategories);
-                        vrpWeightCategories[i].Min = x.MaxWeight;
+                        vrpWeightCategories[i].Min = GetPrevActive(i, vrpWeightCategories).MaxWeight;
                     }
                 }
             }

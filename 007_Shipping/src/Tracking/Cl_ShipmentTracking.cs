@@ -41,8 +41,7 @@ namespace Shipping.Tracking
         /// <returns>Shipment Tracking Web Address</returns>
         public string GetShipmentTrackingWebAddresses(int vrpDocumentId)
         {
-            string value = GetTrackWebAddressDependsOnDocumentId(vrpDocumentId);
-            return value;
+            return GetTrackWebAddressDependsOnDocumentId(vrpDocumentId);
         }
 
         /// <summary>

@@ -244,8 +244,7 @@ namespace Shipping.View
                 return;
             }
 
-            var values = vrcPresenter.GetCourierAccounts(vrcCourier);
-            bsCourierAccounts.DataSource = values;
+            bsCourierAccounts.DataSource = vrcPresenter.GetCourierAccounts(vrcCourier);
 
             // The data source is cast back to tb_dic_Value items, so GetCourierAccounts must
             // return a sequence of that type or this line throws.

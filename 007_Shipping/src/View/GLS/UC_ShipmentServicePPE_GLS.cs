@@ -107,9 +107,7 @@ namespace Shipping.View.GLS
 
                 if (service != null)
                 {
-                    Int32 serviceInt = service.Id;
-
-                    int itemIndex = frintService.Properties.Items.GetItemIndexByValue(serviceInt);
+                    int itemIndex = frintService.Properties.Items.GetItemIndexByValue(service.Id);
 
                     if (itemIndex >= 0)
                     {
