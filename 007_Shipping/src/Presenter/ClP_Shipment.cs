@@ -796,9 +796,9 @@ namespace Shipping.Presenter
             var vrlStatusList = this.vrcDictionary.GetShipmentStatusList();
             string vrlStatusText = string.Empty;
 
-            // A missing shipment, or status 1, shows the name of status 1. An unknown status code
-            // gives an empty string.
-            if (vrcView.Shipment == null || vrcView.Shipment.sh_status == 1)
+            // A missing shipment, or InPreparation, shows the name of InPreparation. An unknown
+            // status code gives an empty string.
+            if (vrcView.Shipment == null || vrcView.Shipment.sh_status == (int)E_ShipmentStatus.InPreparation)
             {
                 vrlStatusText = vrlStatusList.First(x => x.xv_obid == 1).xv_name;
             }
@@ -923,8 +923,8 @@ namespace Shipping.Presenter
             }
             this.vrcView.Shipment = vrlTemplate;
             this.vrcView.Shipment.sh_id = 0;
-            // The new shipment starts with status 1 and is marked as a non-template.
-            this.vrcView.Shipment.sh_status = 1;
+            // The new shipment starts in InPreparation and is marked as a non-template.
+            this.vrcView.Shipment.sh_status = (int)E_ShipmentStatus.InPreparation;
             this.vrcView.Shipment.sh_istemplate = 0;
         }
 

@@ -280,11 +280,11 @@ namespace Shipping.View
         // sees null from a missing match.
         tb_dic_Value vrlCourierResource = this.CourierDataSource.First(x => x.xv_obid.Value == (int)this.vrcShipping.GetFirstAvailableCourier());
       
-        // Courier 4 needs its default account's credentials checked against the courier before
+        // GLS needs its default account's credentials checked against the courier before
         // positions are added.
-        if (vrlCourierResource != null && vrlCourierResource.xv_obid == 4)
+        if (vrlCourierResource != null && vrlCourierResource.xv_obid == (int)Shipping.Application.Shared.Courier.Enumeration.ECourierType.GLS)
         {
-          var defaultCourierAccount = vrcShippingDAO.Query.CourierAccountQueryService.CourierAccountListLoad(4)
+          var defaultCourierAccount = vrcShippingDAO.Query.CourierAccountQueryService.CourierAccountListLoad((int)Shipping.Application.Shared.Courier.Enumeration.ECourierType.GLS)
               .FirstOrDefault(x => x.IsDefault);
           // defaultCourierAccount is null when no account is marked default, and the credential
           // check is then skipped.

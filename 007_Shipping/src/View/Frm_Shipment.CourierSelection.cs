@@ -282,9 +282,9 @@ namespace Shipping.View
 
                 vrcParcels.RewriteParcels(vrcCourier);
                 RewriteDocuments(Shipment);
-                // Status 1 is set only for a newly created shipment, after its parcels and
+                // InPreparation is set only for a newly created shipment, after its parcels and
                 // documents have been written.
-                Shipment.sh_status = 1;
+                Shipment.sh_status = (int)E_ShipmentStatus.InPreparation;
             }
             return (true);
         }

@@ -108,8 +108,8 @@ namespace Shipping.View
                 vrcPresenter.LoadDocumentPositions(vrpShipment.tb_cur_ShipmentDocument.Where(y => y.sh_ismaindoc).Select(x => x.shd_doc_id));
             }
 
-            // Quantities stay editable only for shipments in status 1 or 6.
-            if (vrcShipment.sh_status != 1 && vrcShipment.sh_status != 6)
+            // Quantities stay editable only for shipments in InPreparation or NotificationError.
+            if (vrcShipment.sh_status != (int)E_ShipmentStatus.InPreparation && vrcShipment.sh_status != (int)E_ShipmentStatus.NotificationError)
             {
                 colQuantity.OptionsColumn.AllowEdit = false;
             }

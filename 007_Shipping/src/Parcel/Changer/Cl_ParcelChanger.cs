@@ -23,9 +23,9 @@ namespace Shipping.Parcel.Changer
 		/// </summary>
 		public void ChangeParcelAddPosibility(tb_cur_Shipment vrpShipment, I_Parcels vrpParcels)
 		{
-			// For this courier only type 25 disables adding; any other type keeps the previous
+			// For CZL only type 25 disables adding; any other type keeps the previous
 			// setting.
-			if (vrpShipment.CourierType == (ECourierType)10)
+			if (vrpShipment.CourierType == ECourierType.CZL)
 			{
 				if (vrpShipment.sh_par_type == 25)
 				{

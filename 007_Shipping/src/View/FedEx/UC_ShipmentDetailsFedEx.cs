@@ -392,10 +392,10 @@ namespace Shipping.View.FedEx
             // The template id is kept so that later COD edits can repeat the same account lookup.
             vrcTemplateId = vrpTemplateId;
             // With no template, the sender bank account of the default courier account is used,
-            // from list 5. First throws if that list has no default entry.
+            // from FedEx's list. First throws if that list has no default entry.
             if (vrpTemplateId == 0)
             {
-                int vrlItemId = vrlDAO.Query.CourierAccountQueryService.CourierAccountListLoad(5).First(x => x.IsDefault == true).Id;
+                int vrlItemId = vrlDAO.Query.CourierAccountQueryService.CourierAccountListLoad((int)Shipping.Application.Shared.Courier.Enumeration.ECourierType.FedEx).First(x => x.IsDefault == true).Id;
 
                 this.frtxtAccountNumber.EditValue = vrlDAO.Query.CourierAccountQueryService.CourierAccountGet(vrlItemId).SenderBankAccount;
             }
