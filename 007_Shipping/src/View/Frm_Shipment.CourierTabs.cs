@@ -312,9 +312,9 @@ namespace Shipping.View
 
                     // The id from the invoice is accepted only if it exists in ReceivingPoints,
                     // matched by rp_ob_id. Otherwise the shipment keeps its previous point.
-                    using (Cl_MyContext vrl = new Cl_MyContext(Cl_Model.CreateConnString(elmeTia.Utilities.Cl_Connection.ConnectionString)))
+                    using (Cl_MyContext vrlContext = new Cl_MyContext(Cl_Model.CreateConnString(elmeTia.Utilities.Cl_Connection.ConnectionString)))
                     {
-                        if (vrl.ReceivingPoints.Where(x => x.rp_ob_id == vrlReceivingPointId).FirstOrDefault() == null)
+                        if (vrlContext.ReceivingPoints.Where(x => x.rp_ob_id == vrlReceivingPointId).FirstOrDefault() == null)
                         {
                             Cl_Common.Messages.Message("Nieprawidłowy punkt odbioru.");
                         }
@@ -350,9 +350,9 @@ namespace Shipping.View
                     vrcContentRewriteControls.Add(uc);
                     AddNewTab(uc);
 
-                    Shipping.View.PPL.UC_ShipmentServicesPPL uc1;
-                    uc1 = new Shipping.View.PPL.UC_ShipmentServicesPPL((tb_cur_ShipmentPPL)Shipment);
-                    AddNewTab(uc1);
+                    Shipping.View.PPL.UC_ShipmentServicesPPL vrlServices;
+                    vrlServices = new Shipping.View.PPL.UC_ShipmentServicesPPL((tb_cur_ShipmentPPL)Shipment);
+                    AddNewTab(vrlServices);
 
                 }
                 else if (Convert.ToInt32(frintParcelType.EditValue) == Convert.ToInt32(ShippingCommon.Utilities.E_PPLParcel.Pocztex2021))
@@ -362,9 +362,9 @@ namespace Shipping.View
                     vrcContentRewriteControls.Add(uc);
                     AddNewTab(uc);
 
-                    Shipping.View.PPL.UC_ShipmentServicesPPL uc1;
-                    uc1 = new Shipping.View.PPL.UC_ShipmentServicesPPL((tb_cur_ShipmentPPL)Shipment);
-                    AddNewTab(uc1);
+                    Shipping.View.PPL.UC_ShipmentServicesPPL vrlServices;
+                    vrlServices = new Shipping.View.PPL.UC_ShipmentServicesPPL((tb_cur_ShipmentPPL)Shipment);
+                    AddNewTab(vrlServices);
 
                 }
             }
@@ -395,17 +395,17 @@ namespace Shipping.View
                 uc = new Shipping.View.GLS.UC_ShipmentDetailsGLS((tb_cur_ShipmentGLS)Shipment, false);
                 AddNewTab(uc);
 
-                Shipping.View.GLS.UC_ShipmentServicesGLS uc1;
-                uc1 = new Shipping.View.GLS.UC_ShipmentServicesGLS((tb_cur_ShipmentGLS)Shipment);
-                AddNewTab(uc1);
+                Shipping.View.GLS.UC_ShipmentServicesGLS vrlServices;
+                vrlServices = new Shipping.View.GLS.UC_ShipmentServicesGLS((tb_cur_ShipmentGLS)Shipment);
+                AddNewTab(vrlServices);
 
                 //GLS PPE                
-                Shipping.View.GLS.UC_ShipmentServicePPE_GLS uc2;
-                uc2 = new Shipping.View.GLS.UC_ShipmentServicePPE_GLS((tb_cur_ShipmentGLS)Shipment);
-                AddNewTab(uc2);
+                Shipping.View.GLS.UC_ShipmentServicePPE_GLS vrlPPEServices;
+                vrlPPEServices = new Shipping.View.GLS.UC_ShipmentServicePPE_GLS((tb_cur_ShipmentGLS)Shipment);
+                AddNewTab(vrlPPEServices);
                 // The PPE tab reads the receiver's address from the form fields at call time, so
                 // later edits on the form are seen.
-                uc2.GetReceiverAddress += new Func<(string CompanyName, string City, string Street, string MobilePhoneNumber, string ReceiverName, string PostCode, string HouseNumber, string FlatNumber, string Email, string LastReceiverName, int CountryId)>(VrlPPEService_GetReceiverAddress);
+                vrlPPEServices.GetReceiverAddress += new Func<(string CompanyName, string City, string Street, string MobilePhoneNumber, string ReceiverName, string PostCode, string HouseNumber, string FlatNumber, string Email, string LastReceiverName, int CountryId)>(VrlPPEService_GetReceiverAddress);
             }
         }
 
@@ -488,13 +488,13 @@ namespace Shipping.View
                 uc.CheckAndSetAccountNumber(vrcTemplateId);
                 AddNewTab(uc);
 
-                Shipping.View.FedEx.UC_ShipmentServicesFedEx uc1;
-                uc1 = new Shipping.View.FedEx.UC_ShipmentServicesFedEx((tb_cur_ShipmentFedEx)Shipment, GetReceiverPostCode());
+                Shipping.View.FedEx.UC_ShipmentServicesFedEx vrlServices;
+                vrlServices = new Shipping.View.FedEx.UC_ShipmentServicesFedEx((tb_cur_ShipmentFedEx)Shipment, GetReceiverPostCode());
                 // The services tab gets both the current postcode and a delegate, so it can read
                 // the postcode again after the user changes it.
-                uc1.GetReceivertPostCode = new Shipping.View.FedEx.UC_ShipmentServicesFedEx.ReceiverPostCode(GetReceiverPostCode);
+                vrlServices.GetReceivertPostCode = new Shipping.View.FedEx.UC_ShipmentServicesFedEx.ReceiverPostCode(GetReceiverPostCode);
 
-                AddNewTab(uc1);
+                AddNewTab(vrlServices);
             }
         }
 
@@ -563,11 +563,11 @@ namespace Shipping.View
                 uc.OrderTypeChangedEvent += new Action<Shipping.Utilities.DPD.Enumeration.E_OrderTypeDPD>(DPDOrderTypeChangedEvent);
                 AddNewTab(uc);
 
-                Shipping.View.DPD.View.UC_ServicesDPD uc2;
-                uc2 = new Shipping.View.DPD.View.UC_ServicesDPD((tb_cur_ShipmentDPD)Shipment, false);
-                uc2.ShipmentDeliveryTypeChangeEvent += new Func<int>(ShipmentDeliveryTypeChangeEvent);
-                uc2.PackageWeightGetEvent += new Func<decimal>(PackageWeightGetEvent);
-                AddNewTab(uc2);
+                Shipping.View.DPD.View.UC_ServicesDPD vrlServices;
+                vrlServices = new Shipping.View.DPD.View.UC_ServicesDPD((tb_cur_ShipmentDPD)Shipment, false);
+                vrlServices.ShipmentDeliveryTypeChangeEvent += new Func<int>(ShipmentDeliveryTypeChangeEvent);
+                vrlServices.PackageWeightGetEvent += new Func<decimal>(PackageWeightGetEvent);
+                AddNewTab(vrlServices);
             }
         }
         #endregion
@@ -602,15 +602,15 @@ namespace Shipping.View
                 AddNewTab(uc);
 
 
-                Shipping.View.PEKAES.View.UC_ShipmentCorrespondenceDataPEKAES uc2;
-                uc2 = new Shipping.View.PEKAES.View.UC_ShipmentCorrespondenceDataPEKAES((tb_cur_ShipmentPekaes)Shipment, false);
-                AddNewTab(uc2);
+                Shipping.View.PEKAES.View.UC_ShipmentCorrespondenceDataPEKAES vrlCorrespondenceData;
+                vrlCorrespondenceData = new Shipping.View.PEKAES.View.UC_ShipmentCorrespondenceDataPEKAES((tb_cur_ShipmentPekaes)Shipment, false);
+                AddNewTab(vrlCorrespondenceData);
 
-                Shipping.View.PEKAES.View.UC_ServicesPEKAES uc3;
-                uc3 = new Shipping.View.PEKAES.View.UC_ServicesPEKAES((tb_cur_ShipmentPekaes)Shipment, false);
-                uc3.GetSenderContactDataEvent += new Func<Shipping.Entity.ClE_SenderContactData>(GetSenderContactData);
-                uc3.GetRecipientContactDataEvent += new Func<Shipping.Entity.ClE_RecipientContactData>(GetRecipientContactData);
-                AddNewTab(uc3);
+                Shipping.View.PEKAES.View.UC_ServicesPEKAES vrlServices;
+                vrlServices = new Shipping.View.PEKAES.View.UC_ServicesPEKAES((tb_cur_ShipmentPekaes)Shipment, false);
+                vrlServices.GetSenderContactDataEvent += new Func<Shipping.Entity.ClE_SenderContactData>(GetSenderContactData);
+                vrlServices.GetRecipientContactDataEvent += new Func<Shipping.Entity.ClE_RecipientContactData>(GetRecipientContactData);
+                AddNewTab(vrlServices);
             }
         }
 
@@ -635,8 +635,8 @@ namespace Shipping.View
                 vrcPresenter.SetTemplateData(vrcCourier, Convert.ToInt16(frintParcelType.EditValue));
             }
 
-            Shipping.View.Ruch.View.UC_ServicesRuch uc2;
-            uc2 = new Shipping.View.Ruch.View.UC_ServicesRuch((tb_cur_ShipmentRuch)Shipment, false);
+            Shipping.View.Ruch.View.UC_ServicesRuch vrlServices;
+            vrlServices = new Shipping.View.Ruch.View.UC_ServicesRuch((tb_cur_ShipmentRuch)Shipment, false);
             // The cash-on-delivery amount is prefilled only for new shipments, and only when the
             // presenter returns a non-zero value.
             if (Shipment.sh_id == 0)
@@ -644,7 +644,7 @@ namespace Shipping.View
                 var value = vrcPresenter.GetCODValue(ECourierType.Ruch);
                 if (value != 0)
                 {
-                    uc2.SetCoDValue(value, false, null, null);
+                    vrlServices.SetCoDValue(value, false, null, null);
                 }
             }
 
@@ -652,10 +652,10 @@ namespace Shipping.View
             // given a shipment object.
             if (string.IsNullOrEmpty(((tb_cur_ShipmentRuch)Shipment).DestinationCode) && !vrcInitializedByShipmentObject)
             {
-                SetReceivingPointsFromDocument(uc2, new ClM_ReceivingPointRuch(), E_ShipmentPointType.RuchReceivingPoint);
+                SetReceivingPointsFromDocument(vrlServices, new ClM_ReceivingPointRuch(), E_ShipmentPointType.RuchReceivingPoint);
             }
 
-            AddNewTab(uc2);
+            AddNewTab(vrlServices);
 
         }
 
