@@ -57,12 +57,12 @@ namespace Shipping.Presenter
         /// <param name="vrpDocumentIdList">Lista Id dokumentów dołączonych do przesyłki.</param>
         public void LoadDocumentPositions(IEnumerable<int> vrpDocumentIdList)
         {
-            var nnposlist = vrcParcels.GetDocumentsPositionsList(vrpDocumentIdList);
+            var vrlPositions = vrcParcels.GetDocumentsPositionsList(vrpDocumentIdList);
 
             // Services and goods are split by product type into separate lists, and each list gets
             // its own available quantity worked out.
-            vrcView.DocumentServicePositions = this.CheckAvaliableCount(nnposlist.Where(x => x.ob_TowRodzaj == Cl_ProductType.cnsService.TypeValue).ToList());
-            vrcView.DocumentPositions = this.CheckAvaliableCount(nnposlist.Where(x => x.ob_TowRodzaj != Cl_ProductType.cnsService.TypeValue).ToList());
+            vrcView.DocumentServicePositions = this.CheckAvaliableCount(vrlPositions.Where(x => x.ob_TowRodzaj == Cl_ProductType.cnsService.TypeValue).ToList());
+            vrcView.DocumentPositions = this.CheckAvaliableCount(vrlPositions.Where(x => x.ob_TowRodzaj != Cl_ProductType.cnsService.TypeValue).ToList());
         }
 
         /// <summary>

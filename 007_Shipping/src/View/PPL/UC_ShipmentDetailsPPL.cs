@@ -239,12 +239,12 @@ namespace Shipping.View.PPL
                 if (Convert.ToBoolean(vrcShipment.po_receivingpoint))
                 {
                     frintReceivingPoint.Tag = vrcShipment.po_receivingpointid;
-                    var val = new ClM_ReceivingPoint().GetReceivingPoints(E_ReceivingPoint.ShipmentPPL, Cl_Model.Instance)
+                    var vrlReceivingPoint = new ClM_ReceivingPoint().GetReceivingPoints(E_ReceivingPoint.ShipmentPPL, Cl_Model.Instance)
                         .FirstOrDefault((ReceivingPoint x) => x.rp_ob_id == vrcShipment.po_receivingpointid);
-                    if (val != null)
+                    if (vrlReceivingPoint != null)
                     {
-                        frintReceivingPoint.Tag = val.rp_ob_id;
-                        frintReceivingPoint.Text = val.rp_name;
+                        frintReceivingPoint.Tag = vrlReceivingPoint.rp_ob_id;
+                        frintReceivingPoint.Text = vrlReceivingPoint.rp_name;
                     }
                 }
 

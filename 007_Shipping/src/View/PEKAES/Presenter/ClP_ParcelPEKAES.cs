@@ -18,14 +18,14 @@ namespace Shipping.View.PEKAES.Presenter
         /// </summary>
         public void GetParcelDimension()
         {
-            var dModel = new Cl_ListWithParcelDimensionOpener();
-            var dParcel = dModel.GetParcelDimension();
-            if (dParcel != null)
+            var vrlDimensionOpener = new Cl_ListWithParcelDimensionOpener();
+            var vrlParcelDimension = vrlDimensionOpener.GetParcelDimension();
+            if (vrlParcelDimension != null)
             {
-                this.vrcView.Length = dParcel.cdp_Length;
-                this.vrcView.Width = dParcel.cdp_Width;
-                this.vrcView.ParcelHeight = dParcel.cdp_Height;
-                this.vrcView.Weight = dParcel.cdp_Weight;
+                this.vrcView.Length = vrlParcelDimension.cdp_Length;
+                this.vrcView.Width = vrlParcelDimension.cdp_Width;
+                this.vrcView.ParcelHeight = vrlParcelDimension.cdp_Height;
+                this.vrcView.Weight = vrlParcelDimension.cdp_Weight;
             }
         }
     }
