@@ -16,12 +16,12 @@ namespace ShippingCommon.Parameters
         {
             get
             {
-                int i = 0;
-                if (this["pa_FedEx_ParcelType"] != null) i = Convert.ToInt32(this["pa_FedEx_ParcelType"]);
+                int parcelType = 0;
+                if (this["pa_FedEx_ParcelType"] != null) parcelType = Convert.ToInt32(this["pa_FedEx_ParcelType"]);
 
                 // Convert.ToInt32 throws on text that is not numeric, so a bad stored value fails
                 // here rather than falling back to 0.
-                return ((E_FedExParcelType)i);
+                return ((E_FedExParcelType)parcelType);
             }
         }
 

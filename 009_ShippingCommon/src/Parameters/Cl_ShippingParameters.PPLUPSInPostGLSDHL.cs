@@ -489,14 +489,14 @@ namespace ShippingCommon.Parameters
         {
             get
             {
-                int x = 0;
+                int parcelType = 0;
 
                 if (this["pa_UPS_ParcelType"] != null)
                 {
-                    x = System.Convert.ToInt32(this["pa_UPS_ParcelType"]);
+                    parcelType = System.Convert.ToInt32(this["pa_UPS_ParcelType"]);
                 }
 
-                return (E_UPSParcelType)x;
+                return (E_UPSParcelType)parcelType;
             }
         }
 
@@ -632,14 +632,14 @@ namespace ShippingCommon.Parameters
         {
             get
             {
-                int x = 0;
+                int parcelType = 0;
 
                 if (this["pa_InPostParcelType"] != null)
                 {
-                    x = System.Convert.ToInt32(this["pa_InPostParcelType"]);
+                    parcelType = System.Convert.ToInt32(this["pa_InPostParcelType"]);
                 }
 
-                return (EInPostParcelType)x;
+                return (EInPostParcelType)parcelType;
             }
         }
 
@@ -971,14 +971,14 @@ namespace ShippingCommon.Parameters
         {
             get
             {
-                int x = 0;
+                int parcelType = 0;
 
                 if (this["pa_GLS_ParcelType"] != null)
                 {
-                    x = System.Convert.ToInt32(this["pa_GLS_ParcelType"]);
+                    parcelType = System.Convert.ToInt32(this["pa_GLS_ParcelType"]);
                 }
 
-                return (E_GLSParcelType)x;
+                return (E_GLSParcelType)parcelType;
             }
         }
 
@@ -1127,14 +1127,14 @@ namespace ShippingCommon.Parameters
             // range-checked.
             get
             {
-                int x = 0;
+                int parcelType = 0;
 
                 if (this["pa_DHL_ParcelType"] != null)
                 {
-                    x = System.Convert.ToInt32(this["pa_DHL_ParcelType"]);
+                    parcelType = System.Convert.ToInt32(this["pa_DHL_ParcelType"]);
                 }
 
-                return (E_DHLParcel)x;
+                return (E_DHLParcel)parcelType;
             }
         }
 
