@@ -581,9 +581,7 @@ namespace ShippingCommon.Parameters
         {
             get
             {
-                int waitTime = System.Convert.ToInt32(this["pa_WaitTimeForStatusAfterNotification"]);
-
-                return waitTime;
+                return System.Convert.ToInt32(this["pa_WaitTimeForStatusAfterNotification"]);
             }
         }
 
