@@ -56,16 +56,14 @@ namespace IssueManagementAPI.Components.IssueManagement.CompletionManagers.Issue
         {
             // The barcode path and the direct path end in the same issue method, so validation and
             // serial-number handling do not depend on where the product came from.
-            Cl_ScannedProduct tempScannedProduct = this.GetScannedProduct(vrpBarcode, vrpDocumentLines);
-            return this.Issue(tempScannedProduct, vrpDocumentLines);
+            return this.Issue(this.GetScannedProduct(vrpBarcode, vrpDocumentLines), vrpDocumentLines);
         }
         /// <summary>
         /// Wychwytuje produkt
         /// </summary>
         public Cl_ScanResult Issue(ClE_Product vrpProduct, IEnumerable<ClE_Product> vrpDocumentLines)
         {
-            Cl_ScannedProduct tempScannedProduct = this.GetScannedProduct(vrpProduct, vrpDocumentLines);
-            return this.Issue(tempScannedProduct, vrpDocumentLines);
+            return this.Issue(this.GetScannedProduct(vrpProduct, vrpDocumentLines), vrpDocumentLines);
         }
         /// <summary>
         /// Wychwytuje produkt według kodu kreskowego
@@ -112,8 +110,7 @@ namespace IssueManagementAPI.Components.IssueManagement.CompletionManagers.Issue
             {
                 // Any link between the product and the configured attribute marks it as multiple;
                 // without a configured attribute the flag is never set here.
-                IEnumerable<ClE_ProductAttributeLink> tempList = new ClM_ProductAttribute().ProductAttributeLoad(vrpScannedProduct.Product.Id, vrcParameters.Main.MultipleProductAttribute.Value);
-                vrpScannedProduct.HasMultipleAttribute = tempList.Any();
+                vrpScannedProduct.HasMultipleAttribute = new ClM_ProductAttribute().ProductAttributeLoad(vrpScannedProduct.Product.Id, vrcParameters.Main.MultipleProductAttribute.Value).Any();
             }
         }
         /// <summary>
@@ -126,8 +123,7 @@ namespace IssueManagementAPI.Components.IssueManagement.CompletionManagers.Issue
             ClE_Product tempProduct = vrpDocumentLines.SingleOrDefault(d => d.LineId == vrpConcreteProduct.SystemLineId && d.Id == vrpConcreteProduct.SystemProductId);
             if (tempProduct == null)
                 throw new ArgumentException("Próba zatwierdzenia produktu nieistniejącącego na liście pozycji dokumentu");
-            Cl_ScannedProduct tempScannedProduct = new Cl_ScannedProduct(tempProduct, vrpQuantity);
-            return this.Issue(tempScannedProduct, vrpDocumentLines);
+            return this.Issue(new Cl_ScannedProduct(tempProduct, vrpQuantity), vrpDocumentLines);
         }
         /// <summary>
         /// Wydaje produkt
@@ -167,8 +163,7 @@ namespace IssueManagementAPI.Components.IssueManagement.CompletionManagers.Issue
             }
             // Totals are recalculated over all document lines on every path, including
             // serial-number and null results, so the caller always gets current quantities.
-            Cl_Quantities tempQuantities = this.vrcScannerCalculator.CalculateQuantities(vrpDocumentLines);
-            return new Cl_ScanResult(vrpScannedProduct, tempQuantities, scanResult, serialNumbersQuantity);
+            return new Cl_ScanResult(vrpScannedProduct, this.vrcScannerCalculator.CalculateQuantities(vrpDocumentLines), scanResult, serialNumbersQuantity);
         }
     }
 }
