@@ -72,14 +72,14 @@ namespace IssueManagementAPI.Components.IssueManagement.CompletionManagers.Issue
         {
             // The finder's result is materialised once so the repeated Count calls do not
             // enumerate it again.
-            IEnumerable<Cl_ScannedProduct> tempList = this.vrcScannedProductFinder.ScanProduct(vrpDocumentLines, vrpBarcode).ToList();
+            IEnumerable<Cl_ScannedProduct> foundProducts = this.vrcScannedProductFinder.ScanProduct(vrpDocumentLines, vrpBarcode).ToList();
             Cl_ScannedProduct scannedProduct = null;
             // Several matching lines are resolved through the chooser; no match leaves the result
             // null, and null skips validation and the attribute check.
-            if (tempList.Count() > 1)
-                scannedProduct = this.vrcProductChooser.ChooseProduct(tempList);
-            else if (tempList.Count() == 1)
-                scannedProduct = tempList.Single();
+            if (foundProducts.Count() > 1)
+                scannedProduct = this.vrcProductChooser.ChooseProduct(foundProducts);
+            else if (foundProducts.Count() == 1)
+                scannedProduct = foundProducts.Single();
             if(scannedProduct != null)
             {
                 this.vrcProductValidator.ValidateProduct(scannedProduct.Product,vrpDocumentLines);
@@ -94,10 +94,10 @@ namespace IssueManagementAPI.Components.IssueManagement.CompletionManagers.Issue
         {
             // The line is matched on both LineId and Id; if none matches, a product with a null
             // line is built and passed to validation as is.
-            Cl_ScannedProduct tempScannedProduct = new Cl_ScannedProduct(vrpDocumentLines.Where(x => x.LineId == vrpProduct.LineId && x.Id == vrpProduct.Id).FirstOrDefault(), vrpProduct.Scanned);
-            this.vrcProductValidator.ValidateProduct(tempScannedProduct.Product, vrpDocumentLines);
-            this.GetMultipleProductAttribute(tempScannedProduct);
-            return tempScannedProduct;
+            Cl_ScannedProduct scannedProduct = new Cl_ScannedProduct(vrpDocumentLines.Where(x => x.LineId == vrpProduct.LineId && x.Id == vrpProduct.Id).FirstOrDefault(), vrpProduct.Scanned);
+            this.vrcProductValidator.ValidateProduct(scannedProduct.Product, vrpDocumentLines);
+            this.GetMultipleProductAttribute(scannedProduct);
+            return scannedProduct;
         }
         /// <summary>
         /// Sprawdza czy produkt ma atrybut wielokrotny
@@ -120,10 +120,10 @@ namespace IssueManagementAPI.Components.IssueManagement.CompletionManagers.Issue
         {
             // SingleOrDefault throws if more than one line shares the same LineId and product Id,
             // so each pair must be unique in the document.
-            ClE_Product tempProduct = vrpDocumentLines.SingleOrDefault(d => d.LineId == vrpConcreteProduct.SystemLineId && d.Id == vrpConcreteProduct.SystemProductId);
-            if (tempProduct == null)
+            ClE_Product documentLine = vrpDocumentLines.SingleOrDefault(d => d.LineId == vrpConcreteProduct.SystemLineId && d.Id == vrpConcreteProduct.SystemProductId);
+            if (documentLine == null)
                 throw new ArgumentException("Próba zatwierdzenia produktu nieistniejącącego na liście pozycji dokumentu");
-            return this.Issue(new Cl_ScannedProduct(tempProduct, vrpQuantity), vrpDocumentLines);
+            return this.Issue(new Cl_ScannedProduct(documentLine, vrpQuantity), vrpDocumentLines);
         }
         /// <summary>
         /// Wydaje produkt
