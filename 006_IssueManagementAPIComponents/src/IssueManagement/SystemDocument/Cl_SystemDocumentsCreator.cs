@@ -6,6 +6,7 @@ using IssueManagementAPI.Components.IssueManagement.DocumentOperations.DocumentC
 using IssueManagementAPI.Components.IssueManagement.DocumentOperations.DocumentPropertiesChanger;
 using IssueManagementAPI.Components.Parameters;
 using elmeTia.Document.Business;
+using elmeTia.Document.Utilities;
 using elmeTia.SystemInterfaces.Document;
 using elmeTia.Utilities;
 using elmeTia.Utilities.Log.ExceptionHandler;
@@ -71,7 +72,7 @@ namespace IssueManagementAPI.Components.IssueManagement.SystemDocument
             vrcRelatedDocumentPropertiesChanger.WarehouseEffect = WarehouseEffect;
             // For type 16 the selected-document changer keeps whatever WarehouseEffect it already
             // had. Only the related-document changer receives the current setting.
-            if (vrpDocument.Type != 16)
+            if (vrpDocument.Type != (int)E_Type.ZK)
             {
                 vrcSelectedDocumentPropertiesChanger.WarehouseEffect = WarehouseEffect;
             }
