@@ -222,27 +222,27 @@ namespace IssueManagementAPI.AdditionalAddress.Business
 			}
 			if (vrlReader["street"] != DBNull.Value)
 			{
-				((ClE_CustomerAddress)vrlAddress).Street = Convert.ToString(vrlReader["street"]);
+				vrlAddress.Street = Convert.ToString(vrlReader["street"]);
 			}
 			if (vrlReader["house"] != DBNull.Value)
 			{
-				((ClE_CustomerAddress)vrlAddress).House = Convert.ToString(vrlReader["house"]);
+				vrlAddress.House = Convert.ToString(vrlReader["house"]);
 			}
 			if (vrlReader["appart"] != DBNull.Value)
 			{
-				((ClE_CustomerAddress)vrlAddress).Appart = Convert.ToString(vrlReader["appart"]);
+				vrlAddress.Appart = Convert.ToString(vrlReader["appart"]);
 			}
 			if (vrlReader["postcode"] != DBNull.Value)
 			{
-				((ClE_CustomerAddress)vrlAddress).PostCode = Convert.ToString(vrlReader["postcode"]);
+				vrlAddress.PostCode = Convert.ToString(vrlReader["postcode"]);
 			}
 			if (vrlReader["postname"] != DBNull.Value)
 			{
-				((ClE_CustomerAddress)vrlAddress).PostName = Convert.ToString(vrlReader["postname"]);
+				vrlAddress.PostName = Convert.ToString(vrlReader["postname"]);
 			}
 			if (vrlReader["city"] != DBNull.Value)
 			{
-				((ClE_CustomerAddress)vrlAddress).City = Convert.ToString(vrlReader["city"]);
+				vrlAddress.City = Convert.ToString(vrlReader["city"]);
 			}
 			if (vrlReader["regionid"] != DBNull.Value)
 			{
@@ -254,15 +254,15 @@ namespace IssueManagementAPI.AdditionalAddress.Business
 			}
 			if (vrlReader["countryid"] != DBNull.Value)
 			{
-				((ClE_CustomerAddress)vrlAddress).CountryId = Convert.ToInt32(vrlReader["countryid"]);
+				vrlAddress.CountryId = Convert.ToInt32(vrlReader["countryid"]);
 			}
 			if (vrlReader["countryname"] != DBNull.Value)
 			{
-				((ClE_CustomerAddress)vrlAddress).Country = Convert.ToString(vrlReader["countryname"]);
+				vrlAddress.Country = Convert.ToString(vrlReader["countryname"]);
 			}
 			if (vrlReader["phone"] != DBNull.Value)
 			{
-				((ClE_CustomerAddress)vrlAddress).Phone = Convert.ToString(vrlReader["phone"]);
+				vrlAddress.Phone = Convert.ToString(vrlReader["phone"]);
 			}
 			if (vrlReader["vatin"] != DBNull.Value)
 			{
