@@ -35,7 +35,7 @@ namespace IssueManagementAPI.Components.DocumentsUtilities.Blockers
         public void Block(int vrpObjectType, int vrpDocumentID, string vrpIdentifier, string vrpUserName)
         {
             IEnumerable<ClE_Blockade> vrlBlockades =
-                ((Cl_EFViewRepository<ClE_Blockade>)vrcUnitOfWork.BlockadeRepository)
+                vrcUnitOfWork.BlockadeRepository
                        .Find(b => b.ObjectId == vrpDocumentID
                                   && b.ObjectType == vrpObjectType)
                        .ToList();
@@ -68,7 +68,7 @@ namespace IssueManagementAPI.Components.DocumentsUtilities.Blockers
         /// </summary>
         public void Unblock(int vrpObjectType, int vrpDocumentID)
         {
-            foreach (ClE_Blockade vrlBlockade in ((Cl_EFViewRepository<ClE_Blockade>)vrcUnitOfWork.BlockadeRepository)
+            foreach (ClE_Blockade vrlBlockade in vrcUnitOfWork.BlockadeRepository
                                                  .Find(b => b.ObjectId == vrpDocumentID
                                                             && b.ObjectType == vrpObjectType)
                                                  .ToList())
@@ -89,7 +89,7 @@ namespace IssueManagementAPI.Components.DocumentsUtilities.Blockers
             int vrpDocumentID,
             string vrpIgnoredIdentifier)
         {
-            ClE_Blockade vrlBlockade = ((Cl_EFViewRepository<ClE_Blockade>)vrcUnitOfWork.BlockadeRepository)
+            ClE_Blockade vrlBlockade = vrcUnitOfWork.BlockadeRepository
                                         .Find(b => b.ObjectId == vrpDocumentID
                                                    && b.ObjectType == vrpObjectType
                                                    && b.Identifier != vrpIgnoredIdentifier)
@@ -108,7 +108,7 @@ namespace IssueManagementAPI.Components.DocumentsUtilities.Blockers
         /// </summary>
         public Cl_BlockInfo IsBlocked(int vrpObjectType, int vrpDocumentID)
         {
-            ClE_Blockade vrlBlockade = ((Cl_EFViewRepository<ClE_Blockade>)vrcUnitOfWork.BlockadeRepository)
+            ClE_Blockade vrlBlockade = vrcUnitOfWork.BlockadeRepository
                                        .Find(b => b.ObjectId == vrpDocumentID
                                                   && b.ObjectType == vrpObjectType)
                                        .FirstOrDefault();
