@@ -580,7 +580,7 @@ namespace ShippingCommon.Parameters
             // -1 are skipped. Those two get no such settings.
             foreach (ECourierType courierType in Enum.GetValues(typeof(ECourierType)))
             {
-                if (courierType != ECourierType.None && (int)courierType != -1)
+                if (courierType != ECourierType.None && courierType != ECourierType.Any)
                 {
                     foreach (E_AutomaticPrintsParameter automaticPrintsParameter in Enum.GetValues(typeof(E_AutomaticPrintsParameter)))
                     {
