@@ -566,7 +566,7 @@ namespace ShippingCommon.Parameters
                     return System.Convert.ToInt32(this["pa_UPSLabelType"]);
                 }
 
-                return 1;
+                return (int)E_UPSLabelType.GIF;
             }
         }
 
@@ -1092,9 +1092,9 @@ namespace ShippingCommon.Parameters
                 if (this["pa_DHLLabelType"] != null)
                     return System.Convert.ToInt32(this["pa_DHLLabelType"]);
 
-                this["pa_DHLLabelType"] = 1;
+                this["pa_DHLLabelType"] = (int)E_DHLLabelType.LP;
 
-                return 1;
+                return (int)E_DHLLabelType.LP;
 
             }
         }
