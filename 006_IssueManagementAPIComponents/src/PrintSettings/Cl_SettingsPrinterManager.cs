@@ -45,8 +45,7 @@ namespace IssueManagementAPI.Components.PrintSettings
 
         private string GetDefaultPrinter()
         {
-            var vrlSettings = new PrinterSettings();
-            return vrlSettings.PrinterName;
+            return new PrinterSettings().PrinterName;
         }
     }
 }
