@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Shipping.Model;
 using Shipping.Context;
+using Shipping.Utilities;
 using elmeTia.Utilities;
 using System.Transactions;
 using Shipping.Application.Shared.Courier.Enumeration;
@@ -17,9 +18,9 @@ namespace Shipping.Business {
         public List<tb_cur_Shipment> GetShipmentTemplates(ECourierType vrpCourier, Boolean vrpDispose) {
             if (vrpCourier == ECourierType.Any)
             {
-                // The all-couriers branch filters on sh_istemplate == 1, while every per-courier
-                // branch filters on 2, so the two paths return different row sets.
-                var vrlTemplateships = GetShipmentTemplatesBase(vrpDispose).Where(a => a.sh_istemplate == 1);
+                // The all-couriers branch filters on Template, while every per-courier branch
+                // filters on DefaultTemplate, so the two paths return different row sets.
+                var vrlTemplateships = GetShipmentTemplatesBase(vrpDispose).Where(a => a.sh_istemplate == (int)E_ParcelType.Template);
                 return vrlTemplateships.ToList();
             }
             switch (vrpCourier)
@@ -28,47 +29,47 @@ namespace Shipping.Business {
                     // The first OfType keeps only rows materialized as this courier's subtype, so
                     // rows of another type are silently dropped. The second OfType widens back to
                     // the base type the method returns.
-                    return GetShipmentTemplatesBase(vrpDispose).Where(x => x.sh_couriertype == (int) vrpCourier && x.sh_istemplate == 2)
+                    return GetShipmentTemplatesBase(vrpDispose).Where(x => x.sh_couriertype == (int) vrpCourier && x.sh_istemplate == (int)E_ParcelType.DefaultTemplate)
                                                                .OfType<tb_cur_ShipmentDHL>().ToList()
                                                                .OfType<tb_cur_Shipment>().ToList();
                 case ECourierType.PPL:
-                    return GetShipmentTemplatesBase(vrpDispose).Where(x => x.sh_couriertype == (int) vrpCourier && x.sh_istemplate == 2)
+                    return GetShipmentTemplatesBase(vrpDispose).Where(x => x.sh_couriertype == (int) vrpCourier && x.sh_istemplate == (int)E_ParcelType.DefaultTemplate)
                                                                .OfType<tb_cur_ShipmentPPL>().ToList()
                                                                .OfType<tb_cur_Shipment>().ToList();
                 case ECourierType.UPS:
-                    return GetShipmentTemplatesBase(vrpDispose).Where(x => x.sh_couriertype == (int)vrpCourier && x.sh_istemplate == 2)
+                    return GetShipmentTemplatesBase(vrpDispose).Where(x => x.sh_couriertype == (int)vrpCourier && x.sh_istemplate == (int)E_ParcelType.DefaultTemplate)
                                                                .OfType<tb_cur_ShipmentUPS>().ToList()
                                                                .OfType<tb_cur_Shipment>().ToList();
                 case ECourierType.GLS:
-                    return GetShipmentTemplatesBase(vrpDispose).Where(x => x.sh_couriertype == (int)vrpCourier && x.sh_istemplate == 2)
+                    return GetShipmentTemplatesBase(vrpDispose).Where(x => x.sh_couriertype == (int)vrpCourier && x.sh_istemplate == (int)E_ParcelType.DefaultTemplate)
                                                                .OfType<tb_cur_ShipmentGLS>().ToList()
                                                                .OfType<tb_cur_Shipment>().ToList();
                 case ECourierType.FedEx:
-                    return GetShipmentTemplatesBase(vrpDispose).Where(x => (x.sh_couriertype == (int)vrpCourier) && x.sh_istemplate == 2)
+                    return GetShipmentTemplatesBase(vrpDispose).Where(x => (x.sh_couriertype == (int)vrpCourier) && x.sh_istemplate == (int)E_ParcelType.DefaultTemplate)
                                                                .OfType<tb_cur_ShipmentFedEx>().ToList()
                                                                .OfType<tb_cur_Shipment>().ToList();
                 case ECourierType.InPost:
-                    return GetShipmentTemplatesBase(vrpDispose).Where(x => x.sh_couriertype == (int)vrpCourier && x.sh_istemplate == 2)
+                    return GetShipmentTemplatesBase(vrpDispose).Where(x => x.sh_couriertype == (int)vrpCourier && x.sh_istemplate == (int)E_ParcelType.DefaultTemplate)
                                                                .OfType<tb_cur_ShipmentInPost>().ToList()
                                                                .OfType<tb_cur_Shipment>().ToList();
                 case ECourierType.DPD:
-                    return GetShipmentTemplatesBase(vrpDispose).Where(x => x.sh_couriertype == (int)vrpCourier && x.sh_istemplate == 2)
+                    return GetShipmentTemplatesBase(vrpDispose).Where(x => x.sh_couriertype == (int)vrpCourier && x.sh_istemplate == (int)E_ParcelType.DefaultTemplate)
                                                                .OfType<tb_cur_ShipmentDPD>().ToList()
                                                                .OfType<tb_cur_Shipment>().ToList();
                 case ECourierType.PEKAES:
-                    return GetShipmentTemplatesBase(vrpDispose).Where(x => x.sh_couriertype == (int)vrpCourier && x.sh_istemplate == 2)
+                    return GetShipmentTemplatesBase(vrpDispose).Where(x => x.sh_couriertype == (int)vrpCourier && x.sh_istemplate == (int)E_ParcelType.DefaultTemplate)
                                                                .OfType<tb_cur_ShipmentPekaes>().ToList()
                                                                .OfType<tb_cur_Shipment>().ToList();
                 case ECourierType.Ruch:
-                    return GetShipmentTemplatesBase(vrpDispose).Where(x => x.sh_couriertype == (int)vrpCourier && x.sh_istemplate == 2)
+                    return GetShipmentTemplatesBase(vrpDispose).Where(x => x.sh_couriertype == (int)vrpCourier && x.sh_istemplate == (int)E_ParcelType.DefaultTemplate)
                                                                .OfType<tb_cur_ShipmentRuch>().ToList()
                                                                .OfType<tb_cur_Shipment>().ToList();
                 case ECourierType.CZL:
-                    return GetShipmentTemplatesBase(vrpDispose).Where(x => x.sh_couriertype == (int)vrpCourier && x.sh_istemplate == 2)
+                    return GetShipmentTemplatesBase(vrpDispose).Where(x => x.sh_couriertype == (int)vrpCourier && x.sh_istemplate == (int)E_ParcelType.DefaultTemplate)
                                                                .OfType<tb_cur_ShipmentCZL>().ToList()
                                                                .OfType<tb_cur_Shipment>().ToList();
                 case ECourierType.AllegroOne:
-                    return GetShipmentTemplatesBase(vrpDispose).Where(x => x.sh_couriertype == (int)vrpCourier && x.sh_istemplate == 2)
+                    return GetShipmentTemplatesBase(vrpDispose).Where(x => x.sh_couriertype == (int)vrpCourier && x.sh_istemplate == (int)E_ParcelType.DefaultTemplate)
                                                               .OfType<tb_cur_ShipmentAllegroOne>().ToList()
                                                               .OfType<tb_cur_Shipment>().ToList();
 
