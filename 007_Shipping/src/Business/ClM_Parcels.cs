@@ -53,7 +53,7 @@ namespace Shipping.Business
         public tb_cur_Shipment GetTemplate(int vrpTemplateId)
         {
             // Returns null when the id is not a template.
-            return Cl_Model.Instance.Shipments.SingleOrDefault(x => x.sh_id == vrpTemplateId && x.sh_istemplate == 1);
+            return Cl_Model.Instance.Shipments.SingleOrDefault(x => x.sh_id == vrpTemplateId && x.sh_istemplate == (int)E_ParcelType.Template);
         }
 
         #endregion
