@@ -29,8 +29,8 @@ namespace Shipping.Utilities.PPL.OldBuffors
 
         /// <summary>
         /// Today's parcels are left alone; deleted shipments and ones without a posting date are
-        /// ignored. The user chooses to move older ones to today, mark them with status 9, or reset
-        /// them to status 1 with no posting date.
+        /// ignored. The user chooses to move older ones to today, mark them Deleted, or reset them
+        /// to InPreparation with no posting date.
         /// </summary>
         public void CheckBufferForOldParcels(ElektronicznyNadawca vrpPPLApi, List<ClE_BufforWithShipments> vrpBufforWithShipmentsList)
         {
@@ -72,14 +72,14 @@ namespace Shipping.Utilities.PPL.OldBuffors
                 {
                     foreach (tb_cur_Parcel deletedParcel in vrlDateBeforeToday)
                     {
-                        deletedParcel.tb_cur_Shipment.sh_status = 9;
+                        deletedParcel.tb_cur_Shipment.sh_status = (int)E_ShipmentStatus.Deleted;
                     }
                 }
                 else
                 {
                     foreach (tb_cur_Parcel resetParcel in vrlDateBeforeToday)
                     {
-                        resetParcel.tb_cur_Shipment.sh_status = 1;
+                        resetParcel.tb_cur_Shipment.sh_status = (int)E_ShipmentStatus.InPreparation;
                         tb_cur_ShipmentPPL shipmentPPL = (tb_cur_ShipmentPPL)resetParcel.tb_cur_Shipment;
                         shipmentPPL.po_date = null;
                     }
