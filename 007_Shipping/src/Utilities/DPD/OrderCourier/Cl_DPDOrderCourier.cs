@@ -71,7 +71,7 @@ namespace Shipping.Utilities.DPD.OrderCourier
                 if (vrlAddresult.statusInfo.status.Equals("OK"))
                 {
                     // zamówienie się powiodło
-                    vrpShipment.sh_status = 4;
+                    vrpShipment.sh_status = (int)E_ShipmentStatus.CourierOrdered;
                     this.AddEvent(Resources.cnsOperationSucceded, vrpShipment.sh_fullnumber, Resources.cnsOperationOrderCourier,
                         vrpShipment.StatusEnum, E_EventType.Message);
                 }
