@@ -435,8 +435,9 @@ namespace Shipping.Business
         }
 
         /// <summary>
-        /// Does nothing and returns an empty event list unless the status is 1 or 6. The licence is
-        /// still checked first, so a missing licence throws even for other statuses.
+        /// Does nothing and returns an empty event list unless the status is InPreparation or
+        /// NotificationError. The licence is still checked first, so a missing licence throws even
+        /// for other statuses.
         /// </summary>
         public Utilities.EventViewer.Cl_EventManager Notification(string vrpReferenceNumber = "", bool vrpNotificationByMobileDevice = false)
         {
@@ -444,7 +445,7 @@ namespace Shipping.Business
 
             Utilities.EventViewer.Cl_EventManager vrlEventManager = new Utilities.EventViewer.Cl_EventManager();
 
-            if (vrcShipment.sh_status == 1 || vrcShipment.sh_status == 6)
+            if (vrcShipment.sh_status == (int)Utilities.E_ShipmentStatus.InPreparation || vrcShipment.sh_status == (int)Utilities.E_ShipmentStatus.NotificationError)
             {
                 CourierOperation.Cl_CourierBulkOperationsManager vrlManager = new CourierOperation.Cl_CourierBulkOperationsManager(new CourierOperation.Operation.GroupedShipment.Cl_GroupedShipmentCreator());
 
