@@ -247,20 +247,20 @@ namespace Shipping.Utilities.DPD.OrderCourier
         }
 
         /// <summary>
-        /// A parcel counts as a pallet if its package type is 3, or if its type is 1 and it weighs
-        /// over 50. For example a type 1 parcel of 50 is not a pallet, but one of 50.5 is. The two
-        /// conditions never both hold, so a parcel is never yielded twice.
+        /// A parcel counts as a pallet if its package type is Palette, or if its type is Standard
+        /// and it weighs over 50. For example a Standard parcel of 50 is not a pallet, but one of
+        /// 50.5 is. The two conditions never both hold, so a parcel is never yielded twice.
         /// </summary>
         private IEnumerable<tb_cur_Parcel> GetPalletParcels(tb_cur_ShipmentDPD vrpShipment)
         {
             foreach (var vrlParcel in vrpShipment.tb_cur_Parcel)
             {
-                if (vrlParcel.par_packagetype == 3)
+                if (vrlParcel.par_packagetype == (int)Enumeration.E_DPDPackageType.Palette)
                 {
                     yield return vrlParcel;
                 }
 
-                if (vrlParcel.par_packagetype == 1 && vrlParcel.par_weight > 50)
+                if (vrlParcel.par_packagetype == (int)Enumeration.E_DPDPackageType.Standard && vrlParcel.par_weight > 50)
                 {
                     yield return vrlParcel;
                 }
