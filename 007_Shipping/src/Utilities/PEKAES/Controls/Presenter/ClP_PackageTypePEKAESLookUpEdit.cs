@@ -39,10 +39,10 @@ namespace Shipping.Utilities.PEKAES.Controls.Presenter
                 {
                     if (this.vrcView.DataSource == null)
                     {
-                        // Takes the type 11 dictionary for the current program and keeps values
-                        // with xv_int1 3 and a non-zero id; First throws if that dictionary does
-                        // not exist.
-                        this.vrcView.DataSource = vrlEntities.tb_dic_Dictionary.First(y => y.xd_type == 11 && y.xd_prid == Common.CurrentLicense.ProgramId).tb_dic_Value.Where(x => x.xv_int1 == 3 && Convert.ToInt32(x.xv_obid) != 0).Select(z => new
+                        // Takes the PEKAES dictionary for the current program and keeps its
+                        // package type values with a non-zero id; First throws if that dictionary
+                        // does not exist.
+                        this.vrcView.DataSource = vrlEntities.tb_dic_Dictionary.First(y => y.xd_type == (int)E_DictionaryType.PEKAES && y.xd_prid == Common.CurrentLicense.ProgramId).tb_dic_Value.Where(x => x.xv_int1 == (int)Enumeration.E_PEKAESDictionary.PackageType && Convert.ToInt32(x.xv_obid) != 0).Select(z => new
                         Cl_DictionaryType(Convert.ToInt32(z.xv_obid), z.xv_name)).ToList();
                     }
                 }
