@@ -125,10 +125,10 @@ namespace Shipping.Utilities.FedEx.Shipment
             {
                 paczkaV2 vrlParcelForWebService = new paczkaV2();
 
-                // The package type code comes from the dictionary with xd_type 9, using the value
-                // whose xv_int1 is 3 and whose xv_obid equals the parcel's package type; First
-                // throws if either is missing.
-                vrlParcelForWebService.type = vrpDictionaries.First(x => x.xd_type.Value == 9).tb_dic_Value.First(y => y.xv_int1 == 3 && y.xv_obid == Convert.ToInt32(vrlParcel.par_packagetype)).xv_txt1;
+                // The package type code comes from the FedEx dictionary, using the package type
+                // value whose xv_obid equals the parcel's package type; First throws if either is
+                // missing.
+                vrlParcelForWebService.type = vrpDictionaries.First(x => x.xd_type.Value == (int)E_DictionaryType.FedExDictionary).tb_dic_Value.First(y => y.xv_int1 == (int)Enumeration.E_FedExDictionary.PackageType && y.xv_obid == Convert.ToInt32(vrlParcel.par_packagetype)).xv_txt1;
                 vrlParcelForWebService.nrExtPp = vrlParcel.par_content;
                 // The non-standard flag is sent as "0" or "1".
                 vrlParcelForWebService.shape = Convert.ToInt16(vrlParcel.par_nonstandard).ToString();
