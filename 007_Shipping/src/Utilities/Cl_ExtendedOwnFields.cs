@@ -689,7 +689,7 @@ namespace Shipping.Utilities
                     ownFieldValue = vrpOwnFieldValue;
                 }
 
-                Cl_Model.Instance.ShipmentInformationOnDocumentSet(ownFieldValue, (int)vrpDocument.Identyfikator, 3, vrpOwnFieldName, documentId);
+                Cl_Model.Instance.ShipmentInformationOnDocumentSet(ownFieldValue, (int)vrpDocument.Identyfikator, (int)E_DocumentShipmentInformation.OwnField, vrpOwnFieldName, documentId);
             }
         }
 
