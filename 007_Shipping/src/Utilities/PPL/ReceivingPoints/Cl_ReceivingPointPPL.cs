@@ -68,7 +68,7 @@ namespace Shipping.Utilities.PPL.ReceivingPoints
                                     point = new ReceivingPoint {
                                         rp_active = true,
                                         rp_ob_id = vrlPoint.id,
-                                        rp_ob_type = 1,
+                                        rp_ob_type = (short)E_ReceivingPoint.ShipmentPPL,
                                         rp_name = this.GetPointName(vrlPoint)
                                     };
                                     context.ReceivingPoints.Add(point);
