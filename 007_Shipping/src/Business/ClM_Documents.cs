@@ -55,7 +55,7 @@ namespace Shipping.Business
             {
                 // An item with no type-2 unit matching its product and unit gets converter 1. More
                 // than one match makes SingleOrDefault throw.
-                x.DocumentItemsCollection.Foreach(y => y.MeasureConverter = vrlMeasures.SingleOrDefault(q => q.ProductId == y.ob_TowId && (int)q.Type == 2 && q.UOM == y.ob_Jm)?.Converter ?? 1);
+                x.DocumentItemsCollection.Foreach(y => y.MeasureConverter = vrlMeasures.SingleOrDefault(q => q.ProductId == y.ob_TowId && q.Type == 2 && q.UOM == y.ob_Jm)?.Converter ?? 1);
             });
 
             // SingleOrDefault re-runs the query, so the document returned is not the instance
