@@ -125,8 +125,7 @@ namespace Shipping.Context
                 {
                     // Joins the full document numbers with "; ". For example, FV 1 and FV 2 give
                     // "FV 1; FV 2".
-                    var d = documents.Aggregate((l, next) => $"{l}; {next}");
-                    return d;
+                    return documents.Aggregate((l, next) => $"{l}; {next}");
                 }
                 else
                 {
