@@ -162,9 +162,7 @@ namespace Shipping.Utilities.FedEx.Shipment
 
         private odbiorcaV2 SetReceiver(tb_cur_ShipmentFedEx vrpShipment)
         {
-            odbiorcaV2 vrlReceiver = new odbiorcaV2() { contactDetails = this.SetReceiverContactDetails(vrpShipment), addressDetails = this.SetReceiverAddressData(vrpShipment) };
-
-            return vrlReceiver;
+            return new odbiorcaV2() { contactDetails = this.SetReceiverContactDetails(vrpShipment), addressDetails = this.SetReceiverAddressData(vrpShipment) };
         }
 
         private daneAdresowe SetReceiverAddressData(tb_cur_ShipmentFedEx vrpShipment)
@@ -222,29 +220,23 @@ namespace Shipping.Utilities.FedEx.Shipment
 
         private nadawcaV2 SetSender(Cl_CourierAccountModel vrpAccount)
         {
-            nadawcaV2 vrlSender = new nadawcaV2() { senderId = vrpAccount.Login, contactDetails = this.SetSenderContactDetails(vrpAccount) };
-
-            return vrlSender;
+            return new nadawcaV2() { senderId = vrpAccount.Login, contactDetails = this.SetSenderContactDetails(vrpAccount) };
         }
 
         private daneKontaktowe SetSenderContactDetails(Cl_CourierAccountModel vrpAccount)
         {
-            daneKontaktowe vrlContactDetails = new daneKontaktowe() { name = vrpAccount.SenderName, surname = vrpAccount.SenderSurName, phoneNo = vrpAccount.SenderPhone, email = vrpAccount.SenderEmail };
-
-            return vrlContactDetails;
+            return new daneKontaktowe() { name = vrpAccount.SenderName, surname = vrpAccount.SenderSurName, phoneNo = vrpAccount.SenderPhone, email = vrpAccount.SenderEmail };
         }
 
         private daneKontaktowe SetReceiverContactDetails(tb_cur_ShipmentFedEx vrpShipment)
         {
-            daneKontaktowe vrlReceiverContactDetails = new daneKontaktowe()
+            return new daneKontaktowe()
             {
                 name = !string.IsNullOrEmpty(vrpShipment.sh_rec_company) ? GetCorrectCompanyNameLength(vrpShipment.sh_rec_company) : vrpShipment.sh_rec_firstname + " " + vrpShipment.sh_rec_lastname,
                 surname = !string.IsNullOrEmpty(vrpShipment.sh_rec_company) ? string.Empty : vrpShipment.sh_rec_lastname,
                 phoneNo = vrpShipment.sh_rec_mobile,
                 email = vrpShipment.sh_rec_mail
             };
-
-            return vrlReceiverContactDetails;
         }
 
         /// <summary>
