@@ -150,9 +150,7 @@ namespace Shipping.Utilities.InPost.Organization
                 StreamReader reader = new StreamReader(vrpStream);
 
                 string vrlEnd = reader.ReadToEnd();
-                Cl_OrganizationResponse vrlOrganization = JsonConvert.DeserializeObject<Cl_OrganizationResponse>(vrlEnd);
-
-                return vrlOrganization;
+                return JsonConvert.DeserializeObject<Cl_OrganizationResponse>(vrlEnd);
             }
             catch (Exception vrlException)
             {
