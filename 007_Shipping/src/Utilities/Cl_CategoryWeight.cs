@@ -71,28 +71,28 @@ namespace Shipping.Utilities
             }
         }
 
-        private void FillWeightCategoryValues(List<ClE_WeightCategory> vrl)
+        private void FillWeightCategoryValues(List<ClE_WeightCategory> vrpWeightCategoryList)
         {
             // For example, with stored values 1, -1 and 10, the third entry gets Min = 1, taken
             // from the first entry, because the second entry is inactive.
-            for (int i = 0; i < vrl.Count; i++)
+            for (int i = 0; i < vrpWeightCategoryList.Count; i++)
             {
-                vrl[i].DhlWeight = (E_DHLWeight)(i + 1);
-                SetMaxWeightValue(vrl[i]);
+                vrpWeightCategoryList[i].DhlWeight = (E_DHLWeight)(i + 1);
+                SetMaxWeightValue(vrpWeightCategoryList[i]);
                 // Only the first active category, when it sits at position 0, starts at 0.
                 if (i == 0)
                 {
-                    if (vrl[i].Active)
+                    if (vrpWeightCategoryList[i].Active)
                     {
-                        vrl[i].Min = 0;
+                        vrpWeightCategoryList[i].Min = 0;
                     }
                 }
                 else
                 {
-                    if (vrl[i].Active)
+                    if (vrpWeightCategoryList[i].Active)
                     {
-                        ClE_WeightCategory prevCategoryActive = GetPrevActive(i, vrl);
-                        vrl[i].Min = prevCategoryActive.Max;
+                        ClE_WeightCategory prevCategoryActive = GetPrevActive(i, vrpWeightCategoryList);
+                        vrpWeightCategoryList[i].Min = prevCategoryActive.Max;
                     }
                 }
             }
