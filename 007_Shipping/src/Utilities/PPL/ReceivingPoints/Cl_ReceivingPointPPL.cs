@@ -41,9 +41,9 @@ namespace Shipping.Utilities.PPL.ReceivingPoints
         /// </summary>
         private void UpdateReceivingPointsBusinessShipmentPPL()
         {
-            Cl_PPLServiceGetter s = new Cl_PPLServiceGetter(Cl_Common.ShippingParameters.IsProductionEnviroment);
+            Cl_PPLServiceGetter vrlServiceGetter = new Cl_PPLServiceGetter(Cl_Common.ShippingParameters.IsProductionEnviroment);
             placowkaPocztowaType[] points = null;
-            using (ElektronicznyNadawca sender = (ElektronicznyNadawca) s.GetWebService(0))
+            using (ElektronicznyNadawca sender = (ElektronicznyNadawca) vrlServiceGetter.GetWebService(0))
             {
                 using (Cl_MyContext context = new Cl_MyContext(Cl_Model.CreateConnString(elmeTia.Utilities.Cl_Connection.ConnectionString)))
                 {
