@@ -23,10 +23,10 @@ namespace Shipping.Utilities.AllegroOne {
 			}
 
 			int count = rlformIdList.Count();
-			decimal cT = decimal.One;
+			decimal maxOrderCount = decimal.One;
 			// The count is compared against a decimal one; the int is widened, so this is simply
 			// count > 1.
-			if (count > cT || !rlformIdList.Any())
+			if (count > maxOrderCount || !rlformIdList.Any())
 				throw new InvalidCastException("Przesyłkę Allegro można tworzyć do pojedyńczego zamówienia.");
 
 			return rlformIdList.First();
