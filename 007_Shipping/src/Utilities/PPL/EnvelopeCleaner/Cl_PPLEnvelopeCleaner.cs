@@ -47,14 +47,14 @@ namespace Shipping.Utilities.PPL.EnvelopeCleaner
         /// </summary>
         public void ClearEnvelopeBeforeNotyfication()
         {
-            string str = Enumerable.SingleOrDefault<string>(SqlMapper.Query<string>(Cl_Model.Instance.Database.Connection, "select pa_defaultvalue from tb_par_Parameter where pa_name = @name", new { name = Cl_ParameterName.cnsClearEnvelope.ToString() }, null, true, null, null));
+            string vrlLastClearDate = Enumerable.SingleOrDefault<string>(SqlMapper.Query<string>(Cl_Model.Instance.Database.Connection, "select pa_defaultvalue from tb_par_Parameter where pa_name = @name", new { name = Cl_ParameterName.cnsClearEnvelope.ToString() }, null, true, null, null));
             // Compares strings in yyyy.MM.dd form, e.g. "2024.03.07", so the stored value must
             // keep this format.
-            if ((string.IsNullOrEmpty(str) || (str != DateTime.Today.ToString("yyyy.MM.dd"))) && Cl_Common.Privileges.PPL)
+            if ((string.IsNullOrEmpty(vrlLastClearDate) || (vrlLastClearDate != DateTime.Today.ToString("yyyy.MM.dd"))) && Cl_Common.Privileges.PPL)
             {
                 Cl_Common.Messages.Message(Shipping.Properties.Resources.cnsFirstNotyfication, E_WhitespaceCharacterType.Dot);
-                Cl_PPLServiceGetter s = new Cl_PPLServiceGetter(Cl_Common.ShippingParameters.IsProductionEnviroment);
-                using (ElektronicznyNadawca sender = (ElektronicznyNadawca) s.GetWebService(0))
+                Cl_PPLServiceGetter vrlServiceGetter = new Cl_PPLServiceGetter(Cl_Common.ShippingParameters.IsProductionEnviroment);
+                using (ElektronicznyNadawca sender = (ElektronicznyNadawca) vrlServiceGetter.GetWebService(0))
                 {
                     List<ClE_BufforWithShipments> bufforWithShipments = new Cl_BufforWithShipments().GetBufforWithShipments(sender);
                     // The date is saved before the check, so a failure or a cancelled choice does
