@@ -54,7 +54,7 @@ namespace Shipping.Utilities.PPL.EnvelopeCleaner
             {
                 Cl_Common.Messages.Message(Shipping.Properties.Resources.cnsFirstNotyfication, E_WhitespaceCharacterType.Dot);
                 Cl_PPLServiceGetter vrlServiceGetter = new Cl_PPLServiceGetter(Cl_Common.ShippingParameters.IsProductionEnviroment);
-                using (ElektronicznyNadawca sender = (ElektronicznyNadawca) vrlServiceGetter.GetWebService(0))
+                using (ElektronicznyNadawca sender = vrlServiceGetter.GetWebService(0))
                 {
                     List<ClE_BufforWithShipments> bufforWithShipments = new Cl_BufforWithShipments().GetBufforWithShipments(sender);
                     // The date is saved before the check, so a failure or a cancelled choice does

@@ -43,7 +43,7 @@ namespace Shipping.Utilities.PPL.ReceivingPoints
         {
             Cl_PPLServiceGetter vrlServiceGetter = new Cl_PPLServiceGetter(Cl_Common.ShippingParameters.IsProductionEnviroment);
             placowkaPocztowaType[] points = null;
-            using (ElektronicznyNadawca sender = (ElektronicznyNadawca) vrlServiceGetter.GetWebService(0))
+            using (ElektronicznyNadawca sender = vrlServiceGetter.GetWebService(0))
             {
                 using (Cl_MyContext context = new Cl_MyContext(Cl_Model.CreateConnString(elmeTia.Utilities.Cl_Connection.ConnectionString)))
                 {
