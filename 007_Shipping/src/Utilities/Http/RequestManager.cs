@@ -184,7 +184,7 @@ namespace Shipping.Utilities.Http
         private async Task<T> GetResponseFromPostRequestAsync<T>(HttpClient vrpHttpClient, EHttpRequestMediaType vrpMediaType, string vrpRequest, string vrpData)
         {
             // The Content-Type comes from the Description attribute on the media type enum value.
-            using (var vrlContent = new StringContent(vrpData, Encoding.UTF8, ((Enum) vrpMediaType).GetAttributeDescription()))
+            using (var vrlContent = new StringContent(vrpData, Encoding.UTF8, vrpMediaType.GetAttributeDescription()))
             {
                 using (var response = await vrpHttpClient.PostAsync(vrpRequest, vrlContent))
                 {
@@ -234,7 +234,7 @@ namespace Shipping.Utilities.Http
         private async Task GetResponseFromPostRequestAsyncWithoutOutputAsync(HttpClient vrpHttpClient, EHttpRequestMediaType vrpMediaType, string vrpRequest, string vrpData)
         {
             // The request goes out whatever the body holds; only the status decides the outcome.
-            using (var vrlContent = new StringContent(vrpData, Encoding.UTF8, ((Enum)vrpMediaType).GetAttributeDescription()))
+            using (var vrlContent = new StringContent(vrpData, Encoding.UTF8, vrpMediaType.GetAttributeDescription()))
             {
                 using (var response = await vrpHttpClient.PostAsync(vrpRequest, vrlContent))
                 {
@@ -276,7 +276,7 @@ namespace Shipping.Utilities.Http
         /// <returns>Odpowiedź</returns>
         private async Task<T> GetResponseFromPutRequestAsync<T>(HttpClient vrpHttpClient, EHttpRequestMediaType vrpMediaType, string vrpRequest, string vrpData)
         {
-            using (var vrlContent = new StringContent(vrpData, Encoding.UTF8, ((Enum) vrpMediaType).GetAttributeDescription()))
+            using (var vrlContent = new StringContent(vrpData, Encoding.UTF8, vrpMediaType.GetAttributeDescription()))
             {
                 using (var response = await vrpHttpClient.PutAsync(vrpRequest, vrlContent))
                 {
@@ -323,7 +323,7 @@ namespace Shipping.Utilities.Http
         {
             // Same flow as the PUT with output, but nothing is deserialized and no Retry-After
             // wait happens.
-            using (var vrlContent = new StringContent(vrpData, Encoding.UTF8, ((Enum)vrpMediaType).GetAttributeDescription()))
+            using (var vrlContent = new StringContent(vrpData, Encoding.UTF8, vrpMediaType.GetAttributeDescription()))
             {
                 using (var response = await vrpHttpClient.PutAsync(vrpRequest, vrlContent))
                 {
