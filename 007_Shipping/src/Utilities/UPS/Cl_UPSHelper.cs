@@ -22,7 +22,7 @@ namespace Shipping.Utilities.UPS
         /// </summary>
         public string GetSoapExceptionMessage(SoapException vrpException)
         {
-            var lastXmlNode = vrpException.Detail.LastChild as XmlNode;
+            var lastXmlNode = vrpException.Detail.LastChild;
 
             // This error is matched by its exact text, so it is shown with a clearer message about
             // country and currency.
