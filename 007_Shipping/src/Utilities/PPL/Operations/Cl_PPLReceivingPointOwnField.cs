@@ -55,38 +55,38 @@ namespace Shipping.Utilities.PPL.Operations
         /// </summary>
         private string GetOwnFieldName(E_DocumentType vrpDocummentType)
         {
-            string str = string.Empty;
+            string vrlOwnFieldName = string.Empty;
             switch (vrpDocummentType)
             {
                 case E_DocumentType.WZ:
-                    str = Cl_Common.ShippingParameters.PPLDeliveryPointOwnFieldNameWZ;
+                    vrlOwnFieldName = Cl_Common.ShippingParameters.PPLDeliveryPointOwnFieldNameWZ;
                     break;
 
                 case E_DocumentType.ZK:
-                    str = Cl_Common.ShippingParameters.PPLDeliveryPointOwnFieldNameZK;
+                    vrlOwnFieldName = Cl_Common.ShippingParameters.PPLDeliveryPointOwnFieldNameZK;
                     break;
 
                 case E_DocumentType.FS:
-                    str = Cl_Common.ShippingParameters.PPLDeliveryPointOwnFieldNameFS;
+                    vrlOwnFieldName = Cl_Common.ShippingParameters.PPLDeliveryPointOwnFieldNameFS;
                     break;
 
                 case E_DocumentType.PA:
-                    str = Cl_Common.ShippingParameters.PPLDeliveryPointOwnFieldNamePA;
+                    vrlOwnFieldName = Cl_Common.ShippingParameters.PPLDeliveryPointOwnFieldNamePA;
                     break;
 
                 case E_DocumentType.MM:
-                    str = Cl_Common.ShippingParameters.PPLDeliveryPointOwnFieldNameMM;
+                    vrlOwnFieldName = Cl_Common.ShippingParameters.PPLDeliveryPointOwnFieldNameMM;
                     break;
             }
-            return str;
+            return vrlOwnFieldName;
         }
 
         private void SelectReceivingPoint(string vrpOwnFieldName)
         {
-            string str = this.ShowReceivingPointsShow();
+            string vrlReceivingPointId = this.ShowReceivingPointsShow();
             // The value is saved only when a point was chosen; a success message follows only when
             // saving reports success.
-            if (!string.IsNullOrEmpty(str) && new Cl_ExtendedOwnFields().SaveOwnFieldValue(str, vrpOwnFieldName, vrcDocumentsId))
+            if (!string.IsNullOrEmpty(vrlReceivingPointId) && new Cl_ExtendedOwnFields().SaveOwnFieldValue(vrlReceivingPointId, vrpOwnFieldName, vrcDocumentsId))
             {
                 Cl_Common.Messages.Message(Resources.cnsSelectedReceivingPointIsRewriteToOwnField, E_WhitespaceCharacterType.Dot);
             }
