@@ -156,8 +156,8 @@ namespace Shipping.Utilities.InPost.ShipmentData
         private CustomAttributesForm GetCustomAttributes(tb_cur_ShipmentInPost vrpShipment, E_DeliveryPoint vrpDeliveryPointType)
         {
             CustomAttributesForm relResult = new CustomAttributesForm();
-            // Type 8 gets an empty attribute set: no sending method, points or Allegro data.
-            if (vrpShipment.sh_par_type != 8)
+            // A palette gets an empty attribute set: no sending method, points or Allegro data.
+            if (vrpShipment.sh_par_type != (int)EInPostParcelType.inpost_courier_palette)
             {
                 // The post way number is cast to E_InPostPostWay and its name sent, so stored
                 // values must match that enum.
@@ -170,8 +170,8 @@ namespace Shipping.Utilities.InPost.ShipmentData
 
         private void SetAllegroData(CustomAttributesForm vrlCustomAttributes, tb_cur_ShipmentInPost vrpShipment)
         {
-            // Allegro ids are attached only for types 4, 5 and 6, and only when not empty.
-            if (vrpShipment.sh_par_type.Value == 5 || vrpShipment.sh_par_type.Value == 4 || vrpShipment.sh_par_type.Value == 6)
+            // Allegro ids are attached only for the three Allegro types, and only when not empty.
+            if (vrpShipment.sh_par_type.Value == (int)EInPostParcelType.inpost_locker_allegro || vrpShipment.sh_par_type.Value == (int)EInPostParcelType.inpost_letter_allegro || vrpShipment.sh_par_type.Value == (int)EInPostParcelType.inpost_courier_allegro)
             {
                 if (!string.IsNullOrEmpty(vrpShipment.inp_AllegroUserId))
                 {
@@ -186,13 +186,14 @@ namespace Shipping.Utilities.InPost.ShipmentData
 
         private void SetPoints(CustomAttributesForm vrpCustomAttributes, tb_cur_ShipmentInPost vrpShipment, E_DeliveryPoint vrpDeliveryPointType)
         {
-            // For type 3 the posting machine serves as both target and drop-off point.
-            if (vrpShipment.sh_par_type == 3)
+            // For a pass-through locker parcel the posting machine serves as both target and
+            // drop-off point.
+            if (vrpShipment.sh_par_type == (int)EInPostParcelType.inpost_locker_pass_thru)
             {
                 vrpCustomAttributes.target_point = string.IsNullOrEmpty(vrpShipment.inp_PostMachine) ? null : vrpShipment.inp_PostMachine;
                 vrpCustomAttributes.dropoff_point = string.IsNullOrEmpty(vrpShipment.inp_PostMachine) ? null : vrpShipment.inp_PostMachine;
             }
-            else if (vrpShipment.sh_par_type != 6 && vrpShipment.sh_par_type != 8)
+            else if (vrpShipment.sh_par_type != (int)EInPostParcelType.inpost_courier_allegro && vrpShipment.sh_par_type != (int)EInPostParcelType.inpost_courier_palette)
             {
                 string point = string.Empty;
                 // Any other delivery point type leaves the target as an empty string rather than
@@ -207,8 +208,8 @@ namespace Shipping.Utilities.InPost.ShipmentData
                         break;
                 }
                 vrpCustomAttributes.target_point = point;
-                // Post way 2 sends no drop-off point.
-                if (vrpShipment.inp_PostWay != 2)
+                // A courier dispatch order sends no drop-off point.
+                if (vrpShipment.inp_PostWay != (int)E_InPostPostWay.dispatch_order)
                 {
                     vrpCustomAttributes.dropoff_point = string.IsNullOrEmpty(vrpShipment.inp_PostMachine) ? null : vrpShipment.inp_PostMachine;
                 }
@@ -265,9 +266,9 @@ namespace Shipping.Utilities.InPost.ShipmentData
             {
                 relResult.Add("rod");
             }
-            // Delivery-hour services apply only to types 12, 13 and 14, each with its own allowed
-            // hours; any other hour adds nothing.
-            if (vrpShipment.sh_par_type == 12)
+            // Delivery-hour services apply only to the three next-day express types, each with its
+            // own allowed hours; any other hour adds nothing.
+            if (vrpShipment.sh_par_type == (int)EInPostParcelType.inpost_courier_express_1000)
             {
                 // Convert.ToDateTime of a null value gives DateTime.MinValue, whose hour 0 matches
                 // no option.
@@ -280,7 +281,7 @@ namespace Shipping.Utilities.InPost.ShipmentData
                     relResult.Add("forhour_10");
                 }
             }
-            if (vrpShipment.sh_par_type == 13)
+            if (vrpShipment.sh_par_type == (int)EInPostParcelType.inpost_courier_express_1200)
             {
                 if (Convert.ToDateTime(vrpShipment.inp_DeliveryHour).Hour == 11)
                 {
@@ -291,7 +292,7 @@ namespace Shipping.Utilities.InPost.ShipmentData
                     relResult.Add("forhour_12");
                 }
             }
-            if (vrpShipment.sh_par_type == 14)
+            if (vrpShipment.sh_par_type == (int)EInPostParcelType.inpost_courier_express_1700)
             {
                 if (Convert.ToDateTime(vrpShipment.inp_DeliveryHour).Hour == 13)
                 {
