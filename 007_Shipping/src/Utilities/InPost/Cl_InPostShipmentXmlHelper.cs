@@ -61,9 +61,9 @@ namespace Shipping.Utilities.InPost
                 {
                     xmlWriter.WriteStartElement("paczkomaty");
                     xmlWriter.WriteElementString("autoLabels", "0");
-                    // Post way 1 marks the sender posting the parcel personally; every other
-                    // value, including unset, sends selfSend as 0.
-                    if (vrcShipment.inp_PostWay == 1)
+                    // Posting in a parcel locker marks the sender posting the parcel personally;
+                    // every other value, including unset, sends selfSend as 0.
+                    if (vrcShipment.inp_PostWay == (int)E_InPostPostWay.parcel_locker)
                         xmlWriter.WriteElementString("selfSend", "1");
                     else
                         xmlWriter.WriteElementString("selfSend", "0");
