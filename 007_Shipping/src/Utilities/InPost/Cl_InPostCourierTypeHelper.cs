@@ -1,3 +1,5 @@
+using Shipping.Application.Shared.InPost.Parcel.Enumeration;
+
 namespace Shipping.Utilities.InPost
 {
     /// <summary>
@@ -11,12 +13,12 @@ namespace Shipping.Utilities.InPost
         /// <param name="vrpType">Typ przesyłki kuriera.</param>
         public bool CheckIfInPostCourier(int vrpType)
         {
-            // These eleven type codes count as courier shipments; a code in neither this list nor
-            // the locker list is neither.
-            if (vrpType == 15 || vrpType == 6 || vrpType == 12 ||
-                vrpType == 13 || vrpType == 14 || vrpType == 10 ||
-                vrpType == 9 || vrpType == 11 || vrpType == 8 ||
-                vrpType == 7 || vrpType == 4)
+            // These eleven types count as courier shipments; a type in neither this list nor the
+            // locker list is neither.
+            if (vrpType == (int)EInPostParcelType.inpost_courier_c2c || vrpType == (int)EInPostParcelType.inpost_courier_allegro || vrpType == (int)EInPostParcelType.inpost_courier_express_1000 ||
+                vrpType == (int)EInPostParcelType.inpost_courier_express_1200 || vrpType == (int)EInPostParcelType.inpost_courier_express_1700 || vrpType == (int)EInPostParcelType.inpost_courier_local_express ||
+                vrpType == (int)EInPostParcelType.inpost_courier_local_standard || vrpType == (int)EInPostParcelType.inpost_courier_local_super_express || vrpType == (int)EInPostParcelType.inpost_courier_palette ||
+                vrpType == (int)EInPostParcelType.inpost_courier_standard || vrpType == (int)EInPostParcelType.inpost_letter_allegro)
             {
                 return true;
             }
@@ -29,16 +31,16 @@ namespace Shipping.Utilities.InPost
         /// <param name="vrpType">Typ przesyłki automatu.</param>
         public bool CheckIfInPostLocker(int vrpType)
         {
-            // The locker codes are disjoint from the courier codes above, so at most one of the
+            // The locker types are disjoint from the courier types above, so at most one of the
             // two checks returns true.
             switch (vrpType)
             {
-                case 2:
-                case 5:
-                case 17:
-                case 3:
-                case 1:
-                case 16:
+                case (int)EInPostParcelType.inpost_letter_ecommerce:
+                case (int)EInPostParcelType.inpost_locker_allegro:
+                case (int)EInPostParcelType.inpost_locker_allegro_smart:
+                case (int)EInPostParcelType.inpost_locker_pass_thru:
+                case (int)EInPostParcelType.inpost_locker_standard:
+                case (int)EInPostParcelType.inpost_locker_standard_smart:
                     return true;
 
                 default:
