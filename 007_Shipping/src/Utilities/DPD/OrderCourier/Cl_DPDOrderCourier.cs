@@ -193,12 +193,12 @@ namespace Shipping.Utilities.DPD.OrderCourier
 
         private void SetOrderCourierPackageDoxData(pickupPackagesParamsDPPV1 vrpPickupPackagesParams, tb_cur_ShipmentDPD vrpShipment)
         {
-            // Parcels of package type 2 are sent as documents, and their count becomes doxCount.
-            if (vrpShipment.tb_cur_Parcel.Where(x => Convert.ToInt32(x.par_packagetype) == 2).Any())
+            // Parcels of package type Dox are sent as documents, and their count becomes doxCount.
+            if (vrpShipment.tb_cur_Parcel.Where(x => Convert.ToInt32(x.par_packagetype) == (int)Enumeration.E_DPDPackageType.Dox).Any())
             {
                 vrpPickupPackagesParams.dox = true;
                 vrpPickupPackagesParams.doxSpecified = true;
-                vrpPickupPackagesParams.doxCount = vrpShipment.tb_cur_Parcel.Where(x => Convert.ToInt32(x.par_packagetype) == 2).Count();
+                vrpPickupPackagesParams.doxCount = vrpShipment.tb_cur_Parcel.Where(x => Convert.ToInt32(x.par_packagetype) == (int)Enumeration.E_DPDPackageType.Dox).Count();
                 vrpPickupPackagesParams.doxCountSpecified = true;
             }
             else
@@ -274,7 +274,7 @@ namespace Shipping.Utilities.DPD.OrderCourier
         /// </summary>
         private void SetOrderCourierPackageAllData(pickupPackagesParamsDPPV1 vrpPickupPackagesParams, tb_cur_ShipmentDPD vrpShipment)
         {
-            vrpPickupPackagesParams.standardParcel = vrpShipment.tb_cur_Parcel.Where(x => Convert.ToInt32(x.par_packagetype) == 1).Any();
+            vrpPickupPackagesParams.standardParcel = vrpShipment.tb_cur_Parcel.Where(x => Convert.ToInt32(x.par_packagetype) == (int)Enumeration.E_DPDPackageType.Standard).Any();
             vrpPickupPackagesParams.standardParcelSpecified = true;
             // Parcel length is sent as the depth.
             vrpPickupPackagesParams.parcelMaxDepth = Convert.ToDouble(vrpShipment.tb_cur_Parcel.Max(x => x.par_length));
