@@ -211,24 +211,23 @@ namespace Shipping.Utilities.InPost.Points
             ClE_PaymentType vrlPaymentType = new ClE_PaymentType();
             if (vrpPaymentType.lack != null)
             {
-                // Display names are looked up by enum id, so ids 0..3 must stay in line with the
-                // branches here.
-                vrlPaymentType.PaymentType = Cl_DictionaryObject.ReturnListFromEnum<E_InPostBoxMachinePaymentType>().First(x=>x.Id == 0).Name;
+                // Display names are looked up by the id of the enum member each branch sets.
+                vrlPaymentType.PaymentType = Cl_DictionaryObject.ReturnListFromEnum<E_InPostBoxMachinePaymentType>().First(x=>x.Id == (int)E_InPostBoxMachinePaymentType.NoCod).Name;
                 vrlPaymentType.PaymentTypeEnum = E_InPostBoxMachinePaymentType.NoCod;
             }
             else if (vrpPaymentType.cash != null)
             {
-                vrlPaymentType.PaymentType = Cl_DictionaryObject.ReturnListFromEnum<E_InPostBoxMachinePaymentType>().First(x => x.Id == 1).Name;
+                vrlPaymentType.PaymentType = Cl_DictionaryObject.ReturnListFromEnum<E_InPostBoxMachinePaymentType>().First(x => x.Id == (int)E_InPostBoxMachinePaymentType.Cash).Name;
                 vrlPaymentType.PaymentTypeEnum = E_InPostBoxMachinePaymentType.Cash;
             }
             else if (vrpPaymentType.card != null)
             {
-                vrlPaymentType.PaymentType = Cl_DictionaryObject.ReturnListFromEnum<E_InPostBoxMachinePaymentType>().First(x => x.Id == 2).Name;
+                vrlPaymentType.PaymentType = Cl_DictionaryObject.ReturnListFromEnum<E_InPostBoxMachinePaymentType>().First(x => x.Id == (int)E_InPostBoxMachinePaymentType.Card).Name;
                 vrlPaymentType.PaymentTypeEnum = E_InPostBoxMachinePaymentType.Card;
             }
             else if (vrpPaymentType.cashAndCard != null)
             {
-                vrlPaymentType.PaymentType = Cl_DictionaryObject.ReturnListFromEnum<E_InPostBoxMachinePaymentType>().First(x => x.Id == 3).Name;
+                vrlPaymentType.PaymentType = Cl_DictionaryObject.ReturnListFromEnum<E_InPostBoxMachinePaymentType>().First(x => x.Id == (int)E_InPostBoxMachinePaymentType.CardAndCash).Name;
                 vrlPaymentType.PaymentTypeEnum = E_InPostBoxMachinePaymentType.CardAndCash;
             }
             return vrlPaymentType;
