@@ -110,9 +110,9 @@ namespace Shipping.Utilities.InPost.ShipmentData
             List<ParcelsSimpleForm> relResult = new List<ParcelsSimpleForm>();
             foreach (tb_cur_Parcel par in vrpShipment.tb_cur_Parcel)
             {
-                // Types 1 to 4 are sent as named templates; any other type sends measured
-                // dimensions and weight instead, and a null type throws.
-                if (par.par_packagetype.Value == 1 || par.par_packagetype.Value == 2 || par.par_packagetype.Value == 3 || par.par_packagetype.Value == 4)
+                // The small, medium, large and letter_a types are sent as named templates; any
+                // other type sends measured dimensions and weight instead, and a null type throws.
+                if (par.par_packagetype.Value == (int)EInPostParcelDimensionType.small || par.par_packagetype.Value == (int)EInPostParcelDimensionType.medium || par.par_packagetype.Value == (int)EInPostParcelDimensionType.large || par.par_packagetype.Value == (int)EInPostParcelDimensionType.letter_a)
                 {
                     relResult.Add(new ParcelsSimpleForm()
                     {
