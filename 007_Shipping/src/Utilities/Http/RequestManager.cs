@@ -127,12 +127,12 @@ namespace Shipping.Utilities.Http
                 {
                     using (var vrlContent = vrlResponse.Content)
                     {
-                        var location = await vrlContent.ReadAsStringAsync().ConfigureAwait(false);
+                        var responseJson = await vrlContent.ReadAsStringAsync().ConfigureAwait(false);
 
-                        var result1 = JsonConvert.DeserializeObject<T>(location);
+                        var result = JsonConvert.DeserializeObject<T>(responseJson);
                         // Convert.ChangeType needs IConvertible unless the object is already of
                         // type T, so a deserialized DTO passes through unchanged.
-                        return (T) Convert.ChangeType(result1, typeof(T));
+                        return (T) Convert.ChangeType(result, typeof(T));
                     }
                 }
 
