@@ -366,13 +366,13 @@ namespace Shipping.Utilities.PPL
             // not in the batch are left unchanged.
             var parcels = vrpBuffDetails.Select(x => x.guid).ToList();
             Shipping.Business.ClM_Parcels parcelsBN = new Shipping.Business.ClM_Parcels();
-            List<tb_cur_Parcel> lTb_cur_ = parcelsBN.GetParcelsByGuid(parcels);
+            List<tb_cur_Parcel> vrlEnvelopeParcels = parcelsBN.GetParcelsByGuid(parcels);
 
             // Success is taken to be a null or empty error array. The envelope id is only stored
             // on the parcels when there are no errors.
             if (vrpError == null || !vrpError.Any())
             {
-                foreach (tb_cur_Parcel vrlParcel in lTb_cur_)
+                foreach (tb_cur_Parcel vrlParcel in vrlEnvelopeParcels)
                 {
                     (vrlParcel.tb_cur_Shipment as tb_cur_ShipmentPPL).po_envelopeid = vrlEnvelopeId;
                 }
@@ -382,7 +382,7 @@ namespace Shipping.Utilities.PPL
 
                 // Only the first parcel's shipment has its status refreshed, since all parcels
                 // share the same envelope id.
-                tb_cur_Parcel vrlFirstParcel = lTb_cur_.FirstOrDefault();
+                tb_cur_Parcel vrlFirstParcel = vrlEnvelopeParcels.FirstOrDefault();
                 if (vrlFirstParcel != null)
                 {
                     this.CheckPackageStatus(vrlFirstParcel.tb_cur_Shipment as tb_cur_ShipmentPPL,
@@ -397,7 +397,7 @@ namespace Shipping.Utilities.PPL
 
                 // On failure every matched shipment is marked Error and each service error is
                 // reported once per parcel. With 3 parcels and 2 errors that is 6 summary lines.
-                foreach (tb_cur_Parcel vrlParcel in lTb_cur_)
+                foreach (tb_cur_Parcel vrlParcel in vrlEnvelopeParcels)
                 {
                     vrlParcel.tb_cur_Shipment.sh_status = (int)E_ShipmentStatus.Error;
 
