@@ -48,10 +48,10 @@ namespace Shipping.Business
             // their values come through its navigation property.
             if (Model.Cl_Model.Instance.tb_dic_Dictionary != null && Model.Cl_Model.Instance.tb_dic_Dictionary.Any())
             {
-                var cont = Model.Cl_Model.Instance.tb_dic_Dictionary.Where(d => d.xd_prid != null && d.xd_prid == ShippingCommon.Cl_Common.Common.CurrentLicense.ProgramId);
-                if (cont != null && cont.Any())
+                var query = Model.Cl_Model.Instance.tb_dic_Dictionary.Where(d => d.xd_prid != null && d.xd_prid == ShippingCommon.Cl_Common.Common.CurrentLicense.ProgramId);
+                if (query != null && query.Any())
                 {
-                    return cont.ToList();
+                    return query.ToList();
                 }
             }
 
