@@ -2211,7 +2211,7 @@ INSERT INTO WelnorexConfiguration (ID, StripePublishKey, USPSProdKey) VALUES (1,
 -- The eBay application: its consent page, keys and redirect name (the stand-in on this machine).
 INSERT INTO WelnorexEbayConfig (ID, ProdAuthUrl, ProdAppID, ProdCertID, ProdRedirectURLName)
 VALUES (1, 'http://127.0.0.1:5081/ebay/oauth2/authorize?client_id=local&response_type=code&redirect_uri=local', 'local', 'local', 'local');
--- FedEx services whose Description the rate request compares (FedExService.6.cs); their ids
+-- FedEx services whose Description the rate request compares (FedExService.RateAndTransit.cs); their ids
 -- are above 100, as an order's FedEx ShipmentMethod is. Enumerator is FedEx's service type.
 INSERT INTO FedExShippingMethods (ID, Description, ShippingType, Enumerator) VALUES
 (101, 'FedEx Ground®', 'FedEx', 'FEDEX_GROUND'),
