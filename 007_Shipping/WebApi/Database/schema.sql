@@ -2117,7 +2117,7 @@ BEGIN
     ORDER BY l.Id DESC;
 END //
 
--- WelnorexOrderService.4 AllOrderSearch and .5 SearchOrderHistory pass one parameter,
+-- AllOrderSearch (WelnorexOrderService.OrderSearch.cs) and SearchOrderHistory (WelnorexOrderService.OrderHistorySearch.cs) pass one parameter,
 -- prm_whereClause: a WHERE clause written in C# over the aliases odr (order), oi (its items),
 -- pi (their products), dg, scq, cmp, u, c, w, pt. The procedure runs its own query with those
 -- aliases followed by that clause, and returns one row per order with the columns both callers

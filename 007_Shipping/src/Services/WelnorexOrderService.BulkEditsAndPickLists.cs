@@ -490,7 +490,7 @@ namespace Shipping.Services
             }
         }
 #if COMBINE_ORDERS_FIRST_COPY
-        // An earlier copy of CombineOrders; it stays out of the build: the copy in WelnorexOrderService.8.cs
+        // An earlier copy of CombineOrders; it stays out of the build: the copy in WelnorexOrderService.CombineOrdersCheck.cs
         // is the one that matches CombineOrderRequest (ids, companyID).
         public async Task<CombineOrderResponse> CombineOrders(CombineOrderRequest req)
         {
