@@ -53,8 +53,7 @@ namespace Shipping.Controllers
             try
             {
                 string ip = "";
-                string Response = await _commonSvc.GetIp();
-                ip = Response;
+                ip = await _commonSvc.GetIp();
                 return Ok(ip);
             }
             catch (Exception ex)

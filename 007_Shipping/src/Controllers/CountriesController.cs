@@ -104,8 +104,7 @@ namespace Shipping.Controllers
             }
 
             string rows;
-            var result = await _ICountries.SaveBulkCountries(file);
-            rows = result;
+            rows = await _ICountries.SaveBulkCountries(file);
 
             return Ok(rows);
         }

@@ -51,8 +51,7 @@ namespace Shipping.Controllers
                     }
                 }
 
-                var Res = await _itemMapping.AddItemMapping(mod);
-                var response = Res;
+                var response = await _itemMapping.AddItemMapping(mod);
 
                 // A failed service result is returned as 422 with the service's own response as
                 // the body.
@@ -78,8 +77,7 @@ namespace Shipping.Controllers
                     var errorMessage = ModelState.Values.SelectMany(x => x.Errors.Select(c => c.ErrorMessage)).ToList();
                 }
 
-                var Res = await _itemMapping.GetItemMappedByID(itemMapId);
-                var response = Res;
+                var response = await _itemMapping.GetItemMappedByID(itemMapId);
 
                 if (!response.Success)
                     return UnprocessableEntity(response);
@@ -104,8 +102,7 @@ namespace Shipping.Controllers
                 }
 
                 // An empty ids array is not rejected here and goes straight to BulkDelete.
-                var Res = await _itemMapping.BulkDelete(ids);
-                var response = Res;
+                var response = await _itemMapping.BulkDelete(ids);
 
                 if (!response.Success)
                     return UnprocessableEntity(response);
@@ -137,8 +134,7 @@ namespace Shipping.Controllers
                     }
                 }
 
-                var Res = await _itemMapping.UpdateItemMapping(mod);
-                var response = Res;
+                var response = await _itemMapping.UpdateItemMapping(mod);
 
                 if (!response.Success)
                     return UnprocessableEntity(response);
@@ -170,8 +166,7 @@ namespace Shipping.Controllers
                     }
                 }
 
-                var Res = await _itemMapping.ItemMappingView(CompanyID);
-                var response = Res;
+                var response = await _itemMapping.ItemMappingView(CompanyID);
 
                 // The service result is returned as 200 whether or not it reports success.
                 return Ok(response);
@@ -200,8 +195,7 @@ namespace Shipping.Controllers
                         });
                     }
                 }
-                var Res = await _itemMapping.DeleteItemMappingById(Id);
-                var response = Res;
+                var response = await _itemMapping.DeleteItemMappingById(Id);
                 if (!response.Success)
                     return UnprocessableEntity(response);
 
@@ -231,8 +225,7 @@ namespace Shipping.Controllers
                         });
                     }
                 }
-                var Res = await _itemMapping.SearchItemMapping(request);
-                var response = Res;
+                var response = await _itemMapping.SearchItemMapping(request);
 
                 // Like the full listing, search results are returned as 200 without checking
                 // Success.

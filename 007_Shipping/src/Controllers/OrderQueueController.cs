@@ -39,9 +39,8 @@ namespace Shipping.Controllers
                 }
             }
             var status = await OQueue.AddInfo(req);
-            var b = status;
-            if (!b.Success) { return UnprocessableEntity(b); }
-            return Ok(b);
+            if (!status.Success) { return UnprocessableEntity(status); }
+            return Ok(status);
         }
         #endregion AddInfo
         #region Update Info
@@ -58,9 +57,8 @@ namespace Shipping.Controllers
                 }
             }
             var status = await OQueue.UpdateInfo(req);
-            var b = status;
-            if (!b.Success) { return UnprocessableEntity(b); }
-            return Ok(b);
+            if (!status.Success) { return UnprocessableEntity(status); }
+            return Ok(status);
         }
         #endregion Update Info
         #region Delete Info
@@ -77,9 +75,8 @@ namespace Shipping.Controllers
                 }
             }
             var status = await OQueue.DeleteInfo(ID);
-            var b = status;
-            if (!b.Success) { return UnprocessableEntity(b); }
-            return Ok(b);
+            if (!status.Success) { return UnprocessableEntity(status); }
+            return Ok(status);
         }
         #endregion Delete Info
 

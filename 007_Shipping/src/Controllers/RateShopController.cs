@@ -41,8 +41,7 @@ namespace Shipping.Controllers
 
 
 
-                WelnorexRateShopResponse item = await RateShop!.AddRateShop(mod);
-                WelnorexRateShopResponse money = item;
+                WelnorexRateShopResponse money = await RateShop!.AddRateShop(mod);
                 if (!money.Success)
                 {
                     return UnprocessableEntity(money);
@@ -77,8 +76,7 @@ namespace Shipping.Controllers
                         return BadRequest(new TokenResponse() { ErrorMessage = string.Join(",", errors) ?? "", ErrorCode = "S01" });
                     }
                 }
-                WelnorexRateShopResponse item = await RateShop!.UpdateRateShop(mod);
-                WelnorexRateShopResponse money = item;
+                WelnorexRateShopResponse money = await RateShop!.UpdateRateShop(mod);
                 if (!money.Success)
                 {
                     return UnprocessableEntity(money);
@@ -115,8 +113,7 @@ namespace Shipping.Controllers
                         return BadRequest(new TokenResponse() { ErrorMessage = string.Join(",", errors) ?? "", ErrorCode = "S01" });
                     }
                 }
-                List<SelectWelnorexRateShop> item = await RateShop!.GetRateShopList(CompanyID);
-                List<SelectWelnorexRateShop> money = item;
+                List<SelectWelnorexRateShop> money = await RateShop!.GetRateShopList(CompanyID);
                 return Ok(money);
 
 
@@ -149,8 +146,7 @@ namespace Shipping.Controllers
                         return BadRequest(new TokenResponse() { ErrorMessage = string.Join(",", errors) ?? "", ErrorCode = "S01" });
                     }
                 }
-                GetRateShopResponse item = await RateShop!.GetRateShopByID(id, companyid);
-                GetRateShopResponse money = item;
+                GetRateShopResponse money = await RateShop!.GetRateShopByID(id, companyid);
                 return Ok(money);
 
 
@@ -186,8 +182,7 @@ namespace Shipping.Controllers
                         return BadRequest(new TokenResponse() { ErrorMessage = string.Join(",", errors) ?? "", ErrorCode = "S01" });
                     }
                 }
-                BulkDeleteResponse item = await RateShop!.DeleteRateShopByID(Id, CompanyId);
-                BulkDeleteResponse money = item;
+                BulkDeleteResponse money = await RateShop!.DeleteRateShopByID(Id, CompanyId);
                 if (!money.Success)
                 {
                     return UnprocessableEntity(money);
@@ -227,8 +222,7 @@ namespace Shipping.Controllers
                         return BadRequest(new TokenResponse() { ErrorMessage = string.Join(",", errors) ?? "", ErrorCode = "S01" });
                     }
                 }
-                BulkDeleteResponse item = await RateShop!.DeleteRateShopMethod(Id, CompanyId);
-                BulkDeleteResponse money = item;
+                BulkDeleteResponse money = await RateShop!.DeleteRateShopMethod(Id, CompanyId);
                 if (!money.Success)
                 {
                     return UnprocessableEntity(money);

@@ -35,8 +35,7 @@ namespace Shipping.Controllers
                     }
                 }
 
-                RememberWeightResponse item = await _rememberWeight.AddRememberWeight(mod);
-                RememberWeightResponse money = item;
+                RememberWeightResponse money = await _rememberWeight.AddRememberWeight(mod);
                 if (!money.Success)
                 {
                     return UnprocessableEntity(money);
@@ -62,8 +61,7 @@ namespace Shipping.Controllers
         {
             try
             {
-                RememberWeightResponse item = await _rememberWeight.GetRememberWeightByID(weightId);
-                RememberWeightResponse money = item;
+                RememberWeightResponse money = await _rememberWeight.GetRememberWeightByID(weightId);
                 if (!money.Success)
                 {
                     return UnprocessableEntity(money);
@@ -97,8 +95,7 @@ namespace Shipping.Controllers
                         return BadRequest(new TokenResponse() { ErrorMessage = string.Join(",", errors) ?? "", ErrorCode = "S01" });
                     }
                 }
-                RememberWeightResponse item = await _rememberWeight.UpdateWeight(mod);
-                RememberWeightResponse money = item;
+                RememberWeightResponse money = await _rememberWeight.UpdateWeight(mod);
                 if (!money.Success)
                 {
                     return UnprocessableEntity(money);

@@ -37,8 +37,7 @@ namespace Shipping.Controllers
                     }
                 }
 
-                string table = await _report.AllOrderShipmentReport(companyId, StartDate, EndDate, queueId, reportType);
-                string finaldata = table;
+                string finaldata = await _report.AllOrderShipmentReport(companyId, StartDate, EndDate, queueId, reportType);
 
                 var bytes = Encoding.UTF8.GetBytes(finaldata);
                 return File(bytes, "text/csv", "shipment_report.csv");
@@ -64,8 +63,7 @@ namespace Shipping.Controllers
                         return BadRequest(new TokenResponse { ErrorMessage = string.Join(",", errorlist) ?? "", ErrorCode = "S01" });
                     }
                 }
-                var table = await _report.GenericShipmentReportXLS(companyId, StartDate, EndDate, queueId);
-                var finaldata = table;
+                var finaldata = await _report.GenericShipmentReportXLS(companyId, StartDate, EndDate, queueId);
 
                 using (var wb = new XLWorkbook())
                 {
@@ -99,8 +97,7 @@ namespace Shipping.Controllers
                     }
                 }
 
-                string table = await _report.GenericShipmentReportCSV(companyId, StartDate, EndDate, queueId);
-                string finaldata = table;
+                string finaldata = await _report.GenericShipmentReportCSV(companyId, StartDate, EndDate, queueId);
 
                 var bytes = Encoding.UTF8.GetBytes(finaldata);
                 return File(bytes, "text/csv", "generic_shipment_report.csv");
@@ -127,8 +124,7 @@ namespace Shipping.Controllers
                     }
                 }
 
-                string table = await _report.InventoryReport(companyId, StartDate, EndDate, warehouseId, queueId);
-                string finaldata = table;
+                string finaldata = await _report.InventoryReport(companyId, StartDate, EndDate, warehouseId, queueId);
 
                 var bytes = Encoding.UTF8.GetBytes(finaldata);
                 return File(bytes, "text/csv", "inventory_report.csv");
@@ -154,8 +150,7 @@ namespace Shipping.Controllers
                     }
                 }
 
-                string table = await _report.TotalSalesReportCSV(companyId, StartShipDate, EndShipDate, StartPaymentDate, EndPaymentDate, SalesReportType);
-                string finaldata = table;
+                string finaldata = await _report.TotalSalesReportCSV(companyId, StartShipDate, EndShipDate, StartPaymentDate, EndPaymentDate, SalesReportType);
 
                 var bytes = Encoding.UTF8.GetBytes(finaldata);
                 return File(bytes, "text/csv", "sales_report.csv");
@@ -181,8 +176,7 @@ namespace Shipping.Controllers
                     }
                 }
 
-                SelectPostageReport selectAllOrder = await _report.PostageReport(companyId);
-                SelectPostageReport selectOrders = selectAllOrder;
+                SelectPostageReport selectOrders = await _report.PostageReport(companyId);
 
                 return Ok(selectOrders);
             }
@@ -207,8 +201,7 @@ namespace Shipping.Controllers
                     }
                 }
 
-                string table = await _report.OrderReport(companyId, ShipDateFrom, ShipDateTo, shipStatusNew, shipStatusshipped, shipStatusCancel, City, State, Zip, queueId, ItemSKU);
-                string finaldata = table;
+                string finaldata = await _report.OrderReport(companyId, ShipDateFrom, ShipDateTo, shipStatusNew, shipStatusshipped, shipStatusCancel, City, State, Zip, queueId, ItemSKU);
 
                 var bytes = Encoding.UTF8.GetBytes(finaldata);
                 return File(bytes, "text/csv", "customers_report.csv");
@@ -234,8 +227,7 @@ namespace Shipping.Controllers
                     }
                 }
 
-                var table = await _report.OrderReportXLS(companyId, ShipDateFrom, ShipDateTo, shipStatusNew, shipStatusshipped, shipStatusCancel, City, State, Zip, queueId, ItemSKU);
-                var finaldata = table;
+                var finaldata = await _report.OrderReportXLS(companyId, ShipDateFrom, ShipDateTo, shipStatusNew, shipStatusshipped, shipStatusCancel, City, State, Zip, queueId, ItemSKU);
 
                 using (var wb = new XLWorkbook())
                 {

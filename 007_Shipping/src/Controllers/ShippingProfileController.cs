@@ -39,8 +39,7 @@ public class ShippingProfileController : BaseApiController
                 }
 
             }
-            var resulsts = await _welnorexProfile.GetShippingProfile(request);
-            result = resulsts;
+            result = await _welnorexProfile.GetShippingProfile(request);
         }
         catch (Exception)
         {
@@ -71,8 +70,7 @@ public class ShippingProfileController : BaseApiController
                 }
 
             }
-            var resulsts = await _welnorexProfile.GetShippingProfileById(ShippingProfileId);
-            result = resulsts;
+            result = await _welnorexProfile.GetShippingProfileById(ShippingProfileId);
         }
         catch (Exception)
         {

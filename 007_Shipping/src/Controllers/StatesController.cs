@@ -38,8 +38,7 @@ public class StatesController : ControllerBase
                 }
 
             }
-            var resulsts = await _IStates.GetAllStates();
-            result = resulsts;
+            result = await _IStates.GetAllStates();
             return Ok(result);
         }
         catch (Exception)
@@ -69,8 +68,7 @@ public class StatesController : ControllerBase
                 }
 
             }
-            var resulsts = await _IStates.GetStatebyCountryId(CountryId);
-            result = resulsts;
+            result = await _IStates.GetStatebyCountryId(CountryId);
             return Ok(result);
         }
         catch (Exception)
@@ -100,8 +98,7 @@ public class StatesController : ControllerBase
                 }
 
             }
-            var resulsts = await _IStates.GetStatebyId(StateId);
-            result = resulsts;
+            result = await _IStates.GetStatebyId(StateId);
             return Ok(result);
         }
         catch (Exception)
@@ -131,8 +128,7 @@ public class StatesController : ControllerBase
                 }
 
             }
-            var resulsts = await _IStates.SaveState(states);
-            result = resulsts;
+            result = await _IStates.SaveState(states);
             if (!result.Success)
             {
                 return UnprocessableEntity(result);

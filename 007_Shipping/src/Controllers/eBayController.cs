@@ -436,8 +436,7 @@ namespace Shipping.Controllers
 				if (welnorexEbay.OAuthTokenExpiry.Subtract(LocalTimeZoneConverter.ConvertToTimeZone(DateTime.Now, timeZone).AddMinutes(5)).TotalMinutes <= 0)
 				{
 					WelnorexEbayConfig welnorexEbayConfig = Ebay.GetConfigInfo().Result;
-					var welnorexEbayUser = GetOAuthUserRefreshToken(welnorexEbayConfig, welnorexEbay, ref error);
-					welnorexToken = welnorexEbayUser;
+					welnorexToken = GetOAuthUserRefreshToken(welnorexEbayConfig, welnorexEbay, ref error);
 				}
 				return welnorexToken;
 			}
