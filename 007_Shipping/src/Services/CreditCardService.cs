@@ -184,8 +184,7 @@ namespace Shipping.Services
 
                 _dbContext.CreditCardInfo.Update(CCInfo);
                 int result;
-                int resultss = await _dbContext.SaveChangesAsync();
-                result = resultss;
+                result = await _dbContext.SaveChangesAsync();
                 if (result > 0)
                 {
                     return new CreditCardResponse { Success = true, ErrorMessage = "", ErrorCode = "", Message = "Deleted successfully!" };

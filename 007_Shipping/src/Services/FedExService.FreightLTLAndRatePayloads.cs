@@ -274,8 +274,7 @@ namespace Shipping.Services
                 // or responsibleParty goes out as an explicit null rather than being omitted.
                 string FreightjsonRateRequest = JsonConvert.SerializeObject(FedExRateQuote);
                 // A fresh OAuth token is fetched for every quote and sent as a bearer token.
-                var token = await GetFedexOAuthToken();
-                var FedExToken = token;
+                var FedExToken = await GetFedexOAuthToken();
                 using var client = new RestClient(FEDEXBASEAPI);
                 var request = new RestRequest(FREIGHTRATEANDTRANSITTIME, Method.Post);
                 request.AddHeader("Authorization", $"Bearer {FedExToken}");

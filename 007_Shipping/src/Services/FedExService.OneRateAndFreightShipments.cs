@@ -420,8 +420,7 @@ namespace Shipping.Services
                     #endregion
 
                     // A bearer token is fetched for each booking and is not reused across calls.
-                    var fedexAuthToken = await GetFedexOAuthToken();
-                    var accessToken = fedexAuthToken;
+                    var accessToken = await GetFedexOAuthToken();
                     var baseUrlp = FEDEXBASEAPI;
                     var clientp = new RestSharp.RestClient(baseUrlp);
                     var requestp = new RestSharp.RestRequest("/ship/v1/shipments", RestSharp.Method.Post);
@@ -537,8 +536,7 @@ namespace Shipping.Services
                     }
                     #endregion
 
-                    var fedexAuthToken = await GetFedexOAuthToken();
-                    var accessToken = fedexAuthToken;
+                    var accessToken = await GetFedexOAuthToken();
                     var baseUrlp = FEDEXBASEAPI;
                     var clientp = new RestSharp.RestClient(baseUrlp);
                     var requestp = new RestSharp.RestRequest("/ship/v1/shipments", RestSharp.Method.Post);

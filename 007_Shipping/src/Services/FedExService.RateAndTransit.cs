@@ -77,8 +77,7 @@ namespace Shipping.Services
                 };
                 // The recipient address is validated with the carrier before any rate request is
                 // built. A rejected address stops here and no quote is requested.
-                BaseResponse _validatereceipent = await ValidateAddress(_fedex_rt);
-                var details = _validatereceipent;
+                BaseResponse details = await ValidateAddress(_fedex_rt);
                 if (!details.Success)
                 {
                     FedExRateandTransitResponseMaster _failed = new FedExRateandTransitResponseMaster();
@@ -285,8 +284,7 @@ namespace Shipping.Services
                     _RequestBody = Cal_US_DomesticOneRate(_FedEx, _shippingProf, _Order, _ShippingMethdod);
                 }
                 // A fresh OAuth token is requested for each quote.
-                var token = await GetFedexOAuthToken();
-                var _token = token;
+                var _token = await GetFedexOAuthToken();
 
 
                 var options = new RestClientOptions(FEDEXBASEAPI);

@@ -186,8 +186,7 @@ namespace Shipping.Services
             try
             {
                 List<FedEx> fedex = new List<Models.FedEx>();
-                var result = await _context.FedEx.Where(w => w.CompanyID == CompanyID && w.isDeleted == false).ToListAsync();
-                fedex = result;
+                fedex = await _context.FedEx.Where(w => w.CompanyID == CompanyID && w.isDeleted == false).ToListAsync();
                 return fedex;
             }
             catch (Exception ex)
@@ -537,8 +536,7 @@ namespace Shipping.Services
                 httpClient.DefaultRequestHeaders.ExpectContinue = false;
 
                 HttpResponseMessage response = await httpClient.PostAsync(new Uri(FedExOAuthAPI), postDataContent);
-                var result = await response.Content.ReadAsStringAsync();
-                ret_access_token = result;
+                ret_access_token = await response.Content.ReadAsStringAsync();
                 if (response.IsSuccessStatusCode == true)
                 {
 
@@ -622,8 +620,7 @@ namespace Shipping.Services
                 addValidatePayload.addressesToValidate.Add(addressToValid);
 
                 string jsonStringAddress = JsonSerializer.Serialize(addValidatePayload);
-                string res = await GetFedexOAuthToken();
-                string access_token = res;
+                string access_token = await GetFedexOAuthToken();
                 var client_address = new RestClientOptions(FEDEXBASEAPI);
                 var client = new RestClient(client_address);
                 var request = new RestRequest(ADDRESSVALIDATIONAPI, Method.Post);

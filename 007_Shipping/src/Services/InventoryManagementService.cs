@@ -115,10 +115,8 @@ namespace Shipping.Services
                     };
 
                     await _context.ProductInfo.AddAsync(ProductInformation);
-                    int kqx;
-                    int p = await _context.SaveChangesAsync();
-                    kqx = p;
-                    if (kqx > 0)
+                    int savedRows = await _context.SaveChangesAsync();
+                    if (savedRows > 0)
                     {
                         if (Product.AdditionalImages != null && Product.AdditionalImages.Count > 0)
                         {
@@ -302,8 +300,7 @@ namespace Shipping.Services
                             ProductAdditionalImages prdImg = new ProductAdditionalImages();
                             if (ProdImg.ID > 0)
                             {
-                                ProductAdditionalImages oldAdditionalImgs = await _context.ProductAdditionalImages.FirstOrDefaultAsync(f => f.ID == ProdImg.ID && f.isDeleted == false);
-                                prdImg = oldAdditionalImgs;
+                                prdImg = await _context.ProductAdditionalImages.FirstOrDefaultAsync(f => f.ID == ProdImg.ID && f.isDeleted == false);
                                 if (prdImg != null)
                                 {
                                     prdImg.ID = ProdImg.ID;

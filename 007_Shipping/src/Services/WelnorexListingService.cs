@@ -331,28 +331,25 @@ namespace Shipping.Services
                         if (req.isZencartProd == true)
                         {
                             ProductInfo _prodInfo = await _context.ProductInfo.FirstOrDefaultAsync(d => d.SKU == preSKU && d.CompanyID == req.companyID && d.isZencartProd == true && d.isDeleted == false);
-                            ProductInfo _newProdInfo = _prodInfo;
-                            if(_newProdInfo != null)
+                            if(_prodInfo != null)
                             {
-                                _newProdInfo.isDeleted = true;
-                                _context.ProductInfo.Update(_newProdInfo);
+                                _prodInfo.isDeleted = true;
+                                _context.ProductInfo.Update(_prodInfo);
                                 await _context.SaveChangesAsync();
 
                                 List<WelnorexQuantity> qTyList = await _context.WelnorexQuantity.Where(d => d.SKU == preSKU && d.CompanyID == req.companyID && d.IsDeleted == false).ToListAsync();
-                                List<WelnorexQuantity> qtyRow = qTyList;
-                                if (qtyRow.Count > 0)
+                                if (qTyList.Count > 0)
                                 {
-                                    foreach (WelnorexQuantity row in qtyRow)
+                                    foreach (WelnorexQuantity row in qTyList)
                                         row.IsDeleted = true;
-                                    _context.WelnorexQuantity.UpdateRange(qtyRow);
+                                    _context.WelnorexQuantity.UpdateRange(qTyList);
                                     await _context.SaveChangesAsync();
                                 }
                                 WelnorexCurrentQuantity curQTY = await _context.WelnorexCurrentQuantity.FirstOrDefaultAsync(d => d.SKU == preSKU && d.CompanyID == req.companyID && d.IsDeleted == false);
-                                WelnorexCurrentQuantity _newQty = curQTY;
-                                if (_newQty != null)
+                                if (curQTY != null)
                                 {
-                                    _newQty.IsDeleted = true;
-                                    _context.WelnorexCurrentQuantity.Update(_newQty);
+                                    curQTY.IsDeleted = true;
+                                    _context.WelnorexCurrentQuantity.Update(curQTY);
                                     await _context.SaveChangesAsync();
                                 }
                                 List<ItemWeight> itemList = await _context.ItemWeight.Where(d => d.ProductSKU == preSKU && d.CompanyId == req.companyID && d.IsDeleted == false).ToListAsync();

@@ -218,8 +218,7 @@ namespace Shipping.Services
 
                             if(o.isCombineOrd == true)
                             {
-                                var allOrders = await _context.WelnoRexOrders.Where(w => w.CombineOrdID == id && w.CompanyId == req.CompanyID).ToListAsync();
-                                var orders = allOrders;
+                                var orders = await _context.WelnoRexOrders.Where(w => w.CombineOrdID == id && w.CompanyId == req.CompanyID).ToListAsync();
 
                                 if(orders.Count > 0)
                                 {
@@ -267,8 +266,7 @@ namespace Shipping.Services
 
                 foreach (var id in ids)
                 {
-                    var o = await _context.OrderItems.Where(w => w.WelnoRexOrderID == id  && w.isDeleted == false).ToListAsync();
-                    orders = o;
+                    orders = await _context.OrderItems.Where(w => w.WelnoRexOrderID == id  && w.isDeleted == false).ToListAsync();
 
                     if(orders.Count > 0) 
                     {
@@ -378,8 +376,7 @@ namespace Shipping.Services
 
                 foreach (var id in ids)
                 {
-                    var o = await _context.OrderItems.Where(w => w.WelnoRexOrderID == id && w.isDeleted == false).ToListAsync();
-                    orders = o;
+                    orders = await _context.OrderItems.Where(w => w.WelnoRexOrderID == id && w.isDeleted == false).ToListAsync();
 
                     if (orders.Count > 0)
                     {
@@ -611,19 +608,17 @@ namespace Shipping.Services
 
                     if (adr.Verifications != null && adr.Verifications.Zip4 != null)
                     {
-                        var a = adr;
-
-                        if(a.Verifications.Zip4.Success != null)
+                        if(adr.Verifications.Zip4.Success != null)
                         {
-                            success = a.Verifications.Zip4.Success;
+                            success = adr.Verifications.Zip4.Success;
 
                             if(success.Equals(false))
                             {
                                 return new WelnoRexOrdersResponse
                                 {
                                     Success = false,
-                                    ErrorMessage = _order.OrderId + " :" + a.Verifications.Zip4.Errors[0].Message,
-                                    ErrorCode = a.Verifications.Zip4.Errors[0].Code,
+                                    ErrorMessage = _order.OrderId + " :" + adr.Verifications.Zip4.Errors[0].Message,
+                                    ErrorCode = adr.Verifications.Zip4.Errors[0].Code,
                                     Message = ""
                                 };
                             }

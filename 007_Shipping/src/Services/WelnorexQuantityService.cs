@@ -198,8 +198,7 @@ namespace Shipping.Services
                     var curQty = false;
                     foreach (var cur in addPOQuantities)
                     {
-                        var QuantCurrent = await CurrentQuantity(cur);
-                        curQty = QuantCurrent;
+                        curQty = await CurrentQuantity(cur);
                     }
 
                     return new QuantityResponse
@@ -533,14 +532,12 @@ namespace Shipping.Services
                     var curQty = false;
                     foreach (var cur in addFromQuantities)
                     {
-                        var QuantCurrent = await CurrentQuantity(cur);
-                        curQty = QuantCurrent;
+                        curQty = await CurrentQuantity(cur);
                     }
 
                     foreach (var cur in addtoQuantities)
                     {
-                        var QuantCurrent = await CurrentQuantity(cur);
-                        curQty = QuantCurrent;
+                        curQty = await CurrentQuantity(cur);
                     }
 
                     return new QuantityResponse
@@ -609,8 +606,7 @@ namespace Shipping.Services
                             var quanCurrent = false;
                             foreach (var cur in addCurrentQuantity)
                             {
-                                var QuantCurrent = await CurrentQuantity(UpdateQuan);
-                                quanCurrent = QuantCurrent;
+                                quanCurrent = await CurrentQuantity(UpdateQuan);
                             }
                         }
                         else

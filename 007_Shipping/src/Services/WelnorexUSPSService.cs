@@ -369,8 +369,7 @@ namespace Shipping.Services
                 {
                     List<WelnorexUSPS> uspsacc = new List<WelnorexUSPS>();
                     // Returns only accounts that are both active and not deleted.
-                    List<WelnorexUSPS> res = await _context.WelnorexUSPS.Where(w => w.CompanyID == companyID && w.IsDeleted == false && w.IsActive == true).ToListAsync();
-                    uspsacc = res;
+                    uspsacc = await _context.WelnorexUSPS.Where(w => w.CompanyID == companyID && w.IsDeleted == false && w.IsActive == true).ToListAsync();
                     return uspsacc;
                 }
                 catch (Exception)

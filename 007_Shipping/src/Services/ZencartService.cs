@@ -108,8 +108,7 @@ namespace Shipping.Services
             try
             {
                 List<WelnorexZencart> zecAccList = new List<WelnorexZencart>();
-                var zencart = await _context.WelnorexZencart.Where(w => w.CompanyID == CompanyID && w.isDeleted == false).ToListAsync();
-                zecAccList = zencart;
+                zecAccList = await _context.WelnorexZencart.Where(w => w.CompanyID == CompanyID && w.isDeleted == false).ToListAsync();
                 return zecAccList;
             }
             catch (Exception ex)
