@@ -41,12 +41,12 @@ namespace Shipping.Controllers
 
 
 
-                WelnorexRateShopResponse money = await RateShop!.AddRateShop(mod);
-                if (!money.Success)
+                WelnorexRateShopResponse response = await RateShop!.AddRateShop(mod);
+                if (!response.Success)
                 {
-                    return UnprocessableEntity(money);
+                    return UnprocessableEntity(response);
                 }
-                return Ok(money);
+                return Ok(response);
             }
 
             catch (Exception)
@@ -76,12 +76,12 @@ namespace Shipping.Controllers
                         return BadRequest(new TokenResponse() { ErrorMessage = string.Join(",", errors) ?? "", ErrorCode = "S01" });
                     }
                 }
-                WelnorexRateShopResponse money = await RateShop!.UpdateRateShop(mod);
-                if (!money.Success)
+                WelnorexRateShopResponse response = await RateShop!.UpdateRateShop(mod);
+                if (!response.Success)
                 {
-                    return UnprocessableEntity(money);
+                    return UnprocessableEntity(response);
                 }
-                return Ok(money);
+                return Ok(response);
 
 
             }
@@ -113,8 +113,8 @@ namespace Shipping.Controllers
                         return BadRequest(new TokenResponse() { ErrorMessage = string.Join(",", errors) ?? "", ErrorCode = "S01" });
                     }
                 }
-                List<SelectWelnorexRateShop> money = await RateShop!.GetRateShopList(CompanyID);
-                return Ok(money);
+                List<SelectWelnorexRateShop> response = await RateShop!.GetRateShopList(CompanyID);
+                return Ok(response);
 
 
 
@@ -146,8 +146,8 @@ namespace Shipping.Controllers
                         return BadRequest(new TokenResponse() { ErrorMessage = string.Join(",", errors) ?? "", ErrorCode = "S01" });
                     }
                 }
-                GetRateShopResponse money = await RateShop!.GetRateShopByID(id, companyid);
-                return Ok(money);
+                GetRateShopResponse response = await RateShop!.GetRateShopByID(id, companyid);
+                return Ok(response);
 
 
 
@@ -182,12 +182,12 @@ namespace Shipping.Controllers
                         return BadRequest(new TokenResponse() { ErrorMessage = string.Join(",", errors) ?? "", ErrorCode = "S01" });
                     }
                 }
-                BulkDeleteResponse money = await RateShop!.DeleteRateShopByID(Id, CompanyId);
-                if (!money.Success)
+                BulkDeleteResponse response = await RateShop!.DeleteRateShopByID(Id, CompanyId);
+                if (!response.Success)
                 {
-                    return UnprocessableEntity(money);
+                    return UnprocessableEntity(response);
                 }
-                return Ok(money);
+                return Ok(response);
 
 
 
@@ -222,12 +222,12 @@ namespace Shipping.Controllers
                         return BadRequest(new TokenResponse() { ErrorMessage = string.Join(",", errors) ?? "", ErrorCode = "S01" });
                     }
                 }
-                BulkDeleteResponse money = await RateShop!.DeleteRateShopMethod(Id, CompanyId);
-                if (!money.Success)
+                BulkDeleteResponse response = await RateShop!.DeleteRateShopMethod(Id, CompanyId);
+                if (!response.Success)
                 {
-                    return UnprocessableEntity(money);
+                    return UnprocessableEntity(response);
                 }
-                return Ok(money);
+                return Ok(response);
 
             }
             catch (Exception)

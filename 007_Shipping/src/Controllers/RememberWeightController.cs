@@ -35,12 +35,12 @@ namespace Shipping.Controllers
                     }
                 }
 
-                RememberWeightResponse money = await _rememberWeight.AddRememberWeight(mod);
-                if (!money.Success)
+                RememberWeightResponse response = await _rememberWeight.AddRememberWeight(mod);
+                if (!response.Success)
                 {
-                    return UnprocessableEntity(money);
+                    return UnprocessableEntity(response);
                 }
-                return Ok(money);
+                return Ok(response);
             }
             catch (Exception)
             {
@@ -61,12 +61,12 @@ namespace Shipping.Controllers
         {
             try
             {
-                RememberWeightResponse money = await _rememberWeight.GetRememberWeightByID(weightId);
-                if (!money.Success)
+                RememberWeightResponse response = await _rememberWeight.GetRememberWeightByID(weightId);
+                if (!response.Success)
                 {
-                    return UnprocessableEntity(money);
+                    return UnprocessableEntity(response);
                 }
-                return Ok(money);
+                return Ok(response);
             }
             catch (Exception e)
             {
@@ -95,12 +95,12 @@ namespace Shipping.Controllers
                         return BadRequest(new TokenResponse() { ErrorMessage = string.Join(",", errors) ?? "", ErrorCode = "S01" });
                     }
                 }
-                RememberWeightResponse money = await _rememberWeight.UpdateWeight(mod);
-                if (!money.Success)
+                RememberWeightResponse response = await _rememberWeight.UpdateWeight(mod);
+                if (!response.Success)
                 {
-                    return UnprocessableEntity(money);
+                    return UnprocessableEntity(response);
                 }
-                return Ok(money);
+                return Ok(response);
 
             }
             catch (Exception)
