@@ -337,8 +337,8 @@ namespace Shipping.Services
                 {
                     // Every non-OK reply is parsed with the rate and transit error shape; a body
                     // in another shape leaves FailureResponse empty or throws into the catch.
-                    var abc = JsonConvert.DeserializeObject<FedExRateandTransitErrorResponse>(response.Content);
-                    return new FedExGroundEndofDayMasterResponse() { Success = false, FailureResponse = abc };
+                    var errorResponse = JsonConvert.DeserializeObject<FedExRateandTransitErrorResponse>(response.Content);
+                    return new FedExGroundEndofDayMasterResponse() { Success = false, FailureResponse = errorResponse };
                 }
             }
             catch (Exception ex)

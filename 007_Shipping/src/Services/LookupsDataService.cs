@@ -779,62 +779,62 @@ namespace Shipping.Services
                 // The source entities themselves carry no per-company state.
                 foreach (var s in fedexShipList)
                 {
-                    GetFedexShipMethods k1 = new GetFedexShipMethods();
-                    k1.ID = s.ID;
-                    k1.Description = s.Description;
-                    k1.ShippingType = s.ShippingType;
-                    k1.Enumerator = s.Enumerator;
-                    k1.FedExCode = s.FedExCode;
+                    GetFedexShipMethods shipMethod = new GetFedexShipMethods();
+                    shipMethod.ID = s.ID;
+                    shipMethod.Description = s.Description;
+                    shipMethod.ShippingType = s.ShippingType;
+                    shipMethod.Enumerator = s.Enumerator;
+                    shipMethod.FedExCode = s.FedExCode;
                     // Contains performs a linear scan of the company's IDs for every method. The
                     // cost grows with the catalogue size times the number of selections.
                     if (ShipmentMethods.Contains(s.ID))
                     {
-                        k1.isSelected = true;
+                        shipMethod.isSelected = true;
                     }
                     else
                     {
-                        k1.isSelected = false;
+                        shipMethod.isSelected = false;
                     }
                     // Entries are appended straight into lists owned by the response object. The
                     // response therefore relies on FedExShippingMethodResponse creating FedEx,
                     // OneRate and Freight as non-null lists.
-                    response.FedEx.Add(k1);
+                    response.FedEx.Add(shipMethod);
                 }
                 foreach (var s1 in oneRateShipList)
                 {
-                    GetFedexShipMethods k1 = new GetFedexShipMethods();
-                    k1.ID = s1.ID;
-                    k1.Description = s1.Description;
-                    k1.ShippingType = s1.ShippingType;
-                    k1.Enumerator = s1.Enumerator;
-                    k1.FedExCode = s1.FedExCode;
+                    GetFedexShipMethods shipMethod = new GetFedexShipMethods();
+                    shipMethod.ID = s1.ID;
+                    shipMethod.Description = s1.Description;
+                    shipMethod.ShippingType = s1.ShippingType;
+                    shipMethod.Enumerator = s1.Enumerator;
+                    shipMethod.FedExCode = s1.FedExCode;
                     if (ShipmentMethods.Contains(s1.ID))
                     {
-                        k1.isSelected = true;
+                        shipMethod.isSelected = true;
                     }
                     else
                     {
-                        k1.isSelected = false;
+                        shipMethod.isSelected = false;
                     }
-                    response.OneRate.Add(k1);
+                    response.OneRate.Add(shipMethod);
                 }
                 foreach (var s2 in FreightShipList)
                 {
-                    GetFedexShipMethods k1 = new GetFedexShipMethods();
-                    k1.ID = s2.ID;
-                    k1.Description = s2.Description;
-                    k1.ShippingType = s2.ShippingType;
-                    k1.Enumerator = s2.Enumerator;
-                    k1.FedExCode = s2.FedExCode;
+                    GetFedexShipMethods shipMethod = new GetFedexShipMethods();
+                    shipMethod.ID = s2.ID;
+                    shipMethod.Description = s2.Description;
+                    shipMethod.ShippingType = s2.ShippingType;
+                    shipMethod.Enumerator = s2.Enumerator;
+                    shipMethod.FedExCode = s2.FedExCode;
                     if (ShipmentMethods.Contains(s2.ID))
                     {
-                        k1.isSelected = true;
+                        shipMethod.isSelected = true;
                     }
                     else
                     {
-                        k1.isSelected = false;
+                        shipMethod.isSelected = false;
                     }
-                    response.Freight.Add(k1);
+                    response.Freight.Add(shipMethod);
                 }
                 // The raw selected IDs are returned alongside the flags. This gives callers the
                 // selection even for IDs that match no row in the three lists.

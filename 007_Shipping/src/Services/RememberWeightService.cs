@@ -54,9 +54,9 @@ namespace Shipping.Services
                     xref=itemWeight.xref
                 };
                 await _context.RememberWeight.AddAsync(mod);
-                var x = await _context.SaveChangesAsync();
+                var savedRows = await _context.SaveChangesAsync();
 
-                if (x >= 0)
+                if (savedRows >= 0)
                 {
                     await transaction.CommitAsync();
                     return new RememberWeightResponse { Success = true, ErrorMessage = "", Message = "Remember Weight saved successfully. Record has been inserted!", ErrorCode = "" };

@@ -783,7 +783,7 @@ namespace Shipping.Services
                         //prepare entity for insert
                         if (qty == null)
                         {
-                            WelnorexQuantity knQty = new WelnorexQuantity()
+                            WelnorexQuantity newQuantity = new WelnorexQuantity()
                             {
                                 WarehouseID = warehouse.Id,
                                 SKU = currQty.SKU,
@@ -802,7 +802,7 @@ namespace Shipping.Services
                             };
 
                             //add into list
-                            qtyList.Add(knQty);
+                            qtyList.Add(newQuantity);
 
                             //increment the post ID
                             postId = postId + 1;

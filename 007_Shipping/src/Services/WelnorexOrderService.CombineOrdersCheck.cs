@@ -34,13 +34,13 @@ public partial class WelnorexOrderService : IWelnorexOrders
                 };
             }
 
-            WelnoRexOrders f = null;
+            WelnoRexOrders firstOrder = null;
             string response = "Order(s):";
             bool appendComma = false;
             if (req.ids.Length > 1)
             {
-                f = await this._context.WelnoRexOrders.FirstOrDefaultAsync(f => f.ID == req.ids[0] && f.CompanyId == req.companyID);
-                if (f == null)
+                firstOrder = await this._context.WelnoRexOrders.FirstOrDefaultAsync(f => f.ID == req.ids[0] && f.CompanyId == req.companyID);
+                if (firstOrder == null)
                 {
                     return new BaseResponse
                     {
@@ -54,10 +54,10 @@ public partial class WelnorexOrderService : IWelnorexOrders
                 // The first order writes its OrderId without a leading comma. appendComma then
                 // tells later matches to put a comma first. For example, ids 5, 7 and 9 where 5
                 // and 9 are combined give "Order(s): 'A', 'C' are already combined order(s)!".
-                if (f.isCombineOrd)
+                if (firstOrder.isCombineOrd)
                 {
                     appendComma = true;
-                    response += " '" + f.OrderId + "'";
+                    response += " '" + firstOrder.OrderId + "'";
                 }
 
                 // An order missing for this company stops the scan at once. Combined orders found
@@ -66,8 +66,8 @@ public partial class WelnorexOrderService : IWelnorexOrders
                 {
                     // Each id is a separate query filtered by companyID, so an id owned by another
                     // company is reported as invalid. Duplicate ids are not rejected.
-                    var f1 = await this._context.WelnoRexOrders.FirstOrDefaultAsync(f => f.ID == req.ids[i] && f.CompanyId == req.companyID);
-                    if (f1 == null)
+                    var order = await this._context.WelnoRexOrders.FirstOrDefaultAsync(f => f.ID == req.ids[i] && f.CompanyId == req.companyID);
+                    if (order == null)
                     {
                         return new CombineOrderResponse
                         {
@@ -78,14 +78,14 @@ public partial class WelnorexOrderService : IWelnorexOrders
                         };
                     }
 
-                    if (f1.isCombineOrd)
+                    if (order.isCombineOrd)
                     {
                         if (appendComma)
                         {
                             response += ",";
                         }
                         appendComma = true;
-                        response += " '" + f1.OrderId + "'";
+                        response += " '" + order.OrderId + "'";
                     }
 
                 }

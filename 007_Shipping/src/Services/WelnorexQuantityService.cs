@@ -960,31 +960,31 @@ namespace Shipping.Services
 
                     if (_context.WelnorexCurrentQuantity.Any(a => a.IsDeleted == false && a.SKU == Quantity.SKU && a.CompanyID == Quantity.CompanyID && a.WarehouseID == Quantity.WarehouseID))
                     {
-                        var kqt = await _context.WelnorexCurrentQuantity.FirstOrDefaultAsync(a => a.IsDeleted == false && a.SKU == Quantity.SKU && a.CompanyID == Quantity.CompanyID && a.WarehouseID == Quantity.WarehouseID);
-                        kqt.InStockCount = InStockCount;
-                        kqt.CreditCount = creditCount;
-                        kqt.DebitCount = debitCount;
+                        var currentQtyRow = await _context.WelnorexCurrentQuantity.FirstOrDefaultAsync(a => a.IsDeleted == false && a.SKU == Quantity.SKU && a.CompanyID == Quantity.CompanyID && a.WarehouseID == Quantity.WarehouseID);
+                        currentQtyRow.InStockCount = InStockCount;
+                        currentQtyRow.CreditCount = creditCount;
+                        currentQtyRow.DebitCount = debitCount;
                         var hastQty = InStockCount + creditCount - debitCount;
-                        kqt.QtyOnHand = hastQty;
-                        if (kqt.QtyReserved > 0)
+                        currentQtyRow.QtyOnHand = hastQty;
+                        if (currentQtyRow.QtyReserved > 0)
                         {
-                            kqt.QtyAvailable = hastQty - kqt.QtyReserved - ItemsToShipQty;
+                            currentQtyRow.QtyAvailable = hastQty - currentQtyRow.QtyReserved - ItemsToShipQty;
                         }
                         else
                         {
-                            kqt.QtyAvailable = hastQty - ItemsToShipQty;
+                            currentQtyRow.QtyAvailable = hastQty - ItemsToShipQty;
                         }
 
                         if (InStockCount + creditCount - debitCount > 0)
                         {
                             CalUnitCost = (AvgStock + AvgCredit - AvgDebit) / (InStockCount + creditCount - debitCount);
                         }
-                        kqt.UnitCost = CalUnitCost;
-                        kqt.TotalCost = CalUnitCost * (InStockCount + creditCount - debitCount);
+                        currentQtyRow.UnitCost = CalUnitCost;
+                        currentQtyRow.TotalCost = CalUnitCost * (InStockCount + creditCount - debitCount);
 
-                        kqt.FutureQuantity = FtrQtyCount;
-                        kqt.QtyToShip = ItemsToShipQty;
-                        _context.WelnorexCurrentQuantity.Update(kqt);
+                        currentQtyRow.FutureQuantity = FtrQtyCount;
+                        currentQtyRow.QtyToShip = ItemsToShipQty;
+                        _context.WelnorexCurrentQuantity.Update(currentQtyRow);
                         await _context.SaveChangesAsync();
                     }
                     else
@@ -995,7 +995,7 @@ namespace Shipping.Services
                             {
                                 CalUnitCost = (AvgStock + AvgCredit - AvgDebit) / (InStockCount + creditCount - debitCount);
                             }
-                            var kAdd = InStockCount + creditCount - debitCount; ;
+                            var onHandQty = InStockCount + creditCount - debitCount; ;
                             var curentQuan = new WelnorexCurrentQuantity
                             {
                                 QuantityID = Quantity.ID,
@@ -1005,12 +1005,12 @@ namespace Shipping.Services
                                 SKU = Quantity.SKU,
                                 ProductID = Quantity.ProductID,
                                 UnitCost = CalUnitCost,
-                                TotalCost = CalUnitCost * kAdd,
+                                TotalCost = CalUnitCost * onHandQty,
                                 InStockCount = InStockCount,
                                 CreditCount = creditCount,
                                 DebitCount = debitCount,
-                                QtyOnHand = kAdd,
-                                QtyAvailable = kAdd,
+                                QtyOnHand = onHandQty,
+                                QtyAvailable = onHandQty,
                                 QtyReserved = 0,
                                 QtyToShip = 0,
                                 FutureQuantity = 0,
