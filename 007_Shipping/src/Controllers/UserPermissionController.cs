@@ -43,8 +43,7 @@ namespace Shipping.Controllers
                     IsDeleted = false,
                 };
 
-                var result = await _userPermission.AddOrUpdatePermissions(model);
-                var resultSet = (BaseResponse)result;
+                var resultSet = await _userPermission.AddOrUpdatePermissions(model);
                 if (!resultSet.Success)
                     return UnprocessableEntity(resultSet);
                 return Ok(resultSet);
@@ -67,8 +66,7 @@ namespace Shipping.Controllers
                     List<string> errors = ModelState.Values.SelectMany(x => x.Errors.Select(c => c.ErrorMessage)).ToList();
                 }
 
-                var result = await _userPermission.GetUserPermissionsByUserId(userId);
-                var resultSet = (GetUserPermissionResponce)result;
+                var resultSet = await _userPermission.GetUserPermissionsByUserId(userId);
                 if (!resultSet.Success)
                     return UnprocessableEntity(resultSet);
                 return Ok(resultSet);
@@ -91,8 +89,7 @@ namespace Shipping.Controllers
                     List<string> errors = ModelState.Values.SelectMany(x => x.Errors.Select(c => c.ErrorMessage)).ToList();
                 }
 
-                var result = await _userPermission.DeleteUserPermissionsById(id);
-                var resultSet = (GetUserPermissionResponce)result;
+                var resultSet = await _userPermission.DeleteUserPermissionsById(id);
                 if (!resultSet.Success)
                     return UnprocessableEntity(resultSet);
                 return Ok(true);

@@ -260,7 +260,7 @@ namespace Shipping.Services
                     {
                         return new CreditCardResponse { Success = false, ErrorMessage = "Invalid USPS account!", ErrorCode = "INVALID_USPS_ACCOUNT", Message = "" };
                     }
-                    float _PostageAmount = (float)req.PostageAmount;
+                    float _PostageAmount = req.PostageAmount;
                     if (_usps.PostageLimit < _PostageAmount)
                     {
                         return new CreditCardResponse { Success = false, ErrorMessage = "Invalid Amount Error : Postage amount should be less than or equal to " + _usps.PostageLimit, ErrorCode = "INVALID_POSTAGE_AMOUNT", Message = "" };

@@ -44,7 +44,7 @@ namespace Shipping.Services
                 // Only active, undeleted, not-yet-shipped orders of the requesting company are
                 // picked up. They must also have a shipment method above 100. Ids not found, or
                 // belonging to another company, are skipped without an error.
-                var _orders = await _context.WelnoRexOrders.Where(x => Request.OrderIds.Contains(x.ID) && x.CompanyId == Request.CompanyId && x.ShipmentMethod > 100 && x.isActive == true && x.isDeleted == false && x.ShipmentStatusID == (int)OrderShipmentStatus.notshipped).ToListAsync();
+                var _orders = await _context.WelnoRexOrders.Where(x => Request.OrderIds.Contains(x.ID) && x.CompanyId == Request.CompanyId && x.ShipmentMethod > 100 && x.isActive == true && x.isDeleted == false && x.ShipmentStatusID == OrderShipmentStatus.notshipped).ToListAsync();
                 // ToListAsync never returns null, so only the empty case can trigger this branch.
                 if (_orders == null || _orders.Count == 0)
                 {
@@ -469,7 +469,7 @@ namespace Shipping.Services
                             // this method no longer selects it.
                             item.TrackingNo = responseObj.output.transactionShipments.First().masterTrackingNumber;
                             item.BuyShipmentDate = DateTime.UtcNow;
-                            item.ShipmentStatusID = (int)OrderShipmentStatus.Shipped;
+                            item.ShipmentStatusID = OrderShipmentStatus.Shipped;
                             item.ShipmentStatus = "Shipped";
                             _context.WelnoRexOrders.Update(item);
 

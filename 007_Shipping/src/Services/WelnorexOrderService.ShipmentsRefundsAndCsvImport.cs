@@ -41,8 +41,7 @@ namespace Shipping.Services
                 ShipmentCollection _WeatherReport;
                 do
                 {
-                    var SewerageSystemInspections = await prodclient.Shipment.All(parameters) as ShipmentCollection;
-                    _WeatherReport = (ShipmentCollection)SewerageSystemInspections;
+                    _WeatherReport = await prodclient.Shipment.All(parameters) as ShipmentCollection;
                     if (_WeatherReport != null && _WeatherReport.Shipments != null && _WeatherReport.Shipments.Count > 0)
                     {
                         _Shipment.AddRange(_WeatherReport.Shipments);

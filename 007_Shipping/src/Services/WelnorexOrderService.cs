@@ -200,13 +200,13 @@ namespace Shipping.Services
 
                     if (weight != null)
                     {
-                        order.ParcelWeight = (decimal)weight.ParcelWeight;
+                        order.ParcelWeight = weight.ParcelWeight;
                         order.weightUnit = weight.WeightUnit;
                         order.WeightID = Order.WeightID;
                     }
                     else
                     {
-                        order.ParcelWeight = (decimal)Order.ParcelWeight;
+                        order.ParcelWeight = Order.ParcelWeight;
                         order.weightUnit = Order.weightUnit;
                         order.WeightID = 0;
                     }
