@@ -142,7 +142,7 @@ namespace Shipping.Services
                 // The payor defaults to SENDER with an empty RQPayor. An unknown or missing
                 // billing enumerator also falls back to SENDER. Any other enumerator bills the
                 // account number on the order.
-                string _var = "SENDER";
+                string _PaymentType = "SENDER";
                 RQPayor _pay = new RQPayor();
                 if (_Order.BillingPaymentIND != 0)
                 {
@@ -150,8 +150,8 @@ namespace Shipping.Services
                     .Where(x => x.ID == _Order.BillingPaymentIND)
                     .Select(x => x.Enumerator)
                     .FirstOrDefaultAsync();
-                    _var = _BillingPayor ?? "SENDER";
-                    if (_var == "SENDER")
+                    _PaymentType = _BillingPayor ?? "SENDER";
+                    if (_PaymentType == "SENDER")
                     {
                         _pay = new RQPayor()
                         {
@@ -233,26 +233,26 @@ namespace Shipping.Services
                             .Where(x => x.ID == _Order.SignatureRequired)
                             .Select(x => x.Description)
                             .FirstOrDefault();
-                            _RequestBody = International_HAL_With_Adult_Signature_Option(_FedEx, _shippingProf, _Order, _Items, _ShippingMethdod, _var, _pay, _sigReqmnt);
+                            _RequestBody = International_HAL_With_Adult_Signature_Option(_FedEx, _shippingProf, _Order, _Items, _ShippingMethdod, _PaymentType, _pay, _sigReqmnt);
                         }
                         else if (_shippingProf.FromCountryShort != _Order.CountryShort && _ShippingMethdod.Description == "FedEx International Ground Consolidation")
                         {
-                            _RequestBody = International_Ground_Rate_Quote(_FedEx, _shippingProf, _Order, _Items, _ShippingMethdod, _var, _pay);
+                            _RequestBody = International_Ground_Rate_Quote(_FedEx, _shippingProf, _Order, _Items, _ShippingMethdod, _PaymentType, _pay);
                         }
                         else if (_shippingProf.FromCountryShort != _Order.CountryShort && _ShippingMethdod.Description == "FedEx International Priority®")
                         {
-                            _RequestBody = International_Priority_Rate_Quote(_FedEx, _shippingProf, _Order, _Items, _ShippingMethdod, _var, _pay);
+                            _RequestBody = International_Priority_Rate_Quote(_FedEx, _shippingProf, _Order, _Items, _ShippingMethdod, _PaymentType, _pay);
                         }
                         else if (_shippingProf.FromCountryShort != _Order.CountryShort && (_ShippingMethdod.Description == "FedEx International First®" || _ShippingMethdod.Description == "FedEx International Economy®" || _ShippingMethdod.Description == "FedEx International Connect Plus" || _ShippingMethdod.Description == "FedEx International Priority Express"))
                         {
                             //if order items list count is more than 1
                             if (_Items != null && _Items.Count > 1)
                             {
-                                _RequestBody = International_Multi_Piece_Rate_Quote(_FedEx, _shippingProf, _Order, _Items, _ShippingMethdod, _var, _pay);
+                                _RequestBody = International_Multi_Piece_Rate_Quote(_FedEx, _shippingProf, _Order, _Items, _ShippingMethdod, _PaymentType, _pay);
                             }
                             else
                             {
-                                _RequestBody = International_Priority_Rate_Quote(_FedEx, _shippingProf, _Order, _Items, _ShippingMethdod, _var, _pay);
+                                _RequestBody = International_Priority_Rate_Quote(_FedEx, _shippingProf, _Order, _Items, _ShippingMethdod, _PaymentType, _pay);
                             }
                         }
                     }
@@ -269,7 +269,7 @@ namespace Shipping.Services
 
                     if (_scheduleSaturdayDelivery != null && _scheduleSaturdayDelivery == "Saturday Pickup")
                     {
-                        _RequestBody = Express_Freight_Saturday_Pickup_Rate_Quote(_FedEx, _shippingProf, _Order, _Items, _ShippingMethdod, _var, _pay);
+                        _RequestBody = Express_Freight_Saturday_Pickup_Rate_Quote(_FedEx, _shippingProf, _Order, _Items, _ShippingMethdod, _PaymentType, _pay);
                     }
                     else
                     {

@@ -255,11 +255,11 @@ namespace Shipping.Services
                 ReqShip.smartPostInfoDetail = SSHA;
 
                 ReqShip.requestedPackageLineItems.Add(rpli);
-                CreateSmartPostShipment LtgCheck = new CreateSmartPostShipment();
-                LtgCheck.accountNumber = ActNbr;
-                LtgCheck.labelResponseOptions = "URL_ONLY";
-                LtgCheck.requestedShipment = ReqShip;
-                return LtgCheck;
+                CreateSmartPostShipment shipmentRequest = new CreateSmartPostShipment();
+                shipmentRequest.accountNumber = ActNbr;
+                shipmentRequest.labelResponseOptions = "URL_ONLY";
+                shipmentRequest.requestedShipment = ReqShip;
+                return shipmentRequest;
             }
             catch (Exception ex)
             {
@@ -368,11 +368,11 @@ namespace Shipping.Services
                 ReqShip.labelSpecification = Ls;
 
                 ReqShip.requestedPackageLineItems.Add(rpli);
-                CreateGroundHomeDeliveryShipment LtgCheck = new CreateGroundHomeDeliveryShipment();
-                LtgCheck.accountNumber = ActNbr;
-                LtgCheck.labelResponseOptions = "URL_ONLY";
-                LtgCheck.requestedShipment = ReqShip;
-                return LtgCheck;
+                CreateGroundHomeDeliveryShipment shipmentRequest = new CreateGroundHomeDeliveryShipment();
+                shipmentRequest.accountNumber = ActNbr;
+                shipmentRequest.labelResponseOptions = "URL_ONLY";
+                shipmentRequest.requestedShipment = ReqShip;
+                return shipmentRequest;
             }
             catch (Exception ex)
             {
@@ -460,12 +460,12 @@ namespace Shipping.Services
                 ReqShip.labelSpecification = Ls;
 
                 ReqShip.requestedPackageLineItems.Add(rpli);
-                CreateGroundShipment LtgCheck = new CreateGroundShipment();
-                LtgCheck.accountNumber = ActNbr;
+                CreateGroundShipment shipmentRequest = new CreateGroundShipment();
+                shipmentRequest.accountNumber = ActNbr;
                 // URL_ONLY returns a label link rather than label content.
-                LtgCheck.labelResponseOptions = "URL_ONLY";
-                LtgCheck.requestedShipment = ReqShip;
-                return LtgCheck;
+                shipmentRequest.labelResponseOptions = "URL_ONLY";
+                shipmentRequest.requestedShipment = ReqShip;
+                return shipmentRequest;
             }
             catch (Exception ex)
             {

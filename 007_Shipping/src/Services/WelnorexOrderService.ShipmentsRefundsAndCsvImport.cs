@@ -38,19 +38,19 @@ namespace Shipping.Services
                     { "page_size", 100 }
                 };
 
-                ShipmentCollection _WeatherReport;
+                ShipmentCollection _ShipmentPage;
                 do
                 {
-                    _WeatherReport = await prodclient.Shipment.All(parameters) as ShipmentCollection;
-                    if (_WeatherReport != null && _WeatherReport.Shipments != null && _WeatherReport.Shipments.Count > 0)
+                    _ShipmentPage = await prodclient.Shipment.All(parameters) as ShipmentCollection;
+                    if (_ShipmentPage != null && _ShipmentPage.Shipments != null && _ShipmentPage.Shipments.Count > 0)
                     {
-                        _Shipment.AddRange(_WeatherReport.Shipments);
-                        if (_WeatherReport.HasMore == true)
+                        _Shipment.AddRange(_ShipmentPage.Shipments);
+                        if (_ShipmentPage.HasMore == true)
                         {
-                            parameters["before_id"] = _WeatherReport.Shipments.Last().Id ?? "";
+                            parameters["before_id"] = _ShipmentPage.Shipments.Last().Id ?? "";
                         }
                     }
-                } while (_WeatherReport != null && _WeatherReport.HasMore == true);
+                } while (_ShipmentPage != null && _ShipmentPage.HasMore == true);
 
 
 
