@@ -259,7 +259,7 @@ namespace Shipping.Services
                             WarehouseID = 1,
                             Name = "Defualt",
                             QuantityAlgorithmId = 1,
-                            WarehouseTypeId = 1,
+                            WarehouseTypeId = (int)Enums.WarehouseType.Warehouse,
                             IsActive = true,
                             IsDefault = true,
                             IsDeleted = false,

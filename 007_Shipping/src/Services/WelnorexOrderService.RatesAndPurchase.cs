@@ -606,7 +606,7 @@ namespace Shipping.Services
                     _order.BuyShipmentDate = DateTime.UtcNow;
                     // These two fields mark the order as shipped once the label has been bought;
                     // the status ID 1 goes with the text "Shipped".
-                    _order.ShipmentStatusID = 1;
+                    _order.ShipmentStatusID = OrderShipmentStatus.Shipped;
                     _order.ShipmentStatus = "Shipped";
 
                     // Each purchase adds one OrderShipment row, together with a first tracking

@@ -307,7 +307,7 @@ namespace Shipping.Services
                                         ParcelWidth = _CSVWelnorexOrders.Width ?? 0,
                                         ParcelDepth = _CSVWelnorexOrders.Depth ?? 0,
                                         ShipmentMethod = _CSVWelnorexOrders.ShipMethod ?? 0,
-                                        OrderQueueId = 1,
+                                        OrderQueueId = (int)ShipmentOrderQueueIDs.OrderImport,
                                         Currency = "USD",
                                         UserId = UserId,
                                         CompanyId = CompanyId,

@@ -34,7 +34,7 @@ namespace Shipping.Services
                     // Only active, undeleted orders of this company with ShipmentStatusID 0 and a
                     // method of 100 or less are loaded. Requested ids that fail any filter are
                     // dropped without an error, so the batch can be smaller than Request.OrderIds.
-                    List<WelnoRexOrders> _orders = await _context.WelnoRexOrders.Where(x => Request.OrderIds.Contains(x.ID) && x.CompanyId == Request.CompanyId && x.isActive == true && x.ShipmentMethod <= 100 && x.isDeleted == false && x.ShipmentStatusID == 0).ToListAsync();
+                    List<WelnoRexOrders> _orders = await _context.WelnoRexOrders.Where(x => Request.OrderIds.Contains(x.ID) && x.CompanyId == Request.CompanyId && x.isActive == true && x.ShipmentMethod <= 100 && x.isDeleted == false && x.ShipmentStatusID == OrderShipmentStatus.notshipped).ToListAsync();
                     ShippingProfile _shippingProf = await _context.ShippingProfile.FirstOrDefaultAsync(f => f.ShippingProfileID == Request.ShippingProfileID && f.CompanyID == Request.CompanyId);
                     WelnorexUSPS _uspsAccount = await _context.WelnorexUSPS.FirstOrDefaultAsync(f => f.ShippingProfileID == Request.ShippingProfileID && f.CompanyID == Request.CompanyId && f.IsDeleted == false && f.IsActive == true);
                     if (_orders == null || _orders.Count == 0)
@@ -137,7 +137,7 @@ namespace Shipping.Services
                             // Status 1 takes the order out of the ShipmentStatusID == 0 filter
                             // above, so it cannot be picked up by another batch once this is
                             // saved.
-                            i.ShipmentStatusID = 1;
+                            i.ShipmentStatusID = OrderShipmentStatus.Shipped;
                             i.ShipmentStatus = "Shipped";
                             i.ShipmentID = shipment.Id ?? "";
                             i.CarrierCode = 2;

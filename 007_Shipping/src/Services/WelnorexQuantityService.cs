@@ -873,7 +873,7 @@ namespace Shipping.Services
                     double AvgCredit = 0;
                     double AvgDebit = 0;
                     double CalUnitCost = 0;
-                    var shippedorder = _context.WelnoRexOrders.Where(x => x.ShipmentStatusID == 0
+                    var shippedorder = _context.WelnoRexOrders.Where(x => x.ShipmentStatusID == OrderShipmentStatus.notshipped
                                                                    && x.CompanyId == Quantity.CompanyID
                                                                    && x.WarehouseId == Quantity.WarehouseID
                                                                    && x.isActive == true
