@@ -304,14 +304,12 @@ public class WelnorexListingController : BaseApiController
             if (Format == "csv")
             {
                 // Logic for exporting to CSV
-                var csvResult = await this.ExportToCsv(data);
-                return csvResult;
+                return await this.ExportToCsv(data);
             }
             else if (Format == "xls" || Format == "xlsx")
             {
                 // Logic for exporting to Excel
-                var excelResult = await this.ExportToExcel(data, Format);
-                return excelResult;
+                return await this.ExportToExcel(data, Format);
             }
             else
             {

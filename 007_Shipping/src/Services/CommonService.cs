@@ -263,8 +263,7 @@ namespace Shipping.Services
         {
             try
             {
-                List<WelnorexContactRequest> values = await _context.WelnorexContactRequest.OrderByDescending(o => o.ID).ToListAsync();
-                return values;
+                return await _context.WelnorexContactRequest.OrderByDescending(o => o.ID).ToListAsync();
             }
             catch (Exception)
             {
@@ -276,8 +275,7 @@ namespace Shipping.Services
         {
             try
             {
-                List<DropoffTypes> values = await _context.DropoffTypes.OrderByDescending(o => o.ID).ToListAsync();
-                return values;
+                return await _context.DropoffTypes.OrderByDescending(o => o.ID).ToListAsync();
             }
             catch (Exception)
             {

@@ -453,8 +453,7 @@ namespace Shipping.Services
             };
             // These payloads use System.Text.Json, unlike the Newtonsoft serializer in the LTL
             // quote. Null members are written and property names are kept as declared.
-            var json = System.Text.Json.JsonSerializer.Serialize(obj);
-            return json;
+            return System.Text.Json.JsonSerializer.Serialize(obj);
         }
 
         /// <summary>
@@ -505,8 +504,7 @@ namespace Shipping.Services
                     },
                 },
             };
-            var json = System.Text.Json.JsonSerializer.Serialize(obj);
-            return json;
+            return System.Text.Json.JsonSerializer.Serialize(obj);
         }
 
         /// <summary>
@@ -563,8 +561,7 @@ namespace Shipping.Services
                     },
                 },
             };
-            var json = System.Text.Json.JsonSerializer.Serialize(obj);
-            return json;
+            return System.Text.Json.JsonSerializer.Serialize(obj);
         }
     }
 }

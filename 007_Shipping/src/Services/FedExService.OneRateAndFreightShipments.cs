@@ -69,8 +69,7 @@ namespace Shipping.Services
 
             // System.Text.Json writes property names exactly as the model declares them, so the
             // model's lowercase names are the wire names.
-            var jsonString = System.Text.Json.JsonSerializer.Serialize(model);
-            return jsonString;
+            return System.Text.Json.JsonSerializer.Serialize(model);
         }
         /// <summary>
         /// Builds the JSON for an Express Freight one-day rate quote. It uses a fixed 151 LB
@@ -123,8 +122,7 @@ namespace Shipping.Services
             model.accountNumber = rqAccountNumber;
             model.requestedShipment = requestedShipment;
 
-            var jsonString = System.Text.Json.JsonSerializer.Serialize(model);
-            return jsonString;
+            return System.Text.Json.JsonSerializer.Serialize(model);
         }
         /// <summary>
         /// Builds the JSON for a Ground Home Delivery quote with the appointment premium. Unlike
@@ -189,8 +187,7 @@ namespace Shipping.Services
             model.accountNumber = rqAccountNumber;
             model.requestedShipment = requestedShipment;
 
-            var jsonString = System.Text.Json.JsonSerializer.Serialize(model);
-            return jsonString;
+            return System.Text.Json.JsonSerializer.Serialize(model);
         }
         /// <summary>
         /// Builds the JSON for a Priority Overnight quote with the customer's own packaging and a
@@ -238,8 +235,7 @@ namespace Shipping.Services
             model.accountNumber = rqAccountNumber;
             model.requestedShipment = requestedShipment;
 
-            var jsonString = System.Text.Json.JsonSerializer.Serialize(model);
-            return jsonString;
+            return System.Text.Json.JsonSerializer.Serialize(model);
         }
         /// <summary>
         /// Books a shipment on the carrier's ship endpoint. The service type, packaging and special

@@ -803,8 +803,7 @@ namespace Shipping.Services
             rateQuoteSmartPost.requestedShipment = requestedShipment;
 
 
-            string jsonRateRequest = JsonSerializer.Serialize(rateQuoteSmartPost);
-            return jsonRateRequest;
+            return JsonSerializer.Serialize(rateQuoteSmartPost);
         }
        
         /// <summary>
@@ -864,8 +863,7 @@ namespace Shipping.Services
             rateQuoteUSDomesticRateShop.requestedShipment = requestedShipment;
 
 
-            string jsonRateRequest = JsonSerializer.Serialize(rateQuoteUSDomesticRateShop);
-            return jsonRateRequest;
+            return JsonSerializer.Serialize(rateQuoteUSDomesticRateShop);
         }
     }
 }

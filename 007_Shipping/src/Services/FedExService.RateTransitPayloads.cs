@@ -105,8 +105,7 @@ namespace Shipping.Services
             // Serialization uses default options. Property names are written exactly as declared
             // on the model classes, which is why those classes use the carrier's lowercase field
             // names.
-            string json = JsonSerializer.Serialize(model);
-            return json;
+            return JsonSerializer.Serialize(model);
         }
 
         /// <summary>
@@ -227,8 +226,7 @@ namespace Shipping.Services
                 }
             };
 
-            string json = JsonSerializer.Serialize(model);
-            return json;
+            return JsonSerializer.Serialize(model);
         }
 
         /// <summary>
@@ -302,8 +300,7 @@ namespace Shipping.Services
                 }
             };
 
-            string json = JsonSerializer.Serialize(model);
-            return json;
+            return JsonSerializer.Serialize(model);
         }
 
         /// <summary>
@@ -393,8 +390,7 @@ namespace Shipping.Services
                 }
             };
 
-            string json = JsonSerializer.Serialize(model);
-            return json;
+            return JsonSerializer.Serialize(model);
         }
 
         /// <summary>
@@ -447,8 +443,7 @@ namespace Shipping.Services
                 }
             };
 
-            string json = JsonSerializer.Serialize(model);
-            return json;
+            return JsonSerializer.Serialize(model);
         }
 
         /// <summary>
@@ -503,8 +498,7 @@ namespace Shipping.Services
                 }
             };
 
-            string json = JsonSerializer.Serialize(model);
-            return json;
+            return JsonSerializer.Serialize(model);
         }
 
     }

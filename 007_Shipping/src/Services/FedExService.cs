@@ -540,8 +540,7 @@ namespace Shipping.Services
                 if (response.IsSuccessStatusCode == true)
                 {
 
-                    var responseContent = await response.Content.ReadAsStringAsync();
-                    return responseContent;
+                    return await response.Content.ReadAsStringAsync();
 
                 }
 

@@ -1195,8 +1195,7 @@ namespace Shipping.Services
         {
             try
             {
-                List<PrinterType> list = await _context.PrinterType.Where(x => x.Active == true).ToListAsync();
-                return list;
+                return await _context.PrinterType.Where(x => x.Active == true).ToListAsync();
             }
             catch (Exception e)
             {
@@ -1211,8 +1210,7 @@ namespace Shipping.Services
         {
             try
             {
-                List<ScanAndPrint> list = await _context.ScanAndPrint.Where(x => x.Active == true).ToListAsync();
-                return list;
+                return await _context.ScanAndPrint.Where(x => x.Active == true).ToListAsync();
             }
             catch (Exception e)
             {
@@ -1227,8 +1225,7 @@ namespace Shipping.Services
         {
             try
             {
-                List<DefaultLabelPrinter> list = await _context.DefaultLabelPrinter.Where(x => x.Active == true).ToListAsync();
-                return list;
+                return await _context.DefaultLabelPrinter.Where(x => x.Active == true).ToListAsync();
             }
             catch (Exception e)
             {
@@ -1243,8 +1240,7 @@ namespace Shipping.Services
         {
             try
             {
-                List<DefaultLabelDPI> list = await _context.DefaultLabelDPI.Where(x => x.Active == true).ToListAsync();
-                return list;
+                return await _context.DefaultLabelDPI.Where(x => x.Active == true).ToListAsync();
             }
             catch (Exception e)
             {
@@ -1259,8 +1255,7 @@ namespace Shipping.Services
         {
             try
             {
-                List<PSPackingList> list = await _context.PSPackingList.Where(x => x.Active == true).ToListAsync();
-                return list;
+                return await _context.PSPackingList.Where(x => x.Active == true).ToListAsync();
             }
             catch (Exception e)
             {
@@ -1275,8 +1270,7 @@ namespace Shipping.Services
         {
             try
             {
-                List<OrderShipmentStatus> list = await _context.OrderShipmentStatus.Where(x => x.Active == true).ToListAsync();
-                return list;
+                return await _context.OrderShipmentStatus.Where(x => x.Active == true).ToListAsync();
             }
             catch (Exception e)
             {
@@ -1293,8 +1287,7 @@ namespace Shipping.Services
         {
             try
             {
-                List<DestinationRegion> list = await _context.DestinationRegion.ToListAsync();
-                return list;
+                return await _context.DestinationRegion.ToListAsync();
             }
             catch (Exception e)
             {
@@ -1311,8 +1304,7 @@ namespace Shipping.Services
         {
             try
             {
-                List<WalmartAccountType> list = await _context.WalmartAccountType.ToListAsync();
-                return list;
+                return await _context.WalmartAccountType.ToListAsync();
             }
             catch (Exception e)
             {
@@ -1326,8 +1318,7 @@ namespace Shipping.Services
         {
             try
             {
-                List<FedExPackages> list = await _context.FedExPackages.Where(x => x.Active == true).ToListAsync();
-                return list;
+                return await _context.FedExPackages.Where(x => x.Active == true).ToListAsync();
             }
             catch (Exception e)
             {
@@ -1344,8 +1335,7 @@ namespace Shipping.Services
         {
             try
             {
-                List<WalmartUploadTracking> list = await _context.WalmartUploadTracking.ToListAsync();
-                return list;
+                return await _context.WalmartUploadTracking.ToListAsync();
             }
             catch (Exception e)
             {
@@ -1363,8 +1353,7 @@ namespace Shipping.Services
         {
             try
             {
-                List<EODSelection> list = await _context.EODSelection.Where(x => x.IsActive == true).ToListAsync();
-                return list;
+                return await _context.EODSelection.Where(x => x.IsActive == true).ToListAsync();
             }
             catch (Exception e)
             {
@@ -1381,8 +1370,7 @@ namespace Shipping.Services
         {
             try
             {
-                List<ScanandPrintStatus> list = await _context.ScanandPrintStatus.Where(x => x.IsActive == true).ToListAsync();
-                return list;
+                return await _context.ScanandPrintStatus.Where(x => x.IsActive == true).ToListAsync();
             }
             catch (Exception e)
             {

@@ -117,8 +117,7 @@ namespace Shipping.Services
         {
             try
             {
-                var paymentList = await _PaymentMethodService.ListAsync(PaymentMethodListOptions);
-                return paymentList;
+                return await _PaymentMethodService.ListAsync(PaymentMethodListOptions);
             }
             catch (Exception ex)
             {
@@ -131,8 +130,7 @@ namespace Shipping.Services
         {
             try
             {
-                var paymentList = await _PaymentMethodService.GetAsync(PaymentMethodId);
-                return paymentList;
+                return await _PaymentMethodService.GetAsync(PaymentMethodId);
             }
             catch (Exception ex)
             {
