@@ -78,7 +78,7 @@ namespace Shipping.Interfaces
         Task<BaseResponse> CombineOrders(CombineOrderRequest req);
         Task<CombineOrderResponse> CombineTheOrders(CombineOrderRequest req);
         Task<BuyShipmentResponse> GetStamp(int id);
-        Task<List<SelectWelnorexOrders>> GetWelnorexOrdersByIDs(int CompanyID);
+        Task<List<SelectWelnorexOrders>> GetWelnorexOrdersByCompanyID(int CompanyID);
         Task<WelnoRexOrdersResponse> AddOrder(WelnoRexOrdersRequest Order);
         Task<bool> UpdateQtyToShip(int CompanyID, string ItemSKU);
         Task<WelnoRexOrdersResponse> UpdateOrder(UpdateOrderRequest Order);

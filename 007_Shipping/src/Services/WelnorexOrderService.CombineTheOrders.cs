@@ -216,7 +216,7 @@ namespace Shipping.Services
         }
 
 
-        public async Task<List<SelectWelnorexOrders>> GetWelnorexOrdersByIDs(int CompanyID)
+        public async Task<List<SelectWelnorexOrders>> GetWelnorexOrdersByCompanyID(int CompanyID)
         {
             var osWithFilter = _context.WelnoRexOrders.Include(inc => inc.OrderItems)
                 .AsNoTracking()
