@@ -1024,7 +1024,7 @@ namespace Shipping.API
             if (shipment is tb_cur_ShipmentAllegroOne && !String.IsNullOrEmpty((shipment as tb_cur_ShipmentAllegroOne).aon_AllegroOrderId) && (shipment as tb_cur_ShipmentAllegroOne).aon_AccountId != 0)
             {
                 Cl_AllegroOne courier = new Cl_AllegroOne(shipment);
-                shipment.sh_rec_mail = (courier.GetOrderDetails((shipment as tb_cur_ShipmentAllegroOne).aon_AllegroOrderId, (shipment as tb_cur_ShipmentAllegroOne).aon_AccountId) as Shipping.Couriers.DTO.AllegroOne.Order.OrderDetailsResponse).Buyer.Email;
+                shipment.sh_rec_mail = courier.GetOrderDetails((shipment as tb_cur_ShipmentAllegroOne).aon_AllegroOrderId, (shipment as tb_cur_ShipmentAllegroOne).aon_AccountId).Buyer.Email;
             }
         }
 

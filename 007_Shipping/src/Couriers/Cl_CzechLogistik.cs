@@ -186,7 +186,7 @@ namespace Shipping.Couriers
             {
                 // The account credentials are read by id, so a book is opened under the account
                 // given by the caller rather than under a shipment's account.
-                var account = ((Shipping.DAL.I_ShippingDAO)new Shipping.DAL.Cl_ShippingDAO(Cl_Connection.ConnectionString)).Query.CourierAccountQueryService.CourierAccountGet(courierAccountId);
+                var account = new Shipping.DAL.Cl_ShippingDAO(Cl_Connection.ConnectionString).Query.CourierAccountQueryService.CourierAccountGet(courierAccountId);
 
                 client.DefaultRequestHeaders.Add("CL-API-KEY", account.Login);
                 client.DefaultRequestHeaders.Add("CL-API-TOKEN", account.DecryptedPassword);
@@ -234,7 +234,7 @@ namespace Shipping.Couriers
                 throw new InvalidOperationException("Zbiór nie został utworzony w obecnym programie przesyłkowym oraz nie może zostać wysłany.");
             }
 
-            var courierAccount = ((Shipping.DAL.I_ShippingDAO)new Shipping.DAL.Cl_ShippingDAO(Cl_Connection.ConnectionString)).Query.CourierAccountQueryService.CourierAccountGet(registryBook.czb_CourierAccountId.Value);
+            var courierAccount = new Shipping.DAL.Cl_ShippingDAO(Cl_Connection.ConnectionString).Query.CourierAccountQueryService.CourierAccountGet(registryBook.czb_CourierAccountId.Value);
             var vrlWebrequest = WebRequest.Create(vrlUrl);
 
             vrlWebrequest.Method = "POST";

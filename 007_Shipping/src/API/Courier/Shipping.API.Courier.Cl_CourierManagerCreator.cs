@@ -25,33 +25,33 @@ namespace Shipping.API.Courier
             switch (vrpShipment.CourierType)
             {
                 case ECourierType.DHL:
-                    vrlCourierManager = new Cl_DHL24((tb_cur_Shipment)vrpShipment, vrpShowMessage);
+                    vrlCourierManager = new Cl_DHL24(vrpShipment, vrpShowMessage);
                     break;
                 case ECourierType.PPL:
-                    vrlCourierManager = new Cl_PPL((tb_cur_Shipment)vrpShipment, vrpShowMessage);
+                    vrlCourierManager = new Cl_PPL(vrpShipment, vrpShowMessage);
                     break;
                 case ECourierType.UPS:
-                    vrlCourierManager = new Cl_UPS((tb_cur_Shipment)vrpShipment, vrpShowMessage);
+                    vrlCourierManager = new Cl_UPS(vrpShipment, vrpShowMessage);
                     break;
                 case ECourierType.GLS:
-                    vrlCourierManager = new Cl_GLS((tb_cur_Shipment)vrpShipment, vrpShowMessage);
+                    vrlCourierManager = new Cl_GLS(vrpShipment, vrpShowMessage);
                     break;
                 case ECourierType.FedEx:
-                    vrlCourierManager = new Cl_FedEx((tb_cur_Shipment)vrpShipment, vrpShowMessage);
+                    vrlCourierManager = new Cl_FedEx(vrpShipment, vrpShowMessage);
                     break;
                 case ECourierType.InPost:
-                    vrlCourierManager = new Cl_InPostShipX((tb_cur_Shipment)vrpShipment, vrpShowMessage);
+                    vrlCourierManager = new Cl_InPostShipX(vrpShipment, vrpShowMessage);
                     break;
                 // With a selection of shipments, DPD receives them all for a multi-shipment
                 // operation.
                 case ECourierType.DPD:
                     if (vrpSelectedShipments == null)
-                        vrlCourierManager = new Cl_DPD((tb_cur_Shipment)vrpShipment, vrpShowMessage);
+                        vrlCourierManager = new Cl_DPD(vrpShipment, vrpShowMessage);
                     else
-                        vrlCourierManager = new Cl_DPD((tb_cur_Shipment)vrpShipment, vrpShowMessage, vrpSelectedShipments);
+                        vrlCourierManager = new Cl_DPD(vrpShipment, vrpShowMessage, vrpSelectedShipments);
                     break;
                 case ECourierType.PEKAES:
-                    vrlCourierManager = new Cl_PEKAES((tb_cur_Shipment)vrpShipment, vrpShowMessage);
+                    vrlCourierManager = new Cl_PEKAES(vrpShipment, vrpShowMessage);
                     break;
                 // RUCH needs the shipment to be a tb_cur_ShipmentRuch; any other runtime type
                 // makes this cast throw InvalidCastException.

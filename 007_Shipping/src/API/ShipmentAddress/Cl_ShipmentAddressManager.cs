@@ -178,7 +178,7 @@ namespace Shipping.API.ShipmentAddress
         /// </summary>
         private void SetBasicRecivierName(tb_cur_Shipment vrpShipment, IEnumerable<Document> vrpDocuments)
         {
-            var nameDto = ((I_ShippingDAO) new Cl_ShippingDAO(elmeTia.Utilities.Cl_Connection.ConnectionString))
+            var nameDto = new Cl_ShippingDAO(elmeTia.Utilities.Cl_Connection.ConnectionString)
                 .Query.ShippingAddressQueryService
                 .AddressBasicNamesGet(vrpDocuments.First().dok_Id);
             vrpShipment.sh_rec_firstname = nameDto?.FirstName;

@@ -82,7 +82,7 @@ namespace Shipping.Administration.WeightSettings
             // DataSource.ToList() builds a new list, but it holds the same category objects, so
             // setting Min or Max on its items changes the bound rows. RowHandle is used as a list
             // index, which relies on sorting and grouping being turned off in the designer.
-            List<ClE_WeightCategory> vrlCatogoryList = DataSource.ToList() as List<ClE_WeightCategory>;
+            List<ClE_WeightCategory> vrlCatogoryList = DataSource.ToList();
 
             // Validation runs by hand here, before any neighbour is changed, so a Min or Max the
             // rules reject is never copied into the next or previous row.
@@ -380,7 +380,7 @@ namespace Shipping.Administration.WeightSettings
             if (vrpCurrRowHandle - 1 >= 0)
                 for (int i = vrpCurrRowHandle - 1; i >= 0; i--)
                 {
-                    ClE_WeightCategory vrpCategory = vrpList[i] as ClE_WeightCategory;
+                    ClE_WeightCategory vrpCategory = vrpList[i];
                     if (vrpCategory != null && vrpCategory.Active)
                         return i;
                 }

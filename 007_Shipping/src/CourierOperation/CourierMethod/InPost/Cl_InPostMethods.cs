@@ -1150,7 +1150,7 @@ namespace Shipping.CourierOperation.CourierMethod.InPost
             { 
                 // Every id part ends with "&", so the caller can append further query parameters
                 // directly.
-                vrlShipmentIds += $"{"shipment_ids[]=" + (shipment as tb_cur_ShipmentInPost).inp_InPostId}&"; 
+                vrlShipmentIds += $"{"shipment_ids[]=" + shipment.inp_InPostId}&"; 
             }
 
             return vrlShipmentIds;

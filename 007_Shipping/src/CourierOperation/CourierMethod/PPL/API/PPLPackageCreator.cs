@@ -234,7 +234,7 @@ namespace Shipping.CourierOperation.CourierMethod.PPL.API
                     // A null po_codvalue makes the product null, and Convert.ToInt32 of null gives
                     // 0, so the amount is sent as zero rather than failing.
                     cod.kwotaPobrania = Convert.ToInt32(shipment.po_codvalue * packageToGrosz);
-                    cod.nrb = (string)shipment.po_codbankaccount;
+                    cod.nrb = shipment.po_codbankaccount;
                     cod.sposobPobraniaSpecified = true;
                     // Business parcels always collect to a bank account; po_codmethod is not
                     // consulted here, unlike the courier kinds.
