@@ -552,8 +552,7 @@ namespace Shipping.Couriers
                 vrlJson = vrlReader.ReadToEnd();
             }
 
-            var vrlResult = Newtonsoft.Json.JsonConvert.DeserializeObject<DTO.InPost.APIResponse.Shipment.Cl_MultiShipmentResponse>(vrlJson);
-            return vrlResult;
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<DTO.InPost.APIResponse.Shipment.Cl_MultiShipmentResponse>(vrlJson);
         }
 
         /// <summary>
