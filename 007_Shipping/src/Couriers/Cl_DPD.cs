@@ -205,7 +205,7 @@ namespace Shipping.Couriers
 						}
 
 						//ustawienie statusu tylko dla wybranej przesyłki
-						vrcShipment.sh_status = 4;
+						vrcShipment.sh_status = (int)E_ShipmentStatus.CourierOrdered;
 						Model.Cl_Model.Instance.SaveChanges();
 					}
 					catch (Exception vrlEx)
@@ -231,7 +231,7 @@ namespace Shipping.Couriers
 						if (!vrcShowMessages || Cl_Common.Messages.Question(String.Format("{0}: {1}", vrcShipment.sh_fullnumber, "Czy przesyłka została wysłana?"), elmeTia.Utilities.E_WhitespaceCharacterType.None))
 						{
 							// The new status is not saved here.
-							this.vrcShipment.sh_status = 5;
+							this.vrcShipment.sh_status = (int)E_ShipmentStatus.Sent;
 							this.AddEvent(Resources.cnsOperationSucceded, Resources.cnsOperationSend, E_EventType.Message);
 							return true;
 						}
@@ -273,7 +273,7 @@ namespace Shipping.Couriers
 						{
 							// Status 9 marks the shipment as deleted; this method does not save,
 							// so persisting is left to the caller.
-							vrcShipment.sh_status = 9;
+							vrcShipment.sh_status = (int)E_ShipmentStatus.Deleted;
 							this.AddEvent(Resources.cnsOperationSucceded, Resources.cnsOperationDelete, E_EventType.Message);
 							return true;
 						}
@@ -281,7 +281,7 @@ namespace Shipping.Couriers
 						{
 							if (this.vrcShowMessages && Cl_Common.Messages.Question(Resources.DPDShipmentDelete, elmeTia.Utilities.E_WhitespaceCharacterType.None))
 							{
-								vrcShipment.sh_status = 9;
+								vrcShipment.sh_status = (int)E_ShipmentStatus.Deleted;
 								this.AddEvent(Resources.cnsOperationSucceded, Resources.cnsOperationDelete, E_EventType.Message);
 								return true;
 							}

@@ -69,12 +69,12 @@ namespace Shipping.Couriers
                             // Status 3 takes labels from the preparing box by shipment number;
                             // status 4 takes them from the pickup by proof-of-despatch number.
                             // Other statuses have no label source.
-                            if (vrcShipment.sh_status == 3)
+                            if (vrcShipment.sh_status == (int)E_ShipmentStatus.Accepted)
                             {
                                 DownloadLabelFromPreparingBox(vrlApi, vrlAutomaticPrint, vrpQuantity, vrpPrinterName);
                                 vrlShipmentProceeded = true;
                             }
-                            else if (vrcShipment.sh_status == 4)
+                            else if (vrcShipment.sh_status == (int)E_ShipmentStatus.CourierOrdered)
                             {
                                 DownloadLabelFromPickup(vrlApi, vrlAutomaticPrint, vrpQuantity, vrpPrinterName);
                                 vrlShipmentProceeded = true;
@@ -134,7 +134,7 @@ namespace Shipping.Couriers
 #pragma warning disable 612
             // A courier can be ordered only for a shipment in status 3, which is where its
             // consignment still sits in the preparing box.
-            if (vrcShipment.sh_status == 3)
+            if (vrcShipment.sh_status == (int)E_ShipmentStatus.Accepted)
             {
                 using (var vrlApi = new Ade2Service())
                 {
@@ -156,7 +156,7 @@ namespace Shipping.Couriers
                             // Status 4 is the only state from which labels are taken from the
                             // pickup, the dispatch confirmation is printed and the shipment can be
                             // sent.
-                            vrcShipment.sh_status = 4;
+                            vrcShipment.sh_status = (int)E_ShipmentStatus.CourierOrdered;
                             vrcShipment.sh_waybillnumber = vrlResult.id.ToString();
 
                             AddEvent(Resources.cnsOperationSucceded, Resources.cnsOperationOrderCourier, E_EventType.Message);
@@ -209,7 +209,7 @@ namespace Shipping.Couriers
 
         public void PrintDispatchConfirmation()
         {
-            if (vrcShipment.sh_status == 4)
+            if (vrcShipment.sh_status == (int)E_ShipmentStatus.CourierOrdered)
             {
 #pragma warning disable 612
                 using (var vrlApi = new Ade2Service())
@@ -259,14 +259,14 @@ namespace Shipping.Couriers
         public bool Send()
         {
             bool vrlShipmentSent = false;
-            if (vrcShipment.sh_status == 4)
+            if (vrcShipment.sh_status == (int)E_ShipmentStatus.CourierOrdered)
             {
                 // Without messages the shipment is marked sent with no confirmation.
                 if (!vrcShowMessages || ShippingCommon.Cl_Common.Messages.Question(string.Format("{0}: {1}", vrcShipment.sh_fullnumber, "Czy przesyłka została wysłana?")))
                 {
                     // Status 5 marks the shipment as sent; only a shipment with an ordered courier
                     // (status 4) can reach it here.
-                    vrcShipment.sh_status = 5;
+                    vrcShipment.sh_status = (int)E_ShipmentStatus.Sent;
                     AddEvent(Resources.cnsOperationSucceded, Resources.cnsOperationSend, E_EventType.Message);
                     vrlShipmentSent = true;
                 }
@@ -302,7 +302,7 @@ namespace Shipping.Couriers
             // the service.
             if (vrcShipment.StatusEnum == E_ShipmentStatus.InPreparation)
             {
-                vrcShipment.sh_status = 9;
+                vrcShipment.sh_status = (int)E_ShipmentStatus.Deleted;
                 AddEvent(Resources.cnsOperationSucceded, Resources.cnsOperationDelete, E_EventType.Message);
                 vrlShouldUpdate = true;
             }
@@ -772,7 +772,7 @@ namespace Shipping.Couriers
                     // success it is marked deleted locally with status 9.
                     vrlApi.adePreparingBox_DeleteConsign(session, (int)vrcShipment.gls_ShipmentNumber);
 
-                    vrcShipment.sh_status = 9;
+                    vrcShipment.sh_status = (int)E_ShipmentStatus.Deleted;
                     AddEvent($"Podsumowanie: {Resources.cnsOperationSucceded}", Resources.cnsOperationDelete, E_EventType.Message);
 
                     proceeded = true;
@@ -787,7 +787,7 @@ namespace Shipping.Couriers
                     }
                     else if (ShippingCommon.Cl_Common.Messages.Question("Przesyłki nie można usunąć w systemie GLS. Czy mimo to oznaczyć przesyłkę jako usuniętą w Navireo?"))
                     {
-                        vrcShipment.sh_status = 9;
+                        vrcShipment.sh_status = (int)E_ShipmentStatus.Deleted;
                         AddEvent($"Podsumowanie: {Resources.cnsOperationSucceded}", Resources.cnsOperationDelete, E_EventType.Message);
 
                         proceeded = true;
@@ -801,7 +801,7 @@ namespace Shipping.Couriers
                 {
                     if (ShippingCommon.Cl_Common.Messages.Question("Przesyłki nie można usunąć w systemie GLS. Czy mimo to oznaczyć przesyłkę jako usuniętą w Navireo?"))
                     {
-                        vrcShipment.sh_status = 9;
+                        vrcShipment.sh_status = (int)E_ShipmentStatus.Deleted;
                         AddEvent($"Podsumowanie: {Resources.cnsOperationSucceded}", Resources.cnsOperationDelete, E_EventType.Message);
 
                         proceeded = true;
@@ -824,7 +824,7 @@ namespace Shipping.Couriers
             // not already deleted.
             if (vrcShipment.StatusEnum != E_ShipmentStatus.Deleted && vrcShowMessages && ShippingCommon.Cl_Common.Messages.Question("Przesyłki nie można usunąć w systemie GLS. Czy mimo to oznaczyć przesyłkę jako usuniętą w Navireo?"))
             {
-                vrcShipment.sh_status = 9;
+                vrcShipment.sh_status = (int)E_ShipmentStatus.Deleted;
                 AddEvent($"Podsumowanie: {Resources.cnsOperationSucceded}", Resources.cnsOperationDelete, E_EventType.Message);
 
                 vrlDelete = true;

@@ -136,7 +136,7 @@ namespace Shipping.Couriers
             {
                 // Status 3 is the value ChangeShipmentStatus sets for a confirmed shipment, so the
                 // courier can be ordered only after confirmation.
-                if (vrcShipment.sh_status == 3)
+                if (vrcShipment.sh_status == (int)Shipping.Utilities.E_ShipmentStatus.Accepted)
                 {
                     try
                     {
@@ -331,7 +331,7 @@ namespace Shipping.Couriers
             {
                 vrlResult = true;
             }
-            else if (vrcShipment.sh_status == 2)
+            else if (vrcShipment.sh_status == (int)Shipping.Utilities.E_ShipmentStatus.Notification)
             {
                 try
                 {
@@ -589,7 +589,7 @@ namespace Shipping.Couriers
                     }
                 }
 
-                vrcShipment.sh_status = 3;
+                vrcShipment.sh_status = (int)Shipping.Utilities.E_ShipmentStatus.Accepted;
             }
             else if(vrlStatus >= Shipping.Utilities.InPost.Enumeration.E_ShipmentStatusInPost.dispatch_by_sender && vrlStatus <= Shipping.Utilities.InPost.Enumeration.E_ShipmentStatusInPost.ready_to_pickup)
             {
@@ -605,7 +605,7 @@ namespace Shipping.Couriers
         {
             var vrlStatusList = vrcDictionary.GetShipmentStatusList();
             // Status 0 is treated as "no status", and the method returns null without a lookup.
-            if (vrcShipment.sh_status != 0)
+            if (vrcShipment.sh_status != (int)Shipping.Utilities.E_ShipmentStatus.NoStatus)
             {
                 // Only dictionary entries of object type 3 are searched, matched by their xv_obid
                 // against the local status value.

@@ -108,7 +108,7 @@ namespace Shipping.Couriers
                     // Labels are fetched only at status 2 or 3; other statuses log an error and
                     // return false. A shipment with no parcels returns false without logging
                     // anything.
-                    if (this.vrcShipment.sh_status == 2 || this.vrcShipment.sh_status == 3)
+                    if (this.vrcShipment.sh_status == (int)E_ShipmentStatus.Notification || this.vrcShipment.sh_status == (int)E_ShipmentStatus.Accepted)
                     {
                         vrlCollection = GenerateParcelsLabels();
                         // Labels are printed only when automatic label printing is enabled for
@@ -177,11 +177,11 @@ namespace Shipping.Couriers
                 // Only a shipment at status 3 can be marked as sent (status 5). When messages are
                 // off, this happens without asking; when the user answers no, false is returned
                 // without logging an event.
-                if (this.vrcShipment.sh_status == 3)
+                if (this.vrcShipment.sh_status == (int)E_ShipmentStatus.Accepted)
                 {
                     if (!this.vrcShowMessages || ShippingCommon.Cl_Common.Messages.Question(string.Format("{0}: {1}", this.vrcShipment.sh_waybillnumber, "Czy przesyłka została wysłana?")))
                     {
-                        this.vrcShipment.sh_status = 5;
+                        this.vrcShipment.sh_status = (int)E_ShipmentStatus.Sent;
 
                         AddEvent(Properties.Resources.cnsOperationSucceded, Properties.Resources.cnsOperationSend, E_EventType.Message);
                         return true;
@@ -217,7 +217,7 @@ namespace Shipping.Couriers
             // marked deleted locally (status 9) and no call is made.
             if (string.IsNullOrEmpty(this.vrcShipment.sh_waybillnumber))
             {
-                this.vrcShipment.sh_status = 9;
+                this.vrcShipment.sh_status = (int)E_ShipmentStatus.Deleted;
                 return true;
             }
             else
@@ -262,7 +262,7 @@ namespace Shipping.Couriers
                 // confirmation, either in the catch block or in the else branch below.
                 if (vrlValue)
                 {
-                    this.vrcShipment.sh_status = 9;
+                    this.vrcShipment.sh_status = (int)E_ShipmentStatus.Deleted;
                 }
                 else
                 {
@@ -271,7 +271,7 @@ namespace Shipping.Couriers
                         if (ShippingCommon.Cl_Common.Messages.Question(string.Format("Przesyłki nie można usunąć w systemie {0}. Czy mimo to oznaczyć przesyłkę jako usuniętą w Navireo?", vrcShipment.CourierType.ToString())))
                         {
                             vrlValue = true;
-                            this.vrcShipment.sh_status = 9;
+                            this.vrcShipment.sh_status = (int)E_ShipmentStatus.Deleted;
                         }
                     }
                 }

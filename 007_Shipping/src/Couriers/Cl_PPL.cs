@@ -317,7 +317,7 @@ namespace Shipping.Couriers
         /// </summary>
         public bool CanDelete()
         {
-            return vrcShipment.sh_status != 9;
+            return vrcShipment.sh_status != (int)E_ShipmentStatus.Deleted;
         }
 
         /// <summary>
@@ -330,7 +330,7 @@ namespace Shipping.Couriers
 
             // Only statuses 1, 2 and 6 go through the courier side; any other status needs the
             // user's confirmation.
-            if (vrcShipment.sh_status == 1 || vrcShipment.sh_status == 6 || vrcShipment.sh_status == 2)
+            if (vrcShipment.sh_status == (int)E_ShipmentStatus.InPreparation || vrcShipment.sh_status == (int)E_ShipmentStatus.NotificationError || vrcShipment.sh_status == (int)E_ShipmentStatus.Notification)
             {
                 if (ShippingCommon.Cl_Common.ShippingParameters.PPLSendPackageSet)
                 {
@@ -344,7 +344,7 @@ namespace Shipping.Couriers
                 }
 
                 // Status is changed only in memory; saving it is up to the caller.
-                vrcShipment.sh_status = 9;
+                vrcShipment.sh_status = (int)E_ShipmentStatus.Deleted;
                 SetEvent(E_EventType.Message, Properties.Resources.cnsOperationSucceded, Properties.Resources.cnsOperationDelete);
                 Succeded = true;
             }
@@ -354,7 +354,7 @@ namespace Shipping.Couriers
                     string.Format("Przesyłki nie można usunąć w systemie {0}. Czy mimo to oznaczyć przesyłkę jako usuniętą w Navireo?",
                         vrcShipment.CourierType.ToString())))
                 {
-                    vrcShipment.sh_status = 9;
+                    vrcShipment.sh_status = (int)E_ShipmentStatus.Deleted;
                     SetEvent(E_EventType.Message, Properties.Resources.cnsOperationSucceded,
                         Properties.Resources.cnsOperationDelete);
                     Succeded = true;

@@ -194,13 +194,13 @@ namespace Shipping.Couriers
 
             // Only status 3 may be marked as sent; the change to 5 stays in memory on the entity
             // and is not saved here.
-            if (vrcShipment.sh_status == 3)
+            if (vrcShipment.sh_status == (int)E_ShipmentStatus.Accepted)
             {
                 // Without message boxes the confirmation is skipped and the shipment is marked
                 // sent at once.
                 if (!vrcShowMessages || Cl_Common.Messages.Question(string.Format("{0}: {1}", this.vrcShipment.sh_fullnumber, "Czy przesyłka została wysłana?"), E_WhitespaceCharacterType.None))
                 {
-                    vrcShipment.sh_status = 5;
+                    vrcShipment.sh_status = (int)E_ShipmentStatus.Sent;
                     AddEvent(Resources.cnsOperationSucceded, Resources.cnsOperationSend, E_EventType.Message);
                     isSuccess = true;
                 }
@@ -217,7 +217,7 @@ namespace Shipping.Couriers
         {
             // Status 9 is the deleted state set by Delete, so a deleted shipment cannot be deleted
             // again.
-            return !(vrcShipment.sh_status == 9);
+            return !(vrcShipment.sh_status == (int)E_ShipmentStatus.Deleted);
         }
 
         public Boolean Delete()
@@ -225,14 +225,14 @@ namespace Shipping.Couriers
             Boolean isSuccess = false;
 
             // Statuses 6 and 1 are deleted locally without contacting the courier.
-            if (vrcShipment.sh_status == 6 || vrcShipment.sh_status == 1)
+            if (vrcShipment.sh_status == (int)E_ShipmentStatus.NotificationError || vrcShipment.sh_status == (int)E_ShipmentStatus.InPreparation)
             {
-                vrcShipment.sh_status = 9;
+                vrcShipment.sh_status = (int)E_ShipmentStatus.Deleted;
                 AddEvent(Resources.cnsOperationSucceded, Resources.cnsOperationDelete, E_EventType.Message);
                 isSuccess = true;
 
             }
-            else if (vrcShipment.sh_status == 2 || vrcShipment.sh_status == 3)
+            else if (vrcShipment.sh_status == (int)E_ShipmentStatus.Notification || vrcShipment.sh_status == (int)E_ShipmentStatus.Accepted)
             {
                 using (var ws = new WebServicePwR())
                 {
@@ -246,7 +246,7 @@ namespace Shipping.Couriers
 
                         if (err == E_ErrorRuch.NoError)
                         {
-                            vrcShipment.sh_status = 9;
+                            vrcShipment.sh_status = (int)E_ShipmentStatus.Deleted;
                             AddEvent(Resources.cnsOperationSucceded, Resources.cnsOperationDelete, E_EventType.Message);
                             isSuccess = true;
                         }
@@ -257,7 +257,7 @@ namespace Shipping.Couriers
                             // shown.
                             if (vrcShowMessages && Cl_Common.Messages.Question(string.Format("Przesyłki nie można usunąć w systemie {0}. Czy mimo to oznaczyć przesyłkę jako usuniętą w Navireo?", this.vrcShipment.CourierType.ToString()), E_WhitespaceCharacterType.None))
                             {
-                                vrcShipment.sh_status = 9;
+                                vrcShipment.sh_status = (int)E_ShipmentStatus.Deleted;
                                 AddEvent(Resources.cnsOperationSucceded, Resources.cnsOperationDelete, E_EventType.Message);
                                 isSuccess = true;
                             }
@@ -279,7 +279,7 @@ namespace Shipping.Couriers
                 {
                     if (Cl_Common.Messages.Question(string.Format("Przesyłki nie można usunąć w systemie {0}. Czy mimo to oznaczyć przesyłkę jako usuniętą w Navireo?", this.vrcShipment.CourierType.ToString()), E_WhitespaceCharacterType.None))
                     {
-                        this.vrcShipment.sh_status = 9;
+                        this.vrcShipment.sh_status = (int)E_ShipmentStatus.Deleted;
                         isSuccess = true;
                         this.AddEvent(Resources.cnsOperationSucceded, Resources.cnsOperationDelete, E_EventType.Message);
                     }
@@ -344,7 +344,7 @@ namespace Shipping.Couriers
         {
             if (vrpShipmentStatusRuch == E_ShipmentStatusRuch.ReceivedByCustomer || vrpShipmentStatusRuch == E_ShipmentStatusRuch.Received)
             {
-                vrcShipment.sh_status = 7;
+                vrcShipment.sh_status = (int)E_ShipmentStatus.Delivered;
             }
         }
 

@@ -204,11 +204,11 @@ namespace Shipping.Couriers
 
             // Same rule as the other couriers: only status 3 becomes 5 and only after confirmation
             // when message boxes are shown.
-            if (vrcShipment.sh_status == 3)
+            if (vrcShipment.sh_status == (int)E_ShipmentStatus.Accepted)
             {
                 if (!vrcShowMessages || Cl_Common.Messages.Question(string.Format("{0}: {1}", this.vrcShipment.sh_fullnumber, "Czy przesyłka została wysłana?"), E_WhitespaceCharacterType.None))
                 {
-                    vrcShipment.sh_status = 5;
+                    vrcShipment.sh_status = (int)E_ShipmentStatus.Sent;
                     AddEvent(Resources.cnsOperationSucceded, Resources.cnsOperationSend, E_EventType.Message);
                     isSuccess = true;
                 }
@@ -237,7 +237,7 @@ namespace Shipping.Couriers
             // Shipments never registered with UPS are deleted locally without a void call.
             if (vrcShipment.StatusEnum == E_ShipmentStatus.InPreparation || vrcShipment.StatusEnum == E_ShipmentStatus.NotificationError)
             {
-                vrcShipment.sh_status = 9;
+                vrcShipment.sh_status = (int)E_ShipmentStatus.Deleted;
                 AddEvent(Resources.cnsOperationSucceded, Resources.cnsOperationDelete, E_EventType.Message);
                 vrlIsOperationSucceded = true;
             }
@@ -283,7 +283,7 @@ namespace Shipping.Couriers
 
                         if (vrlResponse.Response.ResponseStatus.Code == vrsResponseSuccess)
                         {
-                            vrcShipment.sh_status = 9;
+                            vrcShipment.sh_status = (int)E_ShipmentStatus.Deleted;
                             AddEvent(String.Format("Podsumowanie: {0}", Resources.cnsOperationSucceded), Resources.cnsOperationDelete, E_EventType.Message);
                             vrlIsOperationSucceded = true;
                         }
@@ -306,7 +306,7 @@ namespace Shipping.Couriers
                     {
                         if (Cl_Common.Messages.Question("Nie udało się usunąć przesyłki w systemie UPS. Czy mimo to oznaczyć przesyłkę jako usuniętą?", E_WhitespaceCharacterType.None))
                         {
-                            vrcShipment.sh_status = 9;
+                            vrcShipment.sh_status = (int)E_ShipmentStatus.Deleted;
                             AddEvent(String.Format("Podsumowanie: {0}", Resources.cnsOperationSucceded), Resources.cnsOperationDelete, E_EventType.Message);
                             vrlIsOperationSucceded = true;
                         }                 

@@ -176,7 +176,7 @@ namespace Shipping.API.Validation
 
             // A missing status (0) throws instead of being reported in the result, so callers must
             // handle InvalidOperationException as well as IsError.
-            if (vrpShipment.sh_status == 0)
+            if (vrpShipment.sh_status == (int)E_ShipmentStatus.NoStatus)
             {
                 throw new InvalidOperationException("Nie można stworzyć przesyłki bez statusu. ");
             }

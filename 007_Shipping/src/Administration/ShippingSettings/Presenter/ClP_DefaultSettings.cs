@@ -103,7 +103,7 @@ namespace Shipping.Administration.ShippingSettings.Presenter
 
         public void FillRedundantFields()
         {
-            vrcView.Shipment.sh_status = 1;
+            vrcView.Shipment.sh_status = (int)Shipping.Utilities.E_ShipmentStatus.InPreparation;
         }
 
         /// <summary>

@@ -100,7 +100,7 @@ namespace Shipping.CourierOperation.CourierMethod.DPD
                 // Any failure, whether a rejected response or an exception, ends here. The
                 // shipment gets raw status 6 and is saved at once, so the failure persists even
                 // though nothing else was changed.
-                shipment.sh_status = 6;
+                shipment.sh_status = (int)E_ShipmentStatus.NotificationError;
                 Cl_Model.Instance.SaveChanges();
             }
 
@@ -218,7 +218,7 @@ namespace Shipping.CourierOperation.CourierMethod.DPD
 
                     if (responseDpdData.statusInfo.status.Equals("OK"))
                     {
-                        dpdShipment.sh_status = 4;
+                        dpdShipment.sh_status = (int)E_ShipmentStatus.CourierOrdered;
                         vrcCourierEventManager.AddEvent(Resources.cnsOperationSucceded, dpdShipment.sh_fullnumber,
                             Resources.cnsOperationOrderCourier, dpdShipment.StatusEnum, E_EventType.Message);
                     }

@@ -293,7 +293,7 @@ namespace Shipping.CourierOperation.CourierMethod.PEKAES
             // and saves it immediately. On success, saving is left to the caller.
             if (!vrlExceptionOccurred)
             {
-                shipment.sh_status = 6;
+                shipment.sh_status = (int)E_ShipmentStatus.NotificationError;
 
                 Cl_Model.Instance.SaveChanges();
             }
@@ -342,7 +342,7 @@ namespace Shipping.CourierOperation.CourierMethod.PEKAES
             // The first shipment/number element becomes the waybill, and status 3 marks the
             // shipment as registered.
             shipment.sh_waybillnumber = vrlDocumentXml.Descendants("shipment").First().Descendants("number").First().Value;
-            shipment.sh_status = 3;
+            shipment.sh_status = (int)E_ShipmentStatus.Accepted;
 
             // Parcel numbers are assigned by position, so the response order must match the order
             // of the parcel collection. Extra numbers throw ArgumentOutOfRangeException.

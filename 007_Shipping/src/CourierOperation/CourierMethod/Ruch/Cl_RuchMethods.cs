@@ -372,7 +372,7 @@ namespace Shipping.CourierOperation.CourierMethod.Ruch
                                                                  vrlXmlDocument.GetElementsByTagName("DestinationId").Item(i).InnerText : String.Empty;
                                 // Status 3 is set before SetDocumentData so the saved document
                                 // information reflects the registered state.
-                                shipment.sh_status = 3;
+                                shipment.sh_status = (int)E_ShipmentStatus.Accepted;
 
                                 SetDocumentData(shipment);
 
@@ -383,7 +383,7 @@ namespace Shipping.CourierOperation.CourierMethod.Ruch
                                 // Each error entry sets status 6 and records its description. The
                                 // method still returns true in this case, so the return value does
                                 // not signal failure.
-                                shipment.sh_status = 6;
+                                shipment.sh_status = (int)E_ShipmentStatus.NotificationError;
 
                                 vrcCourierEventManager.AddEvent(vrlErrorRuch.GetAttributeValue<string, Cl_EnumDesc>(x => x.Desc),
                                                                 shipment.sh_fullnumber,
@@ -491,7 +491,7 @@ namespace Shipping.CourierOperation.CourierMethod.Ruch
             if (vrpShipmentStatusRuch == E_ShipmentStatusRuch.ReceivedByCustomer ||
                 vrpShipmentStatusRuch == E_ShipmentStatusRuch.Received)
             {
-                shipment.sh_status = 7;
+                shipment.sh_status = (int)E_ShipmentStatus.Delivered;
             }
         }
 

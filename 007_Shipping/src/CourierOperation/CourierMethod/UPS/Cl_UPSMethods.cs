@@ -58,7 +58,7 @@ namespace Shipping.CourierOperation.CourierMethod.UPS
 				if (showMessages &&
 				    ShippingCommon.Cl_Common.Messages.Question(message, E_WhitespaceCharacterType.None))
 				{
-					shipment.sh_status = 7;
+					shipment.sh_status = (int)E_ShipmentStatus.Delivered;
 					vrcCourierEventManager.AddEvent(Resources.cnsStatusChanged, shipment.sh_fullnumber,
 						Resources.cnsOperationCheckStatus, shipment.StatusEnum,
 						E_EventType.Message);
@@ -133,7 +133,7 @@ namespace Shipping.CourierOperation.CourierMethod.UPS
 							response.ShipmentResults.ShipmentIdentificationNumber;
 						SaveLabels(response, shipment);
 						SaveCoDLabel(response, shipment);
-						shipment.sh_status = 3;
+						shipment.sh_status = (int)E_ShipmentStatus.Accepted;
 						vrcCourierEventManager.AddEvent(Resources.cnsStatusChanged, shipment.sh_fullnumber,
 							Resources.cnsOperationNotification, shipment.StatusEnum, E_EventType.Message);
 						wasSent = true;
@@ -169,7 +169,7 @@ namespace Shipping.CourierOperation.CourierMethod.UPS
 			// marks the shipment with status 6.
 			if (!wasSent)
 			{
-				shipment.sh_status = 6;
+				shipment.sh_status = (int)E_ShipmentStatus.NotificationError;
 			}
 			// Changes are saved whether or not the call succeeded, so the failure status and any
 			// partly filled parcel data are persisted too.
