@@ -307,7 +307,7 @@ namespace Shipping.API
                     {
                         Message = ex.Message,
                         EventType = E_EventType.Error,
-                        Courier = vrlShipment != null ? vrlShipment.CourierType.ToString() : ((E_CourierType)0).ToString(),
+                        Courier = vrlShipment != null ? vrlShipment.CourierType.ToString() : E_CourierType.None.ToString(),
                         Operation = "Tworzenie przesyłki",
                         Timestamp = DateTime.Now,
                         ObjectName = "Przesyłka",
@@ -406,8 +406,8 @@ namespace Shipping.API
             var templates = vrcShipmentsManager.GetShipmentTemplates(E_CourierType.Any, false);
             // An unknown template id and a template without a courier both end up as courier 0 and
             // are rejected.
-            var courierType = templates.SingleOrDefault(x => x.sh_id == templateId)?.CourierType ?? (E_CourierType)0;
-            if (courierType == (E_CourierType)0)
+            var courierType = templates.SingleOrDefault(x => x.sh_id == templateId)?.CourierType ?? E_CourierType.None;
+            if (courierType == E_CourierType.None)
             {
                 throw new InvalidOperationException("Nie udało się pobrać kuriera z podanego szablonu.");
             }
@@ -826,7 +826,7 @@ namespace Shipping.API
         public E_CourierType GetDefaultCourierType()
         {
             // Returns first defined courier
-            if (Cl_Common.ShippingParameters.DefaultCourier != (E_CourierType)0)
+            if (Cl_Common.ShippingParameters.DefaultCourier != E_CourierType.None)
             {
                 if (Cl_Utilities.CheckCourierActiveLicence(Cl_Common.ShippingParameters.DefaultCourier))
                 {
@@ -838,7 +838,7 @@ namespace Shipping.API
 
             // Returns first active courier if default one is not defined
             E_CourierType vrlCourierType = GetFirstAvailableCourier();
-            if (vrlCourierType == (E_CourierType)0)
+            if (vrlCourierType == E_CourierType.None)
             {
                 throw new Cl_ShippingException(Shipping.Properties.Resources.DefaultCourierWasNotFound);
             }
@@ -1105,7 +1105,7 @@ namespace Shipping.API
             // Enum declaration order decides which licensed courier wins.
             foreach (E_CourierType courier in Enum.GetValues(typeof(E_CourierType)))
             {
-                if (courier != E_CourierType.Any && courier != (E_CourierType)0)
+                if (courier != E_CourierType.Any && courier != E_CourierType.None)
                 {
                     if (Cl_Utilities.CheckCourierActiveLicence(courier))
                     {
@@ -1113,7 +1113,7 @@ namespace Shipping.API
                     }
                 }
             }
-            return (E_CourierType)0;
+            return E_CourierType.None;
         }
 
         private tb_cur_Shipment GetShipmentById(int vrpShipmentId)
