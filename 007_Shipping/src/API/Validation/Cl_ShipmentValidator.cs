@@ -560,11 +560,11 @@ namespace Shipping.API.Validation
                 vrlResult.MessageError = GetErrorMessageInCorrectFormat(ErrorMessageResources.NoPackageWeightOrSumOfWeightIsBigerThan0_5Kg);
             }
 
-            // Order type 1 is taken as domestic here.
-            var vrlIsDomesticShipment = vrlShipmentdpd.dpd_OrderType == 1;
+            // Order type 1 is the international DPD order.
+            var vrlIsInternationalShipment = vrlShipmentdpd.dpd_OrderType == 1;
             foreach (var item in vrpShipment.tb_cur_Parcel)
             {
-                vrlResult = JoinValidationResults(vrlResult, ValidateParcelDimensionsDPD(item, vrlIsDomesticShipment));
+                vrlResult = JoinValidationResults(vrlResult, ValidateParcelDimensionsDPD(item, vrlIsInternationalShipment));
             }
 
             // The total weight of all pallets (package type 3) must stay at or below 700 kg. For
@@ -975,11 +975,11 @@ namespace Shipping.API.Validation
 
             var codPrivilage = new Dictionary<E_GLSService, bool>();
 
-            var vrlIsDomesticShipment = vrlShipment.sh_rec_country != 1;
+            var vrlIsInternationalShipment = vrlShipment.sh_rec_country != 1;
 
             foreach (var item in vrpShipment.tb_cur_Parcel)
             {
-                vrlResult = JoinValidationResults(vrlResult, ValidateParcelDimensionsGLS(item, Convert.ToInt32(vrpShipment.sh_par_type), vrlIsDomesticShipment));
+                vrlResult = JoinValidationResults(vrlResult, ValidateParcelDimensionsGLS(item, Convert.ToInt32(vrpShipment.sh_par_type), vrlIsInternationalShipment));
             }
 
             // Delivery to a company or recipient, and recipient identification, both need first
