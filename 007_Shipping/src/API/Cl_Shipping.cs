@@ -1927,11 +1927,11 @@ namespace Shipping.API
             {
                 if (vrpShipment.sh_rec_country == 1)
                 {
-                    (vrpShipment as tb_cur_ShipmentDPD).dpd_OrderType = 0;
+                    (vrpShipment as tb_cur_ShipmentDPD).dpd_OrderType = (int)E_OrderTypeDPD.National;
                 }
                 else
                 {
-                    (vrpShipment as tb_cur_ShipmentDPD).dpd_OrderType = 1;
+                    (vrpShipment as tb_cur_ShipmentDPD).dpd_OrderType = (int)E_OrderTypeDPD.International;
                 }
             }
             return vrpShipment;

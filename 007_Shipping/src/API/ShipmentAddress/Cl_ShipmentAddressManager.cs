@@ -318,11 +318,11 @@ namespace Shipping.API.ShipmentAddress
                 {
                     if (vrpShipment.sh_rec_country == 1)
                     {
-                        ShipmentDPD.dpd_OrderType = 0;
+                        ShipmentDPD.dpd_OrderType = (int)Shipping.Utilities.DPD.Enumeration.E_OrderTypeDPD.National;
                     }
                     else
                     {
-                        ShipmentDPD.dpd_OrderType = 1;
+                        ShipmentDPD.dpd_OrderType = (int)Shipping.Utilities.DPD.Enumeration.E_OrderTypeDPD.International;
                     }
                 }
             }

@@ -561,7 +561,7 @@ namespace Shipping.API.Validation
             }
 
             // Order type 1 is the international DPD order.
-            var vrlIsInternationalShipment = vrlShipmentdpd.dpd_OrderType == 1;
+            var vrlIsInternationalShipment = vrlShipmentdpd.dpd_OrderType == (int)Shipping.Utilities.DPD.Enumeration.E_OrderTypeDPD.International;
             foreach (var item in vrpShipment.tb_cur_Parcel)
             {
                 vrlResult = JoinValidationResults(vrlResult, ValidateParcelDimensionsDPD(item, vrlIsInternationalShipment));
