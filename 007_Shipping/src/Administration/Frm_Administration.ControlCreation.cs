@@ -22,7 +22,7 @@ using System.Windows.Forms;
         elmeTia.Controls.Administration.View.Frm_BaseAdministration,
         Shipping.Administration.Interface.I_Administration
     {
-        #region 2777----------------------------- function private void InitializeComponentPart2()
+        #region InitializeComponentPart2
         /// <summary>
         /// Creates the editors, labels, groups and tab pages for several settings tabs, then puts
         /// the existing containers into initialization mode before their properties are set. Fields
