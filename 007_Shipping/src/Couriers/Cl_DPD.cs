@@ -179,12 +179,12 @@ namespace Shipping.Couriers
 							// Order type 0 and 1 go into separate protocol requests, because each
 							// request opens one session whose type follows the order type; any
 							// other value is skipped and gets no protocol.
-							if (Convert.ToInt32(((tb_cur_ShipmentDPD)vrlShipment).dpd_OrderType) == 0)
+							if (Convert.ToInt32(((tb_cur_ShipmentDPD)vrlShipment).dpd_OrderType) == (int)Shipping.Utilities.DPD.Enumeration.E_OrderTypeDPD.National)
 							{
 								vrlShipmentBPDs.Add((tb_cur_ShipmentDPD)vrlShipment);
 								vrlShipmentBPDQuantity += vrlShipment.tb_cur_Parcel.Count();
 							}
-							else if (Convert.ToInt32(((tb_cur_ShipmentDPD)vrlShipment).dpd_OrderType) == 1)
+							else if (Convert.ToInt32(((tb_cur_ShipmentDPD)vrlShipment).dpd_OrderType) == (int)Shipping.Utilities.DPD.Enumeration.E_OrderTypeDPD.International)
 							{
 								vrlShipmentCPDs.Add((tb_cur_ShipmentDPD)vrlShipment);
 								vrlShipmentCPDQuantity += vrlShipment.tb_cur_Parcel.Count();
@@ -402,7 +402,7 @@ namespace Shipping.Couriers
 			if (!vrpOrderType.HasValue)
 			{
 				// Any order type other than 0 maps to session type 1.
-				vrlSession.sessionType = (sessionTypeDSPEnumV1)((Convert.ToInt32(vrcShipment.dpd_OrderType) == 0) ? 0 : 1);
+				vrlSession.sessionType = (sessionTypeDSPEnumV1)((Convert.ToInt32(vrcShipment.dpd_OrderType) == (int)Shipping.Utilities.DPD.Enumeration.E_OrderTypeDPD.National) ? 0 : 1);
 			}
 			else
 			{
