@@ -457,9 +457,9 @@ namespace Shipping.API.ShipmentAddress
                         ? vcAddressPhone.tel_Numer
                         : vrpShipment.sh_rec_mobile;
                 }
-                else if (vrpAddress.AddressPhone.ToList().Exists(x => x.tel_Rodzaj == 3))
+                else if (vrpAddress.AddressPhone.ToList().Exists(x => x.tel_Rodzaj == (int)E_PhoneType.Mobile))
                 {
-                    var vcAddressPhone = vrpAddress.AddressPhone.First(x => x.tel_Rodzaj == 3);
+                    var vcAddressPhone = vrpAddress.AddressPhone.First(x => x.tel_Rodzaj == (int)E_PhoneType.Mobile);
                     vrpShipment.sh_rec_mobile = string.IsNullOrEmpty(vrpShipment.sh_rec_mobile)
                         ? vcAddressPhone.tel_Numer
                         : vrpShipment.sh_rec_mobile;
@@ -506,7 +506,7 @@ namespace Shipping.API.ShipmentAddress
                 var vcAddressPhone =
                     vrpAddress.Address.AddressPhone.FirstOrDefault(x => x.tel_Podstawowy == true);
                 var vcAddressPhoneMobile =
-                    vrpAddress.Address.AddressPhone.FirstOrDefault(x => x.tel_Rodzaj == 3);
+                    vrpAddress.Address.AddressPhone.FirstOrDefault(x => x.tel_Rodzaj == (int)E_PhoneType.Mobile);
                 var vcDefaultPhone = vrpAddress.Address.AddressPhone.FirstOrDefault();
                 //Kolejność ustawiania phone
                 if (vcAddressPhone != null)
