@@ -478,18 +478,18 @@ namespace Shipping.API
             var documents = vrcDocumentsManager.GetDetailedDocumentList(vrpDocumentsIds);
             // Only these five document type values can be shipped at all. Each of them is also
             // gated below by its own parameter unless AllTypeOfDocument is set.
-            if (documents.Any(x => x.dok_Typ != 2 && x.dok_Typ != 11 && x.dok_Typ != 21 && x.dok_Typ != 16 && x.dok_Typ != 9))
+            if (documents.Any(x => x.dok_Typ != (int)E_Type.FS && x.dok_Typ != (int)E_Type.WZ && x.dok_Typ != (int)E_Type.PA && x.dok_Typ != (int)E_Type.ZK && x.dok_Typ != (int)E_Type.MM))
             {
                 vrlResult = false;
             }
 
             if (!Cl_Common.ShippingParameters.AllTypeOfDocument)
             {
-                if ((!Cl_Common.ShippingParameters.TypeOfDocumentFS && documents.Any(x => x.dok_Typ == 2)) ||
-                    (!Cl_Common.ShippingParameters.TypeOfDocumentPA && documents.Any(x => x.dok_Typ == 21)) ||
-                    (!Cl_Common.ShippingParameters.TypeOfDocumentWZ && documents.Any(x => x.dok_Typ == 11)) ||
-                    (!Cl_Common.ShippingParameters.TypeOfDocumentZK && documents.Any(x => x.dok_Typ == 16)) ||
-                    (!Cl_Common.ShippingParameters.TypeOfDocumentMM && documents.Any(x => x.dok_Typ == 9)))
+                if ((!Cl_Common.ShippingParameters.TypeOfDocumentFS && documents.Any(x => x.dok_Typ == (int)E_Type.FS)) ||
+                    (!Cl_Common.ShippingParameters.TypeOfDocumentPA && documents.Any(x => x.dok_Typ == (int)E_Type.PA)) ||
+                    (!Cl_Common.ShippingParameters.TypeOfDocumentWZ && documents.Any(x => x.dok_Typ == (int)E_Type.WZ)) ||
+                    (!Cl_Common.ShippingParameters.TypeOfDocumentZK && documents.Any(x => x.dok_Typ == (int)E_Type.ZK)) ||
+                    (!Cl_Common.ShippingParameters.TypeOfDocumentMM && documents.Any(x => x.dok_Typ == (int)E_Type.MM)))
                 {
                     vrlResult = false;
                 }
@@ -510,11 +510,11 @@ namespace Shipping.API
             // the per-type AutoShipmentAfterSave flag decides.
             if (ShippingCommon.Cl_Common.ShippingParameters.AllowToEmptyParcels)
             {
-                if ((Cl_Common.ShippingParameters.AutoShipmentAfterSaveSI && vrpDocumentType == 2) && vrpDocumentType != 1 ||
-                    (Cl_Common.ShippingParameters.AutoShipmentAfterSaveSR && vrpDocumentType == 21) ||
-                    (Cl_Common.ShippingParameters.AutoShipmentAfterSaveWS && vrpDocumentType == 11) ||
-                    (Cl_Common.ShippingParameters.AutoShipmentAfterSaveSO && vrpDocumentType == 16) ||
-                    (Cl_Common.ShippingParameters.AutoShipmentAfterSaveMM && vrpDocumentType == 9))
+                if ((Cl_Common.ShippingParameters.AutoShipmentAfterSaveSI && vrpDocumentType == (int)E_Type.FS) && vrpDocumentType != 1 ||
+                    (Cl_Common.ShippingParameters.AutoShipmentAfterSaveSR && vrpDocumentType == (int)E_Type.PA) ||
+                    (Cl_Common.ShippingParameters.AutoShipmentAfterSaveWS && vrpDocumentType == (int)E_Type.WZ) ||
+                    (Cl_Common.ShippingParameters.AutoShipmentAfterSaveSO && vrpDocumentType == (int)E_Type.ZK) ||
+                    (Cl_Common.ShippingParameters.AutoShipmentAfterSaveMM && vrpDocumentType == (int)E_Type.MM))
                 {
                     return true;
                 }

@@ -280,7 +280,7 @@ namespace Shipping.API.ShipmentAddress
                 // For this document type the recipient id is resolved as a warehouse. If the
                 // warehouse address is missing or unnamed, the customer's DefaultDelivery address
                 // is used.
-                if (dok_Typ == 9)
+                if (dok_Typ == (int)elmeTia.Document.Utilities.E_Type.MM)
                 {
                     var WarehouseAddrHId =
                         vrcAddressManager.GetWarehouseAddressHistoryIdByWarehouseId(vrpCustomerId.Value);
