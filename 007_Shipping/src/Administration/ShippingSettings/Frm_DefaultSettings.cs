@@ -300,7 +300,7 @@ namespace Shipping.Administration.ShippingSettings
 				}
 			}
 
-            if (frintCourierAccount.Enabled && Convert.ToInt32(frintCourierType.EditValue) != 11 && Convert.ToInt32(frintCourierAccount.EditValue) == 0)
+            if (frintCourierAccount.Enabled && Convert.ToInt32(frintCourierType.EditValue) != (int)Application.Shared.Courier.Enumeration.ECourierType.AllegroOne && Convert.ToInt32(frintCourierAccount.EditValue) == 0)
             {
                 result = false;
                 epvError.SetError(frintCourierAccount, "Konto musi zostać uzupełnione.");
