@@ -282,12 +282,12 @@ namespace Shipping.CourierOperation.CourierMethod.DPD
                     {
                         // dpd_OrderType 0 goes to the domestic batch and 1 to the foreign batch.
                         // Other values are sent in neither batch.
-                        if (Convert.ToInt32(((tb_cur_ShipmentDPD) shipment).dpd_OrderType) == 0)
+                        if (Convert.ToInt32(((tb_cur_ShipmentDPD) shipment).dpd_OrderType) == (int)E_OrderTypeDPD.National)
                         {
                             allShipmentDPDDomestic.Add((tb_cur_ShipmentDPD) shipment);
                             parcelQuantityDomestic += shipment.tb_cur_Parcel.Count();
                         }
-                        else if (Convert.ToInt32(((tb_cur_ShipmentDPD) shipment).dpd_OrderType) == 1)
+                        else if (Convert.ToInt32(((tb_cur_ShipmentDPD) shipment).dpd_OrderType) == (int)E_OrderTypeDPD.International)
                         {
                             allShipmentDPDForeign.Add((tb_cur_ShipmentDPD) shipment);
                             parcelQuantityForeign += shipment.tb_cur_Parcel.Count();
