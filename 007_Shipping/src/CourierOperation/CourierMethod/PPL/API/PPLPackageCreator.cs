@@ -632,11 +632,11 @@ namespace Shipping.CourierOperation.CourierMethod.PPL.API
             // Stored method 1 or any unknown or null value gives a postal order; only 2 selects a
             // bank account.
             sposobPobraniaType result = sposobPobraniaType.PRZEKAZ;
-            if ((int?)shipment.po_codmethod == 1)
+            if ((int?)shipment.po_codmethod == (int)E_PPLCoD.Transfer)
             {
                 return sposobPobraniaType.PRZEKAZ;
             }
-            if ((int?)shipment.po_codmethod == 2)
+            if ((int?)shipment.po_codmethod == (int)E_PPLCoD.BankAccount)
             {
                 result = sposobPobraniaType.RACHUNEK_BANKOWY;
             }
