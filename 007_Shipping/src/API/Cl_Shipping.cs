@@ -2482,7 +2482,7 @@ namespace Shipping.API
                 // a new shipment instead of updating the template.
                 objectContext.Detach(vrpShipment);
             }
-            vrpShipment.sh_istemplate = 0;
+            vrpShipment.sh_istemplate = (int)E_ParcelType.Parcel;
             vrpShipment.sh_id = 0;
 
             return vrpShipment;

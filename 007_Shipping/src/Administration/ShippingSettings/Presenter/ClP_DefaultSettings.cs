@@ -182,7 +182,7 @@ namespace Shipping.Administration.ShippingSettings.Presenter
 
             vrlShipment.sh_couriertype = (int)vrcView.Courier;
             // Marks the new shipment as a template with value 2.
-            vrlShipment.sh_istemplate = 2;
+            vrlShipment.sh_istemplate = (int)Shipping.Utilities.E_ParcelType.DefaultTemplate;
            
             return vrlShipment;
         }
