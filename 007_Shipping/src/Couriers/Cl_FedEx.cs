@@ -365,7 +365,7 @@ namespace Shipping.Couriers
                 // entry whose xv_int1 is 2 and whose object id equals the numeric value of the
                 // label type. First throws when no such entry exists, and DownloadLabels catches
                 // it and logs the message.
-                string vrvLabelFormatToDownload = vrcDictionaries.First(x => x.xd_type.Value == 9).tb_dic_Value.First(y => y.xv_int1 == 2 && y.xv_obid == Convert.ToInt32(vrpLabelType)).xv_txt1;
+                string vrvLabelFormatToDownload = vrcDictionaries.First(x => x.xd_type.Value == (int)E_DictionaryType.FedExDictionary).tb_dic_Value.First(y => y.xv_int1 == (int)Shipping.Utilities.FedEx.Enumeration.E_FedExDictionary.LabelType && y.xv_obid == Convert.ToInt32(vrpLabelType)).xv_txt1;
 
 
                 // DownloadLabels
@@ -417,7 +417,7 @@ namespace Shipping.Couriers
                 Cl_FedExLabelTypeDictionary vrcFedExLabelTypeDictionary = new Cl_FedExLabelTypeDictionary();
                 // Same lookup as for PDF labels; the thermal variant asks for one label for the
                 // whole shipment, not one per parcel.
-                string vrvLabelFormatToDownload = vrcDictionaries.First(x => x.xd_type.Value == 9).tb_dic_Value.First(y => y.xv_int1 == 2 && y.xv_obid == Convert.ToInt32(vrpLabelType)).xv_txt1;
+                string vrvLabelFormatToDownload = vrcDictionaries.First(x => x.xd_type.Value == (int)E_DictionaryType.FedExDictionary).tb_dic_Value.First(y => y.xv_int1 == (int)Shipping.Utilities.FedEx.Enumeration.E_FedExDictionary.LabelType && y.xv_obid == Convert.ToInt32(vrpLabelType)).xv_txt1;
                 // DownloadLabels
                 byte[] output = vrlWebService.wydrukujEtykiete(vrcShipment.Account.DecryptedAdditionalParam1, vrcShipment.sh_waybillnumber, vrvLabelFormatToDownload);
                 // File name is "<shipment waybill><extension>"; a repeated download overwrites it.
