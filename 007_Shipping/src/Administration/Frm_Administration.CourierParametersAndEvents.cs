@@ -317,7 +317,7 @@ namespace Shipping.Administration
 			    // loading the InPost parcel types needs.
 			    var shippingDAO = new Cl_ShippingDAO(elmeTia.Utilities.Cl_Connection.ConnectionString);
 			    var courierAccountQueryService = shippingDAO.Query.CourierAccountQueryService;
-			    var courierType = 6;
+			    var courierType = (int)ECourierType.InPost;
 			    var dataSource = courierAccountQueryService.CourierAccountListLoad(courierType);
 			    var courierAccount = dataSource.FirstOrDefault(x => x.IsDefault);
 
