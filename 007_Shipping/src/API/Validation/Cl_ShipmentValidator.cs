@@ -1720,8 +1720,7 @@ namespace Shipping.API.Validation
 
             foreach (var vrlParcel in vrpShipment.tb_cur_Parcel)
             {
-                var vrlPackagetype = vrlParcel;
-                vrlResult = JoinValidationResults(vrlResult, ValidateParcelDimensionPPL(vrlPackagetype, (int)vrpShipment.sh_par_type));
+                vrlResult = JoinValidationResults(vrlResult, ValidateParcelDimensionPPL(vrlParcel, (int)vrpShipment.sh_par_type));
 
                 // Parcel type 3 needs the content filled on every parcel.
                 if (vrpShipment.sh_par_type == 3 && string.IsNullOrEmpty(vrlParcel.par_content))
