@@ -274,8 +274,8 @@ namespace Shipping.Administration.View.CourierAccounts.View
       bool vrvOutput = false;
       if (vrpText != null && vrpText != string.Empty)
       {
-        int testInt = 0;
-        vrvOutput = int.TryParse(vrpText, out testInt);
+        int vrlParsedNumber = 0;
+        vrvOutput = int.TryParse(vrpText, out vrlParsedNumber);
       }
       return vrvOutput;
     }
