@@ -7,11 +7,11 @@ namespace Shipping.API.Courier
     {
         /// <summary>
         /// The courier stored on the shipment wins; the passed courier is used only when the
-        /// shipment holds None or Undefined.
+        /// shipment holds None.
         /// </summary>
         public ECourierType GetRightCourier(ECourierType vrpCourier, tb_cur_Shipment vrpShipment)
         {
-            if (vrpShipment.CourierType != ECourierType.None && vrpShipment.CourierType != ECourierType.None)
+            if (vrpShipment.CourierType != ECourierType.None)
             {
                 return vrpShipment.CourierType;
             }

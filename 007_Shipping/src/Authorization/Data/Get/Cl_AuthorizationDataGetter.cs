@@ -23,10 +23,10 @@ namespace Shipping.Authorization.Data.Get
 
             // The default account is looked up only when no id was given and the courier is one
             // that has accounts.
-            if (vrpCourierAccountId == 0 && !(vrpCourier == ECourierType.None || vrpCourier == ECourierType.None))
+            if (vrpCourierAccountId == 0 && !(vrpCourier == ECourierType.None))
                 vrpCourierAccountId = DAO.Query.CourierAccountQueryService.CourierAccountListLoad((int)vrpCourier).FirstOrDefault(x => x.IsDefault).Id;
 
-            if (!(vrpCourier == ECourierType.None || vrpCourier == ECourierType.None))
+            if (!(vrpCourier == ECourierType.None))
             {
                 var Authorization = DAO.Query.CourierAccountQueryService.CourierAccountGet(vrpCourierAccountId);
                 ClE_ConnectionParameter Result = new ClE_ConnectionParameter();
