@@ -130,9 +130,9 @@ namespace Shipping.Couriers
         {
             bool vrlResult = false;
 
-            // Only inp_PostWay 2 allows a courier order. Every other value ends in an error event,
-            // and the method returns false.
-            if (vrcShipment.inp_PostWay == 2) //DispatchOrder  ->  pickup - Odbiór w punkcie sortowania
+            // Only the dispatch_order post way allows a courier order. Every other value ends in an
+            // error event, and the method returns false.
+            if (vrcShipment.inp_PostWay == (int)Shipping.Utilities.InPost.E_InPostPostWay.dispatch_order) //DispatchOrder  ->  pickup - Odbiór w punkcie sortowania
             {
                 // Status 3 is the value ChangeShipmentStatus sets for a confirmed shipment, so the
                 // courier can be ordered only after confirmation.

@@ -925,7 +925,7 @@ namespace Shipping.Presenter
             this.vrcView.Shipment.sh_id = 0;
             // The new shipment starts in InPreparation and is marked as a non-template.
             this.vrcView.Shipment.sh_status = (int)E_ShipmentStatus.InPreparation;
-            this.vrcView.Shipment.sh_istemplate = 0;
+            this.vrcView.Shipment.sh_istemplate = (int)E_ParcelType.Parcel;
         }
 
         /// <summary>
@@ -954,7 +954,7 @@ namespace Shipping.Presenter
                 }
 
                 this.vrcView.Shipment.sh_id = 0;
-                this.vrcView.Shipment.sh_istemplate = 0;
+                this.vrcView.Shipment.sh_istemplate = (int)E_ParcelType.Parcel;
             }
             catch
             {

@@ -736,7 +736,7 @@ namespace Shipping.View.FedEx
             {
                 // The lookup is unlocked only for non-templates with hour ranges allowed in
                 // configuration.
-                if (vrcShipment.sh_istemplate != 2 && ShippingParameters.FedExDeliveryBetweenHours)
+                if (vrcShipment.sh_istemplate != (int)E_ParcelType.DefaultTemplate && ShippingParameters.FedExDeliveryBetweenHours)
                 {
                     frintDeliveryOnTime.Enabled = true;
                 }

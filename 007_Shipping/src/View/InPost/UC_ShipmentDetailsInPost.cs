@@ -176,9 +176,9 @@ namespace Shipping.View.InPost
                 frintShipmentPostWay.EditValue = fcShipment.inp_PostWay;
             }
 
-            // The posting locker is loaded only for post way 1, and the dispatch point only for
-            // post way 2. This mirrors the way the post way change handler enables these fields.
-            if (fcShipment.inp_PostWay == 1 && !string.IsNullOrEmpty(fcShipment.inp_PostMachine))
+            // The posting locker is loaded only for parcel_locker, and the dispatch point only for
+            // dispatch_order. This mirrors the way the post way change handler enables these fields.
+            if (fcShipment.inp_PostWay == (int)E_InPostPostWay.parcel_locker && !string.IsNullOrEmpty(fcShipment.inp_PostMachine))
             {
                 ShipmentPostigePoint = new ClE_ShipmentPoint()
                 {
@@ -187,7 +187,7 @@ namespace Shipping.View.InPost
                 };
             }
 
-            if (fcShipment.inp_PostWay == 2)
+            if (fcShipment.inp_PostWay == (int)E_InPostPostWay.dispatch_order)
             {
                 frtxtDispatchPoint.EditValue = fcShipment.inp_DispatchPoint;
             }

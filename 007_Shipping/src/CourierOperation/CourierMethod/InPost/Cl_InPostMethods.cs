@@ -1111,9 +1111,9 @@ namespace Shipping.CourierOperation.CourierMethod.InPost
             string vrlShipmentNumbers = string.Empty;;
             foreach (var shipemnt in vrpShipments)
             {
-                // Only inp_PostWay 2 is accepted for ordering a courier. Every other value is
-                // collected and rejected together in one ArgumentException.
-                if ((shipemnt as tb_cur_ShipmentInPost).inp_PostWay != 2)
+                // Only the dispatch_order post way is accepted for ordering a courier. Every other
+                // value is collected and rejected together in one ArgumentException.
+                if ((shipemnt as tb_cur_ShipmentInPost).inp_PostWay != (int)E_InPostPostWay.dispatch_order)
                 {
                     vrlShipmentNumbers = vrlShipmentNumbers + shipemnt.sh_number.ToString() + "; ";
                 }

@@ -69,7 +69,7 @@ namespace Shipping.View.DPD.Presenter
         {
             // The receive date is only stored for non-templates, matching FillForm, which ignores
             // it for templates.
-            if (vrcShipmentDPD.sh_istemplate == 0)
+            if (vrcShipmentDPD.sh_istemplate == (int)Shipping.Utilities.E_ParcelType.Parcel)
             {
                 vrcShipmentDPD.dpd_ReceiveDate = vrcView.ReceiveDateDPD.Date;
             }

@@ -161,7 +161,7 @@ namespace Shipping.View.DPD.View
 
             // Templates skip COD checks so a template can be saved with COD on but no amount.
             // Outside templates the amount must be within 0.01 to 12000.00 inclusive.
-            if (vrcShipmentDPD.sh_istemplate == 0 && CodDPD)
+            if (vrcShipmentDPD.sh_istemplate == (int)Shipping.Utilities.E_ParcelType.Parcel && CodDPD)
             {
                 // A null edit value is tested before the range because CodValueDPD would turn null
                 // into 0 and report the range message instead of the missing-value one.

@@ -243,7 +243,7 @@ namespace Shipping.View.DPD.View
         /// </summary>
         private void BlockControl()
         {
-            if (vrcShipmentDPD.sh_istemplate != 0)
+            if (vrcShipmentDPD.sh_istemplate != (int)Shipping.Utilities.E_ParcelType.Parcel)
             {
                 this.frdatDPDReceiveDate.Enabled = false;
             }
