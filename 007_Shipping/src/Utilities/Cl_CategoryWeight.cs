@@ -71,28 +71,28 @@ namespace Shipping.Utilities
             }
         }
 
-        private void FillWeightCategoryValues(List<ClE_WeightCategory> vrpWeightCategoryList)
+        private void FillWeightCategoryValues(List<ClE_WeightCategory> vrpWeightCategories)
         {
             // For example, with stored values 1, -1 and 10, the third entry gets Min = 1, taken
             // from the first entry, because the second entry is inactive.
-            for (int i = 0; i < vrpWeightCategoryList.Count; i++)
+            for (int i = 0; i < vrpWeightCategories.Count; i++)
             {
-                vrpWeightCategoryList[i].DhlWeight = (E_DHLWeight)(i + 1);
-                SetMaxWeightValue(vrpWeightCategoryList[i]);
+                vrpWeightCategories[i].DhlWeight = (E_DHLWeight)(i + 1);
+                SetMaxWeightValue(vrpWeightCategories[i]);
                 // Only the first active category, when it sits at position 0, starts at 0.
                 if (i == 0)
                 {
-                    if (vrpWeightCategoryList[i].Active)
+                    if (vrpWeightCategories[i].Active)
                     {
-                        vrpWeightCategoryList[i].Min = 0;
+                        vrpWeightCategories[i].Min = 0;
                     }
                 }
                 else
                 {
-                    if (vrpWeightCategoryList[i].Active)
+                    if (vrpWeightCategories[i].Active)
                     {
-                        ClE_WeightCategory prevCategoryActive = GetPrevActive(i, vrpWeightCategoryList);
-                        vrpWeightCategoryList[i].Min = prevCategoryActive.Max;
+                        ClE_WeightCategory prevCategoryActive = GetPrevActive(i, vrpWeightCategories);
+                        vrpWeightCategories[i].Min = prevCategoryActive.Max;
                     }
                 }
             }
