@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using elmeTia.Controls.BaseForms.Interface;
@@ -7,6 +8,7 @@ using elmeTia.Controls.BaseForms.Presenter.Functionalities;
 using elmeTia.Controls.BaseForms.Utilities.ControlEntityConnections;
 using elmeTia.Controls.BaseForms.Utilities.ErrorProvider;
 using elmeTia.Controls.BaseForms.View;
+using elmeTia.Controls.GridUtils;
 using elmeTia.Utilities;
 using elmeTia.Utilities.Privilege.Entity;
 using elmeTia.Utilities.Session;
@@ -123,5 +125,17 @@ namespace elmeTiaControls.Tests
                 Assert.True(vrlForm.frtxtName.Properties.ReadOnly);
             }
         }
+
+        private class Cl_Row { public int Order { get; set; } }
+
+        [Fact]
+        public void Moving_a_row_after_a_later_one_keeps_the_numbering_gap_free()
+        {
+            var vrlRows = Enumerable.Range(1, 6).Select(i => new Cl_Row { Order = i }).ToList();
+            new Cl_QueueOrderManager<Cl_Row>(r => r.Order).MoveAfterObject(vrlRows, vrlRows[1], vrlRows[4]);
+
+            Assert.Equal(new[] { 1, 5, 2, 3, 4, 6 }, vrlRows.Select(r => r.Order).ToArray());
+        }
     }
 }
+

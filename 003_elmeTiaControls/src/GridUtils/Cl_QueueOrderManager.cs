@@ -122,8 +122,9 @@ namespace elmeTia.Controls.GridUtils
                 Int32 vrlBeforeEntityOrderNo = GetValue(vrpAfterEntity);
                 Boolean hasEntityRunAway = vrlOrderNoEntity > vrlBeforeEntityOrderNo;
 
-                // Takes the slot just after the target; e.g. after 2 it becomes 3.
-                SetValue(vrpEntityToOrder, vrlBeforeEntityOrderNo + 1);
+                // Moving towards the front it takes the slot just after the target (after 2 it
+                // becomes 3); moving backwards it takes the target's slot, the target closing up.
+                SetValue(vrpEntityToOrder, hasEntityRunAway ? vrlBeforeEntityOrderNo + 1 : vrlBeforeEntityOrderNo);
 
                 if (hasEntityRunAway)
                 {
@@ -134,9 +135,9 @@ namespace elmeTia.Controls.GridUtils
                 }
                 else
                 {
-                    // Items strictly before the target shift forward, so the target closes up and
-                    // the item lands right after it.
-                    foreach (T qWhere in vrpQueueToOrder.OrderBy(q => GetValue(q)).Where(q => GetValue(q) < vrlBeforeEntityOrderNo && GetValue(q) > vrlOrderNoEntity && q != vrpEntityToOrder))
+                    // Items after the old position up to and including the target shift forward,
+                    // so the target closes up and the item lands right after it.
+                    foreach (T qWhere in vrpQueueToOrder.OrderBy(q => GetValue(q)).Where(q => GetValue(q) <= vrlBeforeEntityOrderNo && GetValue(q) > vrlOrderNoEntity && q != vrpEntityToOrder))
                     {
                         SetValue(qWhere, GetValue(qWhere) - 1);
                     }
