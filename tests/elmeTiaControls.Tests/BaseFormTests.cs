@@ -129,12 +129,15 @@ namespace elmeTiaControls.Tests
         private class Cl_Row { public int Order { get; set; } }
 
         [Fact]
-        public void Moving_a_row_after_a_later_one_keeps_the_numbering_gap_free()
+        public void Moving_a_row_after_or_before_a_later_one_puts_it_there_and_keeps_the_numbering_gap_free()
         {
             var vrlRows = Enumerable.Range(1, 6).Select(i => new Cl_Row { Order = i }).ToList();
             new Cl_QueueOrderManager<Cl_Row>(r => r.Order).MoveAfterObject(vrlRows, vrlRows[1], vrlRows[4]);
-
             Assert.Equal(new[] { 1, 5, 2, 3, 4, 6 }, vrlRows.Select(r => r.Order).ToArray());
+
+            vrlRows = Enumerable.Range(1, 6).Select(i => new Cl_Row { Order = i }).ToList();
+            new Cl_QueueOrderManager<Cl_Row>(r => r.Order).MoveBeforeObject(vrlRows, vrlRows[1], vrlRows[4]);
+            Assert.Equal(new[] { 1, 4, 2, 3, 5, 6 }, vrlRows.Select(r => r.Order).ToArray());
         }
     }
 }

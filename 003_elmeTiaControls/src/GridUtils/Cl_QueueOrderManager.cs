@@ -74,7 +74,9 @@ namespace elmeTia.Controls.GridUtils
                 // True when moving towards the front.
                 Boolean hasEntityRunAway = vrlOrderNoEntity > vrlBeforeEntityOrderNo;
 
-                SetValue(vrpEntityToOrder, vrlBeforeEntityOrderNo);
+                // Moving backwards the rows between close up and the item takes the number just
+                // before the target, which keeps its own.
+                SetValue(vrpEntityToOrder, vrlOrderNoEntity < vrlBeforeEntityOrderNo ? vrlBeforeEntityOrderNo - 1 : vrlBeforeEntityOrderNo);
 
                 if (hasEntityRunAway)
                 {
@@ -87,9 +89,9 @@ namespace elmeTia.Controls.GridUtils
                 }
                 else
                 {
-                    // Moving backwards, items after the old position up to the target shift
-                    // forward.
-                    foreach (T qWhere in vrpQueueToOrder.OrderBy(q => GetValue(q)).Where(q => GetValue(q) <= vrlBeforeEntityOrderNo && GetValue(q) > vrlOrderNoEntity && q != vrpEntityToOrder))
+                    // Moving backwards, items after the old position up to the one before the
+                    // target shift forward.
+                    foreach (T qWhere in vrpQueueToOrder.OrderBy(q => GetValue(q)).Where(q => GetValue(q) < vrlBeforeEntityOrderNo && GetValue(q) > vrlOrderNoEntity && q != vrpEntityToOrder))
                     {
                         SetValue(qWhere, GetValue(qWhere) - 1);
                     }
