@@ -8,6 +8,8 @@ using System.Windows.Forms;
 using elmeTia.API.MainMenu;
 using elmeTia.API.MainMenu.BaseObjects;
 using elmeTia.Controls.Login.Entity;
+using elmeTia.Controls.ModulesFormManager.Configuration.MainMenuManager.Entity;
+using elmeTia.Controls.ModulesFormManager.Configuration.MainMenuManager.Utilities.MenuSupervisor;
 using elmeTia.Controls.ModulesFormManager.Configuration.MainMenuManager.View;
 using elmeTia.Controls.ModulesFormManager.Configuration.View;
 using elmeTia.Controls.ModulesFormManager.Splash.View;
@@ -57,6 +59,25 @@ namespace elmeTiaControls.Tests
                 Assert.Equal(new[] { -1, 5 }, vrlTab.Users.Select(u => u.Id).ToArray());
                 Assert.Equal(-1, vrlTab.SelectedUser.Id);
             }
+        }
+
+        /// <summary>
+        /// Merged per user over the same shared defaults, as the menu tab does for each user.
+        /// </summary>
+        [Fact]
+        public void A_users_own_default_menu_item_leaves_the_shared_default_to_the_next_user()
+        {
+            Cl_LoadedMenuContainer Container(string vrpGuid, bool vrpDefault) =>
+                new Cl_LoadedMenuContainer { Guid = vrpGuid, Menu = new ClE_Menu { Guid = vrpGuid, Default = vrpDefault } };
+            var vrlShared = new[] { Container("A", true), Container("B", false) };
+            var vrlMerger = new Cl_MenuMerger();
+
+            var vrlFirst = vrlMerger.MergeMenus(vrlShared, new[] { Container("B", true) }).ToList();
+            var vrlSecond = vrlMerger.MergeMenus(vrlShared, new Cl_LoadedMenuContainer[0]).ToList();
+
+            Assert.Equal("B", vrlFirst.Single(c => c.Menu.Default).Guid);
+            Assert.Equal("A", vrlSecond.Single(c => c.Menu.Default).Guid);
+            Assert.True(vrlShared[0].Menu.Default);
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using elmeTia.Controls.ModulesFormManager.Configuration.MainMenuManager.Entity;
 
 namespace elmeTia.Controls.ModulesFormManager.Configuration.MainMenuManager.Utilities.MenuSupervisor
 {
@@ -15,12 +16,27 @@ namespace elmeTia.Controls.ModulesFormManager.Configuration.MainMenuManager.Util
 
             foreach (var vrlConteiner in vrpMenu)
             {
-                // Copies each default container so user overrides never modify the caller's
-                // objects.
+                // Copies each default container and its Menu so user overrides and the default
+                // flag set below never modify the caller's objects.
                 vrlDefault.Add(vrlConteiner.Guid, new Cl_LoadedMenuContainer
                 {
                     Guid = vrlConteiner.Guid,
-                    Menu = vrlConteiner.Menu,
+                    Menu = null == vrlConteiner.Menu ? null : new ClE_Menu
+                    {
+                        Id = vrlConteiner.Menu.Id,
+                        Guid = vrlConteiner.Menu.Guid,
+                        UserId = vrlConteiner.Menu.UserId,
+                        Description = vrlConteiner.Menu.Description,
+                        Available = vrlConteiner.Menu.Available,
+                        Default = vrlConteiner.Menu.Default,
+                        Order = vrlConteiner.Menu.Order,
+                        UserIdInsert = vrlConteiner.Menu.UserIdInsert,
+                        UserNameInsert = vrlConteiner.Menu.UserNameInsert,
+                        DateInsert = vrlConteiner.Menu.DateInsert,
+                        UserIdUpdate = vrlConteiner.Menu.UserIdUpdate,
+                        UserNameUpdate = vrlConteiner.Menu.UserNameUpdate,
+                        DateUpdate = vrlConteiner.Menu.DateUpdate
+                    },
                     MenuName = vrlConteiner.MenuName,
                     MenuView = vrlConteiner.MenuView
                 });
@@ -57,8 +73,8 @@ namespace elmeTia.Controls.ModulesFormManager.Configuration.MainMenuManager.Util
                         vrlConteiner.Value.Menu.Default = false;
                 }
 
-                // Menu objects may be shared with the inputs, so these flag changes are visible to
-                // the callers.
+                // The defaults' Menu objects are copies; a user's own Menu objects are shared with
+                // the input, so its flag changes are visible to the caller.
                 vrlDefault[vrlNewDefault.Guid].Menu.Default = true;
             }
 
