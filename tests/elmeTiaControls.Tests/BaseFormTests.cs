@@ -9,6 +9,7 @@ using elmeTia.Controls.BaseForms.Utilities.ControlEntityConnections;
 using elmeTia.Controls.BaseForms.Utilities.ErrorProvider;
 using elmeTia.Controls.BaseForms.View;
 using elmeTia.Controls.GridUtils;
+using elmeTia.Controls.Privilege.Role.View;
 using elmeTia.Utilities;
 using elmeTia.Utilities.Privilege.Entity;
 using elmeTia.Utilities.Session;
@@ -123,6 +124,20 @@ namespace elmeTiaControls.Tests
 
                 Assert.False(vrlForm.SaveVisible);
                 Assert.True(vrlForm.frtxtName.Properties.ReadOnly);
+            }
+        }
+
+        private class UC_Roles : UC_RoleList
+        {
+            public DevExpress.Utils.DefaultBoolean GroupRowCheckBoxes => grvGridView.OptionsSelection.ShowCheckBoxSelectorInGroupRow;
+        }
+
+        [Fact]
+        public void A_filterable_list_takes_its_own_designer_settings()
+        {
+            using (var vrlList = new UC_Roles())
+            {
+                Assert.Equal(DevExpress.Utils.DefaultBoolean.False, vrlList.GroupRowCheckBoxes);
             }
         }
 

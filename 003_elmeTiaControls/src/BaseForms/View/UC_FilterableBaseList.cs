@@ -33,6 +33,7 @@ namespace elmeTia.Controls.BaseForms.View
 
         private void Init()
         {
+            InitializeComponent();
             if (!Cl_Utilities.IsInDesignMode())
             {
                 vrcOryginalDataSource = MainBindingSource.DataSource;
