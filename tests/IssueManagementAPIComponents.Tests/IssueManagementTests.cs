@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Transactions;
 using Autofac;
 using elmeTia.SystemInterfaces.Document;
 using elmeTia.Utilities;
@@ -23,14 +24,19 @@ using IssueManagementAPI.Components.IssueManagement;
 using IssueManagementAPI.Components.IssueManagement.ActionAfterStartCompletion;
 using IssueManagementAPI.Components.IssueManagement.ActionAfterStartCompletion.OwnFieldDocumentTypeGetter;
 using IssueManagementAPI.Components.IssueManagement.BufferManager;
+using IssueManagementAPI.Components.IssueManagement.CompletionManagers.EndManager.EndCompletionDatabaseActions;
+using IssueManagementAPI.Components.IssueManagement.CompletionManagers.EndManager.EndCompletionDatabaseActions.WarriantyCards;
 using IssueManagementAPI.Components.IssueManagement.DocumentOperations;
 using IssueManagementAPI.Components.IssueManagement.DocumentOperations.DocumentCreator.DocumentInitializer.LinesExpander;
 using IssueManagementAPI.Components.IssueManagement.DocumentOperations.FlagOperations;
 using IssueManagementAPI.Components.IssueManagement.History;
 using IssueManagementAPI.Components.IssueManagement.ProductScanner;
+using IssueManagementAPI.Components.IssueManagement.ScannerCalculator;
+using IssueManagementAPI.Components.IssueManagement.SerialNumbers;
 using IssueManagementAPI.Components.IssueManagement.SerialNumbersDuplicationChecker;
 using IssueManagementAPI.Components.IssueManagement.SystemDocument;
 using IssueManagementAPI.Components.Parameters;
+using IssueManagementAPI.Components.Utilities;
 using IssueManagementAPI.InversionOfControl;
 using Moq;
 using Xunit;
@@ -82,6 +88,24 @@ namespace IssueManagementAPIComponents.Tests
             Assert.Throws<InvalidOperationException>(() => vrlIssue.StartCompletion(vrlDocument, "T1", "jan"));
             vrlBlocker.Verify(b => b.BlockCompletion(8, "T1", "jan"));
             vrlBlocker.Verify(b => b.UnblockCompletion(8));
+        }
+
+        [Fact]
+        public void Failed_completion_flag_rolls_back_the_saved_end_of_completion()
+        {
+            var vrlDocument = new ClE_Document { Id = 5 };
+            var vrlStatus = TransactionStatus.Active;
+            var vrlCalculator = new Mock<I_ScannerCalculator>();
+            vrlCalculator.Setup(c => c.CalculateQuantities(It.IsAny<IEnumerable<ClE_Product>>())).Returns(new Cl_Quantities(1, 1, 0, 0));
+            var vrlBuffer = new Mock<I_IssueBuffer>();
+            vrlBuffer.Setup(b => b.DeleteAll()).Callback(() => Transaction.Current.TransactionCompleted += (s, e) => vrlStatus = e.Transaction.TransactionInformation.Status);
+            var vrlFlagChanger = new Mock<I_FlagChanger>();
+            vrlFlagChanger.Setup(f => f.EndCompletion(vrlDocument)).Throws(new InvalidOperationException("Brak połączenia"));
+            var vrlActions = new Cl_EndCompletionDatabaseActions(vrlCalculator.Object, Mock.Of<I_SerialNumbersSaver>(), vrlFlagChanger.Object,
+                Mock.Of<I_HistorySaver>(), Mock.Of<I_DocumentFinder>(), Mock.Of<I_WarriantyCardSaver>(), vrlBuffer.Object);
+
+            Assert.Throws<InvalidOperationException>(() => vrlActions.GenerateDatabaseActions(vrlDocument, new ClE_Product[0], DateTime.Now, 1, vrlDocument));
+            Assert.Equal(TransactionStatus.Aborted, vrlStatus);
         }
 
         [Fact]

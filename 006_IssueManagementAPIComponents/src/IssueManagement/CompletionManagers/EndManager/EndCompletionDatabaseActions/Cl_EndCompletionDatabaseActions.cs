@@ -36,9 +36,9 @@ namespace IssueManagementAPI.Components.IssueManagement.CompletionManagers.EndMa
 		}
 
 		/// <summary>
-		/// Serial numbers, warranty cards, history and clearing the buffer commit together in one
-		/// transaction with a 15-minute timeout. If any step throws, Complete is skipped and the
-		/// scope rolls back.
+		/// Serial numbers, warranty cards, history, clearing the buffer and the completion flag
+		/// commit together in one transaction with a 15-minute timeout. If any step throws,
+		/// Complete is skipped and the scope rolls back.
 		/// </summary>
 		public void GenerateDatabaseActions(ClE_Document vrpDocument, IEnumerable<ClE_Product> vrpDocumentLines, DateTime vrpStartedDate, int vrpUserId, ClE_Document vrpRelatedDocument = null)
 		{
@@ -59,12 +59,12 @@ namespace IssueManagementAPI.Components.IssueManagement.CompletionManagers.EndMa
 
 				vrcIssueBuffer.DeleteAll();
 
+				// The completion flag is changed inside the transaction, so a failure here rolls
+				// back the steps above.
+				vrcFlagChanger.EndCompletion(vrpDocument);
+
 				lrTransationScope.Complete();
 			}
-
-			// The completion flag is changed after the transaction has committed, so it is not
-			// rolled back together with the other steps.
-			vrcFlagChanger.EndCompletion(vrpDocument);
 		}
 	}
 }
