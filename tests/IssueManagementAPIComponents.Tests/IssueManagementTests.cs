@@ -179,5 +179,15 @@ namespace IssueManagementAPIComponents.Tests
             var vrlException = Assert.Throws<Cl_TooMuchScannedException>(() => vrlValidator.ScanProduct(vrlScanned));
             Assert.Contains("TW-7", vrlException.Message);
         }
+
+        [Fact]
+        public void Scan_order_without_cross_scan_block_is_refused_before_saving()
+        {
+            var vrlParameters = Parameters();
+            vrlParameters.Main.CheckScanningOrder = true;
+
+            var vrlException = Assert.Throws<InvalidOperationException>(() => vrlParameters.SaveParameters());
+            Assert.Contains("kolejność skanowania", vrlException.Message);
+        }
     }
 }

@@ -183,20 +183,20 @@ namespace IssueManagementAPI.Components.Parameters
         }
 
         /// <summary>
-        /// The base save runs first, and then the scan-order rule is checked. If CheckScanningOrder
-        /// is on and BlockCrossScan is off, an InvalidOperationException is thrown after
-        /// base.SaveParameters has already returned. This method does nothing to undo that call.
+        /// The scan-order rule is checked first, and then the base save runs. If CheckScanningOrder
+        /// is on and BlockCrossScan is off, an InvalidOperationException is thrown and nothing is
+        /// saved.
         /// </summary>
         public override void SaveParameters()
         {
-            base.SaveParameters();
-
             // A new Cl_MainParameters is built for each read of Main, so both values come from the
             // current store contents.
             if (Main.CheckScanningOrder && !Main.BlockCrossScan)
             {
                 throw new InvalidOperationException("Jeśli zachowujemy kolejność skanowania, konieczne jest także zaznaczenie opcji blokowania możliwości przekroczenia ilości zeskanowanej towaru.");
             }
+
+            base.SaveParameters();
         }
 
         /// <summary>
