@@ -154,6 +154,19 @@ namespace IssueManagementAPIComponents.Tests
         }
 
         [Fact]
+        public void Optional_filter_that_matches_nothing_is_skipped()
+        {
+            var vrlDone = new ClE_Product { Id = 7, LineId = 1, Quantity = 2, Scanned = 2 };
+            var vrlDocumentProducts = new Cl_ProductsFilter();
+            vrlDocumentProducts.AddValidProducts(new[] { vrlDone });
+            var vrlFilter = new Cl_QueueFilter();
+            vrlFilter.AddFilter(vrlDocumentProducts);
+            vrlFilter.AddOptionalFilter(new Cl_ProductLackFilter());
+
+            Assert.Same(vrlDone, Assert.Single(vrlFilter.FilterProducts(new[] { new ClE_Product { Id = 7 } })));
+        }
+
+        [Fact]
         public void Serial_number_already_in_the_buffer_is_refused()
         {
             var vrlParameters = Parameters();

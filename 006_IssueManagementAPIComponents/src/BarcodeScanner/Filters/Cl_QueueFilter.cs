@@ -30,18 +30,22 @@ namespace IssueManagementAPI.Components.BarcodeScanner.Filters
             {
                 IEnumerable<IssueManagementAPI.Components.Utilities.I_Product> vrlFilteredProducts = vrlProductFilter.FilterProducts(vrpProductsToFilter).ToList();
 
-                // An empty result from an optional filter skips the re-application, but it still
-                // replaces the candidates below.
+                // An empty result from an optional filter, in the queue or re-applied, is skipped,
+                // and the candidates stay as they were; an empty result of any other filter makes
+                // every later one work on nothing.
                 if (vrlFilteredProducts.Any() || !vrcOptionalFilters.Contains(vrlProductFilter))
                 {
                     foreach(var vrlFilter in vrcOptionalFilters)
                     {
-                        vrlFilteredProducts = vrlFilter.FilterProducts(vrlFilteredProducts);
+                        var vrlOptionalFilteredProducts = vrlFilter.FilterProducts(vrlFilteredProducts).ToList();
+                        if (vrlOptionalFilteredProducts.Any())
+                        {
+                            vrlFilteredProducts = vrlOptionalFilteredProducts;
+                        }
                     }
-                }
 
-                // An empty result here makes every later filter work on nothing.
-                vrpProductsToFilter = vrlFilteredProducts;
+                    vrpProductsToFilter = vrlFilteredProducts;
+                }
             }
 
             return vrpProductsToFilter;
