@@ -20,6 +20,7 @@ using IssueManagementAPI.Components.DocumentsUtilities.Entity;
 using IssueManagementAPI.Components.DocumentsUtilities.LinesLoader;
 using IssueManagementAPI.Components.DocumentsUtilities.LinesLoader.Entity;
 using IssueManagementAPI.Components.DocumentsUtilities.LinesLoader.Utilities;
+using IssueManagementAPI.Components.DocumentsUtilities.Manager;
 using IssueManagementAPI.Components.IssueManagement;
 using IssueManagementAPI.Components.IssueManagement.ActionAfterStartCompletion;
 using IssueManagementAPI.Components.IssueManagement.ActionAfterStartCompletion.OwnFieldDocumentTypeGetter;
@@ -29,6 +30,7 @@ using IssueManagementAPI.Components.IssueManagement.CompletionManagers.EndManage
 using IssueManagementAPI.Components.IssueManagement.DocumentOperations;
 using IssueManagementAPI.Components.IssueManagement.DocumentOperations.DocumentCreator.DocumentInitializer.LinesExpander;
 using IssueManagementAPI.Components.IssueManagement.DocumentOperations.FlagOperations;
+using IssueManagementAPI.Components.IssueManagement.DocumentOperations.FlagOperations.FlagGetter;
 using IssueManagementAPI.Components.IssueManagement.History;
 using IssueManagementAPI.Components.IssueManagement.ProductScanner;
 using IssueManagementAPI.Components.IssueManagement.ScannerCalculator;
@@ -151,6 +153,16 @@ namespace IssueManagementAPIComponents.Tests
             Assert.Single(vrlScanned);
             Assert.Same(vrlOpen, vrlScanned[0].Product);
             Assert.Equal(1, vrlScanned[0].Quantity);
+        }
+
+        [Fact]
+        public void Uncompleted_documents_are_loaded_for_the_given_user()
+        {
+            var vrlManager = new Mock<I_DocumentManager>();
+            var vrlLoader = new Cl_DocumentsLoader(vrlManager.Object, Parameters(), Mock.Of<I_ConnectionStringGetter>(), Mock.Of<I_IssueManagementUnitOfWork>(), Mock.Of<I_DocumentFlagGetter>());
+
+            vrlLoader.LoadUncompletedDocuments("jan");
+            vrlManager.Verify(m => m.LoadUncompletedDocuments(null, null, It.IsAny<IEnumerable<int>>(), It.IsAny<IEnumerable<int>>(), "jan", 0));
         }
 
         [Fact]

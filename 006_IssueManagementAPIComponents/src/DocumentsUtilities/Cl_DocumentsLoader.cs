@@ -93,10 +93,10 @@ namespace IssueManagementAPI.Components.DocumentsUtilities
                 vrcDocumentManager.DocumentTypes = vrcTypesToLoad;
             }
 
-            // The completing-flag filter is passed only when a user name is given. The user name
-            // itself is not forwarded here, and an empty string is passed instead.
+            // The completing-flag filter is passed only when a user name is given, together with
+            // the user name, as in the date-range overload.
             return vrcDocumentManager.LoadUncompletedDocuments(null, null, GetDocumentsFlagsToCompletionIds(),
-                   !string.IsNullOrEmpty(vrpUserName) ? GetDocumentsFlagsCompletionInProgressIds() : null, "");
+                   !string.IsNullOrEmpty(vrpUserName) ? GetDocumentsFlagsCompletionInProgressIds() : null, vrpUserName);
         }
 
         public IEnumerable<ClE_Document> LoadAllDocuments()
