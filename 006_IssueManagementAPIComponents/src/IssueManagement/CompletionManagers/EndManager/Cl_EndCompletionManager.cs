@@ -54,7 +54,7 @@ namespace IssueManagementAPI.Components.IssueManagement.CompletionManagers.EndMa
 		readonly I_IssueManagementParameters vrcIssueManagementParameters;
 		readonly Cl_EventLogHandler vrlEventLogHandler;
 
-		public Cl_EndCompletionManager(I_DocumentFinder vrpDocumentFinder, I_IssueManagementParameters vrpParameters, I_HistorySaver vrpHistorySaver, I_DocumentsLoader vrpDocumentsLoader, I_EndCompletionDatabaseActions vrpDatabaseActions, I_DateOwnFieldSetter vrpDateOwnFieldSetter, I_UserOwnFieldsInitializer vrpUserOwnFieldInitializer, I_DocumentBlocker vrpDocumentBlocker, I_DocumentSaver vrpDocumentSaver, I_IgnoredProductsOmitter vrpIgnoredProductOmitter, I_LinesLoader vrpLinesLoader, I_ConnectionStringGetter vrpConnectionStringGetter, I_UserGetter vrpUserGetter, I_SelectedDocumentPropertiesChanger vrpSelectedDocumentPropertiesChanger, I_IssueManagementUnitOfWork vrpUnitOfWork, I_IssueManagementParameters vrpIssueManagementParameters)
+		public Cl_EndCompletionManager(I_DocumentFinder vrpDocumentFinder, I_IssueManagementParameters vrpParameters, I_HistorySaver vrpHistorySaver, I_DocumentsLoader vrpDocumentsLoader, I_EndCompletionDatabaseActions vrpDatabaseActions, I_DateOwnFieldSetter vrpDateOwnFieldSetter, I_UserOwnFieldsInitializer vrpUserOwnFieldInitializer, I_DocumentBlocker vrpDocumentBlocker, I_DocumentSaver vrpDocumentSaver, I_IgnoredProductsOmitter vrpIgnoredProductOmitter, I_LinesLoader vrpLinesLoader, I_ConnectionStringGetter vrpConnectionStringGetter, I_WarrantyCardParameters vrpWarrantyCardParameters, I_UserGetter vrpUserGetter, I_SelectedDocumentPropertiesChanger vrpSelectedDocumentPropertiesChanger, I_IssueManagementUnitOfWork vrpUnitOfWork, I_IssueManagementParameters vrpIssueManagementParameters)
 		{
 			this.vrcDocumentFinder = vrpDocumentFinder;
 			this.vrcParameters = vrpParameters;
@@ -68,6 +68,7 @@ namespace IssueManagementAPI.Components.IssueManagement.CompletionManagers.EndMa
 			this.vrcIgnoredProductOmitter = vrpIgnoredProductOmitter;
 			this.vrcLinesLoader = vrpLinesLoader;
 			this.vrcConnectionStringGetter = vrpConnectionStringGetter;
+			this.vrcWarrantyCardParameters = vrpWarrantyCardParameters;
 			this.vrcUserGetter = vrpUserGetter;
 			this.vrcSelectedDocumentPropertiesChanger = vrpSelectedDocumentPropertiesChanger;
 			this.vrcUnitOfWork = vrpUnitOfWork;
