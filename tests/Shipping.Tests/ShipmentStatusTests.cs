@@ -20,6 +20,7 @@ using Shipping.Application.Shared.Courier.Enumeration;
 using Shipping.BackgroundShipment;
 using Shipping.Context;
 using Shipping.CourierOperation.CourierMethod.DHL;
+using Shipping.CourierOperation.CourierMethod.FedEx;
 using Shipping.CourierOperation.CourierMethod.GLS;
 using Shipping.Couriers;
 using Shipping.Panels.Document.Interface;
@@ -228,6 +229,22 @@ namespace Shipping.Tests
                 Assert.Equal("Dzwonić przed", SoapStub.Value(consign, "notes"));
                 Assert.Equal("2", SoapStub.Value(consign, "weight"));
             }
+        }
+
+        /// <summary>
+        /// A FedEx shipment already registered is refused a second registration and keeps its
+        /// status; nothing is sent or saved.
+        /// </summary>
+        [Fact]
+        public void FedEx_shipment_already_accepted_keeps_its_status_when_notified_again()
+        {
+            CourierRestTests.UseDefaultParameters();
+            var shipment = new tb_cur_ShipmentFedEx { sh_couriertype = (int)ECourierType.FedEx, sh_status = (int)E_ShipmentStatus.Accepted, sh_fullnumber = "P/2" };
+            var methods = new Cl_FedExMethods(new Cl_DispatchConfirmationPrinter());
+
+            Assert.False(methods.Notification(shipment));
+            Assert.Equal((int)E_ShipmentStatus.Accepted, shipment.sh_status);
+            Assert.True(methods.GetEventManager().HasErrors);
         }
 
         /// <summary>

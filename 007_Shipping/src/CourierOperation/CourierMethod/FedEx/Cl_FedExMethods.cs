@@ -151,8 +151,8 @@ namespace Shipping.CourierOperation.CourierMethod.FedEx
         /// </summary>
         public bool Notification(tb_cur_ShipmentFedEx shipment, string vrpReferenceNumber = "")
         {
-            // Stays false unless the service accepts the shipment; a false result resets the
-            // status to NotificationError and saves.
+            // Stays false unless the service accepts the shipment; a failed registration resets
+            // the status to NotificationError and saves.
             bool vrlResult = false;
             // Only InPreparation or NotificationError shipments can be registered; any other status logs an event
             // and returns false.
@@ -210,12 +210,13 @@ namespace Shipping.CourierOperation.CourierMethod.FedEx
             else
             {
                 vrcCourierEventManager.AddEvent(Properties.Resources.cnsActionNotAvaliable, shipment.sh_fullnumber, Properties.Resources.cnsActionNotAvaliable, shipment.StatusEnum, E_EventType.Error);
+                return vrlResult;
             }
 
             if (!vrlResult)
             {
-                // Also applies when the status check failed, so a shipment in any other status is
-                // reset to NotificationError.
+                // A failed registration leaves the shipment in NotificationError; a shipment in any
+                // other status has returned above with its status untouched.
                 shipment.sh_status = (int)E_ShipmentStatus.NotificationError;
 
                 // Saving happens only on failure; on success the changes wait for the caller to
