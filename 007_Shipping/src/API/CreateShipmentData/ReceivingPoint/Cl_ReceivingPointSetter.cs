@@ -74,8 +74,8 @@ namespace Shipping.API.CreateShipmentData.ReceivingPoint
         }
 
         /// <summary>
-        /// Main and alternative codes both go into DestinationCode; the alternative is assigned
-        /// second, so when present it replaces the main code.
+        /// The main code goes into DestinationCode and the alternative into
+        /// AlternativeDestinationCode, each from the first document that has one.
         /// </summary>
         public void SetRuchReceivingPointFromDocument(tb_cur_ShipmentRuch vrpShipment, IEnumerable<Document> vrpDocuments)
         {
@@ -103,7 +103,7 @@ namespace Shipping.API.CreateShipmentData.ReceivingPoint
                 }
                 if (lcAlternativeDestinationCode.Distinct().Count() > 0)
                 {
-                    vrpShipment.DestinationCode = lcAlternativeDestinationCode.First();
+                    vrpShipment.AlternativeDestinationCode = lcAlternativeDestinationCode.First();
                 }
             }
         }
