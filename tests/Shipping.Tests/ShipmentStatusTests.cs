@@ -248,6 +248,25 @@ namespace Shipping.Tests
         }
 
         /// <summary>
+        /// The COD slip of a PPL shipment whose COD title no document filled carries the waybill
+        /// number in its title barcode.
+        /// </summary>
+        [Fact]
+        public void PPL_COD_slip_without_a_COD_title_carries_the_waybill_in_its_title_barcode()
+        {
+            CourierRestTests.UseDefaultParameters();
+            var shipment = new tb_cur_ShipmentPPL { po_codvalue = 12.5m, po_codbankaccount = "12345678901234567890123456" };
+            shipment.tb_cur_Parcel.Add(new tb_cur_Parcel { par_waybillnumber = "EK123456789PL" });
+            using (var report = new Business.Rpt_Labels { Data = shipment })
+            {
+                new Business.ClP_Labels(report).FillView();
+
+                var barcode = (DevExpress.XtraReports.UI.XRBarCode)typeof(Business.Rpt_Labels).GetField("rpbrcTitleBarcodeTop", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(report);
+                Assert.Equal("EK123456789PL", barcode.Text);
+            }
+        }
+
+        /// <summary>
         /// The form's constructor reads the licence; the test starts past it with the DPD check the
         /// form runs when saving.
         /// </summary>

@@ -28,9 +28,9 @@ namespace Shipping.Business
             vrcView.BankAccount = Utilities.Cl_Utilities.FormatBankAccount(vrcView.Data.po_codbankaccount);
             vrcView.RightTopLabel = "odcinek dla placówki oddawczej";
             vrcView.RightBottomLabel = "odcinek dla COF";
-            // Overwrites the waybill number set above; the COD title, upper-cased and with
-            // regional characters removed, is what ends up shown. A null title throws.
-            vrcView.TitleBarcode = Utilities.Cl_Utilities.RemoveRegionalSingnFromString(vrcView.Data.po_codtitle.ToUpper());
+            // The title barcode keeps the waybill number, upper-cased and with regional
+            // characters removed; the COD title is shown by the title labels bound to it.
+            vrcView.TitleBarcode = Utilities.Cl_Utilities.RemoveRegionalSingnFromString(lrlWaybillNumber.ToUpper());
 
             Cl_Barcode lrlBarcode = new Cl_Barcode();
 
