@@ -62,6 +62,26 @@ namespace Shipping.Tests
             Assert.False(vrlValidator.ValidateShipment(vrlShipment).IsError);
         }
 
+        /// <summary>
+        /// Each DHL parcel limit counts, not only the last one checked: a parcel over 31.5 kg
+        /// refused for its 250 cm height passes once it is 50 cm high.
+        /// </summary>
+        [Fact]
+        public void DHL_parcel_too_high_is_refused_and_passes_once_mended()
+        {
+            var vrlShipment = WithAccount(new tb_cur_ShipmentDHL { sh_status = (int)E_ShipmentStatus.InPreparation, sh_couriersubtype = 1, sh_par_type = 1, dhl_content = "Części", sh_rec_company = "Firma", sh_rec_house = "1", sh_rec_city = "Kraków", sh_rec_postcode = "30-001" }, ECourierType.DHL);
+            vrlShipment.tb_cur_Parcel.Add(new tb_cur_Parcel { par_type = 1, par_packagetype = 2, par_weight = 40, par_length = 60, par_width = 40, par_height = 250 });
+            var vrlValidator = new Cl_ShipmentValidator();
+
+            var vrlResult = vrlValidator.ValidateShipment(vrlShipment);
+
+            Assert.True(vrlResult.IsError);
+            Assert.Equal("Wysokość paczki musi być większa od 0cm i nie może przekroczyć 180cm.", vrlResult.MessageError.Trim());
+
+            vrlShipment.tb_cur_Parcel.First().par_height = 50;
+            Assert.False(vrlValidator.ValidateShipment(vrlShipment).IsError);
+        }
+
         [Fact]
         public void Shipment_without_status_or_with_an_inactive_account_is_stopped()
         {

@@ -1403,25 +1403,31 @@ namespace Shipping.API.Validation
 
             vrlResult = DHLMaxStandardWeightValidation(vrpParcel.par_packagetype, vrpParcel.par_weight);
 
-            vrlResult = DHLMaxWeightValidation(vrpParcel.par_weight);
+            vrlResult = JoinValidationResults(vrlResult, DHLMaxWeightValidation(vrpParcel.par_weight));
 
-            vrlResult = DHLMaxHeightValidation(vrpParcel.par_height);
+            vrlResult = JoinValidationResults(vrlResult, DHLMaxHeightValidation(vrpParcel.par_height));
 
-            vrlResult = DHLStandardValidation(vrpParcel.par_packagetype, vrpParcel.par_nonstandard.Value, vrpParcel.par_width, vrpParcel.par_length, vrpParcel.par_height);
+            // The standard-size checks report IsError when the parcel passes (the parcel view
+            // negates them too), so their results are turned round before they are joined.
+            var vrlStandardResult = DHLStandardValidation(vrpParcel.par_packagetype, vrpParcel.par_nonstandard.Value, vrpParcel.par_width, vrpParcel.par_length, vrpParcel.par_height);
+            vrlStandardResult.IsError = !vrlStandardResult.IsError;
+            vrlResult = JoinValidationResults(vrlResult, vrlStandardResult);
 
-            vrlResult = DHLMaxLengthValidation(vrpParcel.par_length);
+            vrlResult = JoinValidationResults(vrlResult, DHLMaxLengthValidation(vrpParcel.par_length));
 
-            vrlResult = DHLNonStandardValidationForStandardEx(vrpParcel.par_packagetype, vrpParcel.par_nonstandard.Value, vrpParcel.par_width, vrpParcel.par_length, vrpParcel.par_height);
+            var vrlStandardSizeResult = DHLNonStandardValidationForStandardEx(vrpParcel.par_packagetype, vrpParcel.par_nonstandard.Value, vrpParcel.par_width, vrpParcel.par_length, vrpParcel.par_height);
+            vrlStandardSizeResult.IsError = !vrlStandardSizeResult.IsError;
+            vrlResult = JoinValidationResults(vrlResult, vrlStandardSizeResult);
 
-            vrlResult = DHLMaxNonPaletteWeigtValidation(vrpParcel.par_length, vrpParcel.par_weight);
+            vrlResult = JoinValidationResults(vrlResult, DHLMaxNonPaletteWeigtValidation(vrpParcel.par_length, vrpParcel.par_weight));
 
-            vrlResult = DHLLogsValidation(vrpParcel.par_packagetype, vrpParcel.par_weight);
+            vrlResult = JoinValidationResults(vrlResult, DHLLogsValidation(vrpParcel.par_packagetype, vrpParcel.par_weight));
 
-            vrlResult = DHLMinOver31WeightValidation(vrpParcel.par_packagetype, vrpParcel.par_weight);
+            vrlResult = JoinValidationResults(vrlResult, DHLMinOver31WeightValidation(vrpParcel.par_packagetype, vrpParcel.par_weight));
 
             // sh_par_type.Value throws InvalidOperationException when the shipment has no parcel
             // type.
-            return DHL12AndDHL09MaxWeightValidation(vrpShipment.sh_par_type.Value, vrpParcel.par_packagetype, vrpParcel.par_weight);
+            return JoinValidationResults(vrlResult, DHL12AndDHL09MaxWeightValidation(vrpShipment.sh_par_type.Value, vrpParcel.par_packagetype, vrpParcel.par_weight));
         }
 
         /// <summary>
