@@ -64,10 +64,11 @@ namespace Shipping.Tests
 
         /// <summary>
         /// Each DHL parcel limit counts, not only the last one checked: a parcel over 31.5 kg
-        /// refused for its 250 cm height passes once it is 50 cm high.
+        /// refused for its 250 cm height passes once it is 50 cm high, and is refused again at
+        /// 250 cm long and 80 kg.
         /// </summary>
         [Fact]
-        public void DHL_parcel_too_high_is_refused_and_passes_once_mended()
+        public void DHL_parcel_over_a_limit_is_refused_and_passes_once_mended()
         {
             var vrlShipment = WithAccount(new tb_cur_ShipmentDHL { sh_status = (int)E_ShipmentStatus.InPreparation, sh_couriersubtype = 1, sh_par_type = 1, dhl_content = "Części", sh_rec_company = "Firma", sh_rec_house = "1", sh_rec_city = "Kraków", sh_rec_postcode = "30-001" }, ECourierType.DHL);
             vrlShipment.tb_cur_Parcel.Add(new tb_cur_Parcel { par_type = 1, par_packagetype = 2, par_weight = 40, par_length = 60, par_width = 40, par_height = 250 });
@@ -80,6 +81,10 @@ namespace Shipping.Tests
 
             vrlShipment.tb_cur_Parcel.First().par_height = 50;
             Assert.False(vrlValidator.ValidateShipment(vrlShipment).IsError);
+
+            vrlShipment.tb_cur_Parcel.First().par_length = 250;
+            vrlShipment.tb_cur_Parcel.First().par_weight = 80;
+            Assert.Equal("Dla paczek o długości od 200cm do 400cm waga nie może przekraczać 70kg.", vrlValidator.ValidateShipment(vrlShipment).MessageError.Trim());
         }
 
         [Fact]

@@ -332,7 +332,7 @@ namespace Shipping.API.Validation
         {
             var vrlResult = new ClE_ValidationResult
             {
-                IsError = vrpLength > 400 && vrpLength > 200 && vrpWeight > 70m,
+                IsError = vrpLength <= 400 && vrpLength > 200 && vrpWeight > 70m,
                 MessageError = this.GetErrorMessageInCorrectFormat("Dla paczek o długości od 200cm do 400cm waga nie może przekraczać 70kg.")
             };
 
