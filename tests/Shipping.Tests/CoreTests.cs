@@ -2,6 +2,8 @@ using System;
 using System.Globalization;
 using System.Linq;
 using System.Threading;
+using Shipping.API.Parcel.Dimension.Entity;
+using Shipping.API.Parcel.Dimension.Set;
 using Shipping.Cl_GLSWebService;
 using Shipping.Context;
 using Shipping.Model;
@@ -61,6 +63,21 @@ namespace Shipping.Tests
             {
                 Thread.CurrentThread.CurrentCulture = vrlCulture;
             }
+        }
+
+        /// <summary>
+        /// A PEKAES pallet without sizes takes the footprint of its package type and keeps the
+        /// height, weight and content it had.
+        /// </summary>
+        [Fact]
+        public void PEKAES_pallet_without_sizes_takes_its_footprint_and_keeps_its_height_and_weight()
+        {
+            var vrlParcel = new tb_cur_Parcel { par_packagetype = 2, par_height = 100, par_weight = 300, par_content = "Meble" };
+
+            new Cl_PEKAESParcelDimensionSetter().SetParcelDimension(vrlParcel, new ClE_ParcelDimension { PackageType = 2 });
+
+            Assert.Equal(new decimal?[] { 120, 80, 100, 300 }, new[] { vrlParcel.par_length, vrlParcel.par_width, vrlParcel.par_height, vrlParcel.par_weight });
+            Assert.Equal("Meble", vrlParcel.par_content);
         }
 
         [Fact]

@@ -8,10 +8,11 @@ namespace Shipping.API.Parcel.Dimension.Set
     {
         public override void SetParcelDimension(tb_cur_Parcel vrpParcel, ClE_ParcelDimension vrpParcelDimension)
         {
-            base.SetParcelDimension(vrpParcel, vrpParcelDimension);
+            base.ValidateSetParcelDimensionMethodParameter(vrpParcel, vrpParcelDimension);
 
             // When all three sizes are non-zero the supplied dimension stands; otherwise the
-            // package type picks a fixed length and width, leaving height as the base call set it.
+            // package type picks a fixed length and width, leaving the parcel's other values as
+            // they were.
             if (vrpParcelDimension != null && vrpParcelDimension.Length != 0 && vrpParcelDimension.Width != 0 && vrpParcelDimension.Height != 0)
             {
                 base.SetParcelDimension(vrpParcel, vrpParcelDimension);
