@@ -232,6 +232,25 @@ namespace Shipping.Tests
         }
 
         /// <summary>
+        /// A Ruch label the service gives is written to the label folder and reported as
+        /// downloaded.
+        /// </summary>
+        [Fact]
+        public void Ruch_label_downloaded_and_written_counts_as_downloaded()
+        {
+            var parameters = CourierRestTests.UseDefaultParameters();
+            parameters["pa_RuchLabelPath"] = System.IO.Path.GetTempPath();
+            XNamespace ruch = "https://91.242.220.103/WebServicePwR";
+            using (var stub = new CourierRestTests.RestStub(c => SoapAnswer(c, new XElement(ruch + "Err", "0"), new XElement(ruch + "Label", Convert.ToBase64String(Encoding.ASCII.GetBytes("PDF")))), "text/xml"))
+            {
+                var courier = PastConstructor<Cl_Ruch>(new tb_cur_ShipmentRuch { sh_couriertype = (int)ECourierType.Ruch, sh_waybillnumber = "R-1" });
+
+                Assert.True(courier.DownloadLabels());
+                Assert.Equal("LabelPrintDuplicate", Operation(stub.Calls.Single()));
+            }
+        }
+
+        /// <summary>
         /// A FedEx shipment already registered is refused a second registration and keeps its
         /// status; nothing is sent or saved.
         /// </summary>

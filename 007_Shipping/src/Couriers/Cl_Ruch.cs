@@ -117,9 +117,8 @@ namespace Shipping.Couriers
                     AddEvent(err.GetAttributeValue<string, Cl_EnumDesc>(x => x.Desc), Resources.cnsOperationDownloadLabel, E_EventType.Error);
                 }
 
-                // Returns false on both branches; callers learn the outcome only from the logged
-                // events.
-                return false;
+                // True when the label was downloaded and written; the logged events tell the rest.
+                return Convert.ToInt32(labelPwR.Err) == 0;
             }            
         }
 
