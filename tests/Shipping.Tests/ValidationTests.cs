@@ -88,6 +88,21 @@ namespace Shipping.Tests
         }
 
         [Fact]
+        public void FedEx_shipment_without_a_courier_number_is_refused_and_passes_once_it_has_one()
+        {
+            var vrlShipment = WithAccount(new tb_cur_ShipmentFedEx { sh_status = (int)E_ShipmentStatus.InPreparation, sh_rec_lastname = "Nowak", sh_rec_house = "1", sh_rec_city = "Kraków", sh_rec_postcode = "30-001" }, ECourierType.FedEx);
+            vrlShipment.tb_cur_Parcel.Add(new tb_cur_Parcel { par_type = 1, par_weight = 5, par_length = 30, par_width = 20, par_height = 10 });
+
+            var vrlResult = new Cl_ShipmentValidator().ValidateShipment(vrlShipment);
+
+            Assert.True(vrlResult.IsError);
+            Assert.Equal("Nie wprowadzono numeru przesyłki przewoźnika.", vrlResult.MessageError.Trim());
+
+            vrlShipment.sh_couriersubname = "1234";
+            Assert.False(new Cl_ShipmentValidator().ValidateShipment(vrlShipment).IsError);
+        }
+
+        [Fact]
         public void Shipment_without_status_or_with_an_inactive_account_is_stopped()
         {
             var vrlNoStatus = DPDShipment(40);

@@ -1450,8 +1450,11 @@ namespace Shipping.API.Validation
                 ValidateParcelDimensionsFedEx(vrlParcel);
             }
 
-            vrlResult.IsError = vrcShipmentAddressValidator.Email.IsError;
-            vrlResult.MessageError = GetErrorMessageInCorrectFormat(ErrorMessageResources.NoReceiverEmail);
+            if (vrcShipmentAddressValidator.Email.IsError)
+            {
+                vrlResult.IsError = true;
+                vrlResult.MessageError = GetErrorMessageInCorrectFormat(ErrorMessageResources.NoReceiverEmail);
+            }
 
             var vrlEmailProofOfDelivery = vrpShipment.Account.SenderEmail;
 
