@@ -28,9 +28,9 @@ namespace Shipping.Business
             vrcView.BankAccount = Utilities.Cl_Utilities.FormatBankAccount(vrcView.Data.po_codbankaccount);
             vrcView.RightTopLabel = "odcinek dla placówki oddawczej";
             vrcView.RightBottomLabel = "odcinek dla COF";
-            // The title barcode keeps the waybill number, upper-cased and with regional
-            // characters removed; the COD title is shown by the title labels bound to it.
-            vrcView.TitleBarcode = Utilities.Cl_Utilities.RemoveRegionalSingnFromString(lrlWaybillNumber.ToUpper());
+            // Overwrites the waybill number set above with the COD title, upper-cased and with
+            // regional characters removed; with no COD title the waybill number stays.
+            vrcView.TitleBarcode = Utilities.Cl_Utilities.RemoveRegionalSingnFromString((vrcView.Data.po_codtitle ?? lrlWaybillNumber).ToUpper());
 
             Cl_Barcode lrlBarcode = new Cl_Barcode();
 
