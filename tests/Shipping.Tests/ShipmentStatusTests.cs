@@ -251,11 +251,11 @@ namespace Shipping.Tests
         }
 
         /// <summary>
-        /// A FedEx shipment already registered is refused a second registration and keeps its
-        /// status; nothing is sent or saved.
+        /// A FedEx or GLS shipment already registered is refused a second registration and keeps
+        /// its status; nothing is sent or saved.
         /// </summary>
         [Fact]
-        public void FedEx_shipment_already_accepted_keeps_its_status_when_notified_again()
+        public void FedEx_and_GLS_shipments_already_accepted_keep_their_status_when_notified_again()
         {
             CourierRestTests.UseDefaultParameters();
             var shipment = new tb_cur_ShipmentFedEx { sh_couriertype = (int)ECourierType.FedEx, sh_status = (int)E_ShipmentStatus.Accepted, sh_fullnumber = "P/2" };
@@ -264,6 +264,10 @@ namespace Shipping.Tests
             Assert.False(methods.Notification(shipment));
             Assert.Equal((int)E_ShipmentStatus.Accepted, shipment.sh_status);
             Assert.True(methods.GetEventManager().HasErrors);
+
+            var glsShipment = new tb_cur_ShipmentGLS { sh_couriertype = (int)ECourierType.GLS, sh_status = (int)E_ShipmentStatus.Accepted, sh_fullnumber = "P/3" };
+            Assert.False(new Cl_GLSMethods(new Cl_DispatchConfirmationPrinter()).Notification(glsShipment));
+            Assert.Equal((int)E_ShipmentStatus.Accepted, glsShipment.sh_status);
         }
 
         /// <summary>

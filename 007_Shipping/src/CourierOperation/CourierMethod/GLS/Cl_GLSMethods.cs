@@ -373,6 +373,7 @@ namespace Shipping.CourierOperation.CourierMethod.GLS
             else
             {
                 this.vrcCourierEventManager.AddEvent(Properties.Resources.cnsActionNotAvaliable, shipment.sh_fullnumber, Properties.Resources.cnsActionNotAvaliable, shipment.StatusEnum, E_EventType.Error);
+                return notificationSucceeded;
             }
 
             //jeśli wystąpił błąd, to ustawiamy komunikat o błędzie dla ostatniej operacji
