@@ -107,6 +107,18 @@ public class WebApiTests
     }
 
     [Fact]
+    public async Task BasicPolicyAcceptsTheSecretOfTheSettings()
+    {
+        var client = _factory.WithWebHostBuilder(b => b.UseSetting("BasicAuthentication:ClientSecret", "rotated")).CreateClient();
+        foreach (var (secret, status) in new[] { ("YOUR_CLIENT_SECRET", HttpStatusCode.Unauthorized), ("rotated", HttpStatusCode.UnprocessableEntity) })
+        {
+            var request = new HttpRequestMessage(HttpMethod.Post, "/api/WelnorexWalmart/GetWalmartToken") { Content = new StringContent("{}", Encoding.UTF8, "application/json") };
+            request.Headers.Authorization = new AuthenticationHeaderValue("Basic", Convert.ToBase64String(Encoding.UTF8.GetBytes("YOUR_CLIENT_ID:" + secret)));
+            Assert.Equal(status, (await client.SendAsync(request)).StatusCode);
+        }
+    }
+
+    [Fact]
     public async Task ControllerWithoutOwnRouteTakesApiPrefixFromBase()
     {
         var response = await _client.GetAsync("/api/Dropship/GetDropshipList?CompanyID=1");

@@ -1,4 +1,5 @@
 using Microsoft.AspNetCore.Authentication;
+using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Options;
 using System;
@@ -12,10 +13,11 @@ namespace Shipping.Authentication.Basic;
 
 public class BasicAuthenticationHandler : AuthenticationHandler<AuthenticationSchemeOptions>
 {
+    private readonly IConfiguration _configuration;
 
-    public BasicAuthenticationHandler(IOptionsMonitor<AuthenticationSchemeOptions> options, ILoggerFactory logger, UrlEncoder encoder, ISystemClock clock) : base(options, logger, encoder, clock)
+    public BasicAuthenticationHandler(IOptionsMonitor<AuthenticationSchemeOptions> options, ILoggerFactory logger, UrlEncoder encoder, ISystemClock clock, IConfiguration configuration) : base(options, logger, encoder, clock)
     {
-
+        _configuration = configuration;
     }
 
     /// <summary>
@@ -65,8 +67,9 @@ public class BasicAuthenticationHandler : AuthenticationHandler<AuthenticationSc
 
 
 
-        // Both values use ordinal, case-sensitive string equality against fixed literals.
-        if (clientId != "YOUR_CLIENT_ID" || clientSecret != "YOUR_CLIENT_SECRET")
+        // Both values use ordinal, case-sensitive string equality against the
+        // BasicAuthentication:ClientId and ClientSecret settings.
+        if (clientId != _configuration["BasicAuthentication:ClientId"] || clientSecret != _configuration["BasicAuthentication:ClientSecret"])
         {
             return Task.FromResult(AuthenticateResult.Fail($"The secret is incorrect for the client '{clientId}'"));
         }
