@@ -81,6 +81,19 @@ public partial class OutsideServicesTests
     }
 
     [Fact]
+    public async Task RateShopUpdateLeavesTheLinesOfAnotherRateShop()
+    {
+        var line = new { id = 0, seqNo = 1, shipMethodId = 1, weightUnitId = 1, shipProfileIds = new[] { _profile.ShippingProfileID } };
+        foreach (var name in new[] { "Own rule", "Other rule" })
+            await Ok("/api/RateShop/AddRateShopShippingMethod", new { companyId = _co, userId = _user, name, maxDeliveryDays = 3, insertedBy = "t", rateShopShipping = new[] { line } });
+        var shops = await _api.Db(db => db.WelnorexRateShop.Where(r => r.CompanyId == _co).ToDictionary(r => r.Name, r => r.Id));
+        int own = shops["Own rule"], other = await _api.Db(db => db.RateShopShippingMethod.Single(m => m.WelnorexRateShopId == shops["Other rule"]).Id);
+        var (status, _) = await Post("/api/RateShop/UpdateRateShopShippingMethod", new { id = own, companyId = _co, userId = _user, name = "Own rule", maxDeliveryDays = 3, isActive = true, rateShopShipping = new[] { line with { id = other, shipMethodId = 2 } } });
+        Assert.Equal(HttpStatusCode.UnprocessableEntity, status);
+        Assert.Equal(1, await _api.Db(db => db.RateShopShippingMethod.Single(m => m.Id == other).ShipMethodId));
+    }
+
+    [Fact]
     public async Task FedExEndOfDayKeepsTheManifestOfTheAccount()
     {
         var fedEx = await Add(new Shipping.Models.FedEx { CompanyID = _co, FedExAccountNumber = "5100" + _co, PostalCode = "38017", CountryShort = "US" });

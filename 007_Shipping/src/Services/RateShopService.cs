@@ -166,6 +166,8 @@ namespace Shipping.Services
                         RateShopShippingMethod RS = new RateShopShippingMethod();
                         if (item.Id > 0)
                         {
+                            if (!await _context.RateShopShippingMethod.AnyAsync(m => m.Id == item.Id && m.WelnorexRateShopId == mod.Id))
+                                return new WelnorexRateShopResponse { Success = false, ErrorMessage = "Rate shop shipping method does not exist.", ErrorCode = "RS007", Message = "" };
                             item.ShipProfileId = string.Join(",", item.ShipProfileIds.Select(x => x).ToArray().Distinct().ToList());
                             RS.Id = item.Id;
                             RS.WelnorexRateShopId = mod.Id;
