@@ -2,6 +2,7 @@ using System.Net;
 using System.Net.Http.Json;
 using System.Text.Json;
 using Shipping.Models;
+using Microsoft.Extensions.DependencyInjection;
 using Shipping.Models.Lookups;
 using Xunit;
 
@@ -557,5 +558,15 @@ public partial class DatabaseTests
         Assert.Equal("{\"availablePostage\":15.5,\"postageLimit\":150,\"postagePaid\":20}", await Report("PostageReport?"));
         using var sheet = new ClosedXML.Excel.XLWorkbook(new MemoryStream(await _client.GetByteArrayAsync($"/api/Reports/OrderReportXLS?companyId={co}")));
         Assert.Equal(new[] { "OrderId", "R-NEW", "R-SHIPPED" }, sheet.Worksheet(1).Column(1).CellsUsed().Select(c => c.GetString()));
+    }
+
+    [Fact]
+    public async Task SavedFilterIsReadOnlyByItsCompanyWhileNotDeleted()
+    {
+        var ids = await _api.Db(db => new[] { (_co, false), (_co + 1, false), (_co, true) }.Select(f => db.WelnorexFilters.Add(new WelnorexFilters { CompanyID = f.Item1, isDeleted = f.Item2, FilterName = "F", FilterSearch = "{\"SKU\":\"S\"}" }).Entity).ToList());
+        using var scope = _api.Services.CreateScope();
+        var filters = scope.ServiceProvider.GetRequiredService<Shipping.Interfaces.IWelnorexFiltersService>();
+        foreach (var (filter, found) in ids.Zip(new[] { true, false, false }))
+            Assert.Equal(found, (await filters.GetFilterByID(filter.Id, _co)).Success);
     }
 }

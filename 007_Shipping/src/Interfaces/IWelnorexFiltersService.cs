@@ -17,7 +17,7 @@ namespace Shipping.Interfaces
     public interface IWelnorexFiltersService
     {
         Task<WelnorexFiltersResponse> AddFiltersInfo(FilterSearchModel sc);
-        Task<WelnorexFilterSearchResponse> GetFilterByID(int Id);
+        Task<WelnorexFilterSearchResponse> GetFilterByID(int Id, int companyId);
         Task<List<WelnorexFilters>> GetAll(int CompanyId);
         Task<WelnorexFiltersResponse> DeleteFilterById(int Id, int companyId);
         Task<WelnorexFiltersResponse> UpdateOrderFilter(FilterSearchModel mod);

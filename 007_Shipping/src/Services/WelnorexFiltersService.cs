@@ -73,12 +73,12 @@ namespace Shipping.Services {
         }
 
         
-        public async Task<WelnorexFilterSearchResponse> GetFilterByID(int Id) {
+        public async Task<WelnorexFilterSearchResponse> GetFilterByID(int Id, int companyId) {
             WelnorexFilters welnorexFilter = new WelnorexFilters();
             FilterSearchModel fsm = new FilterSearchModel();
             try { 
-                welnorexFilter = await _context.WelnorexFilters.FirstOrDefaultAsync(p => p.Id == Id);
-                fsm = JsonConvert.DeserializeObject<FilterSearchModel>((welnorexFilter.FilterSearch));
+                welnorexFilter = await _context.WelnorexFilters.FirstOrDefaultAsync(p => p.Id == Id && p.CompanyID == companyId && p.isDeleted == false);
+                fsm = welnorexFilter == null ? null : JsonConvert.DeserializeObject<FilterSearchModel>((welnorexFilter.FilterSearch));
                 if (fsm == null)
                 {
                     _logger.Log(LogLevel.Error, $"Record does not exist. {Environment.NewLine} RequestId: {Id} IP Address: {_commSvc.GetIp().Result}");
