@@ -380,14 +380,14 @@ namespace Shipping.Services
                     }
                     //create the Web request object...
                     string strpost = "";
-                    string URL = _zen.StoreURL + "?action=" + methodName + "&username=" + _zen.Username + "&password=" + _zen.Password;
+                    string URL = _zen.StoreURL + "?action=" + methodName + "&username=" + WebUtility.UrlEncode(_zen.Username) + "&password=" + WebUtility.UrlEncode(_zen.Password);
                     WebRequest webRequest = WebRequest.Create(URL);
                     //change the web request object to HttpWebRequest to access its properties..
                     HttpWebRequest httpWebRequest = (HttpWebRequest)webRequest;
                     httpWebRequest.Method = "POST";
                     httpWebRequest.ContentType = "text/xml";
                     //add an audit header to the web request..
-                    httpWebRequest.Headers.Add("SOAPAction: " + URL);
+                    httpWebRequest.Headers.Add("SOAPAction: " + _zen.StoreURL + "?action=" + methodName);
                     //open the request stream and write the soap string into it..
                     Stream stream = httpWebRequest.GetRequestStream();
                     StreamWriter streamWriter = new StreamWriter(stream);
@@ -704,14 +704,14 @@ namespace Shipping.Services
                     //create the Web request object...
                     string strpost = "";
                     string URL = _zen.StoreURL + "?action=" + getOrdersAPI + "&status_code=" + _zen.StartStatus +
-                                 "&username=" + _zen.Username + "&password=" + _zen.Password;
+                                 "&username=" + WebUtility.UrlEncode(_zen.Username) + "&password=" + WebUtility.UrlEncode(_zen.Password);
                     WebRequest webRequest = WebRequest.Create(URL);
                     //change the web request object to HttpWebRequest to access its properties..
                     HttpWebRequest httpWebRequest = (HttpWebRequest)webRequest;
                     httpWebRequest.Method = "POST";
                     httpWebRequest.ContentType = "text/xml";
                     //add an audit header to the web request..
-                    httpWebRequest.Headers.Add("SOAPAction: " + URL);
+                    httpWebRequest.Headers.Add("SOAPAction: " + _zen.StoreURL + "?action=" + getOrdersAPI);
                     //open the request stream and write the soap string into it..
                     Stream stream = httpWebRequest.GetRequestStream();
                     StreamWriter streamWriter = new StreamWriter(stream);
@@ -861,14 +861,14 @@ namespace Shipping.Services
                     string strpost = "";
                     string URL = ord.StoreURL + "?action=" + ChangeStatusAPI + "&id=[" + ord.ZencartOrderID +
                                  "]&status_code=" + ord.ZencartEndStatus +
-                                 "&comments=Order Shipped&username=" + ord.username + "&password=" + ord.password;
+                                 "&comments=Order Shipped&username=" + WebUtility.UrlEncode(ord.username) + "&password=" + WebUtility.UrlEncode(ord.password);
                     WebRequest webRequest = WebRequest.Create(URL);
                     //change the web request object to HttpWebRequest to access its properties..
                     HttpWebRequest httpWebRequest = (HttpWebRequest)webRequest;
                     httpWebRequest.Method = "POST";
                     httpWebRequest.ContentType = "text/xml";
                     //add an audit header to the web request..
-                    httpWebRequest.Headers.Add("SOAPAction: " + URL);
+                    httpWebRequest.Headers.Add("SOAPAction: " + ord.StoreURL + "?action=" + ChangeStatusAPI);
                     //open the request stream and write the soap string into it..
                     Stream stream = httpWebRequest.GetRequestStream();
                     StreamWriter streamWriter = new StreamWriter(stream);
