@@ -131,12 +131,14 @@ public partial class OutsideServicesTests
         Assert.True(await _api.Db(db => db.WelnorexUSPS.Single(u => u.ID == usps.ID).AvailablePostage) < 100);
     }
 
-    [Fact]
-    public async Task ZencartListingQuantityAndPriceReachTheStore()
+    [Theory]
+    [InlineData("secret")]
+    [InlineData("#1 s&cret")]
+    public async Task ZencartListingQuantityAndPriceReachTheStore(string password)
     {
         int number = 1000 + _co % 20000;
         string sku = "ZL-" + _co;
-        var zencart = await Add(new WelnorexZencart { CompanyID = _co, UserID = _user, StoreAlias = "ZL" + _co, Username = "admin", Password = "secret", StoreURL = StubHost.Url + "/zencart/teapplix.php" });
+        var zencart = await Add(new WelnorexZencart { CompanyID = _co, UserID = _user, StoreAlias = "ZL" + _co, Username = "admin", Password = password, StoreURL = StubHost.Url + "/zencart/teapplix.php" });
         (await Stub.PostAsJsonAsync("/zencart/test/listings", new { products_id = number, products_type = 1, products_quantity = 1, products_model = sku, products_image = "cup.png", products_name = "Cup", products_description = "Cup", products_price = 5.0, products_weight = 1.0, products_status = 1, products_date_added = "2026-12-01 10:00:00" })).EnsureSuccessStatusCode();
         var listing = await Add(new WelnorexListing { CompanyId = _co, zencartID = zencart.ID, ListingNumber = number, SellerSKU = sku, WelnorexSKU = sku, Marketplace = "Zencart (All)", IsActive = true, InsertDate = DateTime.Now });
         await Add(new WelnorexCurrentQuantity { CompanyID = _co, UserID = _user, SKU = sku, QtyOnHand = 4, QtyAvailable = 4 });

@@ -198,13 +198,13 @@ namespace Shipping.Services
                                 {
                                     _qty = api.QtyAvailable;
                                     string empty = "";
-                                    string url = _zen.StoreURL + "?action=" + methodName + "&listing_id=" + _listing.ListingNumber.ToString() + "&listing_qty=" + _qty + "&username=" + _zen.Username + "&password=" + _zen.Password;
+                                    string url = _zen.StoreURL + "?action=" + methodName + "&listing_id=" + _listing.ListingNumber.ToString() + "&listing_qty=" + _qty + "&username=" + WebUtility.UrlEncode(_zen.Username) + "&password=" + WebUtility.UrlEncode(_zen.Password);
 
                                     WebRequest webRequest = WebRequest.Create(url);
                                     HttpWebRequest httpWebRequest = (HttpWebRequest)webRequest;
                                     httpWebRequest.Method = "POST";
                                     httpWebRequest.ContentType = "text/xml";
-                                    httpWebRequest.Headers.Add("SOAPAction: " + url);
+                                    httpWebRequest.Headers.Add("SOAPAction: " + _zen.StoreURL + "?action=" + methodName);
                                     Stream requestStream = httpWebRequest.GetRequestStream();
 
                                     StreamWriter streamWriter = new StreamWriter(requestStream);
@@ -258,13 +258,13 @@ namespace Shipping.Services
                             else
                             {
                                 string empty = "";
-                                string url = _zen.StoreURL + "?action=" + methodName + "&listing_id=" + _listing.ListingNumber.ToString() + "&listing_price=" + _list.NewPrice.ToString() + "&username=" + _zen.Username + "&password=" + _zen.Password;
+                                string url = _zen.StoreURL + "?action=" + methodName + "&listing_id=" + _listing.ListingNumber.ToString() + "&listing_price=" + _list.NewPrice.ToString() + "&username=" + WebUtility.UrlEncode(_zen.Username) + "&password=" + WebUtility.UrlEncode(_zen.Password);
 
                                 WebRequest webRequest = WebRequest.Create(url);
                                 HttpWebRequest httpWebRequest = (HttpWebRequest)webRequest;
                                 httpWebRequest.Method = "POST";
                                 httpWebRequest.ContentType = "text/xml";
-                                httpWebRequest.Headers.Add("SOAPAction: " + url);
+                                httpWebRequest.Headers.Add("SOAPAction: " + _zen.StoreURL + "?action=" + methodName);
                                 Stream requestStream = httpWebRequest.GetRequestStream();
 
                                 StreamWriter streamWriter = new StreamWriter(requestStream);
