@@ -120,9 +120,7 @@ namespace Shipping.Services
                 HAd.streetLines.Add("100 Sample Street");
                 HAd.city = "Irving";
                 HAd.stateOrProvinceCode = "TX";
-                // The hold-at-location postal code is numeric on this model, unlike the string
-                // postal codes on the shipment addresses.
-                HAd.postalCode = 75063;
+                HAd.postalCode = "75063";
                 HAd.countryCode = "US";
                 HoldAtLocationDetailContact HLc = new HoldAtLocationDetailContact();
                 HLc.companyName = "Sample Pickup Point";

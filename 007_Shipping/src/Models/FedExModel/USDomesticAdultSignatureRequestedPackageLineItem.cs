@@ -64,10 +64,7 @@ public class HoldAtLocationDetailAddress
     public List<string> streetLines { get; set; }
     public string city { get; set; } = string.Empty;
     public string stateOrProvinceCode { get; set; } = string.Empty;
-    /// <summary>
-    /// Numeric, unlike the string postalCode of CreateShipmentAddress.
-    /// </summary>
-    public int postalCode { get; set; }
+    public string postalCode { get; set; } = string.Empty;
     public string countryCode { get; set; } = string.Empty;
 }
 
