@@ -84,6 +84,16 @@ public partial class OutsideServicesTests
     }
 
     [Fact]
+    public async Task FedExRatesHomeDeliveryToAZipPlusFourWithLeadingZero()
+    {
+        var fedEx = await Add(new Shipping.Models.FedEx { CompanyID = _co, FedExAccountNumber = "740561073", PostalCode = "38017", CountryShort = "US" });
+        var order = await AddOrder();
+        order.ZipCode = "02134-1234";
+        await _api.Db(db => db.Update(order));
+        await Ok("/api/FedEx/FedExRateQuote", new { companyID = _co, orderID = order.ID, shippingProfileID = fedEx.ID, fedExService = "FedEx Ground Home Delivery" });
+    }
+
+    [Fact]
     public async Task UspsBuysALabel()
     {
         await Add(new WelnorexUSPS { CompanyID = _co, UserID = _user, ShippingProfileID = _profile.ShippingProfileID, IsActive = true, AvailablePostage = 100, PostageLimit = 500, CarrierAccountID = "ca_local", EndShipperID = "es_local", CreatedDate = DateTime.Now, ModifiedDate = DateTime.Now });

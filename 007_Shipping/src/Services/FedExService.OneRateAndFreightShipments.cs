@@ -144,10 +144,7 @@ namespace Shipping.Services
             rqHomeDeliveryRecipientAddress.streetLines.Add(Ords.StreetAddress1);
             rqHomeDeliveryRecipientAddress.city = Ords.City;
             rqHomeDeliveryRecipientAddress.stateOrProvinceCode = Ords.StateShort;
-            // Convert.ToInt32 throws FormatException for a zip that is not purely digits, such as
-            // "48126-1234". A leading zero is dropped, so "02134" is sent as 2134. A null zip
-            // becomes 0.
-            rqHomeDeliveryRecipientAddress.postalCode = Convert.ToInt32(Ords.ZipCode);
+            rqHomeDeliveryRecipientAddress.postalCode = Ords.ZipCode;
             rqHomeDeliveryRecipientAddress.countryCode = Ords.CountryShort;
             // The home delivery service applies to residential addresses, so this flag is always
             // set.

@@ -302,10 +302,7 @@ namespace Shipping.Services
                 AddR.streetLines.Add(objOrder.StreetAddress1);
                 AddR.city = objOrder.City;
                 AddR.stateOrProvinceCode = objOrder.StateShort;
-                // The postal code is an int on HomeDeliveryAddress, unlike the string on
-                // CreateShipmentAddress. A value with a leading zero, such as 01234, would lose
-                // that digit as a number.
-                AddR.postalCode = Convert.ToInt32(objOrder.ZipCode);
+                AddR.postalCode = objOrder.ZipCode;
                 AddR.countryCode = objOrder.CountryShort;
                 // The recipient is flagged residential, which the home-delivery service type
                 // relates to.

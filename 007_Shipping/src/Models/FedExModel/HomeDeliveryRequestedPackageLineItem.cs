@@ -24,11 +24,7 @@ public class HomeDeliveryAddress
     public List<string> streetLines { get; set; }
     public string city { get; set; } = string.Empty;
     public string stateOrProvinceCode { get; set; } = string.Empty;
-    /// <summary>
-    /// This is numeric here, while CreateShipmentAddress keeps postalCode as a string, so copying
-    /// between the two needs a conversion.
-    /// </summary>
-    public int postalCode { get; set; }
+    public string postalCode { get; set; } = string.Empty;
     public string countryCode { get; set; } = string.Empty;
     /// <summary>
     /// Defaults to true, so a business address must set false explicitly.
