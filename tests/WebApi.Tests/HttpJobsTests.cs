@@ -149,6 +149,18 @@ public partial class OutsideServicesTests
     }
 
     [Fact]
+    public async Task ListingItemMappingLeavesAnotherCompanysMapping()
+    {
+        string sku = "LM-" + _co;
+        var listing = await Add(new WelnorexListing { CompanyId = _co, SellerSKU = sku, WelnorexSKU = sku, IsActive = true, InsertDate = DateTime.Now });
+        await Add(new ProductInfo { CompanyID = _co, SKU = sku + "-NEW", itemTitle = "Mug", isActive = true, AsOfDate = DateTime.Now });
+        var other = await Add(new Company { CompanyName = "Other seller", CreatedDate = DateTime.Now, IsActive = true });
+        var foreign = await Add(new WelnorexItemMapping { CompanyId = other.CompanyId, ItemName = sku, ProductSKU = "OTHER", InsertDate = DateTime.Now });
+        await Ok("/api/WelnorexListing/ListingItemMapping", new { companyID = _co, listingID = listing.Id, welnorexSKU = sku + "-NEW" });
+        Assert.Equal("OTHER", await _api.Db(db => db.WelnorexItemMapping.Single(m => m.Id == foreign.Id).ProductSKU));
+    }
+
+    [Fact]
     public async Task EbayTaskListingsAreDownloaded()
     {
         await EbayAccount("task" + _co);

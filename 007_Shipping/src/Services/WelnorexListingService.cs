@@ -314,7 +314,7 @@ namespace Shipping.Services
                     if (_welnorexSKU == null)
                         return new BaseResponse() { Success = false, ErrorCode = "INVALID_WELNOREX_SKU", ErrorMessage = "Welnorex SKU not exist!", Message = "" };
 
-                    WelnorexItemMapping _mapping = await _context.WelnorexItemMapping.FirstOrDefaultAsync(f => f.ItemName == _listing.SellerSKU && f.IsDeleted == false);
+                    WelnorexItemMapping _mapping = await _context.WelnorexItemMapping.FirstOrDefaultAsync(f => f.ItemName == _listing.SellerSKU && f.CompanyId == req.companyID && f.IsDeleted == false);
                     preSKU = _mapping?.ProductSKU;
 
                     _listing.WelnorexSKU = req.WelnorexSKU;
