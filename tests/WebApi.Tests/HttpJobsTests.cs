@@ -3,6 +3,7 @@ using System.Net.Http.Headers;
 using System.Net.Http.Json;
 using System.Text;
 using System.Text.Json;
+using Microsoft.Extensions.DependencyInjection;
 using OutsideServices;
 using Shipping.Models;
 using Shipping.Models.eBay;
@@ -158,6 +159,16 @@ public partial class OutsideServicesTests
         var foreign = await Add(new WelnorexItemMapping { CompanyId = other.CompanyId, ItemName = sku, ProductSKU = "OTHER", InsertDate = DateTime.Now });
         await Ok("/api/WelnorexListing/ListingItemMapping", new { companyID = _co, listingID = listing.Id, welnorexSKU = sku + "-NEW" });
         Assert.Equal("OTHER", await _api.Db(db => db.WelnorexItemMapping.Single(m => m.Id == foreign.Id).ProductSKU));
+    }
+
+    [Fact]
+    public async Task ListingImportAnswersSuccess()
+    {
+        var csv = new MemoryStream(Encoding.UTF8.GetBytes("Marketplace,Store Key,Seller ID,Listing Number,Seller SKU,UPC,Listing Title,Channel Warehouse ID,Warehouse ID,Qty on Marketplace,Price\nZencart,k,s,7,LI-1,,Mug,1,1,3,2.5\n"));
+        using var scope = _api.Services.CreateScope();
+        var listings = scope.ServiceProvider.GetRequiredService<Shipping.Interfaces.IWelnorexListing>();
+        Assert.True((await listings.ImportListing(new Microsoft.AspNetCore.Http.FormFile(csv, 0, csv.Length, "file", "listings.csv"), false, _co, _user)).Success);
+        Assert.Equal(3, await _api.Db(db => db.WelnorexListing.Single(l => l.CompanyId == _co && l.SellerSKU == "LI-1").QtyOnMarketplace));
     }
 
     [Fact]

@@ -505,7 +505,7 @@ namespace Shipping.Services
                 await _context.WelnorexListing.AddRangeAsync(Listing);
                 count = await _context.SaveChangesAsync();
                 await transaction.CommitAsync();
-                return new BaseResponse();
+                return new BaseResponse() { Success = true };
             }
             catch(Exception ex)
             {
