@@ -296,7 +296,7 @@ namespace Shipping.API.Validation
         {
             var vrlResult = new ClE_ValidationResult
             {
-                IsError = vrpPackageType != 1 || (vrpPackageType == 1 && vrpNonStandard) || vrpWidth + vrplength + vrpheight < 300,
+                IsError = !(vrpPackageType != 1 || (vrpPackageType == 1 && vrpNonStandard) || vrpWidth + vrplength + vrpheight < 300),
                 MessageError = this.GetErrorMessageInCorrectFormat("Łączne wymiary paczki nie mogą przekraczać 300 cm. Paczka musi być oznaczona jako drobnicowa")
             };
 
@@ -321,7 +321,7 @@ namespace Shipping.API.Validation
         {
             var vrlResult = new ClE_ValidationResult
             {
-                IsError = PackageType != 1 || vrpNonStandard == true || (vrplength <= 140 && vrpWidth <= 60 && vrpheight <= 60),
+                IsError = !(PackageType != 1 || vrpNonStandard == true || (vrplength <= 140 && vrpWidth <= 60 && vrpheight <= 60)),
                 MessageError = this.GetErrorMessageInCorrectFormat("Wymiary paczki standardowej nie mogą przekraczać 140x60x60")
             };
 
@@ -1407,17 +1407,11 @@ namespace Shipping.API.Validation
 
             vrlResult = JoinValidationResults(vrlResult, DHLMaxHeightValidation(vrpParcel.par_height));
 
-            // The standard-size checks report IsError when the parcel passes (the parcel view
-            // negates them too), so their results are turned round before they are joined.
-            var vrlStandardResult = DHLStandardValidation(vrpParcel.par_packagetype, vrpParcel.par_nonstandard.Value, vrpParcel.par_width, vrpParcel.par_length, vrpParcel.par_height);
-            vrlStandardResult.IsError = !vrlStandardResult.IsError;
-            vrlResult = JoinValidationResults(vrlResult, vrlStandardResult);
+            vrlResult = JoinValidationResults(vrlResult, DHLStandardValidation(vrpParcel.par_packagetype, vrpParcel.par_nonstandard.Value, vrpParcel.par_width, vrpParcel.par_length, vrpParcel.par_height));
 
             vrlResult = JoinValidationResults(vrlResult, DHLMaxLengthValidation(vrpParcel.par_length));
 
-            var vrlStandardSizeResult = DHLNonStandardValidationForStandardEx(vrpParcel.par_packagetype, vrpParcel.par_nonstandard.Value, vrpParcel.par_width, vrpParcel.par_length, vrpParcel.par_height);
-            vrlStandardSizeResult.IsError = !vrlStandardSizeResult.IsError;
-            vrlResult = JoinValidationResults(vrlResult, vrlStandardSizeResult);
+            vrlResult = JoinValidationResults(vrlResult, DHLNonStandardValidationForStandardEx(vrpParcel.par_packagetype, vrpParcel.par_nonstandard.Value, vrpParcel.par_width, vrpParcel.par_length, vrpParcel.par_height));
 
             vrlResult = JoinValidationResults(vrlResult, DHLMaxNonPaletteWeigtValidation(vrpParcel.par_length, vrpParcel.par_weight));
 

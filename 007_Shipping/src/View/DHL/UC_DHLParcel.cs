@@ -90,12 +90,12 @@ namespace Shipping.View.DHL
             .AddValidation(frdecHeight, () => vrcShipmentValidator.DHLMaxHeightValidation(ParcelHeight).IsError,
                                                     string.Format("Wysokość nie może przekraczać {0}cm.", 210m))
             .AddValidation(frdecHeight, E_Validation.EditValueLessThanZero, $"Wysokość nie może być mniejsza niż {decimal.Zero}cm.")
-            .AddValidation(frintParcelType, () => !vrcShipmentValidator.DHLStandardValidation(PackageType, Nonstandard, Width, Length, ParcelHeight).IsError,
+            .AddValidation(frintParcelType, () => vrcShipmentValidator.DHLStandardValidation(PackageType, Nonstandard, Width, Length, ParcelHeight).IsError,
                                                         string.Format("Łączne wymiary paczki nie mogą przekraczać {0}cm.", 300m))
             .AddValidation(frdecLength, E_Validation.EditValueLessThanZero, $"Długość nie może być mniejsza niż {decimal.Zero}cm.")
             .AddValidation(frdecLength, () => vrcShipmentValidator.DHLMaxLengthValidation(Length).IsError, vrcShipmentValidator.DHLMaxLengthValidation(Length).MessageError)
             .AddValidation(frdecWidth, E_Validation.EditValueLessThanZero, $"Szerokość nie może być mniejsza niż {decimal.Zero}cm.")
-            .AddValidation(frbitNonstandard, () => !vrcShipmentValidator.DHLNonStandardValidationForStandardEx(PackageType, Nonstandard, Width, Length, ParcelHeight).IsError,
+            .AddValidation(frbitNonstandard, () => vrcShipmentValidator.DHLNonStandardValidationForStandardEx(PackageType, Nonstandard, Width, Length, ParcelHeight).IsError,
                                                         string.Format("Wymiary paczki standardowej nie mogą przekraczać {0}x{1}x{2}cm.", 140m, 60m, 60m))
             .AddValidation(frdecWeight, () => vrcShipmentValidator.DHLMaxNonPaletteWeigtValidation(Length, Weight).IsError,
                                         string.Format("Dla paczek o długości od {0}cm. do {1}cm. waga nie może przekraczać {2}kg.", 200m, 400m, 70m))
