@@ -74,6 +74,15 @@ namespace ShippingCommon.Tests
         }
 
         [Fact]
+        public void Label_printer_choice_is_read_apart_from_the_printer_name()
+        {
+            var vrlParameters = CreateParameters();
+            vrlParameters[Cl_ParameterName.cnsLabelPrinterAllegroOne] = "Zebra GK420d";
+            vrlParameters[Cl_ParameterName.cnsLabelPrinterParameterAllegroOne] = 1;
+            Assert.Equal(1, vrlParameters.LabelPrinterParameterAllegroOne);
+        }
+
+        [Fact]
         public void Automatic_label_print_is_registered_per_courier_and_starts_off()
         {
             var vrlParameters = CreateParameters();

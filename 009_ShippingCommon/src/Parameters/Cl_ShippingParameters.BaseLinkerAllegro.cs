@@ -354,9 +354,7 @@ namespace ShippingCommon.Parameters
         {
             get
             {
-                // This reads the same key as LabelPrinterAllegroOne as an integer, so a printer
-                // name stored under that key makes this getter throw FormatException.
-                return Convert.ToInt32(this["pa_LabelPrinterAllegroOne"]);
+                return Convert.ToInt32(this["pa_ChooseLabelPrinterAllegroOne"]);
             }
         }
 
@@ -364,8 +362,6 @@ namespace ShippingCommon.Parameters
         {
             get
             {
-                // The same key as LabelPrinterParameterAllegroOne is read as text, so a stored 1
-                // comes back as "1".
                 return Convert.ToString(this["pa_LabelPrinterAllegroOne"]);
             }
         }
