@@ -80,6 +80,8 @@ namespace ShippingCommon.Tests
             vrlParameters[Cl_ParameterName.cnsLabelPrinterAllegroOne] = "Zebra GK420d";
             vrlParameters[Cl_ParameterName.cnsLabelPrinterParameterAllegroOne] = 1;
             Assert.Equal(1, vrlParameters.LabelPrinterParameterAllegroOne);
+            vrlParameters[Cl_ParameterName.cnsLabelPrinterCZL] = "Zebra GK420d";
+            Assert.Equal(0, vrlParameters.LabelPrinterParameterCZL);
         }
 
         [Fact]

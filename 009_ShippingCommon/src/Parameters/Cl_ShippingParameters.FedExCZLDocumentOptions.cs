@@ -500,19 +500,15 @@ namespace ShippingCommon.Parameters
         }
 
         /// <summary>
-        /// Id drukarki
+        /// Wybór drukarki systemowej lub podanej przez użytkownika
         /// </summary>
         public int LabelPrinterParameterCZL
         {
             get
             {
-                return (Convert.ToInt32(this["pa_LabelPrinterCZL"]));
+                return (Convert.ToInt32(this["pa_ChooseLabelPrinterCZL"]));
             }
         }
-        /// <summary>
-        /// This reads the same key as LabelPrinterParameterCZL, but as text. Prefer it wherever the
-        /// stored value may not be numeric, because the int form throws on such text.
-        /// </summary>
         public string LabelPrinterCZL
         {
             get
