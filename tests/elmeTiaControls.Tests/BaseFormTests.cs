@@ -141,6 +141,16 @@ namespace elmeTiaControls.Tests
             }
         }
 
+        [Fact]
+        public void A_repeated_value_marks_only_the_controls_that_hold_it()
+        {
+            var vrlEdits = new[] { "DPD", "DPD", "GLS" }.Select(x => new TextEdit { EditValue = x }).ToArray();
+            var vrlProvider = new Cl_FluentErrorProvider().AddUniqueValuesValidation(vrlEdits).EndValidation();
+
+            Assert.True(vrlProvider.CheckErrors());
+            Assert.Equal(vrlEdits.Take(2), vrlProvider.GetAllControlsWithErrors().OrderBy(x => Array.IndexOf(vrlEdits, x)));
+        }
+
         private class Cl_Row { public int Order { get; set; } }
 
         [Fact]

@@ -31,15 +31,16 @@ namespace elmeTia.Controls.BaseForms.Utilities.ErrorProvider.Fluent
         }
 
         /// <summary>
-        /// True means an error: any repeat anywhere in the group flags this control, even if its
-        /// own value differs. Every control must be a BaseEdit, or the cast throws.
+        /// True means an error: another control of the group holds this control's value. Every
+        /// control must be a BaseEdit, or the cast throws.
         /// </summary>
         private Func<bool> GetMethodToCheck()
         {
             return () =>
             {
                 var vlcControls = vrcControls.Cast<BaseEdit>();
-                return !ValuesAreUnique(vlcControls.Select(x => x.EditValue).ToList());
+                var vlcValue = ((BaseEdit)Control).EditValue;
+                return !ValuesAreUnique(vlcControls.Select(x => x.EditValue).Where(x => Equals(x, vlcValue)).ToList());
             }; 
         }
 
