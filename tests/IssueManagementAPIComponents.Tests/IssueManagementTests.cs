@@ -214,5 +214,17 @@ namespace IssueManagementAPIComponents.Tests
             var vrlException = Assert.Throws<InvalidOperationException>(() => vrlParameters.SaveParameters());
             Assert.Contains("kolejność skanowania", vrlException.Message);
         }
+
+        [Fact]
+        public void Extension_classes_are_looked_for_in_the_given_folder_only()
+        {
+            var vrlHelper = new IssueManagementAPI.Components.Reflection.Cl_ReflectionHelper();
+            var vrlFolder = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            var vrlType = typeof(IssueManagementAPI.Components.Reflection.Interface.I_ReflectionHelper);
+
+            Assert.Empty(vrlHelper.GetClassByAssemblies(vrlType, ".dll", vrlFolder));
+            System.IO.File.Copy(vrlType.Assembly.Location, System.IO.Path.Combine(vrlFolder, "Extensions.dll"));
+            Assert.Contains(vrlHelper.GetClassByAssemblies(vrlType, ".dll", vrlFolder), x => x.Name == "Cl_ReflectionHelper");
+        }
     }
 }

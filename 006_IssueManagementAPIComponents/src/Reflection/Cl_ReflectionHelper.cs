@@ -25,8 +25,8 @@ namespace IssueManagementAPI.Components.Reflection
     }
 
     /// <summary>
-    /// The path is only checked for existence. Files are listed from the application base
-    /// directory, and known third-party libraries are skipped by name.
+    /// Files are listed from the given path, and known third-party libraries are skipped by
+    /// name.
     /// </summary>
     public IEnumerable<Type> GetClassByAssemblies(Type vrpType, string vrpFileExtension, string vrpPath)
     {
@@ -37,7 +37,7 @@ namespace IssueManagementAPI.Components.Reflection
       if (Directory.Exists(vrpPath))
       {
 
-        vrlLibrariesPaths = Directory.GetFiles(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory), $"*{vrpFileExtension}").ToList();
+        vrlLibrariesPaths = Directory.GetFiles(vrpPath, $"*{vrpFileExtension}").ToList();
         vrlLibrariesPaths = vrlLibrariesPaths.FindAll(f => !f.Contains("DevExpress"));
         vrlLibrariesPaths = vrlLibrariesPaths.FindAll(f => !f.Contains("EntityFramework"));
         vrlLibrariesPaths = vrlLibrariesPaths.FindAll(f => !f.Contains("Autofac"));
