@@ -48,5 +48,13 @@ namespace elmeTiaControls.Tests
                 Assert.Null(vrlLogin.LoggedUser);
             }
         }
+
+        [Fact]
+        public void A_user_listed_surname_first_gives_the_first_name_and_surname_apart()
+        {
+            var vrlUser = new ClE_User { FullName = "Kowalski Jan" };
+
+            Assert.Equal(new[] { "Jan", "Kowalski" }, new[] { vrlUser.FirstName, vrlUser.LastName });
+        }
     }
 }

@@ -23,14 +23,14 @@ namespace elmeTia.Controls.Login.Entity
 
         public string FirstName
         {
-            // With no space in FullName, FirstName and LastName are both the whole name; for
-            // example "Anna Maria Nowak" gives "Anna" and "Nowak".
-            get { return FullName.Split(' ').First(); }
+            // FullName is the surname then the first name, as ClM_User's Subiekt and Navireo query
+            // builds it; with no space in it both are the whole name. "Nowak Anna" gives "Anna".
+            get { return FullName.Split(' ').Last(); }
         }
 
         public string LastName
         {
-            get { return FullName.Split(' ').Last(); }
+            get { return FullName.Split(' ').First(); }
         }
 
         public string Login { get; set; }
