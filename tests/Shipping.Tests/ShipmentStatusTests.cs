@@ -22,6 +22,7 @@ using Shipping.Context;
 using Shipping.CourierOperation.CourierMethod.DHL;
 using Shipping.CourierOperation.CourierMethod.FedEx;
 using Shipping.CourierOperation.CourierMethod.GLS;
+using Shipping.CourierOperation.CourierMethod.Ruch;
 using Shipping.Couriers;
 using Shipping.Panels.Document.Interface;
 using Shipping.Panels.Document.Presenter;
@@ -247,6 +248,28 @@ namespace Shipping.Tests
 
                 Assert.True(courier.DownloadLabels());
                 Assert.Equal("LabelPrintDuplicate", Operation(stub.Calls.Single()));
+            }
+        }
+
+        /// <summary>
+        /// A Ruch registration the service answers with an error code alone is not notified.
+        /// </summary>
+        [Fact]
+        public void Ruch_registration_answered_with_an_error_code_is_not_notified()
+        {
+            CourierRestTests.UseDefaultParameters();
+            var answer = new DataSet("Result");
+            answer.Tables.Add("Pack").Columns.Add("Err");
+            answer.Tables[0].Rows.Add("104");
+            var diffGram = new System.IO.StringWriter();
+            answer.WriteXml(diffGram, XmlWriteMode.DiffGram);
+            using (var stub = new CourierRestTests.RestStub(c => SoapAnswer(c, XElement.Parse(answer.GetXmlSchema()), XElement.Parse(diffGram.ToString())), "text/xml"))
+            {
+                var shipment = new tb_cur_ShipmentRuch { sh_couriertype = (int)ECourierType.Ruch, sh_status = (int)E_ShipmentStatus.InPreparation, sh_CourierAccountId = 5, DestinationCode = "WS-1" };
+                typeof(tb_cur_Shipment).GetProperty("_account", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(shipment, new DAL.Dtos.Entity.Cl_CourierAccountModel { Id = 5 });
+
+                Assert.False(new Cl_RuchMethods(new Cl_DispatchConfirmationPrinter()).Notification(shipment));
+                Assert.Equal((int)E_ShipmentStatus.NotificationError, shipment.sh_status);
             }
         }
 

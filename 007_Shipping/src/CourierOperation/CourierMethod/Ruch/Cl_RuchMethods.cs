@@ -380,9 +380,8 @@ namespace Shipping.CourierOperation.CourierMethod.Ruch
 
                             default:
 
-                                // Each error entry sets status 6 and records its description. The
-                                // method still returns true in this case, so the return value does
-                                // not signal failure.
+                                // Each error entry sets status 6 and records its description; the
+                                // method then returns false unless a later entry is a success.
                                 shipment.sh_status = (int)E_ShipmentStatus.NotificationError;
 
                                 vrcCourierEventManager.AddEvent(vrlErrorRuch.GetAttributeValue<string, Cl_EnumDesc>(x => x.Desc),
@@ -397,9 +396,9 @@ namespace Shipping.CourierOperation.CourierMethod.Ruch
                 }
             }
 
-            // Reached when there are no Err elements or only error entries. The caller cannot tell
-            // these cases from success by the return value.
-            return true;
+            // Reached when there are no Err elements or only error entries: the parcel was not
+            // registered.
+            return false;
         }
 
         /// <summary>
