@@ -29,6 +29,7 @@ using Shipping.DAL.Dtos.Entity;
 using Shipping.Entity.InPost;
 using Shipping.Utilities;
 using Shipping.Utilities.Async;
+using Shipping.Utilities.FedEx.Shipment;
 using Shipping.Utilities.Http;
 using Shipping.Utilities.Http.Enumeration;
 using Shipping.Utilities.InPost.Points;
@@ -228,6 +229,23 @@ namespace Shipping.Tests
                 Assert.Equal(new[] { "KRA01M", "KRA02M" }, points.Select(x => x.Name));
                 Assert.All(points, x => Assert.True(x.PaymentAvailable));
             }
+        }
+
+        /// <summary>
+        /// Carry-in depends on the recipient's postcode: a service query answered with no entries
+        /// stops the shipment instead of leaving carry-in out; a shipment asking for no such
+        /// service still gets its other services when the query fails.
+        /// </summary>
+        [Fact]
+        public void FedEx_carry_in_is_not_left_out_unnoticed_when_the_postcode_query_has_no_answer()
+        {
+            var shipment = new tb_cur_ShipmentFedEx { fex_CarryIn = true, sh_rec_postcode = "30-001" };
+            using (var stub = new RestStub(c => (200, "<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body><pobierzDostepneUslugiResponse xmlns=\"http://ws.alfaprojekt.com/\"/></s:Body></s:Envelope>"), "text/xml"))
+                Assert.ThrowsAny<Exception>(() => new Cl_AdditionalServicesCreatorFedEx().CreateAdditionalServices(shipment, "KEY"));
+
+            shipment.fex_CarryIn = false;
+            shipment.fex_CourierCall = true;
+            Assert.Equal("PRE", new Cl_AdditionalServicesCreatorFedEx().CreateAdditionalServices(shipment, "KEY").Single().serviceId);
         }
     }
 }

@@ -198,8 +198,8 @@ namespace Shipping.Utilities.FedEx.Shipment
 
         /// <summary>
         /// This queries the carrier for the services available at the recipient postcode and adds
-        /// each requested service only if a matching marker appears there. It never throws and
-        /// returns an empty array on failure.
+        /// each requested service only if a matching marker appears there. When the query fails, or
+        /// its answer has no entries, it throws if any such service was requested.
         /// </summary>
         public Shipping.Cl_FedExWebService.uslugaDodatkowa[] CreatePickUpAdditionalServices(Context.tb_cur_ShipmentFedEx vrpShipment, string vrpAccessKey, bool vrpNotificationOperation = false)
         {
@@ -221,7 +221,7 @@ namespace Shipping.Utilities.FedEx.Shipment
                 {
                     // Only the first availability entry returned for the postcode is searched, and
                     // the match is a substring test. If that first entry is null, or the list is
-                    // empty, the call throws and execution falls to the empty catch.
+                    // empty, the call throws and the catch below passes it on.
                     if (List_AvailableServices.Select(x => x.availableService).FirstOrDefault().Where(y => y.Contains("SOBOTA")).Any())
                     {
                         Shipping.Cl_FedExWebService.uslugaDodatkowa Item_AdditionalService = new Shipping.Cl_FedExWebService.uslugaDodatkowa();
@@ -398,7 +398,10 @@ namespace Shipping.Utilities.FedEx.Shipment
                     }
                 }
             }
-            catch { }
+            // A failed query is passed on when a postcode-dependent service was requested, so it
+            // is not left out unnoticed; without one the shipment needs no answer.
+            catch when (!vrpShipment.fex_SaturdayDelivery && string.IsNullOrEmpty(vrpShipment.fex_DeliveryToHour) && string.IsNullOrEmpty(vrpShipment.fex_DeliveryBetweenHour) && !vrpShipment.fex_CarryIn
+                && !vrpShipment.fex_CarryOutAtShipper && !vrpShipment.fex_CarryOutAtRecipient && !vrpShipment.fex_PickUpLoad && !vrpShipment.fex_PickUpUnload) { }
 
             return List_AdditionalService.ToArray();
         }
