@@ -31,7 +31,7 @@ namespace Shipping.Tests
                 public override IEnumerator<T> GetEnumerator() => vrcRows.GetEnumerator();
             }
 
-            private sealed class Set<T> : DbSet<T>, IQueryable<T> where T : class
+            internal sealed class Set<T> : DbSet<T>, IQueryable<T> where T : class
             {
                 private readonly IQueryable<T> vrcRows;
                 public Set(params T[] vrpRows) { vrcRows = vrpRows.AsQueryable(); }
@@ -57,6 +57,8 @@ namespace Shipping.Tests
             }
 
             public override ObjectResult<ClE_TrackShipmentsForDocument> AllTrackShipmentsForDocumentGet(int? do_id) => new Rows<ClE_TrackShipmentsForDocument>(vrcShipments);
+
+            public override ObjectResult<ClE_ShipmentParcel> ShipmentParcelsGet(int? sh_id) => new Rows<ClE_ShipmentParcel>(new[] { new ClE_ShipmentParcel { ShipmentId = sh_id.Value, WaybillNumber = "W" + sh_id } });
         }
 
         /// <summary>
@@ -87,6 +89,31 @@ namespace Shipping.Tests
                     "https://tracktrace.dpd.com.pl/parcelDetails?typ=1&p1=0000123456789U",
                     "https://inpost.pl/sledzenie-przesylek?number=620123456789012345678901",
                 }, vrlAddresses);
+            }
+            finally
+            {
+                Cl_Model.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// A marketplace shipment whose carrier has no link template in the courier dictionary adds
+        /// no link, and the document's other shipments keep theirs.
+        /// </summary>
+        [Fact]
+        public void Tracking_links_of_a_document_skip_a_marketplace_shipment_whose_carrier_has_no_template()
+        {
+            AdministrationTests.UseNavireoWithDefaultParameters();
+            var vrlContext = new TrackingContext(new Dictionary<ECourierType, string> { [ECourierType.DPD] = "https://dpd.pl/?p=replace_text_for_waybill_number" },
+                new ClE_TrackShipmentsForDocument { Id = 1, CourierType = (int)ECourierType.DPD, WaybillNumber = "D1" },
+                new ClE_TrackShipmentsForDocument { Id = 2, CourierType = (int)ECourierType.AllegroOne });
+            ((IQueryable<tb_dic_Dictionary>)vrlContext.tb_dic_Dictionary).Single().tb_dic_Value.Add(new tb_dic_Value { xv_obid = (int)ECourierType.AllegroOne, xv_int1 = 1, xv_txt1 = "https://dpd.pl/?p=replace_text_for_waybill_number", xv_txt2 = "DPD" });
+            vrlContext.Shipments = new TrackingContext.Set<tb_cur_Shipment>(new tb_cur_ShipmentAllegroOne { sh_id = 2, aon_AccountId = 1, aon_ServiceId = "m1" });
+            vrlContext.tb_cur_AllegroAccountDeliveryMethods = new TrackingContext.Set<tb_cur_AllegroAccountDeliveryMethods>(new tb_cur_AllegroAccountDeliveryMethods { adm_AccountId = 1, adm_DeliveryMethodId = "m1", adm_DeliveryMethodCarrierId = "ORLEN" });
+            typeof(Cl_Model).GetField("vrcInstance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, vrlContext);
+            try
+            {
+                Assert.Equal("https://dpd.pl/?p=D1" + System.Environment.NewLine, new Cl_ShipmentTracking().GetShipmentTrackingWebAddresses(10));
             }
             finally
             {

@@ -256,10 +256,9 @@ namespace Shipping.Tracking
 
                 if (courierCode != null && courierTypes.Any())
                 {
-                    // First throws if there are AllegroOne courier entries but none has this
-                    // carrier code. If courierType stays null, the parcel loop throws once a
-                    // parcel has a waybill.
-                    courierType = courierTypes.First(x => x.xv_txt2 == courierCode);
+                    // A carrier code without an AllegroOne courier entry leaves courierType
+                    // null, and the parcel loop then adds no link.
+                    courierType = courierTypes.FirstOrDefault(x => x.xv_txt2 == courierCode);
                 }
             }
             else
@@ -272,7 +271,7 @@ namespace Shipping.Tracking
             foreach (ClE_ShipmentParcel parcel in parcels)
             {
                 string waybill = parcel.WaybillNumber;
-                if (!string.IsNullOrEmpty(waybill))
+                if (!string.IsNullOrEmpty(waybill) && courierType != null)
                 {
                     if (vrpAddIndividualUrlForParcel)
                     {
