@@ -274,6 +274,20 @@ namespace Shipping.Tests
         }
 
         /// <summary>
+        /// The connection data of a courier's default account, asked for with no account chosen,
+        /// are none when no account of that courier is the default.
+        /// </summary>
+        [Fact]
+        public void Connection_data_of_a_courier_without_a_default_account_are_none()
+        {
+            using (var accounts = new AccountServer(("Id", "7"), ("IsDefault", "False")))
+            {
+                Cl_Connection.ConnectionString = accounts.ConnectionString;
+                Assert.Null(new Authorization.Data.Get.Cl_AuthorizationDataGetter().GetConnectionParameter(ECourierType.DHL));
+            }
+        }
+
+        /// <summary>
         /// A FedEx or GLS shipment already registered is refused a second registration and keeps
         /// its status; nothing is sent or saved.
         /// </summary>

@@ -15,7 +15,8 @@ namespace Shipping.Authorization.Data.Get
     public class Cl_AuthorizationDataGetter : I_AuthorizationDataGetter
     {
         /// <summary>
-        /// An account id of 0 means "use the courier's default account". Returns null for None.
+        /// An account id of 0 means "use the courier's default account". Returns null for None and
+        /// for a courier that has no default account.
         /// </summary>
         public ClE_ConnectionParameter GetConnectionParameter(ECourierType vrpCourier, int vrpCourierAccountId = 0)
         {
@@ -24,9 +25,9 @@ namespace Shipping.Authorization.Data.Get
             // The default account is looked up only when no id was given and the courier is one
             // that has accounts.
             if (vrpCourierAccountId == 0 && !(vrpCourier == ECourierType.None))
-                vrpCourierAccountId = DAO.Query.CourierAccountQueryService.CourierAccountListLoad((int)vrpCourier).FirstOrDefault(x => x.IsDefault).Id;
+                vrpCourierAccountId = DAO.Query.CourierAccountQueryService.CourierAccountListLoad((int)vrpCourier).FirstOrDefault(x => x.IsDefault)?.Id ?? 0;
 
-            if (!(vrpCourier == ECourierType.None))
+            if (!(vrpCourier == ECourierType.None) && vrpCourierAccountId != 0)
             {
                 var Authorization = DAO.Query.CourierAccountQueryService.CourierAccountGet(vrpCourierAccountId);
                 ClE_ConnectionParameter Result = new ClE_ConnectionParameter();
