@@ -136,5 +136,19 @@ namespace Shipping.Tests
             Assert.Equal("P/1", vrlError.ObjectName);
             Assert.Equal((int)E_ShipmentStatus.NotificationError, vrlShipment.sh_status);
         }
+
+        /// <summary>
+        /// The marketplace transaction id that every document of the shipment carries alike is
+        /// written to it; the setter is reached with the ids the documents' own fields gave.
+        /// </summary>
+        [Fact]
+        public void Marketplace_transaction_id_shared_by_two_documents_is_written_to_the_shipment()
+        {
+            var vrlShipment = new tb_cur_ShipmentInPost();
+            var vrlSetter = typeof(API.CreateShipmentData.AllegroData.Cl_AllegroLoadDataSetter).GetMethod("SetShipmentValue", BindingFlags.NonPublic | BindingFlags.Instance).MakeGenericMethod(typeof(tb_cur_ShipmentInPost));
+
+            Assert.True((bool)vrlSetter.Invoke(new API.CreateShipmentData.AllegroData.Cl_AllegroLoadDataSetter(), new object[] { new[] { "T-1", "T-1" }, false, vrlShipment, "", E_AllegroListType.TransactionId }));
+            Assert.Equal("T-1", vrlShipment.inp_AllegroTransactionId);
+        }
     }
 }

@@ -89,17 +89,16 @@ namespace Shipping.API.CreateShipmentData.AllegroData
             // just the e-mail.
             if (vrpShipment is tb_cur_ShipmentInPost)
             {
-                // A field is written only when exactly one value was collected, duplicates
-                // included; two equal ids from two documents give a count of 2, so nothing is
-                // written even though no question was asked.
-                if (vrpList.Count() == 1 && vrpListType == E_AllegroListType.TransactionId)
+                // A field is written only when the documents agree on one value; equal ids on
+                // several documents count as one.
+                if (vrpList.Distinct().Count() == 1 && vrpListType == E_AllegroListType.TransactionId)
                     Cl_ReflectionHelper.SetPropertyValue<string, tb_cur_ShipmentInPost>(x => x.inp_AllegroTransactionId, vrpShipment, vrpList.First());
 
-                if (vrpList.Count() == 1 && vrpListType == E_AllegroListType.UserId)
+                if (vrpList.Distinct().Count() == 1 && vrpListType == E_AllegroListType.UserId)
                     Cl_ReflectionHelper.SetPropertyValue<string, tb_cur_ShipmentInPost>(x => x.inp_AllegroUserId, vrpShipment, vrpList.First());
             }
 
-            if (vrpList.Count() == 1 && vrpListType == E_AllegroListType.Email)
+            if (vrpList.Distinct().Count() == 1 && vrpListType == E_AllegroListType.Email)
                 Cl_ReflectionHelper.SetPropertyValue<string, T>(x => x.sh_rec_mail, vrpShipment, vrpList.First());
             
             return true; 
