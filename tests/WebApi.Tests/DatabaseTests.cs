@@ -236,8 +236,8 @@ public partial class DatabaseTests
         var account = new { companyID = _co, userID = _api.UserId, fedExAccountNumber = "510087", companyName = "Co", contactFirstName = "A", contactLastName = "B", phoneNumber = "1", email = "a@localhost", addressStreet = "S", city = "C", postalCode = "1", state = "TN", insertBy = "t" };
         await Ok(Post("/api/FedEx/AddFedEx", account));
         var id = IdOf(await Ok(Get($"/api/FedEx/GetFedExAccountList?companyID={_co}")), "fedExAccountNumber", "510087");
-        await Ok(Post("/api/FedEx/UpdateFedEx", new { id, companyID = _co, userID = _api.UserId, fedExAccountNumber = "510088", companyName = "Co", contactFirstName = "A", contactLastName = "B", phoneNumber = "1", email = "a@localhost", addressStreet = "S", city = "C", postalCode = "1", state = "TN" }));
-        Assert.NotEqual(0, IdOf(await Ok(Get($"/api/FedEx/GetFedExView?companyID={_co}")), "fedExAccountNumber", "510088"));
+        await Ok(Post("/api/FedEx/UpdateFedEx", new { id, companyID = _co, userID = _api.UserId, fedExAccountNumber = "510088", companyName = "Co", contactFirstName = "A", contactLastName = "B", phoneNumber = "1", email = "a@localhost", addressStreet = "S", city = "C", postalCode = "02134", state = "TN" }));
+        Assert.Equal("02134", Find(await Ok(Get($"/api/FedEx/GetFedExView?companyID={_co}")), "fedExAccountNumber", "510088")?.GetProperty("postalCode").GetString());
         await Ok(Post("/api/FedEx/DeleteFedEx", new { fedExAccID = id, userID = _api.UserId, companyID = _co }));
         Assert.Equal(HttpStatusCode.BadRequest, (await Post("/api/FedEx/AddFedEx", new { companyID = _co })).Status);
     }

@@ -20,7 +20,7 @@ namespace Shipping.Models
         public string AddressStreet { get; set; }
         public string City { get; set; }
         public string State { get; set; }
-        public int PostalCode { get; set; }
+        public string PostalCode { get; set; }
         public int CountryId { get; set; }
         public int DropoffTypeId { get; set; }
         public bool isActive { get; set; } = true;

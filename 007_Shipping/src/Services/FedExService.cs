@@ -401,7 +401,7 @@ namespace Shipping.Services
                             FedExAccountNumber = reader["FedExAccountNumber"].ToString(),
                             ContactFirstName = reader["ContactFirstName"].ToString(),
                             UserID = Convert.ToInt32(reader["UserID"].ToString()),
-                            PostalCode = Convert.ToInt32(reader["PostalCode"].ToString()),
+                            PostalCode = reader["PostalCode"].ToString(),
                             ContactLastName = reader["ContactLastName"].ToString(),
                             CountryId = Convert.ToInt32(reader["CountryId"].ToString()),
                             DropoffTypeId = Convert.ToInt32(reader["DropoffTypeId"].ToString()),
