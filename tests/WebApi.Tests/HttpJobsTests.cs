@@ -115,6 +115,9 @@ public partial class OutsideServicesTests
         var detail = body.GetProperty("successResponse").GetProperty("output").GetProperty("rateReplyDetails")[0];
         Assert.Equal("FEDEX_FREIGHT_PRIORITY", detail.GetProperty("serviceType").GetString());
         Assert.True(detail.GetProperty("ratedShipmentDetails")[0].GetProperty("totalNetCharge").GetDouble() > 0);
+        var noZip = await Add(new ShippingProfile { CompanyID = _co, ProfileName = "No zip", FromCity = "Memphis", FromCountryShort = "US", IsActive = true, CreatedDate = DateTime.Now });
+        body = await Ok("/api/FedEx/GetFedExLTLRateandTransit", new { companyId = _co, orderId = order.ID, shippingProfileID = noZip.ShippingProfileID, fedExId = fedEx.ID });
+        Assert.Equal("POSTALCODE.REQUIRED", body.GetProperty("failureResponse").GetProperty("errors")[0].GetProperty("code").GetString());
     }
 
     [Fact]

@@ -8,7 +8,7 @@ namespace Shipping.Responses
     public class FedExFreightLTLResponse : BaseResponse
     {
         public FedExLTLRateQuoteAndTransitMinResponse SuccessResponse { get; set; }
-        public FedExFreightLTLFailureResponse FailureResponse { get; set; }
+        public FedExFreightLTLFailureResponse.FedExLTLErrorResponse FailureResponse { get; set; }
         public FedExFreightLTLResponse()
         {
 

@@ -293,7 +293,7 @@ namespace Shipping.Services
                 }
                 else
                 {
-                    var failureResponse = JsonConvert.DeserializeObject<FedExFreightLTLFailureResponse>(response.Content);
+                    var failureResponse = JsonConvert.DeserializeObject<FedExFreightLTLFailureResponse.FedExLTLErrorResponse>(response.Content);
                     return new FedExFreightLTLResponse { Success = false, FailureResponse = failureResponse };
                 }
             }
