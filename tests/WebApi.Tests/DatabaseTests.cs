@@ -414,7 +414,8 @@ public partial class DatabaseTests
         int[] ids = { await AddOrder("ORD-C1"), await AddOrder("ORD-C2") };
         await Ok(Post("/api/WelnorexOrders/CheckCombineOrders", new { companyID = _co, ids }));
         await Ok(Post("/api/WelnorexOrders/CombineWelnorexOrders", new { companyID = _co, ids, orderId = "ORD-C", userName = "t" }));
-        await Ok(Post("/api/WelnorexOrders/AddCombineOrder", new { orderId = ids[0].ToString(), companyId = _co, userId = _api.UserId, ids }));
+        await Ok(Post("/api/WelnorexOrders/AddCombineOrder", new { orderId = ids[1].ToString(), companyId = _co, userId = _api.UserId, ids = new[] { ids[0] } }));
+        Assert.Equal(ids[0], await _api.Db(db => db.WelnoRexOrders.Single(o => o.ID == ids[1]).CombineOrdID));
         Assert.Equal(HttpStatusCode.UnprocessableEntity, (await Post("/api/WelnorexOrders/CheckCombineOrders", new { companyID = _co, ids })).Status);
         Assert.Equal(HttpStatusCode.UnprocessableEntity, (await Post("/api/WelnorexOrders/CombineWelnorexOrders", new { companyID = _co, ids = new[] { ids[0] } })).Status);
     }

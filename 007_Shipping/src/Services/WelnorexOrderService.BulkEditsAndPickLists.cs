@@ -558,7 +558,7 @@ namespace Shipping.Services
                     }
 
                     order.isCombineOrd = true;
-                    order.CombineOrdID = 1;
+                    order.CombineOrdID = Order.Ids[0];
 
                     _context.WelnoRexOrders.Update(order);
 
