@@ -94,6 +94,15 @@ public partial class OutsideServicesTests
     }
 
     [Fact]
+    public async Task FedExOneRateShipmentAnswersItsTrackingNumberAndLabel()
+    {
+        var body = await Ok("/api/FedEx/FedexOneRateShipment", new { accountNumber = "740561073", labelResponseOptions = "URL_ONLY", paymentType = "SENDER", specialServiceTypes = new string[0], serviceType = "FEDEX_2_DAY", shipperpostalCode = "38017", recipientpostalCode = "10118", weight = 2.0, weightUnit = "LB" });
+        var shipment = body.GetProperty("output").GetProperty("transactionShipments")[0];
+        Assert.StartsWith("794", shipment.GetProperty("masterTrackingNumber").GetString());
+        Assert.EndsWith(".pdf", shipment.GetProperty("pieceResponses")[0].GetProperty("packageDocuments")[0].GetProperty("url").GetString());
+    }
+
+    [Fact]
     public async Task UspsBuysALabel()
     {
         await Add(new WelnorexUSPS { CompanyID = _co, UserID = _user, ShippingProfileID = _profile.ShippingProfileID, IsActive = true, AvailablePostage = 100, PostageLimit = 500, CarrierAccountID = "ca_local", EndShipperID = "es_local", CreatedDate = DateTime.Now, ModifiedDate = DateTime.Now });

@@ -287,13 +287,15 @@ namespace Shipping.Services
 
                 if (response.IsSuccessful)
                 {
-                    object data = JsonConvert.DeserializeObject<object>(response.Content);
-                    return new BaseResponse()
+                    FedExShipmentFullSchemaResponse data = JsonConvert.DeserializeObject<FedExShipmentFullSchemaResponse>(response.Content);
+                    return new FedExShipmentFullSchemaResponse()
                     {
                         Success = true,
                         ErrorCode = "FEDEX_ADD_VALIDATE",
                         ErrorMessage = "",
-                        Message = "FedEx Shipment Created"
+                        Message = "FedEx Shipment Created",
+                        transactionId = data?.transactionId,
+                        output = data?.output
 
                     };
                 }
