@@ -103,6 +103,17 @@ public partial class OutsideServicesTests
     }
 
     [Fact]
+    public async Task FedExOrderShipmentsAnswerTheirTrackingNumbers()
+    {
+        var fedEx = await Add(new Shipping.Models.FedEx { CompanyID = _co, FedExAccountNumber = "740561073", AddressStreet = "1 Main St", City = "Memphis", StateShort = "TN", PostalCode = "38017", CountryShort = "US" });
+        foreach (var (url, service) in new[] { ("CreateOneRateShipment", "FedEx One Rate"), ("CreateFreightShipment", "FedEx Ground") })
+        {
+            var body = await Ok("/api/FedEx/" + url, new { companyID = _co, orderID = (await AddOrder()).ID, shippingProfileID = fedEx.ID, fedExService = service });
+            Assert.StartsWith("794", body.GetProperty("output").GetProperty("transactionShipments")[0].GetProperty("masterTrackingNumber").GetString());
+        }
+    }
+
+    [Fact]
     public async Task UspsBuysALabel()
     {
         await Add(new WelnorexUSPS { CompanyID = _co, UserID = _user, ShippingProfileID = _profile.ShippingProfileID, IsActive = true, AvailablePostage = 100, PostageLimit = 500, CarrierAccountID = "ca_local", EndShipperID = "es_local", CreatedDate = DateTime.Now, ModifiedDate = DateTime.Now });

@@ -425,16 +425,16 @@ namespace Shipping.Services
                     RestSharp.RestResponse responsep = clientp.Execute(requestp);
                     if (responsep.IsSuccessful)
                     {
-                        // The success reply is parsed but not used. The caller only learns that
-                        // the booking succeeded.
-                        var apiResponse = JsonConvert.DeserializeObject<dynamic>(responsep.Content);
+                        var apiResponse = JsonConvert.DeserializeObject<FedExShipmentFullSchemaResponse>(responsep.Content);
 
-                        return new BaseResponse
+                        return new FedExShipmentFullSchemaResponse
                         {
                             Success = true,
                             ErrorCode = "FEDEX_ADD_VALIDATE",
                             ErrorMessage = "",
                             Message = "FedEx RateOne Shipment successfull.",
+                            transactionId = apiResponse?.transactionId,
+                            output = apiResponse?.output
                         };
 
                     }
@@ -539,16 +539,18 @@ namespace Shipping.Services
                     RestSharp.RestResponse responsep = clientp.Execute(requestp);
                     if (responsep.IsSuccessful)
                     {
-                        var apiResponse = JsonConvert.DeserializeObject<dynamic>(responsep.Content);
+                        var apiResponse = JsonConvert.DeserializeObject<FedExShipmentFullSchemaResponse>(responsep.Content);
 
                         // The success message and code are the same as in the One Rate booking, so
                         // callers cannot tell from them which path booked the shipment.
-                        return new BaseResponse
+                        return new FedExShipmentFullSchemaResponse
                         {
                             Success = true,
                             ErrorCode = "FEDEX_ADD_VALIDATE",
                             ErrorMessage = "",
                             Message = "FedEx RateOne Shipment successfull.",
+                            transactionId = apiResponse?.transactionId,
+                            output = apiResponse?.output
                         };
 
                     }
