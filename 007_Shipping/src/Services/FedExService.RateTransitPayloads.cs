@@ -304,9 +304,9 @@ namespace Shipping.Services
         }
 
         /// <summary>
-        /// Builds an international return rate request. The shipper and recipient are filled the
-        /// same way as for outbound quotes: the store's profile is the shipper and the order
-        /// address is the recipient.
+        /// Builds an international return rate request. The return goes the other way from the
+        /// outbound quotes: the order address is the shipper and the store's profile is the
+        /// recipient.
         /// </summary>
         string International_Return_Rate_Quote(FedEx _FedEx, ShippingProfile _shippingProf, WelnoRexOrders _Order, List<OrderItems> _items, FedExShippingMethods _ShippingMethdod, string _PaymentType, FedExModel.RateQuote.RQPayor _Payor)
         {
@@ -322,16 +322,16 @@ namespace Shipping.Services
                     {
                         address = new FedExModel.RateQuote.Address_Internation_Return
                         {
-                            countryCode = _shippingProf.FromCountryShort,
-                            postalCode = _shippingProf.FromZipCode
+                            countryCode = _Order.CountryShort ?? "",
+                            postalCode = _Order.ZipCode ?? ""
                         }
                     },
                     recipient = new FedExModel.RateQuote.Recipient_Internation_Return
                     {
                         address = new FedExModel.RateQuote.Address_Internation_Return
                         {
-                            countryCode = _Order.CountryShort ?? "",
-                            postalCode = _Order.ZipCode ?? ""
+                            countryCode = _shippingProf.FromCountryShort,
+                            postalCode = _shippingProf.FromZipCode
                         }
                     },
                     shipDateStamp = DateTime.Now.ToString("yyyy-MM-dd"),
