@@ -33,6 +33,15 @@ public partial class OutsideServicesTests
     }
 
     [Fact]
+    public async Task ReceivingMoreOfALineOfThePoCountsItInTheStock()
+    {
+        await Add(new ProductInfo { CompanyID = _co, SKU = "RI-M", itemTitle = "RI-M", isActive = true, AsOfDate = DateTime.Now });
+        foreach (int quantity in new[] { 3, 2 })
+            await Ok("/api/WelnorexQuantity/AddReceiveInventory", new { companyID = _co, userID = _user, warehouseID = 1, poNumber = "PO-RM", riList = new[] { new { sku = "RI-M", quantity } } });
+        Assert.Equal(5, await _api.Db(db => db.WelnorexCurrentQuantity.Single(q => q.CompanyID == _co && q.SKU == "RI-M" && !q.IsDeleted).QtyOnHand));
+    }
+
+    [Fact]
     public async Task CsvOrdersSharingASkuBothCountInTheStock()
     {
         await Add(new WelnorexCurrentQuantity { CompanyID = _co, UserID = _user, SKU = "BK-1", QtyOnHand = 10, QtyAvailable = 10 });

@@ -603,11 +603,7 @@ namespace Shipping.Services
                             UpdateQuan.Quantity = UpdateQuan.Quantity + lst.Quantity;
                             _context.WelnorexQuantity.Update(UpdateQuan);
                             await _context.SaveChangesAsync();
-                            var quanCurrent = false;
-                            foreach (var cur in addCurrentQuantity)
-                            {
-                                quanCurrent = await CurrentQuantity(UpdateQuan);
-                            }
+                            var quanCurrent = await CurrentQuantity(UpdateQuan);
                         }
                         else
                         {
