@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -8,6 +9,8 @@ using Shipping.Utilities;
 using Shipping.View;
 using Shipping.View.DPD.View;
 using Shipping.View.InPost;
+using Shipping.View.ManyDocumentsInShipment.ShipmentTemplateChooser.Entity;
+using Shipping.View.ManyDocumentsInShipment.ShipmentTemplateChooser.View;
 using Shipping.View.PEKAES.View;
 using Shipping.View.UPS;
 using Xunit;
@@ -102,6 +105,17 @@ namespace Shipping.Tests
                 vrlSize.Weight = null;
 
                 Assert.Equal(0m, vrlSize.Weight);
+            }
+        }
+
+        [Fact]
+        public void The_template_chooser_shows_the_parcel_type_of_each_template()
+        {
+            using (var vrlList = new UC_ShipmentTemplateList())
+            {
+                vrlList.DataSource = new List<ClE_ShipmentTemplateData> { new ClE_ShipmentTemplateData { Name = "Paleta", ParcelTypeName = "Paczka" } };
+
+                Assert.Equal("Paczka", vrlList.GridView.GetRowCellValue(0, vrlList.GridView.Columns.Single(x => x.Caption == "Typ przesyłki")));
             }
         }
     }

@@ -3,7 +3,7 @@ using System;
 namespace Shipping.View.ManyDocumentsInShipment.ShipmentTemplateChooser.Entity
 {
     /// <summary>
-    /// One row in the template chooser; the grid binds to Id, Name, CourierType and ParcelType by
+    /// One row in the template chooser; the grid binds to Id, Name, CourierType and ParcelTypeName by
     /// property name.
     /// </summary>
     public  class ClE_ShipmentTemplateData

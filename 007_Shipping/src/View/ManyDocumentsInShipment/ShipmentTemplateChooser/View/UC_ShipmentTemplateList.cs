@@ -50,7 +50,7 @@ namespace Shipping.View.ManyDocumentsInShipment.ShipmentTemplateChooser.View
         {
             get { return MainBindingSource.DataSource as ICollection<ClE_ShipmentTemplateData>; }
             // Any collection can be bound; the grid columns bind by field name to Id, Name,
-            // CourierType and ParcelType.
+            // CourierType and ParcelTypeName.
             set { MainBindingSource.DataSource = value; }
         }
 
@@ -153,7 +153,7 @@ namespace Shipping.View.ManyDocumentsInShipment.ShipmentTemplateChooser.View
             // colParcelType
             // 
             this.colParcelType.Caption = "Typ przesyłki";
-            this.colParcelType.FieldName = "ParcelType";
+            this.colParcelType.FieldName = "ParcelTypeName";
             this.colParcelType.Name = "colParcelType";
             this.colParcelType.Visible = true;
             this.colParcelType.VisibleIndex = 2;
