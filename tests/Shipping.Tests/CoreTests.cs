@@ -1,9 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
 using System.Threading;
 using Shipping.API.Parcel.Dimension.Entity;
 using Shipping.API.Parcel.Dimension.Set;
+using Shipping.Application.Shared.Courier.Enumeration;
 using Shipping.Cl_GLSWebService;
 using Shipping.Context;
 using Shipping.Model;
@@ -12,6 +16,7 @@ using Shipping.Utilities.ConvertMoney;
 using Shipping.Utilities.Date;
 using Shipping.Utilities.EventViewer;
 using Shipping.Utilities.GLS.CompanySetter;
+using Shipping.View;
 using Xunit;
 
 namespace Shipping.Tests
@@ -102,6 +107,21 @@ namespace Shipping.Tests
             new Cl_GLSCompanySetter().SetCompanyName(vrlConsign, new tb_cur_ShipmentGLS { sh_rec_company = "PrzedsiębiorstwoProdukcyjnoHandloweKowalski Sp. z o.o." });
             Assert.Equal("PrzedsiębiorstwoProdukcyjnoHandloweKowal", vrlConsign.rname1);
             Assert.Equal("ski Sp. z o.o.", vrlConsign.rname2);
+        }
+
+        /// <summary>
+        /// The parcel view's constructors reach the licence, so the view is made without them: a
+        /// CZL service of a gross-price document counts at its discounted price, 2 × (100.00 less 10%).
+        /// </summary>
+        [Fact]
+        public void A_CZL_service_of_a_gross_price_document_is_valued_at_its_discounted_price()
+        {
+            var vrlParcels = (UC_Parcels)FormatterServices.GetUninitializedObject(typeof(UC_Parcels));
+            GC.SuppressFinalize(vrlParcels);
+            vrlParcels.CourierType = ECourierType.CZL;
+            vrlParcels.DocumentServicePositions = new List<DocumentItem> { new DocumentItem { Quantity = 2m, ob_CenaWaluta = 100m, ob_Rabat = 10m, ob_VatProc = 23m, Document = new Document { dok_CenyTyp = 0 } } };
+
+            Assert.Equal(180m, typeof(UC_Parcels).GetMethod("CalculateServicesValue", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(vrlParcels, null));
         }
     }
 }

@@ -1309,7 +1309,7 @@ namespace Shipping.View
                     }
                     else
                     {
-                        vrlValue += item.Quantity.Value * Decimal.Round(item.ob_CenaWaluta * (item.ob_VatProc / 100) - item.ob_CenaWaluta * (item.ob_Rabat / 100), 2, MidpointRounding.AwayFromZero);
+                        vrlValue += item.Quantity.Value * Decimal.Round(item.ob_CenaWaluta - item.ob_CenaWaluta * (item.ob_Rabat / 100), 2, MidpointRounding.AwayFromZero);
                     }
                 }
                 else
