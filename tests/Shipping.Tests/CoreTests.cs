@@ -70,6 +70,12 @@ namespace Shipping.Tests
             }
         }
 
+        [Fact]
+        public void An_amount_in_dollars_is_written_in_dollars()
+        {
+            Assert.Equal("sto dolarów", Cl_NumberToLiteralConverter.ConvertNumberToLiteralAmmount(100m, E_CurrencyCode.USD));
+        }
+
         /// <summary>
         /// A PEKAES pallet without sizes takes the footprint of its package type and keeps the
         /// height, weight and content it had.

@@ -253,8 +253,7 @@ namespace Shipping.Utilities
             var vrlCurrencyCents = string.Empty;
             var numbersLiteral = vrlStringReversed.Select(vrlSingleNumber => NumberInWords(int.Parse(vrlSingleNumber))).ToList();
 
-		    // The currency is always PLN, whatever is passed in vrpCurrency.
-		    CurrentInWords(vrlStringReversed, E_CurrencyCode.PLN, out vrlCurrencyLiteral, out vrlCurrencyCents);
+		    CurrentInWords(vrlStringReversed, vrpCurrency, out vrlCurrencyLiteral, out vrlCurrencyCents);
 
             vrlStrBuilder.Append(numbersLiteral[0]);
             vrlStrBuilder.Append(" ");
