@@ -75,9 +75,8 @@ namespace Shipping.API.ShipmentAddress
             }
             else if (vrpAdditionalAddressId != 0)
             {
-                // Each step below reads sh_rec_cu_id.Value, so the additional-address fill must
-                // have set it. It is left unset when the add-on is unavailable or the id is not
-                // found.
+                // Each step below reads sh_rec_cu_id.Value, which the additional-address fill
+                // sets; when it cannot, it throws instead.
                 GetAndFillCustomerAdditionalAdress(vrpShipment, vrpAdditionalAddressId);
                 var vcAddress = vrcAddressManager.GetAddress(vrpShipment.sh_rec_cu_id.Value,
                     E_AddressType.Recipient);
@@ -728,8 +727,7 @@ namespace Shipping.API.ShipmentAddress
         }
 
         /// <summary>
-        /// Throws when the add-on is disabled in parameters. When it is enabled but unavailable, or
-        /// the id is not found, the shipment is left unfilled without an error.
+        /// Throws when the add-on is disabled in parameters, unavailable, or the id is not found.
         /// </summary>
         private void GetAndFillCustomerAdditionalAdress(tb_cur_Shipment vrpShipment, int vrpAdditionalAddressId)
         {
@@ -744,6 +742,14 @@ namespace Shipping.API.ShipmentAddress
                     {
                         FillShimpentAddressByAdditionalAddress(vrpShipment, vcAddress);
                     }
+                    else
+                    {
+                        throw new ArgumentException("Wskazany adres dodatkowy nie istnieje.");
+                    }
+                }
+                else
+                {
+                    throw new ArgumentException(Shipping.Properties.Resources.cnsErrorAdditionalAddressesNotAvaliable);
                 }
             }
             else
