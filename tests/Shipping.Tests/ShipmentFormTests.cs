@@ -1,7 +1,11 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
 using Shipping.Application.Shared.Courier.Enumeration;
 using Shipping.Application.Shared.InPost.Parcel.Enumeration;
 using Shipping.Context;
@@ -13,6 +17,7 @@ using Shipping.View.ManyDocumentsInShipment.ShipmentTemplateChooser.Entity;
 using Shipping.View.ManyDocumentsInShipment.ShipmentTemplateChooser.View;
 using Shipping.View.PEKAES.View;
 using Shipping.View.UPS;
+using ShippingCommon.Parameters;
 using Xunit;
 
 namespace Shipping.Tests
@@ -106,6 +111,31 @@ namespace Shipping.Tests
 
                 Assert.Equal(0m, vrlSize.Weight);
             }
+        }
+
+        /// <summary>
+        /// Packing everything on a new shipment that has no parcel, when no parcel gets added (the
+        /// parcel dialog cancelled, or no courier chosen, whose message is answered), weighs no
+        /// parcel and still values the shipment; the view is made past the licence.
+        /// </summary>
+        [Fact]
+        public void Packing_all_with_no_parcel_added_weighs_nothing_and_values_the_shipment()
+        {
+            CourierRestTests.UseDefaultParameters()[Cl_ParameterName.cnsAutoWeightCalculation] = true;
+            var vrlShipment = new tb_cur_Shipment();
+            var vrlParcels = (UC_Parcels)FormatterServices.GetUninitializedObject(typeof(UC_Parcels));
+            GC.SuppressFinalize(vrlParcels);
+            foreach (var (vrlName, vrlValue) in new (string, object)[] { ("grcParcels", new GridControl { BindingContext = new BindingContext() }), ("bsParcels", new BindingSource { DataSource = new List<tb_cur_Parcel>() }), ("vrcShipment", vrlShipment) })
+                typeof(UC_Parcels).GetField(vrlName, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(vrlParcels, vrlValue);
+
+            using (var vrlTimer = new Timer { Interval = 100 })
+            {
+                vrlTimer.Tick += (s, e) => { foreach (var vrlForm in System.Windows.Forms.Application.OpenForms.OfType<Form>().Where(x => x.Modal).ToList()) vrlForm.Close(); };
+                vrlTimer.Start();
+                vrlParcels.AddAllPositionsToParcel(true);
+            }
+
+            Assert.Equal(0m, vrlShipment.sh_grossprice);
         }
 
         [Fact]

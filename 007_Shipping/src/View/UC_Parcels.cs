@@ -571,9 +571,10 @@ namespace Shipping.View
             // CoD event above runs in every case.
             if (this.vrcShipment.sh_id == 0)
             {
-                if (inCommon.Cl_Common.ShippingParameters.AutoWeightCalculation)
+                // When no parcel exists and the dialog was cancelled, Current is null and no
+                // parcel is weighed.
+                if (inCommon.Cl_Common.ShippingParameters.AutoWeightCalculation && this.bsParcels.Current != null)
                 {
-                    // When no parcel exists and the dialog was cancelled, Current is null here.
                     this.CalculateParcelWeight((tb_cur_Parcel)this.bsParcels.Current);
                 }
                 CalculateShipmentValue(false, vrpAutomaticOperation);
