@@ -867,7 +867,7 @@ namespace Shipping.View
                         }
                         this.ChangeOrderType();
 
-                        if (Cl_Common.ShippingParameters.AutoWeightCalculation)
+                        if (Cl_Common.ShippingParameters.AutoWeightCalculation && this.vrcParcels.ParcelsDataSource.Any())
                         {
                             this.vrcParcels.CalculateParcelWeight(this.vrcParcels.ParcelsDataSource.FirstOrDefault());
                         }
