@@ -73,7 +73,7 @@ namespace Shipping.Tests
         [Fact]
         public void An_amount_in_dollars_is_written_in_dollars()
         {
-            Assert.Equal("sto dolarów", Cl_NumberToLiteralConverter.ConvertNumberToLiteralAmmount(100m, E_CurrencyCode.USD));
+            Assert.Equal("sto dolarów i pięćdziesiąt centów", Cl_NumberToLiteralConverter.ConvertNumberToLiteralAmmount(100.50m, E_CurrencyCode.USD));
         }
 
         /// <summary>

@@ -53,7 +53,8 @@ namespace Shipping.Utilities
 
         private static readonly Dictionary<string, string[]> vrlCurrencyCents = new Dictionary<string, string[]>()
                                                 {
-                                                    { E_CurrencyCode.PLN.ToString(), new []{ "grosz", "grosze", "groszy" } }
+                                                    { E_CurrencyCode.PLN.ToString(), new []{ "grosz", "grosze", "groszy" } },
+                                                    { "USD", new []{ "cent", "centy", "centów"} },
                                                 };
 
         private static string NumberInWords(int vrpNumber)
