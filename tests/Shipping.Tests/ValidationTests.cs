@@ -103,6 +103,17 @@ namespace Shipping.Tests
         }
 
         [Fact]
+        public void CZL_shipment_with_no_parcels_is_told_it_has_none()
+        {
+            var vrlShipment = WithAccount(new tb_cur_ShipmentCZL { sh_status = (int)E_ShipmentStatus.InPreparation, sh_par_type = 1, sh_rec_country = (int)E_Country.SK, sh_rec_mobile = "600100200", sh_rec_city = "Bratislava", sh_rec_postcode = "81101", sh_rec_street = "Hlavná", sh_rec_house = "1" }, ECourierType.CZL);
+
+            var vrlResult = new Cl_ShipmentValidator().ValidateShipment(vrlShipment);
+
+            Assert.True(vrlResult.IsError);
+            Assert.Contains("Nie wprowadzono wartości w liście \"Rodzaj opakowań\".", vrlResult.MessageError);
+        }
+
+        [Fact]
         public void Shipment_without_status_or_with_an_inactive_account_is_stopped()
         {
             var vrlNoStatus = DPDShipment(40);

@@ -1853,7 +1853,7 @@ namespace Shipping.API.Validation
 
             // Package type decisions read the first parcel only. The distinct-type check below
             // ensures all parcels share that type.
-            if (vrlShipment.tb_cur_Parcel.FirstOrDefault().par_packagetype == 6)
+            if (vrlShipment.tb_cur_Parcel.FirstOrDefault()?.par_packagetype == 6)
             {
                 if (string.IsNullOrEmpty(vrlShipment.czl_ReceivingPointId))
                 {
@@ -1862,7 +1862,7 @@ namespace Shipping.API.Validation
                 }
             }
 
-            if (vrlShipment.tb_cur_Parcel.FirstOrDefault().par_packagetype == 1)
+            if (vrlShipment.tb_cur_Parcel.FirstOrDefault()?.par_packagetype == 1)
             {
                 if (!string.IsNullOrEmpty(vrlShipment.czl_ReceivingPointId))
                 {
@@ -1881,8 +1881,8 @@ namespace Shipping.API.Validation
             }
 
 
-            if (vrlShipment.tb_cur_Parcel.FirstOrDefault().par_packagetype == 3
-               || vrlShipment.tb_cur_Parcel.FirstOrDefault().par_packagetype == 2)
+            if (vrlShipment.tb_cur_Parcel.FirstOrDefault()?.par_packagetype == 3
+               || vrlShipment.tb_cur_Parcel.FirstOrDefault()?.par_packagetype == 2)
             {
                 if (string.IsNullOrEmpty(vrlShipment.czl_ReceivingPointId))
                 {
@@ -1907,9 +1907,9 @@ namespace Shipping.API.Validation
             }
 
             // Point shipments (package types 6, 3 and 2) carry exactly one parcel.
-            if(vrlShipment.tb_cur_Parcel.FirstOrDefault().par_packagetype == 6
-                || vrlShipment.tb_cur_Parcel.FirstOrDefault().par_packagetype == 3
-                || vrlShipment.tb_cur_Parcel.FirstOrDefault().par_packagetype == 2)
+            if(vrlShipment.tb_cur_Parcel.FirstOrDefault()?.par_packagetype == 6
+                || vrlShipment.tb_cur_Parcel.FirstOrDefault()?.par_packagetype == 3
+                || vrlShipment.tb_cur_Parcel.FirstOrDefault()?.par_packagetype == 2)
             {
                 if((decimal)vrlShipment.tb_cur_Parcel.Count > 1)
                 {
@@ -1921,7 +1921,7 @@ namespace Shipping.API.Validation
             // For country id 10, package type 1 is also limited to a single parcel.
             if(vrlShipment.sh_rec_country == 10)
             {
-                if(vrlShipment.tb_cur_Parcel.FirstOrDefault().par_packagetype == 1 && (decimal)vrlShipment.tb_cur_Parcel.Count > 1)
+                if(vrlShipment.tb_cur_Parcel.FirstOrDefault()?.par_packagetype == 1 && (decimal)vrlShipment.tb_cur_Parcel.Count > 1)
                 {
                     vrlResult.IsError = true;
                     vrlResult.MessageError = GetErrorMessageInCorrectFormat("Maksymalna ilość paczek dla przesyłek do punktu wynosi 1.");
