@@ -2044,9 +2044,9 @@ namespace Shipping.API.Validation
             if (vrlPointType == Application.Shared.Ruch.Parcel.Enumeration.ERuchDeliveryPointType.APM.ToString()
                 || vrlPointType == Application.Shared.Ruch.Parcel.Enumeration.ERuchDeliveryPointType.PPP.ToString())
             {
-                if (vrlRuchShipment.tb_cur_Parcel.FirstOrDefault().par_packagetype != 3
-                    && vrlRuchShipment.tb_cur_Parcel.FirstOrDefault().par_packagetype != 5
-                    && vrlRuchShipment.tb_cur_Parcel.FirstOrDefault().par_packagetype != 4)
+                if (vrlRuchShipment.tb_cur_Parcel.FirstOrDefault()?.par_packagetype != 3
+                    && vrlRuchShipment.tb_cur_Parcel.FirstOrDefault()?.par_packagetype != 5
+                    && vrlRuchShipment.tb_cur_Parcel.FirstOrDefault()?.par_packagetype != 4)
                 {
                     vrlResult.IsError = true;
 
@@ -2058,8 +2058,8 @@ namespace Shipping.API.Validation
             if (vrlPointType == Application.Shared.Ruch.Parcel.Enumeration.ERuchDeliveryPointType.PSD.ToString()
                 || vrlPointType == Application.Shared.Ruch.Parcel.Enumeration.ERuchDeliveryPointType.PSP.ToString())
             {
-                if (vrlRuchShipment.tb_cur_Parcel.FirstOrDefault().par_packagetype != 1
-                    && vrlRuchShipment.tb_cur_Parcel.FirstOrDefault().par_packagetype != 2)
+                if (vrlRuchShipment.tb_cur_Parcel.FirstOrDefault()?.par_packagetype != 1
+                    && vrlRuchShipment.tb_cur_Parcel.FirstOrDefault()?.par_packagetype != 2)
                 {
                     vrlResult.IsError = true;
 
