@@ -114,6 +114,18 @@ namespace Shipping.Tests
         }
 
         [Fact]
+        public void Ruch_envelope_or_box_wider_than_20_cm_is_refused()
+        {
+            foreach (int vrlPackageType in new[] { 2, 1 })
+            {
+                var vrlResult = new Cl_ShipmentValidator().ValidateParcel(new tb_cur_Parcel { par_packagetype = vrlPackageType, par_weight = 1, par_length = 10, par_width = 25, par_height = 10 }, ECourierType.Ruch, 1);
+
+                Assert.True(vrlResult.IsError);
+                Assert.Equal("Szerokość paczki nie może przekraczać 20m.", vrlResult.MessageError.Trim());
+            }
+        }
+
+        [Fact]
         public void Shipment_without_status_or_with_an_inactive_account_is_stopped()
         {
             var vrlNoStatus = DPDShipment(40);

@@ -2072,8 +2072,9 @@ namespace Shipping.API.Validation
         }
 
         /// <summary>
-        /// Package type 2 (envelope) is limited to 20 cm length, 30 cm height and 5 kg. Type 1 is
-        /// limited to 20 cm length, 50 cm height and 20 kg. Other types get no size rules.
+        /// Package type 2 (envelope) is limited to 20 cm length and width, 30 cm height and 5 kg. Type
+        /// 1 is limited to 20 cm length and width, 50 cm height and 20 kg. Other types get no size
+        /// rules.
         /// </summary>
         private ClE_ValidationResult ValidateParcelDimensionsRuch(tb_cur_Parcel vrpParcel)
         {
@@ -2106,7 +2107,7 @@ namespace Shipping.API.Validation
                     vrlResult.MessageError = GetErrorMessageInCorrectFormat("Wysokość paczki nie może przekraczać 30m.");
                 }
 
-                if (vrpParcel.par_length > vrlABWidth)
+                if (vrpParcel.par_width > vrlABWidth)
                 {
                     vrlResult.IsError = true;
                     vrlResult.MessageError = GetErrorMessageInCorrectFormat("Szerokość paczki nie może przekraczać 20m.");
@@ -2132,7 +2133,7 @@ namespace Shipping.API.Validation
                     vrlResult.MessageError = GetErrorMessageInCorrectFormat("Wysokość paczki nie może przekraczać 50m.");
                 }
 
-                if (vrpParcel.par_length > vrlABWidth)
+                if (vrpParcel.par_width > vrlABWidth)
                 {
                     vrlResult.IsError = true;
                     vrlResult.MessageError = GetErrorMessageInCorrectFormat("Szerokość paczki nie może przekraczać 20m.");
