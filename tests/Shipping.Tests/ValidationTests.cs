@@ -125,6 +125,23 @@ namespace Shipping.Tests
             }
         }
 
+        /// <summary>
+        /// Documents of one shipment either all carry a cash-on-delivery (credit or card) amount or
+        /// none does; two documents that differ are flagged in either order.
+        /// </summary>
+        [Fact]
+        public void Documents_mixing_cash_on_delivery_and_other_payment_are_flagged()
+        {
+            var vrlCheck = typeof(Cl_ShipmentValidator).GetMethod("CheckIfAllDocumentsHaveCoDPaymentMethod", BindingFlags.NonPublic | BindingFlags.Instance);
+            Func<Document[], bool> vrlIsError = vrpDocuments => ((API.Validation.Entity.ClE_ValidationResult)vrlCheck.Invoke(new Cl_ShipmentValidator(), new object[] { vrpDocuments })).IsError;
+            Func<Document> vrlCod = () => new Document { dok_KredytId = 1, dok_KwKredyt = 100m };
+
+            Assert.True(vrlIsError(new[] { vrlCod(), new Document() }));
+            Assert.True(vrlIsError(new[] { new Document(), vrlCod() }));
+            Assert.False(vrlIsError(new[] { vrlCod(), vrlCod() }));
+            Assert.False(vrlIsError(new[] { new Document(), new Document() }));
+        }
+
         [Fact]
         public void Shipment_without_status_or_with_an_inactive_account_is_stopped()
         {

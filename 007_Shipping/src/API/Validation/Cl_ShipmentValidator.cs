@@ -478,10 +478,9 @@ namespace Shipping.API.Validation
 
 
         /// <summary>
-        /// Counts documents that have a credit or card payment entry with a positive amount. The
-        /// continue statements skip the threshold check for those documents, so the check only runs
-        /// on a document without such an amount. A null id or a null amount means that payment form
-        /// is not counted.
+        /// Counts documents that have a credit or card payment entry with a positive amount; the
+        /// continue statements count each such document once. A null id or a null amount means that
+        /// payment form is not counted.
         /// </summary>
         private ClE_ValidationResult CheckIfAllDocumentsHaveCoDPaymentMethod(IEnumerable<Context.Document> vrpDocuments)
         {
@@ -518,17 +517,15 @@ namespace Shipping.API.Validation
                         }
                     }
                 }
-                
+            }
 
-                // More than one counted document means the documents mix payment forms. The method
-                // returns on the first hit.
-                if (errorIndex > 1)
-                {
-                    result.IsError = true;
-                    result.MessageError = ErrorMessageResources.DocumentsHasDifferentPaymentWay;
-                    result.Type = E_ValidationType.PaymentMethod;
-                    return result;
-                }
+            // Some but not all documents counted means the documents mix payment forms.
+            if (errorIndex > 0 && errorIndex < vrpDocuments.Count())
+            {
+                result.IsError = true;
+                result.MessageError = ErrorMessageResources.DocumentsHasDifferentPaymentWay;
+                result.Type = E_ValidationType.PaymentMethod;
+                return result;
             }
 
             return result;
