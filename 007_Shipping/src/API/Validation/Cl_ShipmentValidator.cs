@@ -55,6 +55,7 @@ namespace Shipping.API.Validation
             {
                 vrlValidationResultsList.Add(vrlPaymentResult);
                 vrlResult.Result = false;
+                vrlResult.CreationValidationResultList = vrlValidationResultsList;
             }
 
 
@@ -70,9 +71,6 @@ namespace Shipping.API.Validation
                     vrlResult.Result = false;
                 }
 
-                // CreationValidationResultList is assigned only in the InPost and GLS branches.
-                // For other couriers a payment error sets Result but leaves the list unassigned
-                // here.
                 vrlResult.CreationValidationResultList = vrlValidationResultsList;
             }
 
