@@ -252,6 +252,25 @@ namespace Shipping.Tests
         }
 
         /// <summary>
+        /// A Ruch point list the service refuses with an error code and no points is shown as a
+        /// warning and comes back empty.
+        /// </summary>
+        [Fact]
+        public void Ruch_point_list_refused_with_an_error_code_comes_back_empty()
+        {
+            CourierRestTests.UseDefaultParameters();
+            XNamespace ruch = "https://91.242.220.103/WebServicePwR";
+            using (var stub = new CourierRestTests.RestStub(c => SoapAnswer(c, new XElement(ruch + "Err", "1"), new XElement(ruch + "ErrDes", "Brak dostępu")), "text/xml"))
+            {
+                List<ReceivingPointRuch> points = null;
+                AnswerMessages(() => points = PastConstructor<Cl_Ruch>(new tb_cur_ShipmentRuch()).GetAllRuchLocation());
+
+                Assert.Equal("GiveMeAllRUCHWithFilled", Operation(stub.Calls.Single()));
+                Assert.Empty(points);
+            }
+        }
+
+        /// <summary>
         /// A Ruch registration the service answers with an error code alone is not notified.
         /// </summary>
         [Fact]

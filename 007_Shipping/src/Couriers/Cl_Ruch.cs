@@ -294,13 +294,13 @@ namespace Shipping.Couriers
             using (var ws = new WebServicePwR())
             {
                 var locationResponse = ws.GiveMeAllRUCHWithFilled(vrcLogin, vrcPassword);
-                // A nonzero Err only shows a warning; processing continues and Data is still read,
-                // which throws if the service returned no data.
+                // A nonzero Err only shows a warning; processing continues with whatever Data the
+                // service returned, none giving an empty list.
                 if (locationResponse.Err != 0)
                     Cl_Common.Messages.Message("Wystąpił błąd" + locationResponse.ErrDes, System.Windows.Forms.MessageBoxIcon.Warning);
 
-                var locationList = locationResponse.Data.ToList();
-                if (locationResponse.Data.Count() > 0)
+                var locationList = (locationResponse.Data ?? new PointPwR[0]).ToList();
+                if (locationList.Count > 0)
                 {
                     foreach(var x in locationList)
                     {
