@@ -23,6 +23,7 @@ using Shipping.Context;
 using Shipping.CourierOperation.CourierMethod.Allegro;
 using Shipping.CourierOperation.CourierMethod.CZL;
 using Shipping.CourierOperation.CourierMethod.InPost.API;
+using Shipping.CourierOperation.CourierMethod.UPS;
 using Shipping.Couriers.DTO.AllegroOne.Shipment;
 using Shipping.Couriers.DTO.InPost.APIRequest.OrderCourier;
 using Shipping.DAL.Dtos.Entity;
@@ -153,6 +154,18 @@ namespace Shipping.Tests
                 Assert.Equal("3", (string)parcel["weight"]);
                 Assert.Equal("CZ0001", waybill);
             }
+        }
+
+        [Fact]
+        public void UPS_package_declares_the_parcel_weight_with_its_fraction()
+        {
+            var shipment = new tb_cur_ShipmentUPS();
+            shipment.tb_cur_Parcel.Add(new tb_cur_ParcelUPS { par_weight = 2.4m });
+            shipment.tb_cur_Parcel.Add(new tb_cur_ParcelUPS { par_weight = 0.35m });
+
+            var packages = (Cl_UPSWebService_Ship.PackageType[])CallPrivate(new Cl_UPSMethods(), "GetPackages", shipment);
+
+            Assert.Equal(new[] { "2.4", "0.35" }, packages.Select(x => x.PackageWeight.Weight));
         }
 
         [Fact]

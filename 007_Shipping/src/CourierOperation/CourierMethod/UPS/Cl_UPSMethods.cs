@@ -343,7 +343,7 @@ namespace Shipping.CourierOperation.CourierMethod.UPS
 				package.Dimensions.Width = vrcHelper.GetValueInCentimeters(parcel.par_width).ToString();
 				package.PackageWeight = new PackageWeightType();
 				package.PackageWeight.UnitOfMeasurement = new ShipUnitOfMeasurementType() {Code = "KGS"};
-				package.PackageWeight.Weight = parcel.par_weight.GetValueOrDefault().ToString("n0");
+				package.PackageWeight.Weight = parcel.par_weight.GetValueOrDefault().ToString("0.###").Replace(",", ".");
 				package.PackageServiceOptions = new PackageServiceOptionsType();
 				// The declared value is sent only when the parcel has a value and the
 				// declared-value field is above zero.
