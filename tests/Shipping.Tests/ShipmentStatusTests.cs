@@ -23,6 +23,8 @@ using Shipping.CourierOperation.CourierMethod.DHL;
 using Shipping.CourierOperation.CourierMethod.FedEx;
 using Shipping.CourierOperation.CourierMethod.GLS;
 using Shipping.CourierOperation.CourierMethod.Ruch;
+using Shipping.CourierOperation;
+using Shipping.CourierOperation.Operation.GroupedShipment;
 using Shipping.Couriers;
 using Shipping.Panels.Document.Interface;
 using Shipping.Panels.Document.Presenter;
@@ -229,6 +231,31 @@ namespace Shipping.Tests
                 var consign = XDocument.Parse(stub.Calls.Single().Body).Root;
                 Assert.Equal("Dzwonić przed", SoapStub.Value(consign, "notes"));
                 Assert.Equal("2", SoapStub.Value(consign, "weight"));
+            }
+        }
+
+        /// <summary>
+        /// With the automatic courier order on, a GLS shipment notified in bulk whose pickup GLS
+        /// refuses leaves the refusal among the bulk notification's events.
+        /// </summary>
+        [Fact]
+        public void GLS_bulk_notification_keeps_the_refusal_of_its_automatic_courier_order()
+        {
+            var parameters = CourierRestTests.UseDefaultParameters();
+            parameters[parameters.GetAutoParametersName(ECourierType.GLS, E_AutomaticOperation.AutoCourierOrder)] = true;
+            Cl_GLSSession.AccountId = 6;
+            Cl_GLSSession.SessionId = "S-6";
+            var refusal = new XElement(Soap + "Envelope", new XElement(Soap + "Body", new XElement(Soap + "Fault", new XElement("faultcode", "err_pickup_time"), new XElement("faultstring", "Za późno na odbiór")))).ToString();
+            using (var stub = new CourierRestTests.RestStub(c => Operation(c) == "adePickup_Create" ? (500, refusal) : SoapAnswer(c, new XElement(Gls + "id", 503)), "text/xml; charset=utf-8"))
+            {
+                var shipment = new tb_cur_ShipmentGLS { sh_id = 9, sh_couriertype = (int)ECourierType.GLS, sh_status = (int)E_ShipmentStatus.InPreparation, sh_CourierAccountId = 6, sh_rec_lastname = "Nowak", sh_note = "", gls_Desc = "", gls_PostingDate = DateTime.Today };
+                shipment.tb_cur_Parcel.Add(new tb_cur_Parcel { par_weight = 2 });
+                var manager = new Cl_CourierBulkOperationsManager(new Cl_GroupedShipmentCreator());
+
+                WithCountryCode("PL", () => manager.Notification(new[] { shipment }));
+
+                Assert.Equal(new[] { "adePreparingBox_Insert", "adePickup_Create" }, stub.Calls.Select(Operation));
+                Assert.Contains(manager.GetEventManager().GetEventList(), x => x.EventType == E_EventType.Error && x.Message == "Za późno na odbiór");
             }
         }
 

@@ -140,9 +140,13 @@ namespace Shipping.CourierOperation
 
                             if (Cl_Common.ShippingParameters.GetAutoParametersValue(vrlShipment.CourierType, E_AutomaticOperation.AutoCourierOrder))
                             {
-                                // Orders a courier for this single shipment; tracking for GLS is
-                                // written only if that order returned no errors.
-                                if (!OrderCourierForPackages(new List<tb_cur_Shipment>() { vrlShipment }).HasErrors)
+                                // Orders a courier for this single shipment; its events join this
+                                // run's, and tracking for GLS is written only if that order returned
+                                // no errors.
+                                Cl_EventManager vrlOrderEventManager = OrderCourierForPackages(new List<tb_cur_Shipment>() { vrlShipment });
+                                vrcEventManager.AddEvents(vrlOrderEventManager.GetEventList());
+
+                                if (!vrlOrderEventManager.HasErrors)
                                 {
                                     Cl_Model.Instance.SaveChanges();
 
