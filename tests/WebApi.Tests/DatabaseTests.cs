@@ -210,6 +210,15 @@ public partial class DatabaseTests
     }
 
     [Fact]
+    public async Task DebitPostingsAtTheStockPriceKeepTheUnitCost()
+    {
+        var product = await _api.Db(db => db.ProductInfo.Add(new ProductInfo { CompanyID = _co, SKU = "DEB-1", itemTitle = "DEB-1", isActive = true, AsOfDate = DateTime.Now }).Entity);
+        foreach (var (postTypeID, quantity) in new[] { (1, 10), (3, 1), (3, 1) })
+            await Ok(Post("/api/WelnorexQuantity/AddOneQuantity", new { companyID = _co, userID = _api.UserId, warehouseID = _api.WarehouseId, sku = "DEB-1", productID = product.ID, postDate = DateTime.UtcNow, postTypeID, quantity, unitPrice = 2.0 }));
+        Assert.Equal((8, 2.0), await _api.Db(db => db.WelnorexCurrentQuantity.Where(q => q.CompanyID == _co && q.SKU == "DEB-1").AsEnumerable().Select(q => (q.QtyOnHand, q.UnitCost)).Single()));
+    }
+
+    [Fact]
     public async Task ZencartAccounts()
     {
         await Ok(Post("/api/Zencart/AddZencart", new { companyID = _co, userID = _api.UserId, storeAlias = "Shop", username = "u", password = "p", storeURL = "http://127.0.0.1:5081/zencart", startStatus = 1, endStatus = 3, insertBy = "t" }));

@@ -950,7 +950,7 @@ namespace Shipping.Services
                                                                       && w.ProductID == Quantity.ProductID
                                                                       && w.IsDeleted == false
                                                                       && w.IsFtrQty == false)
-                                                                      .Sum(s => s.UnitPrice);
+                                                                      .Average(s => s.UnitPrice);
                         AvgDebit = AvgDebit * debitCount;
                     }
 
