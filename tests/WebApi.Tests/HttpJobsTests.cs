@@ -16,7 +16,8 @@ namespace WebApi.Tests;
 /// Jobs tried over HTTP: receiving a PO of several lines, CSV orders sharing a SKU, a Zencart order
 /// with no comment, a rate-shop line added by an update, the outside-service calls (FedEx end of day
 /// and LTL quote, USPS batch, Zencart listing push, eBay task listings), and the order history search
-/// by all or none of several SKUs. They share the fixture of OutsideServicesTests.
+/// by all or none of several SKUs and its marketplace indicator. They share the fixture of
+/// OutsideServicesTests.
 /// </summary>
 public partial class OutsideServicesTests
 {
@@ -209,5 +210,15 @@ public partial class OutsideServicesTests
             .GetProperty("list").EnumerateArray().Select(o => orders[o.GetProperty("orderId").GetString()]).OrderBy(s => s).ToArray();
         Assert.Equal(new[] { "MS-A MS-B" }, await Found(1));
         Assert.Equal(new[] { "MS-C" }, await Found(2));
+    }
+
+    [Fact]
+    public async Task OrderHistoryShowsTheOrdersMarketplaceIndicator()
+    {
+        var order = await AddOrder();
+        (order.ActionId, order.MarketplaceInd) = (4, true);
+        await _api.Db(db => db.Update(order));
+        var found = (await Ok("/api/WelnorexOrders/GetOrderSearchHistory", new { companyId = _co, age = new { }, quantityAvailable = new { }, weightStart = new { }, weightEnd = new { } })).GetProperty("list")[0];
+        Assert.Equal((4, 1), (found.GetProperty("actionId").GetInt32(), found.GetProperty("marketPlaceInd").GetInt32()));
     }
 }

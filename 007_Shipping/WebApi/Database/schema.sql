@@ -2146,7 +2146,7 @@ BEGIN
            odr.weightUnit AS WeightUnit, odr.dimensionUnit AS DimensionUnit, odr.BuyerFullName,
            odr.BuyerUserId, odr.SellerId, odr.ShipmentMethod, odr.EbaySalesRecord,
            odr.PaymentType, pt.Description AS PaymentTypeDesc, odr.TrackingNo,
-           q.Name AS OrderQueue, mp.Description AS Marketplace
+           odr.MarketplaceInd, q.Name AS OrderQueue, mp.Description AS Marketplace
     FROM (SELECT o.*, o.EBayMaxEstimatedDeliveryDate AS DeliverBy FROM WelnoRexOrders o) odr
     LEFT JOIN OrderItems oi ON oi.WelnoRexOrderID = odr.ID AND oi.isDeleted = 0
     LEFT JOIN ProductInfo pi ON pi.CompanyID = odr.CompanyId AND pi.SKU = oi.SKU

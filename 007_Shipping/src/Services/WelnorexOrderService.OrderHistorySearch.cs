@@ -684,7 +684,7 @@ namespace Shipping.Services
                         {
                             DeliverBy = (reader["DeliverBy"] != DBNull.Value) ? Convert.ToDateTime(reader["DeliverBy"].ToString()) : null,
                             ShipByDate = (reader["ShipByDate"] != DBNull.Value) ? Convert.ToDateTime(reader["ShipByDate"].ToString()) : null,
-                            MarketPlaceInd = Convert.ToInt32(reader["ActionId"]),
+                            MarketPlaceInd = Convert.ToInt32(reader["MarketplaceInd"]),
                             CompanyID = Convert.ToInt32(reader["CompanyId"].ToString()),
                             EbaySalesRecord = reader["EbaySalesRecord"].ToString(),
                             ShipMethodDescription = reader["ShipMethodDescription"].ToString(),
