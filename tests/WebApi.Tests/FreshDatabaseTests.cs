@@ -1,5 +1,6 @@
 using System.Net.Http.Json;
 using System.Text.Json;
+using Microsoft.Extensions.DependencyInjection;
 using OutsideServices;
 using Shipping.Models;
 using Xunit;
@@ -47,6 +48,16 @@ public partial class OutsideServicesTests
         item.Quantity = 3;
         await _api.Db(db => db.Update(item));
         Assert.Equal(twoPackages, await Charge());
+    }
+
+    [Fact]
+    public async Task FedExFullSchemaQuoteRatesTheOrdersParcel()
+    {
+        var (fedEx, order) = await FedExOrder("FedEx Ground®");
+        using var scope = _api.Services.CreateScope();
+        var service = (Shipping.Services.FedExService)scope.ServiceProvider.GetRequiredService<Shipping.Interfaces.IFedExService>();
+        var quote = await service.GetFedExRates1(new Shipping.Requests.FedExRatesRequest { CompanyID = _co, OrderID = order.ID, ShippingProfileID = fedEx });
+        Assert.True(quote.Success, quote.ErrorCode + " " + quote.ErrorMessage);
     }
 
     [Fact]

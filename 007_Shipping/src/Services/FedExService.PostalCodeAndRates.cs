@@ -390,7 +390,7 @@ namespace Shipping.Services
                 recAddress.streetLines.Add(ords.StreetAddress1);
                 recAddress.city = ords.City;
                 recAddress.stateOrProvinceCode = ords.StateShort;
-                recAddress.postalCode = ords.PostalCode;
+                recAddress.postalCode = ords.ZipCode;
                 recAddress.countryCode = ords.CountryShort;
 
                 RequestedShipmentShipper requestedShipmentShipper = new RequestedShipmentShipper();
@@ -758,7 +758,6 @@ namespace Shipping.Services
 
 
             RQSmartPostAddress recAddress = new RQSmartPostAddress();
-            // The recipient uses the order's ZipCode, while the full-schema quote uses PostalCode.
             recAddress.postalCode = Ords.ZipCode;
             recAddress.countryCode = Ords.CountryShort;
 
