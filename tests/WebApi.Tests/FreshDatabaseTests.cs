@@ -58,6 +58,7 @@ public partial class OutsideServicesTests
         var service = (Shipping.Services.FedExService)scope.ServiceProvider.GetRequiredService<Shipping.Interfaces.IFedExService>();
         var quote = await service.GetFedExRates1(new Shipping.Requests.FedExRatesRequest { CompanyID = _co, OrderID = order.ID, ShippingProfileID = fedEx });
         Assert.True(quote.Success, quote.ErrorCode + " " + quote.ErrorMessage);
+        Assert.Equal("GROUND_HOME_DELIVERY", Assert.IsType<Shipping.Models.FedExModel.FedExRatesResponse>(quote).FedExRates.output.rateReplyDetails[0].serviceType);
     }
 
     [Fact]

@@ -556,9 +556,10 @@ namespace Shipping.Services
 
                 if (response.IsSuccessful)
                 {
-                    object data = JsonConvert.DeserializeObject<object>(response.Content);
-                    return new BaseResponse()
+                    FedExRateQuoteResponse data = JsonConvert.DeserializeObject<FedExRateQuoteResponse>(response.Content);
+                    return new FedExRatesResponse()
                     {
+                        FedExRates = data,
                         Success = true,
                         ErrorCode = "FEDEX_ADD_VALIDATE",
                         ErrorMessage = "",
@@ -689,9 +690,8 @@ namespace Shipping.Services
 
                 if (response.IsSuccessful)
                 {
-                    // Only on this path is the carrier payload deserialized into a typed model and
-                    // handed back to the caller. The other methods parse the body and then discard
-                    // it.
+                    // The carrier payload is deserialized into a typed model and handed back to
+                    // the caller, as in GetFedExRates1.
                     FedExRateQuoteResponse data = JsonConvert.DeserializeObject<FedExRateQuoteResponse>(response.Content);
                     return new FedExRatesResponse()
                     {
