@@ -54,11 +54,19 @@ public partial class OutsideServicesTests
     public async Task FedExFullSchemaQuoteRatesTheOrdersParcel()
     {
         var (fedEx, order) = await FedExOrder("FedEx Ground®");
-        using var scope = _api.Services.CreateScope();
-        var service = (Shipping.Services.FedExService)scope.ServiceProvider.GetRequiredService<Shipping.Interfaces.IFedExService>();
-        var quote = await service.GetFedExRates1(new Shipping.Requests.FedExRatesRequest { CompanyID = _co, OrderID = order.ID, ShippingProfileID = fedEx });
-        Assert.True(quote.Success, quote.ErrorCode + " " + quote.ErrorMessage);
-        Assert.Equal("GROUND_HOME_DELIVERY", Assert.IsType<Shipping.Models.FedExModel.FedExRatesResponse>(quote).FedExRates.output.rateReplyDetails[0].serviceType);
+        async Task<Shipping.Responses.RateReplyDetails> Quote()
+        {
+            using var scope = _api.Services.CreateScope();
+            var service = (Shipping.Services.FedExService)scope.ServiceProvider.GetRequiredService<Shipping.Interfaces.IFedExService>();
+            var quote = await service.GetFedExRates1(new Shipping.Requests.FedExRatesRequest { CompanyID = _co, OrderID = order.ID, ShippingProfileID = fedEx });
+            Assert.True(quote.Success, quote.ErrorCode + " " + quote.ErrorMessage);
+            return Assert.IsType<Shipping.Models.FedExModel.FedExRatesResponse>(quote).FedExRates.output.rateReplyDetails[0];
+        }
+        var heavier = await Quote();
+        Assert.Equal("GROUND_HOME_DELIVERY", heavier.serviceType);
+        order.ParcelWeight = 15.6m;
+        await _api.Db(db => db.Update(order));
+        Assert.True((await Quote()).ratedShipmentDetails[0].totalNetCharge < heavier.ratedShipmentDetails[0].totalNetCharge);
     }
 
     [Fact]

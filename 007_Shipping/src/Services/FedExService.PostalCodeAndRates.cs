@@ -413,10 +413,8 @@ namespace Shipping.Services
 
                 RateQuoteWeight rateQuoteWeight = new RateQuoteWeight();
 
-                rateQuoteWeight.units = "LB";
-                // Weight is fixed at 1 LB regardless of the order, and totalWeight below uses the
-                // same 1.0.
-                rateQuoteWeight.value = 1;
+                rateQuoteWeight.units = ords.weightUnit.ToUpper();
+                rateQuoteWeight.value = Convert.ToDouble(ords.ParcelWeight);
 
                 Dimensions dimensions = new Dimensions();
                 // Convert.ToInt32 rounds half to even, so a length of 10.5 becomes 10 and 11.5
@@ -514,7 +512,7 @@ namespace Shipping.Services
                 fullSchemaRateQuoteRequestedShipment.pickupType = "DROPOFF_AT_FEDEX_LOCATION";
                 fullSchemaRateQuoteRequestedShipment.packagingType = "FEDEX_BOX";
                 fullSchemaRateQuoteRequestedShipment.totalPackageCount = 1;
-                fullSchemaRateQuoteRequestedShipment.totalWeight = 1.0;
+                fullSchemaRateQuoteRequestedShipment.totalWeight = rateQuoteWeight.value;
                 fullSchemaRateQuoteRequestedShipment.shipmentSpecialServices = shipmentSpecialServices;
                 // The ship date stamp is the current UTC time, so near midnight it can differ from
                 // the shipper's local date.

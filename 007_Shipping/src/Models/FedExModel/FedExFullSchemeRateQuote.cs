@@ -26,7 +26,7 @@ namespace Shipping.Models.FedExModel
     public class RateQuoteWeight
     {
         public string units { get; set; }
-        public int value { get; set; }
+        public double value { get; set; }
     }
 
     /// <summary>
