@@ -70,6 +70,21 @@ public partial class OutsideServicesTests
     }
 
     [Fact]
+    public async Task FedExSmartPostAndUsDomesticQuotesRateTheOrdersParcel()
+    {
+        var (fedEx, order) = await FedExOrder("FedEx Ground®");
+        async Task<double> Charge(string service, decimal weight)
+        {
+            order.ParcelWeight = weight;
+            await _api.Db(db => db.Update(order));
+            var body = await Ok("/api/FedEx/FedExRateQuote", new { companyID = _co, orderID = order.ID, shippingProfileID = fedEx, fedExService = service });
+            return body.GetProperty("fedExRates").GetProperty("output").GetProperty("rateReplyDetails")[0].GetProperty("ratedShipmentDetails")[0].GetProperty("totalNetCharge").GetDouble();
+        }
+        foreach (var service in new[] { "FedEx SmartPost", "FedEx US Domestic" })
+            Assert.True(await Charge(service, 15.6m) < await Charge(service, 16), service);
+    }
+
+    [Fact]
     public async Task FedExBatchLabelsAreSavedAndMergedIntoTheBatchPdf()
     {
         var (fedEx, order) = await FedExOrder("FedEx Ground®");

@@ -777,9 +777,8 @@ namespace Shipping.Services
 
 
             Weight weight = new Weight();
-            weight.units = "LB";
-            // Package weight is fixed at 2 LB and is not taken from the order.
-            weight.value = 2;
+            weight.units = Ords.weightUnit.ToUpper();
+            weight.value = Convert.ToDouble(Ords.ParcelWeight);
 
             RQRequestedPackageLineItem rQRequestedPackageLine = new RQRequestedPackageLineItem();
 
@@ -839,8 +838,8 @@ namespace Shipping.Services
 
 
             Weight weight = new Weight();
-            weight.units = "LB";
-            weight.value = 2;
+            weight.units = Ords.weightUnit.ToUpper();
+            weight.value = Convert.ToDouble(Ords.ParcelWeight);
 
             RQRequestedPackageLineItem rQRequestedPackageLine = new RQRequestedPackageLineItem();
 
