@@ -1,5 +1,6 @@
 using System.Net.Http.Json;
 using System.Text.Json;
+using Microsoft.AspNetCore.Hosting;
 using Microsoft.Extensions.DependencyInjection;
 using OutsideServices;
 using Shipping.Models;
@@ -82,6 +83,26 @@ public partial class OutsideServicesTests
         }
         foreach (var service in new[] { "FedEx SmartPost", "FedEx US Domestic" })
             Assert.True(await Charge(service, 15.6m) < await Charge(service, 16), service);
+    }
+
+    [Fact]
+    public async Task FedExLtlQuoteSendsThePalletWeightInPounds()
+    {
+        var method = await Add(new FedExShippingMethods { ID = 200000 + _co, Description = "FedEx Freight Economy", ShippingType = "LTL", Enumerator = "FEDEX_FREIGHT_ECONOMY" });
+        var fedEx = await Add(new Shipping.Models.FedEx { CompanyID = _co, FedExAccountNumber = "5300" + _co, PostalCode = "38017", CountryShort = "US" });
+        var order = await AddOrder(method.ID);
+        // The freight quote alone goes to a listener here that keeps the request; the rest goes to the stand-in.
+        var free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+        free.Start();
+        string url = $"http://127.0.0.1:{((System.Net.IPEndPoint)free.LocalEndpoint).Port}/";
+        free.Stop();
+        using var carrier = new System.Net.HttpListener { Prefixes = { url } };
+        carrier.Start();
+        var sent = carrier.GetContextAsync().ContinueWith(t => { using var answer = t.Result.Response; return new StreamReader(t.Result.Request.InputStream).ReadToEnd(); });
+        using var app = _api.WithWebHostBuilder(b => b.UseSetting("FedEx:FreightRateAndTransitTime", url));
+        await app.CreateClient().PostAsJsonAsync("/api/FedEx/GetFedExLTLRateandTransit", new { companyId = _co, orderId = order.ID, shippingProfileID = _profile.ShippingProfileID, fedExId = fedEx.ID });
+        var shipment = System.Text.Json.Nodes.JsonNode.Parse(await sent)["freightRequestedShipment"];
+        Assert.Equal(("LB", "LB"), ((string)shipment["freightShipmentDetail"]["lineItem"][0]["weight"]["units"], (string)shipment["requestedPackageLineItems"][0]["weight"]["units"]));
     }
 
     [Fact]

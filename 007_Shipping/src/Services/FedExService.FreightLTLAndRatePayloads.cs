@@ -229,8 +229,8 @@ namespace Shipping.Services
                                 {
                                     // The quote carries exactly one line item for the whole order,
                                     // with one piece. Its handling-unit count comes from the
-                                    // order, and its weight is the total pallet weight sent in
-                                    // kilograms, whatever unit the order stores.
+                                    // order, and its weight is the total pallet weight in
+                                    // pounds, as the freight shipment's totalWeight sends it.
                                     freightClass = freightClass,
                                     handlingUnits = Convert.ToInt32(_Order.HandlingUnits),
                                     id = _Order.OrderId,
@@ -239,7 +239,7 @@ namespace Shipping.Services
                                     weight = new FreightLTLWeight
                                     {
                                         value = Convert.ToDouble(_Order.TotalPalletWeight),
-                                        units = "KG"
+                                        units = "LB"
                                     }
                                 }
                             }
@@ -264,7 +264,7 @@ namespace Shipping.Services
                                 weight = new FreightLTLWeight
                                 {
                                     value = Convert.ToDouble(_Order.TotalPalletWeight),
-                                    units = "KG"
+                                    units = "LB"
                                 }
                             }
                         }
