@@ -14,6 +14,8 @@ public static class FedEx
     private static readonly string[] Services = { "FEDEX_GROUND", "FEDEX_2_DAY", "PRIORITY_OVERNIGHT" };
     /// <summary>Tracking number -> account, ship date and whether an end of day closed it.</summary>
     private static readonly ConcurrentDictionary<string, (string Account, string Date, bool Closed)> Shipped = new();
+    /// <summary>Master tracking number -> the shipment request that booked it, for the tests to read.</summary>
+    public static readonly ConcurrentDictionary<string, JsonObject> Requests = new();
 
     public static void Map(RouteGroupBuilder g)
     {
@@ -94,6 +96,7 @@ public static class FedEx
             return Error(400, "PACKAGE.REQUIRED", "At least one package is required.");
         var pieces = packages.Select(_ => Interlocked.Increment(ref _counter).ToString()).ToList();
         pieces.ForEach(t => Shipped[t] = ((string)body["accountNumber"]?["value"], DateTime.Now.ToString("yyyy-MM-dd"), false));
+        Requests[pieces[0]] = body;
         return Results.Json(new
         {
             transactionId = Guid.NewGuid().ToString(),

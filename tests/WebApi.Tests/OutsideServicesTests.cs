@@ -113,6 +113,25 @@ public partial class OutsideServicesTests
         }
     }
 
+    /// <summary>Books the order on the FedEx job at url and answers the requestedShipment that the carrier got.</summary>
+    private async Task<System.Text.Json.Nodes.JsonNode> Booked(string url, string service, Shipping.Models.FedEx fedEx, WelnoRexOrders order)
+    {
+        var body = await Ok("/api/FedEx/" + url, new { companyID = _co, orderID = order.ID, shippingProfileID = fedEx.ID, fedExService = service });
+        return OutsideServices.FedEx.Requests[body.GetProperty("output").GetProperty("transactionShipments")[0].GetProperty("masterTrackingNumber").GetString()]["requestedShipment"];
+    }
+
+    [Fact]
+    public async Task FedExOrderShipmentsCarryTheProfileAndOrderContacts()
+    {
+        var fedEx = await Add(new Shipping.Models.FedEx { CompanyID = _co, FedExAccountNumber = "740561073", CompanyName = "Seller Co", ContactFirstName = "Sam", ContactLastName = "Seller", PhoneNumber = "9015550100", AddressStreet = "1 Main St", City = "Memphis", StateShort = "TN", PostalCode = "38017", CountryShort = "US" });
+        foreach (var (url, service) in new[] { ("CreateOneRateShipment", "FedEx One Rate"), ("CreateFreightShipment", "FedEx Adult Signature"), ("CreateFreightShipment", "FedEx Smart Post"), ("CreateFreightShipment", "FedEx Home Delivery"), ("CreateFreightShipment", "FedEx Ground"), ("CreateFreightShipment", "FedEx 2Day Freight") })
+        {
+            var shipment = await Booked(url, service, fedEx, await AddOrder());
+            Assert.Equal("""{"personName":"Sam Seller","companyName":"Seller Co","phoneNumber":"9015550100"}""", shipment["shipper"]["contact"].ToJsonString());
+            Assert.Equal("""{"personName":"Ann Buyer","companyName":null,"phoneNumber":"2125550100"}""", shipment["recipients"][0]["contact"].ToJsonString());
+        }
+    }
+
     [Fact]
     public async Task UspsBuysALabel()
     {

@@ -295,9 +295,9 @@ namespace Shipping.Services
                     shipperAddress.countryCode = fdx.CountryShort;
 
                     var shipperContact = new CreateShipmentContact();
-                    shipperContact.personName = "SHIPPER NAME";
-                    shipperContact.phoneNumber = 1234567890;
-                    shipperContact.companyName = "Shipper Company Name";
+                    shipperContact.personName = fdx.ContactFirstName + " " + fdx.ContactLastName;
+                    shipperContact.phoneNumber = fdx.PhoneNumber;
+                    shipperContact.companyName = fdx.CompanyName;
 
                     var shipmentShipper = new ShipmentShipper();
                     shipmentShipper.address = shipperAddress;
@@ -312,9 +312,9 @@ namespace Shipping.Services
                     recipientAddress.countryCode = Ords.CountryShort;
 
                     var recipientContact = new CreateShipmentContact();
-                    recipientContact.personName = "RECIPIENT  NAME";
-                    recipientContact.phoneNumber = 1234567890;
-                    recipientContact.companyName = "Recipient Company Name";
+                    recipientContact.personName = Ords.RecipientName;
+                    recipientContact.phoneNumber = Ords.Phone;
+                    recipientContact.companyName = Ords.CompanyName;
 
                     var shipmentRecipient = new ShipmentRecipient();
                     shipmentRecipient.address = recipientAddress;
@@ -622,9 +622,9 @@ namespace Shipping.Services
                 shipperAddress.countryCode = fdx.CountryShort;
 
                 var shipperContact = new CreateShipmentContact();
-                shipperContact.personName = "SHIPPER NAME";
-                shipperContact.phoneNumber = 1234567890;
-                shipperContact.companyName = "Shipper Company Name";
+                shipperContact.personName = fdx.ContactFirstName + " " + fdx.ContactLastName;
+                shipperContact.phoneNumber = fdx.PhoneNumber;
+                shipperContact.companyName = fdx.CompanyName;
 
                 var shipmentShipper = new ShipmentShipper();
                 shipmentShipper.address = shipperAddress;
@@ -639,9 +639,9 @@ namespace Shipping.Services
                 recipientAddress.countryCode = Ords.CountryShort;
 
                 var recipientContact = new CreateShipmentContact();
-                recipientContact.personName = "RECIPIENT  NAME";
-                recipientContact.phoneNumber = 1234567890;
-                recipientContact.companyName = "Recipient Company Name";
+                recipientContact.personName = Ords.RecipientName;
+                recipientContact.phoneNumber = Ords.Phone;
+                recipientContact.companyName = Ords.CompanyName;
 
                 var shipmentRecipient = new ShipmentRecipient();
                 shipmentRecipient.address = recipientAddress;

@@ -58,9 +58,9 @@ namespace Shipping.Services
 
 
                 CreateShipmentContact ContP = new CreateShipmentContact();
-                ContP.personName = "SHIPPER NAME";
-                ContP.phoneNumber = 1234567890;
-                ContP.companyName = "Shipper Company Name";
+                ContP.personName = fdx.ContactFirstName + " " + fdx.ContactLastName;
+                ContP.phoneNumber = fdx.PhoneNumber;
+                ContP.companyName = fdx.CompanyName;
 
                 ShipmentShipper ShipperAddress = new ShipmentShipper();
                 ShipperAddress.address = AddP;
@@ -74,9 +74,9 @@ namespace Shipping.Services
                 AddR.countryCode = objOrder.CountryShort;
 
                 CreateShipmentContact ContR = new CreateShipmentContact();
-                ContR.personName = "RECIPIENT  NAME";
-                ContR.phoneNumber = 1234567890;
-                ContR.companyName = "Recipient Company Name";
+                ContR.personName = objOrder.RecipientName;
+                ContR.phoneNumber = objOrder.Phone;
+                ContR.companyName = objOrder.CompanyName;
 
                 ShipmentRecipient RecipientContact = new ShipmentRecipient();
                 RecipientContact.address = AddR;
@@ -180,9 +180,9 @@ namespace Shipping.Services
 
 
                 CreateShipmentContact ContP = new CreateShipmentContact();
-                ContP.personName = "SHIPPER NAME";
-                ContP.phoneNumber = 1234567890;
-                ContP.companyName = "Shipper Company Name";
+                ContP.personName = fdx.ContactFirstName + " " + fdx.ContactLastName;
+                ContP.phoneNumber = fdx.PhoneNumber;
+                ContP.companyName = fdx.CompanyName;
 
                 ShipmentShipper ShipperAddress = new ShipmentShipper();
                 ShipperAddress.address = AddP;
@@ -196,9 +196,9 @@ namespace Shipping.Services
                 AddR.countryCode = objOrder.CountryShort;
 
                 CreateShipmentContact ContR = new CreateShipmentContact();
-                ContR.personName = "RECIPIENT  NAME";
-                ContR.phoneNumber = 1234567890;
-                ContR.companyName = "Recipient Company Name";
+                ContR.personName = objOrder.RecipientName;
+                ContR.phoneNumber = objOrder.Phone;
+                ContR.companyName = objOrder.CompanyName;
 
                 ShipmentRecipient RecipientContact = new ShipmentRecipient();
                 RecipientContact.address = AddR;
@@ -290,9 +290,9 @@ namespace Shipping.Services
 
 
                 CreateShipmentContact ContP = new CreateShipmentContact();
-                ContP.personName = "SHIPPER NAME";
-                ContP.phoneNumber = 1234567890;
-                ContP.companyName = "Shipper Company Name";
+                ContP.personName = fdx.ContactFirstName + " " + fdx.ContactLastName;
+                ContP.phoneNumber = fdx.PhoneNumber;
+                ContP.companyName = fdx.CompanyName;
 
                 ShipmentShipper ShipperAddress = new ShipmentShipper();
                 ShipperAddress.address = AddP;
@@ -309,9 +309,9 @@ namespace Shipping.Services
                 AddR.residential = true;
 
                 CreateShipmentContact ContR = new CreateShipmentContact();
-                ContR.personName = "RECIPIENT  NAME";
-                ContR.phoneNumber = 1234567890;
-                ContR.companyName = "Recipient Company Name";
+                ContR.personName = objOrder.RecipientName;
+                ContR.phoneNumber = objOrder.Phone;
+                ContR.companyName = objOrder.CompanyName;
 
                 HomeDeliveryRecipient RecipientContact = new HomeDeliveryRecipient();
                 RecipientContact.address = AddR;
@@ -400,9 +400,9 @@ namespace Shipping.Services
 
 
                 CreateShipmentContact ContP = new CreateShipmentContact();
-                ContP.personName = "SHIPPER NAME";
-                ContP.phoneNumber = 1234567890;
-                ContP.companyName = "Shipper Company Name";
+                ContP.personName = fdx.ContactFirstName + " " + fdx.ContactLastName;
+                ContP.phoneNumber = fdx.PhoneNumber;
+                ContP.companyName = fdx.CompanyName;
 
                 ShipmentShipper ShipperAddress = new ShipmentShipper();
                 ShipperAddress.address = AddP;
@@ -417,9 +417,9 @@ namespace Shipping.Services
 
 
                 CreateShipmentContact ContR = new CreateShipmentContact();
-                ContR.personName = "RECIPIENT  NAME";
-                ContR.phoneNumber = 1234567890;
-                ContR.companyName = "Recipient Company Name";
+                ContR.personName = objOrder.RecipientName;
+                ContR.phoneNumber = objOrder.Phone;
+                ContR.companyName = objOrder.CompanyName;
 
                 ShipmentRecipient RecipientContact = new ShipmentRecipient();
                 RecipientContact.address = AddR;

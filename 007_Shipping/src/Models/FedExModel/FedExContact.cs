@@ -1,7 +1,7 @@
 namespace Shipping.Models.FedExModel; 
 
 /// <summary>
-/// phoneNumber is a string here, unlike the long in CreateShipmentContact; both members start null.
+/// phoneNumber is a string here, as in CreateShipmentContact; both members start null.
 /// </summary>
 public class FedExContact
 {

@@ -29,11 +29,7 @@ public class CreateShipmentContact
 
     public string personName { get; set; } = string.Empty;
     public string companyName { get; set; } = string.Empty;
-    /// <summary>
-    /// Stored as a number, so only digits fit; a leading plus or leading zeros cannot be
-    /// represented.
-    /// </summary>
-    public long phoneNumber { get; set; }
+    public string phoneNumber { get; set; } = string.Empty;
 }
 
 public class CreateShipmentAddress
