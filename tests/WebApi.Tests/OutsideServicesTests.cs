@@ -133,6 +133,17 @@ public partial class OutsideServicesTests
     }
 
     [Fact]
+    public async Task FedExAdultSignatureShipmentWeighsTheOrdersParcel()
+    {
+        var fedEx = await Add(new Shipping.Models.FedEx { CompanyID = _co, FedExAccountNumber = "740561073", AddressStreet = "1 Main St", City = "Memphis", StateShort = "TN", PostalCode = "38017", CountryShort = "US" });
+        var order = await AddOrder();
+        order.weightUnit = "oz";
+        await _api.Db(db => db.Update(order));
+        var shipment = await Booked("CreateFreightShipment", "FedEx Adult Signature", fedEx, order);
+        Assert.Equal("""{"units":"LB","value":1}""", shipment["requestedPackageLineItems"][0]["weight"].ToJsonString());
+    }
+
+    [Fact]
     public async Task UspsBuysALabel()
     {
         await Add(new WelnorexUSPS { CompanyID = _co, UserID = _user, ShippingProfileID = _profile.ShippingProfileID, IsActive = true, AvailablePostage = 100, PostageLimit = 500, CarrierAccountID = "ca_local", EndShipperID = "es_local", CreatedDate = DateTime.Now, ModifiedDate = DateTime.Now });

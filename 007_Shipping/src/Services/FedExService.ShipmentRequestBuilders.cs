@@ -99,8 +99,11 @@ namespace Shipping.Services
 
                 CreateADULTShipmentRequestedPackageLineItem rpli = new CreateADULTShipmentRequestedPackageLineItem();
                 Weight w = new Weight();
-                w.value = 100;
-                w.units = "LB";
+                // The order's parcel weight, ounces sent as pounds as the batch shipment sends them;
+                // another unit goes upper-cased, LB when the order has none.
+                bool ounces = objOrder.weightUnit?.ToUpper() == "OZ";
+                w.value = Convert.ToDouble(ounces ? objOrder.ParcelWeight / 16 : objOrder.ParcelWeight);
+                w.units = ounces ? "LB" : (objOrder.weightUnit ?? "LB").ToUpper();
 
                 AdultSignaturePackageSpecialServices pss = new AdultSignaturePackageSpecialServices();
                 // The adult signature sits on the package line item, not on the shipment.
