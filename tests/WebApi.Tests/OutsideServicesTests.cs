@@ -144,6 +144,15 @@ public partial class OutsideServicesTests
     }
 
     [Fact]
+    public async Task FedExOneRateAdultSignatureShipmentAsksForAnAdultSignature()
+    {
+        var fedEx = await Add(new Shipping.Models.FedEx { CompanyID = _co, FedExAccountNumber = "740561073", AddressStreet = "1 Main St", City = "Memphis", StateShort = "TN", PostalCode = "38017", CountryShort = "US" });
+        var shipment = await Booked("CreateOneRateShipment", "FedEx Adult Signature", fedEx, await AddOrder());
+        Assert.Equal("""{"specialServiceTypes":["SIGNATURE_OPTION"],"signatureOptionType":"ADULT"}""", shipment["requestedPackageLineItems"][0]["packageSpecialServices"]?.ToJsonString());
+        Assert.Empty(shipment["shipmentSpecialServices"]["specialServiceTypes"].AsArray());
+    }
+
+    [Fact]
     public async Task UspsBuysALabel()
     {
         await Add(new WelnorexUSPS { CompanyID = _co, UserID = _user, ShippingProfileID = _profile.ShippingProfileID, IsActive = true, AvailablePostage = 100, PostageLimit = 500, CarrierAccountID = "ca_local", EndShipperID = "es_local", CreatedDate = DateTime.Now, ModifiedDate = DateTime.Now });

@@ -328,6 +328,7 @@ namespace Shipping.Services
                     shippingChargesPayment.paymentType = "SENDER";
 
                     var shipmentSpecialServices = new CreateShipmentSpecialServices();
+                    AdultSignaturePackageSpecialServices packageSpecialServices = null;
 
                     // The branches are checked in order, and the match is a case-insensitive
                     // substring test. Text containing ADULT wins even if it also mentions ONE RATE
@@ -337,7 +338,9 @@ namespace Shipping.Services
                     {
                         _serviceType = "PRIORITY_OVERNIGHT";
                         _packagingType = "YOUR_PACKAGING";
-                        shipmentSpecialServices.specialServiceTypes.Add("HOLD_AT_LOCATION");
+                        // The adult signature is a package service (SIGNATURE_OPTION, type ADULT).
+                        packageSpecialServices = new AdultSignaturePackageSpecialServices();
+                        packageSpecialServices.specialServiceTypes.Add("SIGNATURE_OPTION");
 
                     }
                     else if (req.FedExService.ToUpper().Contains("ONE") && req.FedExService.ToUpper().Contains("RATE"))
@@ -375,6 +378,7 @@ namespace Shipping.Services
                     dimension.units = "IN";
                     requestedPackageLineItem.weight = weight;
                     requestedPackageLineItem.dimensions = dimension;
+                    requestedPackageLineItem.packageSpecialServices = packageSpecialServices;
 
                     var inputDate = DateTime.UtcNow.ToString();
                     // Convert provided date to DateTime.

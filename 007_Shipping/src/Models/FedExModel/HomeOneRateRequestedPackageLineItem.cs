@@ -93,6 +93,11 @@ public class CreateShipmentRequestedPackageLineItem
 
     public Weight weight { get; set; }
     public Dimensions dimensions { get; set; }
+    /// <summary>
+    /// Set only for an adult signature; while null it is left out of the request.
+    /// </summary>
+    [System.Text.Json.Serialization.JsonIgnore(Condition = System.Text.Json.Serialization.JsonIgnoreCondition.WhenWritingNull)]
+    public AdultSignaturePackageSpecialServices packageSpecialServices { get; set; }
 }
 
 /// <summary>
