@@ -133,14 +133,17 @@ public partial class OutsideServicesTests
     }
 
     [Fact]
-    public async Task FedExAdultSignatureShipmentWeighsTheOrdersParcel()
+    public async Task FedExOrderShipmentsWeighTheOrdersParcel()
     {
         var fedEx = await Add(new Shipping.Models.FedEx { CompanyID = _co, FedExAccountNumber = "740561073", AddressStreet = "1 Main St", City = "Memphis", StateShort = "TN", PostalCode = "38017", CountryShort = "US" });
-        var order = await AddOrder();
-        order.weightUnit = "oz";
-        await _api.Db(db => db.Update(order));
-        var shipment = await Booked("CreateFreightShipment", "FedEx Adult Signature", fedEx, order);
-        Assert.Equal("""{"units":"LB","value":1}""", shipment["requestedPackageLineItems"][0]["weight"].ToJsonString());
+        foreach (var (url, service) in new[] { ("CreateFreightShipment", "FedEx Adult Signature"), ("CreateFreightShipment", "FedEx Smart Post"), ("CreateFreightShipment", "FedEx Home Delivery"), ("CreateFreightShipment", "FedEx Ground"), ("CreateOneRateShipment", "FedEx One Rate") })
+        {
+            var order = await AddOrder();
+            order.weightUnit = "oz";
+            await _api.Db(db => db.Update(order));
+            var shipment = await Booked(url, service, fedEx, order);
+            Assert.Equal("""{"units":"LB","value":1}""", shipment["requestedPackageLineItems"][0]["weight"].ToJsonString());
+        }
     }
 
     [Fact]

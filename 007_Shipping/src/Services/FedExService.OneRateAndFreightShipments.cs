@@ -369,8 +369,11 @@ namespace Shipping.Services
                     var requestedPackageLineItem = new CreateShipmentRequestedPackageLineItem();
 
                     var weight = new Weight();
-                    weight.value = 10;
-                    weight.units = "LB";
+                    // The order's parcel weight, ounces sent as pounds as the batch shipment sends
+                    // them; another unit goes upper-cased, LB when the order has none.
+                    bool ounces = Ords.weightUnit?.ToUpper() == "OZ";
+                    weight.value = Convert.ToDouble(ounces ? Ords.ParcelWeight / 16 : Ords.ParcelWeight);
+                    weight.units = ounces ? "LB" : (Ords.weightUnit ?? "LB").ToUpper();
                     var dimension = new Dimensions();
                     dimension.height = 1;
                     dimension.length = 1;

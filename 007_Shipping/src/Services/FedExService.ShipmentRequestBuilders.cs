@@ -224,10 +224,11 @@ namespace Shipping.Services
 
                 CreateShipmentRequestedPackageLineItem rpli = new CreateShipmentRequestedPackageLineItem();
                 Weight w = new Weight();
-                w.value = 10;
-                w.units = "LB";
-                // Dimensions are sent only on this request. They are 4 x 4 x 6 inches with a 10 lb
-                // weight.
+                // The order's parcel weight, as in the adult-signature request.
+                bool ounces = objOrder.weightUnit?.ToUpper() == "OZ";
+                w.value = Convert.ToDouble(ounces ? objOrder.ParcelWeight / 16 : objOrder.ParcelWeight);
+                w.units = ounces ? "LB" : (objOrder.weightUnit ?? "LB").ToUpper();
+                // Dimensions are sent only on this request. They are 4 x 4 x 6 inches.
                 Dimensions d = new Dimensions();
                 d.height = 6;
                 d.length = 4;
@@ -352,8 +353,10 @@ namespace Shipping.Services
 
                 HomeDeliveryRequestedPackageLineItem rpli = new HomeDeliveryRequestedPackageLineItem();
                 Weight w = new Weight();
-                w.value = 10;
-                w.units = "LB";
+                // The order's parcel weight, as in the adult-signature request.
+                bool ounces = objOrder.weightUnit?.ToUpper() == "OZ";
+                w.value = Convert.ToDouble(ounces ? objOrder.ParcelWeight / 16 : objOrder.ParcelWeight);
+                w.units = ounces ? "LB" : (objOrder.weightUnit ?? "LB").ToUpper();
                 rpli.weight = w;
 
                 ReqShip.shipDatestamp = DateTime.UtcNow.ToString("yyyy-MM-dd");
@@ -444,8 +447,10 @@ namespace Shipping.Services
 
                 HomeGroundRequestedPackageLineItem rpli = new HomeGroundRequestedPackageLineItem();
                 Weight w = new Weight();
-                w.value = 10;
-                w.units = "LB";
+                // The order's parcel weight, as in the adult-signature request.
+                bool ounces = objOrder.weightUnit?.ToUpper() == "OZ";
+                w.value = Convert.ToDouble(ounces ? objOrder.ParcelWeight / 16 : objOrder.ParcelWeight);
+                w.units = ounces ? "LB" : (objOrder.weightUnit ?? "LB").ToUpper();
                 rpli.weight = w;
 
                 // The ship date is today's UTC date.
