@@ -130,6 +130,8 @@ public partial class OutsideServicesTests
             Assert.Equal("""{"personName":"Sam Seller","companyName":"Seller Co","phoneNumber":"9015550100"}""", shipment["shipper"]["contact"].ToJsonString());
             Assert.Equal("""{"personName":"Ann Buyer","companyName":null,"phoneNumber":"2125550100"}""", shipment["recipients"][0]["contact"].ToJsonString());
         }
+        var homeDelivery = await Booked("CreateFreightShipment", "FedEx Home Delivery", fedEx, await AddOrder());
+        Assert.Equal("2125550100", (string)homeDelivery["shipmentSpecialServices"]["homeDeliveryPremiumDetail"]["phoneNumber"]["localNumber"]);
     }
 
     [Fact]

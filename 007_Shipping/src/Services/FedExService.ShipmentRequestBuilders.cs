@@ -332,7 +332,7 @@ namespace Shipping.Services
                 PackagingType = "YOUR_PACKAGING";
 
                 HomeDeliveryPhone HP = new HomeDeliveryPhone();
-                HP.localNumber = 1234567890;
+                HP.localNumber = objOrder.Phone;
 
                 HomeDeliveryPremiumDetailShipment HDP = new HomeDeliveryPremiumDetailShipment();
                 // The appointment delivery date is set to the same UTC day as the ship date.

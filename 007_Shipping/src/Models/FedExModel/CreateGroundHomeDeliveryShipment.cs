@@ -56,10 +56,6 @@ namespace Shipping.Models.FedExModel
 
     public class HomeDeliveryPhone
     {
-        /// <summary>
-        /// Stored as a number, so any leading zeros in the phone number are lost. For example, 0123
-        /// becomes 123.
-        /// </summary>
-        public long localNumber { get; set; }
+        public string localNumber { get; set; } = string.Empty;
     }
 }
