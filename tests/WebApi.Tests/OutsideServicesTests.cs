@@ -84,6 +84,20 @@ public partial class OutsideServicesTests
     }
 
     [Fact]
+    public async Task FedExRatesTheOrdersParcelWeight()
+    {
+        var fedEx = await Add(new Shipping.Models.FedEx { CompanyID = _co, FedExAccountNumber = "740561073", PostalCode = "38017", CountryShort = "US" });
+        var order = await AddOrder();
+        order.weightUnit = "oz";
+        await _api.Db(db => db.Update(order));
+        foreach (var service in new[] { "FedEx Ground Home Delivery", "FedEx Priority Overnight", "FedEx Priority Alert" })
+        {
+            var body = await Ok("/api/FedEx/FedExRateQuote", new { companyID = _co, orderID = order.ID, shippingProfileID = fedEx.ID, fedExService = service });
+            Assert.Equal(12.45, body.GetProperty("fedExRates").GetProperty("output").GetProperty("rateReplyDetails")[0].GetProperty("ratedShipmentDetails")[0].GetProperty("totalNetCharge").GetDouble());
+        }
+    }
+
+    [Fact]
     public async Task FedExRatesHomeDeliveryToAZipPlusFourWithLeadingZero()
     {
         var fedEx = await Add(new Shipping.Models.FedEx { CompanyID = _co, FedExAccountNumber = "740561073", PostalCode = "38017", CountryShort = "US" });

@@ -15,8 +15,7 @@ namespace Shipping.Services
     {
         /// <summary>
         /// Builds the JSON for a Priority Alert rate quote. It only serializes the request and
-        /// makes no carrier call. The package weight is fixed at 2 LB rather than taken from the
-        /// order.
+        /// makes no carrier call. The package weight is the order's parcel weight.
         /// </summary>
         private async Task<String> PriorityAlertRateCal(WelnoRexOrders Ords, FedEx fdx)
         {
@@ -43,8 +42,11 @@ namespace Shipping.Services
             rqSmartPostRecipient.address = rqSmartPostRecipientAddress;
 
             var weight = new Weight();
-            weight.units = "LB";
-            weight.value = 2;
+            // Ounces go as pounds, as the batch shipment sends them; another unit goes upper-cased,
+            // LB when the order has none.
+            bool ounces = Ords.weightUnit?.ToUpper() == "OZ";
+            weight.units = ounces ? "LB" : (Ords.weightUnit ?? "LB").ToUpper();
+            weight.value = Convert.ToDouble(ounces ? Ords.ParcelWeight / 16 : Ords.ParcelWeight);
 
             var packageSpecialServices = new PriorityAlertSpecialServices();
             // The PRIORITY_ALERT special service on the package is what sets this quote apart from
@@ -157,8 +159,10 @@ namespace Shipping.Services
             rqHomeDeliveryRecipient.address = rqHomeDeliveryRecipientAddress;
 
             var weight = new Weight();
-            weight.units = "LB";
-            weight.value = 10;
+            // The order's parcel weight, as in the Priority Alert quote.
+            bool ounces = Ords.weightUnit?.ToUpper() == "OZ";
+            weight.units = ounces ? "LB" : (Ords.weightUnit ?? "LB").ToUpper();
+            weight.value = Convert.ToDouble(ounces ? Ords.ParcelWeight / 16 : Ords.ParcelWeight);
 
             var requestedPackageLineItem = new RQHomeDeliveryRequestedPackageLineItem();
             requestedPackageLineItem.weight = weight;
@@ -187,8 +191,8 @@ namespace Shipping.Services
             return System.Text.Json.JsonSerializer.Serialize(model);
         }
         /// <summary>
-        /// Builds the JSON for a Priority Overnight quote with the customer's own packaging and a
-        /// fixed 10 LB package.
+        /// Builds the JSON for a Priority Overnight quote with the customer's own packaging and the
+        /// order's parcel weight.
         /// </summary>
         private async Task<String> DomesticPriorityOvernightRateCal(WelnoRexOrders Ords, FedEx fdx)
         {
@@ -213,8 +217,10 @@ namespace Shipping.Services
             rqSmartPostRecipient.address = rqSmartPostRecipientAddress;
 
             var weight = new Weight();
-            weight.units = "LB";
-            weight.value = 10;
+            // The order's parcel weight, as in the Priority Alert quote.
+            bool ounces = Ords.weightUnit?.ToUpper() == "OZ";
+            weight.units = ounces ? "LB" : (Ords.weightUnit ?? "LB").ToUpper();
+            weight.value = Convert.ToDouble(ounces ? Ords.ParcelWeight / 16 : Ords.ParcelWeight);
 
             var requestedPackageLineItem = new RQRequestedPackageLineItem();
             requestedPackageLineItem.weight = weight;
