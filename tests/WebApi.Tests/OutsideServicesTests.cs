@@ -172,6 +172,14 @@ public partial class OutsideServicesTests
     }
 
     [Fact]
+    public async Task FedExSmartPostShipmentGoesToTheProfilesHub()
+    {
+        var fedEx = await Add(new Shipping.Models.FedEx { CompanyID = _co, FedExAccountNumber = "740561073", FedExSmartPostHubId = 5303, AddressStreet = "1 Main St", City = "Memphis", StateShort = "TN", PostalCode = "38017", CountryShort = "US" });
+        var shipment = await Booked("CreateFreightShipment", "FedEx Smart Post", fedEx, await AddOrder());
+        Assert.Equal(5303, (int)shipment["smartPostInfoDetail"]["hubId"]);
+    }
+
+    [Fact]
     public async Task UspsBuysALabel()
     {
         await Add(new WelnorexUSPS { CompanyID = _co, UserID = _user, ShippingProfileID = _profile.ShippingProfileID, IsActive = true, AvailablePostage = 100, PostageLimit = 500, CarrierAccountID = "ca_local", EndShipperID = "es_local", CreatedDate = DateTime.Now, ModifiedDate = DateTime.Now });

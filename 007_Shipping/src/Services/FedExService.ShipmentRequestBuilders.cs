@@ -239,9 +239,9 @@ namespace Shipping.Services
 
 
                 SmartPostInfoDetailShipment SSHA = new SmartPostInfoDetailShipment();
-                // The hub ID and the PARCEL_SELECT indicia travel in smartPostInfoDetail and are
-                // the same for every order built here.
-                SSHA.hubId = 5531;
+                // The hub ID is the shipping profile's, as in the Smart Post rate quote; it and the
+                // PARCEL_SELECT indicia travel in smartPostInfoDetail.
+                SSHA.hubId = fdx.FedExSmartPostHubId;
                 SSHA.indicia = "PARCEL_SELECT";
 
 
