@@ -74,6 +74,7 @@ public partial class OutsideServicesTests
     public async Task FedExSmartPostAndUsDomesticQuotesRateTheOrdersParcel()
     {
         var (fedEx, order) = await FedExOrder("FedEx Ground®");
+        order.weightUnit = null; // an order with no unit stored goes in pounds
         async Task<double> Charge(string service, decimal weight)
         {
             order.ParcelWeight = weight;

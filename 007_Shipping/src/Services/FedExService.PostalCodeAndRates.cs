@@ -413,8 +413,11 @@ namespace Shipping.Services
 
                 RateQuoteWeight rateQuoteWeight = new RateQuoteWeight();
 
-                rateQuoteWeight.units = ords.weightUnit.ToUpper();
-                rateQuoteWeight.value = Convert.ToDouble(ords.ParcelWeight);
+                // The order's parcel weight, ounces sent as pounds as the batch shipment sends them;
+                // another unit goes upper-cased, LB when the order has none.
+                bool ounces = ords.weightUnit?.ToUpper() == "OZ";
+                rateQuoteWeight.units = ounces ? "LB" : (ords.weightUnit ?? "LB").ToUpper();
+                rateQuoteWeight.value = Convert.ToDouble(ounces ? ords.ParcelWeight / 16 : ords.ParcelWeight);
 
                 Dimensions dimensions = new Dimensions();
                 // Convert.ToInt32 rounds half to even, so a length of 10.5 becomes 10 and 11.5
@@ -777,8 +780,10 @@ namespace Shipping.Services
 
 
             Weight weight = new Weight();
-            weight.units = Ords.weightUnit.ToUpper();
-            weight.value = Convert.ToDouble(Ords.ParcelWeight);
+            // The order's parcel weight, as in the full-schema quote.
+            bool ounces = Ords.weightUnit?.ToUpper() == "OZ";
+            weight.units = ounces ? "LB" : (Ords.weightUnit ?? "LB").ToUpper();
+            weight.value = Convert.ToDouble(ounces ? Ords.ParcelWeight / 16 : Ords.ParcelWeight);
 
             RQRequestedPackageLineItem rQRequestedPackageLine = new RQRequestedPackageLineItem();
 
@@ -838,8 +843,10 @@ namespace Shipping.Services
 
 
             Weight weight = new Weight();
-            weight.units = Ords.weightUnit.ToUpper();
-            weight.value = Convert.ToDouble(Ords.ParcelWeight);
+            // The order's parcel weight, as in the full-schema quote.
+            bool ounces = Ords.weightUnit?.ToUpper() == "OZ";
+            weight.units = ounces ? "LB" : (Ords.weightUnit ?? "LB").ToUpper();
+            weight.value = Convert.ToDouble(ounces ? Ords.ParcelWeight / 16 : Ords.ParcelWeight);
 
             RQRequestedPackageLineItem rQRequestedPackageLine = new RQRequestedPackageLineItem();
 
