@@ -775,8 +775,8 @@ namespace Shipping.Services
             RQSmartPostInfoDetail smartPostInfoDetail = new RQSmartPostInfoDetail();
 
             smartPostInfoDetail.indicia = "PARCEL_SELECT";
-            // The hub ID and indicia are fixed for every SmartPost quote.
-            smartPostInfoDetail.hubId = "5531";
+            // The hub ID is the shipping profile's, as in the Smart Post shipment.
+            smartPostInfoDetail.hubId = fdx.FedExSmartPostHubId.ToString();
 
 
             Weight weight = new Weight();
