@@ -42,11 +42,7 @@ namespace Shipping.Services
             rqSmartPostRecipient.address = rqSmartPostRecipientAddress;
 
             var weight = new Weight();
-            // Ounces go as pounds, as the batch shipment sends them; another unit goes upper-cased,
-            // LB when the order has none.
-            bool ounces = Ords.weightUnit?.ToUpper() == "OZ";
-            weight.units = ounces ? "LB" : (Ords.weightUnit ?? "LB").ToUpper();
-            weight.value = Convert.ToDouble(ounces ? Ords.ParcelWeight / 16 : Ords.ParcelWeight);
+            (weight.units, weight.value) = OrderParcelWeight(Ords);
 
             var packageSpecialServices = new PriorityAlertSpecialServices();
             // The PRIORITY_ALERT special service on the package is what sets this quote apart from
@@ -159,10 +155,7 @@ namespace Shipping.Services
             rqHomeDeliveryRecipient.address = rqHomeDeliveryRecipientAddress;
 
             var weight = new Weight();
-            // The order's parcel weight, as in the Priority Alert quote.
-            bool ounces = Ords.weightUnit?.ToUpper() == "OZ";
-            weight.units = ounces ? "LB" : (Ords.weightUnit ?? "LB").ToUpper();
-            weight.value = Convert.ToDouble(ounces ? Ords.ParcelWeight / 16 : Ords.ParcelWeight);
+            (weight.units, weight.value) = OrderParcelWeight(Ords);
 
             var requestedPackageLineItem = new RQHomeDeliveryRequestedPackageLineItem();
             requestedPackageLineItem.weight = weight;
@@ -217,10 +210,7 @@ namespace Shipping.Services
             rqSmartPostRecipient.address = rqSmartPostRecipientAddress;
 
             var weight = new Weight();
-            // The order's parcel weight, as in the Priority Alert quote.
-            bool ounces = Ords.weightUnit?.ToUpper() == "OZ";
-            weight.units = ounces ? "LB" : (Ords.weightUnit ?? "LB").ToUpper();
-            weight.value = Convert.ToDouble(ounces ? Ords.ParcelWeight / 16 : Ords.ParcelWeight);
+            (weight.units, weight.value) = OrderParcelWeight(Ords);
 
             var requestedPackageLineItem = new RQRequestedPackageLineItem();
             requestedPackageLineItem.weight = weight;
@@ -375,11 +365,7 @@ namespace Shipping.Services
                     var requestedPackageLineItem = new CreateShipmentRequestedPackageLineItem();
 
                     var weight = new Weight();
-                    // The order's parcel weight, ounces sent as pounds as the batch shipment sends
-                    // them; another unit goes upper-cased, LB when the order has none.
-                    bool ounces = Ords.weightUnit?.ToUpper() == "OZ";
-                    weight.value = Convert.ToDouble(ounces ? Ords.ParcelWeight / 16 : Ords.ParcelWeight);
-                    weight.units = ounces ? "LB" : (Ords.weightUnit ?? "LB").ToUpper();
+                    (weight.units, weight.value) = OrderParcelWeight(Ords);
                     var dimension = new Dimensions();
                     dimension.height = 1;
                     dimension.length = 1;

@@ -413,11 +413,7 @@ namespace Shipping.Services
 
                 RateQuoteWeight rateQuoteWeight = new RateQuoteWeight();
 
-                // The order's parcel weight, ounces sent as pounds as the batch shipment sends them;
-                // another unit goes upper-cased, LB when the order has none.
-                bool ounces = ords.weightUnit?.ToUpper() == "OZ";
-                rateQuoteWeight.units = ounces ? "LB" : (ords.weightUnit ?? "LB").ToUpper();
-                rateQuoteWeight.value = Convert.ToDouble(ounces ? ords.ParcelWeight / 16 : ords.ParcelWeight);
+                (rateQuoteWeight.units, rateQuoteWeight.value) = OrderParcelWeight(ords);
 
                 Dimensions dimensions = new Dimensions();
                 // Convert.ToInt32 rounds half to even, so a length of 10.5 becomes 10 and 11.5
@@ -780,10 +776,7 @@ namespace Shipping.Services
 
 
             Weight weight = new Weight();
-            // The order's parcel weight, as in the full-schema quote.
-            bool ounces = Ords.weightUnit?.ToUpper() == "OZ";
-            weight.units = ounces ? "LB" : (Ords.weightUnit ?? "LB").ToUpper();
-            weight.value = Convert.ToDouble(ounces ? Ords.ParcelWeight / 16 : Ords.ParcelWeight);
+            (weight.units, weight.value) = OrderParcelWeight(Ords);
 
             RQRequestedPackageLineItem rQRequestedPackageLine = new RQRequestedPackageLineItem();
 
@@ -843,10 +836,7 @@ namespace Shipping.Services
 
 
             Weight weight = new Weight();
-            // The order's parcel weight, as in the full-schema quote.
-            bool ounces = Ords.weightUnit?.ToUpper() == "OZ";
-            weight.units = ounces ? "LB" : (Ords.weightUnit ?? "LB").ToUpper();
-            weight.value = Convert.ToDouble(ounces ? Ords.ParcelWeight / 16 : Ords.ParcelWeight);
+            (weight.units, weight.value) = OrderParcelWeight(Ords);
 
             RQRequestedPackageLineItem rQRequestedPackageLine = new RQRequestedPackageLineItem();
 

@@ -28,6 +28,16 @@ namespace Shipping.Services
     public partial class FedExService : IFedExService
     {
         /// <summary>
+        /// The order's parcel weight as the batch shipment sends it: ounces as pounds, another unit
+        /// upper-cased, LB when the order has none.
+        /// </summary>
+        private static (string units, double value) OrderParcelWeight(WelnoRexOrders order)
+        {
+            bool ounces = order.weightUnit?.ToUpper() == "OZ";
+            return (ounces ? "LB" : (order.weightUnit ?? "LB").ToUpper(), Convert.ToDouble(ounces ? order.ParcelWeight / 16 : order.ParcelWeight));
+        }
+
+        /// <summary>
         /// Builds an adult-signature priority-overnight request for one order. The shipper profile
         /// and the order are both looked up scoped to CompanyID and excluding soft-deleted rows. If
         /// either is missing, the first dereference throws, and the catch rethrows it to the caller.
@@ -99,11 +109,7 @@ namespace Shipping.Services
 
                 CreateADULTShipmentRequestedPackageLineItem rpli = new CreateADULTShipmentRequestedPackageLineItem();
                 Weight w = new Weight();
-                // The order's parcel weight, ounces sent as pounds as the batch shipment sends them;
-                // another unit goes upper-cased, LB when the order has none.
-                bool ounces = objOrder.weightUnit?.ToUpper() == "OZ";
-                w.value = Convert.ToDouble(ounces ? objOrder.ParcelWeight / 16 : objOrder.ParcelWeight);
-                w.units = ounces ? "LB" : (objOrder.weightUnit ?? "LB").ToUpper();
+                (w.units, w.value) = OrderParcelWeight(objOrder);
 
                 AdultSignaturePackageSpecialServices pss = new AdultSignaturePackageSpecialServices();
                 // The adult signature sits on the package line item, not on the shipment.
@@ -224,10 +230,7 @@ namespace Shipping.Services
 
                 CreateShipmentRequestedPackageLineItem rpli = new CreateShipmentRequestedPackageLineItem();
                 Weight w = new Weight();
-                // The order's parcel weight, as in the adult-signature request.
-                bool ounces = objOrder.weightUnit?.ToUpper() == "OZ";
-                w.value = Convert.ToDouble(ounces ? objOrder.ParcelWeight / 16 : objOrder.ParcelWeight);
-                w.units = ounces ? "LB" : (objOrder.weightUnit ?? "LB").ToUpper();
+                (w.units, w.value) = OrderParcelWeight(objOrder);
                 // Dimensions are sent only on this request. They are 4 x 4 x 6 inches.
                 Dimensions d = new Dimensions();
                 d.height = 6;
@@ -353,10 +356,7 @@ namespace Shipping.Services
 
                 HomeDeliveryRequestedPackageLineItem rpli = new HomeDeliveryRequestedPackageLineItem();
                 Weight w = new Weight();
-                // The order's parcel weight, as in the adult-signature request.
-                bool ounces = objOrder.weightUnit?.ToUpper() == "OZ";
-                w.value = Convert.ToDouble(ounces ? objOrder.ParcelWeight / 16 : objOrder.ParcelWeight);
-                w.units = ounces ? "LB" : (objOrder.weightUnit ?? "LB").ToUpper();
+                (w.units, w.value) = OrderParcelWeight(objOrder);
                 rpli.weight = w;
 
                 ReqShip.shipDatestamp = DateTime.UtcNow.ToString("yyyy-MM-dd");
@@ -447,10 +447,7 @@ namespace Shipping.Services
 
                 HomeGroundRequestedPackageLineItem rpli = new HomeGroundRequestedPackageLineItem();
                 Weight w = new Weight();
-                // The order's parcel weight, as in the adult-signature request.
-                bool ounces = objOrder.weightUnit?.ToUpper() == "OZ";
-                w.value = Convert.ToDouble(ounces ? objOrder.ParcelWeight / 16 : objOrder.ParcelWeight);
-                w.units = ounces ? "LB" : (objOrder.weightUnit ?? "LB").ToUpper();
+                (w.units, w.value) = OrderParcelWeight(objOrder);
                 rpli.weight = w;
 
                 // The ship date is today's UTC date.
